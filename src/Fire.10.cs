@@ -1,0 +1,462 @@
+using System;
+using GTA;
+using GTA.Native;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Media;
+using System.Resources;
+using System.Speech.Synthesis;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        /// <summary>
+        /// Sets up a dispatch call. It picks a random incident spot for the current district,
+        /// builds the display and spoken texts, plays alert tones, marks the spot with a routed
+        /// blip, then starts the per-frame drawing and tick loop. The fields hold their values
+        /// across calls, so an incident persists until some other code clears the flag.
+        /// </summary>
+        private void StartCall()
+        {
+            // Both flags must be set, or nothing happens: no handlers are added and no state
+            // changes.
+            if (c987da8b0646d52f66e52b4654acbb750)
+            {
+                if (c3a2698c260db1ea667ab3440bfa27027)
+                {
+                    // This subscription sits outside the one-incident guard, so it is added on
+                    // every call that passes both outer checks.
+                    KeyDown += new GTA.KeyEventHandler(keyup_handler);
+
+                    // Start empty so the later concatenations still work if no location branch
+                    // assigns them.
+                    string areaname = "";
+                    string sstreet = "";
+
+                    // The street text depends on both the district and the second selector.
+                    // Selector value 5 maps to the same entry in every district, so a call with
+                    // that value sounds the same wherever it happens. District 2 and any other
+                    // district only use the fallback entry unless the selector is 5.
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            sstreet = Strings.Get(780);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            sstreet = Strings.Get(805);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            sstreet = Strings.Get(9509);
+                        }
+                        else
+                        {
+                            sstreet = Strings.Get(841);
+                        }
+                    }
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            sstreet = Strings.Get(858);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            sstreet = Strings.Get(881);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            sstreet = Strings.Get(9509);
+                        }
+                        else
+                        {
+                            sstreet = Strings.Get(900);
+                        }
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        sstreet = Strings.Get(9509);
+                    }
+                    else
+                    {
+                        sstreet = Strings.Get(919);
+                    }
+
+                    // Only one incident is set up at a time. While this flag is set, a repeat call
+                    // skips location choice, announcement, blip and drawing setup, and goes
+                    // straight to the native calls below using the coordinates already stored.
+                    if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    {
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        {
+                            // Next(13) yields 0 to 12, so each of the thirteen reachable locations
+                            // is picked with a chance of 1 in 13.
+                            int stallion = cbbe60c28b18abd69942516b3cad67e9f.Next(13);
+                            if (stallion == 0)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -436.215f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 1193.91f;
+                                cb45f30ab50b280827627aac3b9957f8a = 13.052f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(9526)
+                                        + sstreet
+                                        + Strings.Get(9714);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(9939);
+                            }
+                            else if (stallion == 1)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -334.5793f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 1393.891f;
+                                cb45f30ab50b280827627aac3b9957f8a = 12.91819f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(10283);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(10445);
+                            }
+                            else if (stallion == 2)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -423.6433f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 1473.618f;
+                                cb45f30ab50b280827627aac3b9957f8a = 20.16426f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(10579);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(10731);
+                            }
+                            else if (stallion == 3)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -281.053f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 1354.422f;
+                                cb45f30ab50b280827627aac3b9957f8a = 25.63556f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(10852);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(11016);
+                            }
+                            else if (stallion == 4)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 20.09381f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 981.6256f;
+                                cb45f30ab50b280827627aac3b9957f8a = 15.64396f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(11152);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(11330);
+                            }
+                            else if (stallion == 5)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 6.258862f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 864.5046f;
+                                cb45f30ab50b280827627aac3b9957f8a = 13.18503f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(11478);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(11593);
+                            }
+                            else if (stallion == 6)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 68.05548f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 799.1118f;
+                                cb45f30ab50b280827627aac3b9957f8a = 15.16314f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(11676)
+                                + sstreet
+                                + Strings.Get(11876);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(12024);
+                            }
+                            else if (stallion == 7)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 22.7133f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 810.4003f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.71802f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(12139);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(12305);
+                            }
+                            else if (stallion == 8)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -165.4155f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 595.9675f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.71446f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(12443);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(12623);
+                            }
+                            else if (stallion == 9)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -174.307f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 288.1329f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.82508f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(12781);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(12969);
+                            }
+                            else if (stallion == 10)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -435.3445f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 453.5059f;
+                                cb45f30ab50b280827627aac3b9957f8a = 10.39997f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(13127);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(13269);
+                            }
+                            else if (stallion == 11)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 101.3039f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 845.1044f;
+                                cb45f30ab50b280827627aac3b9957f8a = 15.79323f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(13378);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(13524);
+                            }
+                            else if (stallion == 12)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 113.2665f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 641.0382f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.82164f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(13635);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(13779);
+                            }
+                            else if (stallion == 13)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -389.4873f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 244.1571f;
+                                cb45f30ab50b280827627aac3b9957f8a = 15.34682f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(13890)
+                                + sstreet
+                                + Strings.Get(14090);
+
+                                areaname = Strings.Get(9872)
+                                        + sstreet
+                                        + Strings.Get(14244);
+                            }
+                        }
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1 | cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                        {
+                            // Next(6) yields 0 to 5, one location each. Districts 1 and 2 share
+                            // this pool. Any other district value leaves the coordinates and texts
+                            // from the previous incident.
+                            int num = cbbe60c28b18abd69942516b3cad67e9f.Next(6);
+                            if (num == 0)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -435.5181f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 453.737f;
+                                cb45f30ab50b280827627aac3b9957f8a = 10.39999f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(14363);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(14503);
+                            }
+                            else if (num == 1)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -123.0201f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 63.05987f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.80825f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(14612);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(14742);
+                            }
+                            else if (num == 2)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -234.5613f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 47.28554f;
+                                cb45f30ab50b280827627aac3b9957f8a = 15.6936f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(14841);
+
+                                areaname = Strings.Get(9872)
+                                        + sstreet
+                                        + Strings.Get(14993);
+                            }
+                            else if (num == 3)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = 93.63678f;
+                                cbade3445cc0f9f0871ab8f666c016366 = -692.1331f;
+                                cb45f30ab50b280827627aac3b9957f8a = 14.77908f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(15114);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(15260);
+                            }
+                            else if (num == 4)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -587.8139f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 79.77171f;
+                                cb45f30ab50b280827627aac3b9957f8a = 5.222072f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(15375);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(15488);
+                            }
+                            else if (num == 5)
+                            {
+                                cc962de8a1805493f59123aa2f2d9ab27 = -616.8261f;
+                                cbade3445cc0f9f0871ab8f666c016366 = 136.1083f;
+                                cb45f30ab50b280827627aac3b9957f8a = 4.816168f;
+                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                + sstreet
+                                + Strings.Get(15571);
+
+                                areaname = Strings.Get(9872) + sstreet
+                                        + Strings.Get(15488);
+                            }
+                        }
+
+                        Vector3 tickPos = base.Player.Character.Position;
+
+                        // The player counts as at a station if within 45 units of any of these
+                        // three points. Only then is the longer announcement played: a tone, then
+                        // a selector-specific tone, then the short spoken text. Anywhere else, a
+                        // single tone plays and then the prefixed text is spoken.
+                        bool anim_call = (tickPos.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f)
+                            || (tickPos.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f)
+                            || (tickPos.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f);
+
+                        if (anim_call)
+                        {
+                            // Selector 5 uses the same single-tone sequence as the
+                            // away-from-station case, even when the player is at a station.
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            {
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                // Wait blocks this script for about the length of the tone, so
+                                // speech does not start over it. SpeakAsync returns at once, so
+                                // the rest of the setup runs while the text is still being spoken.
+                                Wait(1005);
+                                TTS_call.SpeakAsync(Strings.Get(15676) + areaname);
+                                TTS_call.Rate = -3;
+                            }
+                            else
+                            {
+                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                // Pause after the first tone before the selector-specific tone
+                                // starts.
+                                Wait(2020);
+                                // Selector values other than 1, 2, 3 and 5 all share the last
+                                // tone.
+                                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                {
+                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                {
+                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                {
+                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                }
+                                else
+                                {
+                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                }
+                                // Pause so the selector tone can play before speech begins.
+                                Wait(1080);
+                                TTS_call.SpeakAsync(areaname);
+                                TTS_call.Rate = -3;
+                            }
+                        }
+                        else
+                        {
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            // Unlike the station branch, this spoken text gets the extra prefix
+                            // entry in front of the area name.
+                            TTS_call.SpeakAsync(Strings.Get(15676) + areaname);
+                            TTS_call.Rate = -3;
+                        }
+
+                        // The blip uses the coordinates just chosen. Its route is switched on so
+                        // the map shows a path to the incident.
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Cyan;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(15719);
+                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        // Mark the incident as active so later calls do not pick a new location or
+                        // add a second blip.
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+
+                        // Drawing is hooked only inside the one-incident guard, so each incident
+                        // subscribes the handler once.
+                        base.PerFrameDrawing += new GraphicsEventHandler(Dr);
+
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+
+                        // Next(5, 100) yields 5 to 99, which is 95 values. The 45 values from 5 to
+                        // 49 set the flag, about a 47% chance rather than an even split.
+                        Random rand = new Random();
+                        int x_flashers = rand.Next(5, 100);
+                        if (x_flashers < 50)
+                        {
+                            ca55da40b7ab41a22c27936cc309b55d9 = true;
+                        }
+                        else
+                        {
+                            ca55da40b7ab41a22c27936cc309b55d9 = false;
+                        }
+                    }
+
+                    // The result of this first native call is kept in a field and passed as the
+                    // first argument of the next call, together with the incident coordinates.
+                    // This runs on every call that passes the two outer checks, not only when a
+                    // new incident is created.
+                    c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
+                    Function.Call(Strings.Get(15760), new Parameter[] { c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), (float)cc962de8a1805493f59123aa2f2d9ab27, (float)cbade3445cc0f9f0871ab8f666c016366, (float)cb45f30ab50b280827627aac3b9957f8a });
+
+                    // A 10 ms interval makes TickHandler run close to every frame once it is
+                    // subscribed.
+                    base.Interval = 10;
+                    // The tick handler is hooked last, after the coordinates and the native state
+                    // above exist, so its first run sees a complete incident.
+                    base.Tick += new EventHandler(TickHandler);
+                }
+            }
+        }
+    }
+}

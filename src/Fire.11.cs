@@ -1,0 +1,411 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Media;
+using System.Speech.Synthesis;
+using GTA;
+using GTA.Native;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+
+        // Here are all key events
+
+        private void OnKeyDown(object sender, GTA.KeyEventArgs e)
+        {
+
+            // This key repeats the call: it rebuilds the same text chosen on arrival and speaks it
+            // again, then ends the mission through statistic.
+            if (c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            {
+
+                string text_ogg = "";
+                
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        text_ogg = A._("$misn_OK_02_s");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        text_ogg = A._("$misn_OK_02_f");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        text_ogg = A._("$misn_OK_02_d");
+                    }
+                    else
+                    {
+                        text_ogg = A._("$misn_OK_02_m");
+
+                    }
+                }
+                else if(cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        text_ogg = A._("$misn_OK_01_s");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        text_ogg = A._("$misn_OK_01_f");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        text_ogg = A._("$misn_OK_02_d");
+                    }
+                    else
+                    {
+                        text_ogg = A._("$misn_OK_01_m");
+
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    text_ogg = A._("$misn_OK_02_d");
+                }
+                else
+                {
+
+                    text_ogg = A._("$misn_OK_02_n");
+
+                }
+
+                // Which ending is added depends on whether the fire stage is active, the same flag
+                // that gates fire lighting in OnTick.
+                if (ca55da40b7ab41a22c27936cc309b55d9 == false)
+                {
+                    Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_01"));
+                }
+                else
+                {
+                    Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_02"));
+                }
+                // The rate is changed only after SpeakAsync has queued the prompt.
+                TTS_call.Rate = -2;
+
+                // statistic removes the key handler, so once a key has been handled no later key
+                // press is seen until the handler is added again.
+                statistic();
+            }
+
+
+            // This key cancels the call: besides speaking, it stops OnTick so no fires are lit and
+            // no arrival step runs.
+            if (c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            {
+     
+                string text_fire = "";
+
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        text_fire = A._("$misn_OK_02_s");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        text_fire = A._("$misn_OK_02_f");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        text_fire = A._("$misn_OK_02_d");
+                    }
+                    else
+                    {
+                        text_fire = A._("$misn_OK_02_m");
+
+                    }
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        text_fire = A._("$misn_OK_01_s");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        text_fire = A._("$misn_OK_01_f");
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        text_fire = A._("$misn_OK_02_d");
+                    }
+                    else
+                    {
+                        text_fire = A._("$misn_OK_01_m");
+
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    text_fire = A._("$misn_OK_02_d");
+                }
+                else
+                {
+
+                    text_fire = A._("$misn_OK_02_n");
+
+                }
+                    TTS_call.SpeakAsync(text_fire + A._("$misn_OK_03"));
+                    TTS_call.Rate = -2;
+
+                    // The tick handler is removed before statistic runs; the key handler and
+                    // overlay are removed inside statistic.
+                    this.Tick -= new EventHandler(this.OnTick);
+                    statistic();
+                
+            }
+        }
+
+
+        private void OnTick(object sender, EventArgs e)
+        {
+            Vector3 player_pos;
+
+            if (ca55da40b7ab41a22c27936cc309b55d9 == true)
+            {
+                if (cc76842652505d017b2325055878cc22f != true)
+                {
+
+                    // Checking for player reaching target select fire blip
+
+                    player_pos = Player.Character.Position;
+
+                    // Fires are lit only on the first tick that finds the player under 40 units
+                    // from the target; setting the flag first keeps later ticks from lighting them
+                    // again.
+                    if (player_pos.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 40)
+                    {
+                        cc76842652505d017b2325055878cc22f = true;
+                        // Every object in the world is checked, so this one pass costs time in
+                        // proportion to how many objects are loaded; only those within 30 units of
+                        // the target are set alight.
+                        foreach (GTA.Object obj in World.GetAllObjects())
+                        {
+                            
+                            Vector3 object_position = obj.Position;
+
+                            if (object_position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) <= 30f)
+                            {
+                                obj.isOnFire = true;
+                                // Only the handle from the last object in range is kept, because
+                                // each object in range overwrites this field.
+                                c2410dcbd1c5762b429402d6c2e312af5 = Function.Call<int>(A._("START_ENTITY_FIRE"), A._("$fire_01"), obj, 0f, 0.02f, 0.03f, 10f, 40f, 5f);
+                                // Each object in range gets eighteen fires at shrinking radii,
+                                // from 10.5 down to 0.1, so flames cover it from its edge to its
+                                // middle.
+                                World.StartFire(obj.Position.Around(10.5f), 20, 40);
+                                World.StartFire(obj.Position.Around(5f), 35, 50);
+                                World.StartFire(obj.Position.Around(4.5f), 20, 50);
+                                World.StartFire(obj.Position.Around(4f), 20, 50);
+                                World.StartFire(obj.Position.Around(3.5f), 20, 50);
+                                World.StartFire(obj.Position.Around(3f), 20, 40);
+                                World.StartFire(obj.Position.Around(2.5f), 20, 40);
+                                World.StartFire(obj.Position.Around(2f), 20, 40);
+                                World.StartFire(obj.Position.Around(1.5f), 20, 40);
+                                World.StartFire(obj.Position.Around(1.3f), 20, 40);
+                                World.StartFire(obj.Position.Around(1f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.8f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.7f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.5f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.3f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.2f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.15f), 20, 40);
+                                World.StartFire(obj.Position.Around(0.1f), 35, 40);
+
+
+                                // These forty-three fires are placed around the target point
+                                // itself, not the object, and are started again for every object
+                                // in range, so five objects in range put over two hundred fires at
+                                // the target.
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(4.5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(4f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.6f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.3f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.8f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.7f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.6f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.4f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.3f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.2f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.1f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.9f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.8f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.7f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.6f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.4f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.3f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.2f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.1f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.95f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.9f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.85f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.8f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.75f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.7f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.65f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.6f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.55f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.5f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.45f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.4f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.35f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.3f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.25f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.2f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.15f), 35, 40);
+                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.1f), 35, 40);
+                            }
+                        }
+                    }
+                }
+            }
+
+            // This check runs on every tick whatever the flag above says, so the arrival step does
+            // not wait for the fires to be lit.
+            player_pos = Player.Character.Position;
+
+            // The arrival radius of 15 is tighter than the 40 used to light fires, so the fires
+            // are started before the player reaches this point.
+            if (player_pos.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15)
+            {
+                // The marker is deleted on every tick while the player is within 15 units, not
+                // just the first, and Game.Exists is not checked here as it is in statistic.
+                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                // This flag makes the arrival sound and speech play only once; statistic sets it
+                // back to false for the next call.
+                if (cc10f56ee0239f5d276fc7efa771c927c == false)
+                {
+                    cc10f56ee0239f5d276fc7efa771c927c = true;
+                    ce6b1e8bd16f7439043d517188b3457ac.Play();
+                    // Wait pauses this script for about a second so the sound plays before the
+                    // voice starts.
+                    Wait(1005);
+                    // The same nested choice appears in both key branches: the outer value picks
+                    // the 01 or 02 line, the inner picks s, f, d or m, and d always wins when the
+                    // inner value is 5 whatever the outer value is. Any other outer value gives n.
+                    // Changing one copy without the others makes the spoken text differ by path.
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_s");
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_f");
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                        }
+                        else
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_m");
+
+                        }
+                    }
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_s");
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_f");
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                        }
+                        else
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_m");
+
+                        }
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                    }
+                    else
+                    {
+
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_n");
+
+                    }
+                            // SpeakAsync returns at once and the speech runs in the background, so
+                            // the sound call and tick unsubscribe below happen while it is still
+                            // speaking.
+                            Prompt s = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A._("$misn_OK_05"));
+                    // The rate is set after the prompt is queued, so it may not apply to the
+                    // prompt just queued, only to speech queued later.
+                    TTS_call.Rate = -3;
+
+                    
+                    Function.Call(A._("PLAY_SOUND_FRONTEND"), A._("$snd_01"), A._("$misn_ob_09"), 4000, 1);
+                    // Unsubscribing ends this handler's per-tick work; OnTick will not run again
+                    // until it is subscribed anew.
+                    this.Tick -= new EventHandler(this.OnTick);
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Ends the mission: removes the overlay and key handler, resets the state flags so a new
+        /// call can start, and deletes the marker if it still exists. It does not unsubscribe
+        /// OnTick, so each caller that needs that does it itself.
+        /// </summary>
+        private void statistic()
+        {
+            // The same room handle is deleted twice in a row.
+            Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
+            Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
+            PerFrameDrawing -= OnPerFrameDrawing;
+            ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+            KeyDown -= OnKeyDown;
+            c3a2698c260db1ea667ab3440bfa27027 = false;
+            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+            cc10f56ee0239f5d276fc7efa771c927c = false;
+            cf3b38a6fdb8d0646422030ed042ba533 = true;
+            // The marker may already be gone after OnTick deleted it on arrival, so Game.Exists
+            // guards the second delete.
+            if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
+            {
+                
+                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                
+            }
+        }
+
+
+        /// <summary>
+        /// Runs every frame while subscribed; statistic removes it, which is what clears the
+        /// overlay when the mission ends.
+        /// </summary>
+        private void OnPerFrameDrawing(object sender, GraphicsEventArgs e)
+        {
+            // The native rect takes a centre, width and height in screen fractions and an alpha of
+            // 210, so it is a partly see-through box near the top-left corner.
+            Function.Call(A._("DRAW_RECT"), 0.02, 0.1, 0.41, 0.2, 210);
+            // The text starts 35 pixels from the left and one ninth of the screen height down, so
+            // it moves with the resolution; at 1080 pixels high it sits at 120.
+            e.Graphics.DrawText(c2dba3c4ac5b2d2b3ecc469d6f801a3c5, (float)35, Game.Resolution.Height / 9f, Color.White);
+        } 
+
+    }
+
+}

@@ -1,0 +1,205 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Speech;
+using System.Speech.Synthesis;
+using GTA;
+using GTA.Native;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+
+        /// <summary>
+        /// Per-tick handler for an active fire call. Once the player is within 15 units of the
+        /// scene point it runs the arrival sequence a single time, then keeps the spawned ped's
+        /// room in step with the player's.
+        /// </summary>
+        private void FireSceneTick(object sender, EventArgs e)
+
+        {
+            int counter;
+
+            Vector3 playerPosition = Player.Character.Position;
+
+            if (playerPosition.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15)
+                {
+
+                    // This flag is set true before the first Wait so later ticks skip the arrival
+                    // sequence while this one is paused. It is reset to false only when the ped
+                    // fails to spawn or the call ends.
+                    if (cc10f56ee0239f5d276fc7efa771c927c == false)
+                    {
+
+                        c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                        cc10f56ee0239f5d276fc7efa771c927c = true;
+                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        // Gives the alarm about a second to play before the announcement and
+                        // spawn.
+                        Wait(1005);
+                        // The announcement text depends on two selectors. Where the inner selector
+                        // is 5, every branch loads the same string, so that case does not depend
+                        // on the outer value.
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        {
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            }
+                            else
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                            }
+                        }
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        {
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            }
+                            else
+                            {
+                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                            }
+                        }else if(cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+
+                        }
+                        else
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                        }
+
+                        TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                        // Rate is assigned after SpeakAsync has already been called, so it may not
+                        // apply to the sentence just queued.
+                        TTS_call.Rate = -3;
+
+                        Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55333), 4000, 1);
+                        c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d));
+                        // Moves the ped 2 units down along its own up axis from where it was
+                        // created.
+                        c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.GetOffsetPosition(new Vector3(0, 0, -2));
+
+                        // Polls up to 600 times with a 5 ms wait, roughly 3 seconds at minimum,
+                        // and stops early once the ped exists. Each Wait adds at least one game
+                        // frame, so the real time can be longer.
+                        for(counter = 0; counter < 600; counter++){
+                            if(Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+                                break;
+                            }
+                            Wait(5);}
+
+                        // The ped never appeared, so the call is called off. The flags are reset
+                        // as in EndCallout, but the tick handlers stay attached and no blip or ped
+                        // is cleaned up here.
+                        if(!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+
+                            Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), 3000,1);
+                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            cc76842652505d017b2325055878cc22f = false;
+                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                            cc10f56ee0239f5d276fc7efa771c927c = false;
+                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            // The same location text is reused, followed by a different suffix
+                            // string.
+                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                            TTS_call.Rate = -2;
+
+
+                        }else{
+
+                            // Marked as needed for the mission so the game keeps the ped until
+                            // EndCallout releases it with NoLongerNeeded.
+                            c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
+                            c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
+                            // This replaces the blip that was deleted on arrival. That reference
+                            // is the one EndCallout deletes.
+                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+                            c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
+                            c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
+                            c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                            c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                            c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                            // A low health value keeps the ped in an injured state for the rescue.
+                            c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
+                            c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5, (AnimationFlags)16);
+                            // AlwaysKeepTask and FreezePosition together keep the animation
+                            // playing and the ped in place until release.
+                            c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
+                            c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+
+
+                        }
+
+
+                    }
+                }
+
+            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+    			// Copies the player's room to the ped when within 10 units, so it is treated as
+    			// being in the same interior as the player.
+    			if(base.Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position) < 10){c69dda65c0f23b017ac5893dde93ac3c0.CurrentRoom = Game.LocalPlayer.Character.CurrentRoom;}
+    		}
+        }
+
+        /// <summary>
+        /// Ends the call. It detaches every tick, draw and key handler, resets the call flags to
+        /// their idle values, deletes the blip and releases the spawned entities to the game. Each
+        /// entity is checked with Game.Exists first, so this can run even if the spawn failed or
+        /// the entities are already gone.
+        /// </summary>
+        private void EndCallout()
+        {
+            PerFrameDrawing -= new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+            ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+            // Removing a handler that is not attached does nothing, so it is harmless to call this
+            // more than once.
+            Tick -= new EventHandler(FireSceneTick);
+            Tick -= new EventHandler(ce7204854fd4a519f49d1573500ac0606);
+            Tick -= new EventHandler(c5f12136f533a49544971e532a0a892c1);
+            Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
+            Tick -= new EventHandler(c4cf565645783409e7b561b2737e8f4bd);
+            KeyDown -= new GTA.KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+            c3a2698c260db1ea667ab3440bfa27027 = false;
+            cc76842652505d017b2325055878cc22f = false;
+            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+            cc10f56ee0239f5d276fc7efa771c927c = false;
+            cf3b38a6fdb8d0646422030ed042ba533 = true;
+            if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
+            {
+                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+            }
+            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+            {
+                // NoLongerNeeded hands the ped back to the game to clean up, rather than deleting
+                // it at once.
+                c69dda65c0f23b017ac5893dde93ac3c0.NoLongerNeeded();
+            }
+            if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+            {
+                c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+            }
+        }
+
+    }
+}

@@ -1,0 +1,160 @@
+using System;
+using System.Media;
+using System.Runtime.CompilerServices;
+using System.Speech;
+using System.Speech.Synthesis;
+using System.Windows.Forms;
+using GTA;
+
+namespace fire
+{
+    public partial class Fire : GTA.Script
+    {
+        /// <summary>
+        /// The constructor reads this flag but never writes it, so it stays true until some other
+        /// member clears it.
+        /// </summary>
+        private bool canStart = true;
+        private Random random = new Random();
+        /// <summary>
+        /// Vehicle slots start as three null entries. Code that reads them has to handle a slot
+        /// that has not been filled yet.
+        /// </summary>
+        private GTA.Vehicle[] vehicles = new GTA.Vehicle[3];
+        /// <summary>
+        /// Holds three location entries, one per index. A Vector3 is a value type, so an unfilled
+        /// entry is the zero vector, not null.
+        /// </summary>
+        private GTA.Vector3[] positions = new GTA.Vector3[3];
+        private GTA.Camera camera1 = new GTA.Camera();
+        private GTA.Camera camera2 = new GTA.Camera();
+        private GTA.Camera camera3 = new GTA.Camera();
+        private GTA.Camera camera4 = new GTA.Camera();
+        private GTA.Camera camera5 = new GTA.Camera();
+        private GTA.Camera camera6 = new GTA.Camera();
+        private GTA.Camera camera7 = new GTA.Camera();
+        /// <summary>
+        /// Field initializers run before the constructor body. The speech engine and every sound
+        /// player below exist before any setting is read.
+        /// </summary>
+        public SpeechSynthesizer TTS_call = new SpeechSynthesizer();
+        /// <summary>
+        /// Each player wraps an embedded resource stream. The same player is reused for every
+        /// playback of its clip.
+        /// </summary>
+        private SoundPlayer bipSound = new SoundPlayer(Properties.Resources.bip);
+        private SoundPlayer batSound = new SoundPlayer(Properties.Resources.bat_audio);
+        private SoundPlayer engineSound = new SoundPlayer(Properties.Resources.engine_audio);
+        private SoundPlayer ladderDispatchSound = new SoundPlayer(Properties.Resources.ladder_dispatch);
+        private SoundPlayer rescueSound = new SoundPlayer(Properties.Resources.rescue_sound);
+        private SoundPlayer startSound = new SoundPlayer(Properties.Resources.start);
+        private SoundPlayer ladder1Sound = new SoundPlayer(Properties.Resources.ladder1);
+        private SoundPlayer ladderEndSound = new SoundPlayer(Properties.Resources.ladder_end);
+        private SoundPlayer aedSound = new SoundPlayer(Properties.Resources.AED);
+        private SoundPlayer jawsLoopSound = new SoundPlayer(Properties.Resources.jawsloop);
+        private SoundPlayer jawsEndSound = new SoundPlayer(Properties.Resources.jawsend);
+        private bool optionEnabled = true;
+
+        public Fire()
+        {
+            // This settings file is opened into a local and never used again. All later reads go
+            // through base.Settings.
+            SettingsFile settingsFile = SettingsFile.Open(StringDecryptor.Decrypt(61607));
+            // Load must run before any GetValue call below. Otherwise every read returns its
+            // default.
+            this.Settings.Load();
+            // Images are fetched from the script's embedded resources, not from the settings file,
+            // so editing the settings cannot change them.
+            this.c2e192442bc2db77f8c3f222fa8e2bf00 = base.Resources.GetTexture(StringDecryptor.Decrypt(61624));
+            this.c22f0c9951bf81559c93a15cbef1982b3 = base.Resources.GetTexture(StringDecryptor.Decrypt(61651));
+            this.cf003c1302380da6c52bf5b1a9bf9d60a = base.Resources.GetTexture(StringDecryptor.Decrypt(61672));
+            this.c586bd3414861549cdf335fbdd691414f = base.Resources.GetTexture(StringDecryptor.Decrypt(61693));
+            this.c3b04a1b3235013c3c03bd1033cc5cd8e = base.Resources.GetTexture(StringDecryptor.Decrypt(61714));
+            this.cea1e3810cc098818076f9219a6c4fdbe = base.Resources.GetTexture(StringDecryptor.Decrypt(61729));
+            this.c58e481e4f96b5d9d64b29fb99f33cade = base.Resources.GetTexture(StringDecryptor.Decrypt(61752));
+            this.c1e7cc9804a91479644e51e2045bcc165 = base.Resources.GetTexture(StringDecryptor.Decrypt(61777));
+            this.cf05dbcf5530ea72837e55d23e5f12684 = base.Resources.GetTexture(StringDecryptor.Decrypt(61808));
+            this.c4112b239a7784c458015811afd01ed67 = base.Resources.GetTexture(StringDecryptor.Decrypt(61837));
+            this.c143e3ff701f00a75ce22b2e6a548b15c = base.Resources.GetTexture(StringDecryptor.Decrypt(61854));
+            this.c7c8862a12f0fad10737fddfd9a779046 = base.Resources.GetTexture(StringDecryptor.Decrypt(61871));
+            this.c6e3b7e8545a1f1cfc34a501b617962e7 = base.Resources.GetTexture(StringDecryptor.Decrypt(61886));
+            this.ce798def3cbab75a240fe90cb157f0ea7 = base.Resources.GetTexture(StringDecryptor.Decrypt(61911));
+            this.c258921d230c4c0f7885036c50163ebb6 = base.Resources.GetTexture(StringDecryptor.Decrypt(61928));
+            this.cdd4f7229f68c7773dda5f7b0ba46ad15 = base.Resources.GetTexture(StringDecryptor.Decrypt(61963));
+            this.c5666b2b7a429d05fe02b18b40f46810d = base.Resources.GetTexture(StringDecryptor.Decrypt(62004));
+            this.c9be43f46d0a11770c96741ce45e139ad = base.Resources.GetTexture(StringDecryptor.Decrypt(62043));
+            this.c092e381b8380f082365f306a2843c938 = base.Resources.GetTexture(StringDecryptor.Decrypt(62070));
+            this.ccfb6d6ccd6d72142015fec69e918062f = base.Resources.GetTexture(StringDecryptor.Decrypt(62097));
+            this.cf426d11ee978bdb75c15fdcfc539bf69 = base.Resources.GetTexture(StringDecryptor.Decrypt(62122));
+            this.cca3fd3add140b66fe410ad8d61ff8da2 = base.Resources.GetTexture(StringDecryptor.Decrypt(62157));
+            this.cf44764a98f285ecd7b96440aaeb3ef36 = base.Resources.GetTexture(StringDecryptor.Decrypt(62184));
+            this.c2f88eb738d1dd534942976712b28b6f6 = base.Resources.GetTexture(StringDecryptor.Decrypt(62205));
+            this.cbbb97317f50c85b34c05ba5923bbf90d = base.Resources.GetTexture(StringDecryptor.Decrypt(62242));
+            this.c4f65b60edaf2baca68ae1adf697de5d3 = base.Resources.GetTexture(StringDecryptor.Decrypt(62263));
+            this.c417b9ed8977adab5689c3328afa426f2 = base.Resources.GetTexture(StringDecryptor.Decrypt(62300));
+            this.ce3fd6ab47bdf1e10bb69cf847c09500e = base.Resources.GetTexture(StringDecryptor.Decrypt(62327));
+            this.c7c2522c27e734cf05797db508802352c = base.Resources.GetTexture(StringDecryptor.Decrypt(62370));
+            this.cea284f036ef5bc492c2f5856f423ae43 = base.Resources.GetTexture(StringDecryptor.Decrypt(62383));
+            // These four string settings share one section. The third argument is the value used
+            // when the entry is absent.
+            this.c78bdb877e5bae9ee42ceb3085a1ccabb = base.Settings.GetValueString(StringDecryptor.Decrypt(62402), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62434));
+            // This line and the next share the same default value.
+            this.c35f3e74c34d9be15962e0fdc5c25a080 = base.Settings.GetValueString(StringDecryptor.Decrypt(62455), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
+            // This entry name is also used on the key-binding line further down. The two live in
+            // different sections, so they do not overwrite each other.
+            this.cb7ea325572d04deb6ba9ed128d71f807 = base.Settings.GetValueString(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
+            this.c6ef38b504c112f6193ae17d05cc43986 = base.Settings.GetValueString(StringDecryptor.Decrypt(62498), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62511));
+            // Interval in milliseconds, 9000 by default, so a tick every 9 seconds. The value is
+            // passed to the timer unchecked, so zero or a negative number in the file reaches the
+            // timer as is.
+            this.c76188b437fc238e17c858165c21b13e9 = base.Settings.GetValueInteger(StringDecryptor.Decrypt(62530), StringDecryptor.Decrypt(62591), 9000);
+            // Defaults to true when the entry is missing, which matches the field's initial value.
+            this.optionEnabled = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
+            // Every key binding is read from one shared section. Each default applies when its
+            // entry is missing or cannot be parsed as a key.
+            this.c1f57fb218d54c6aab17524d6208e4660 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62658), StringDecryptor.Decrypt(62669), Keys.F);
+            this.cd40fc25341824c13756cdd63c3b9f56f = base.Settings.GetValueKey(StringDecryptor.Decrypt(62678), StringDecryptor.Decrypt(62669), Keys.C);
+            this.c4e596a8dfbaa32964d3515cf9eeff159 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62701), StringDecryptor.Decrypt(62669), Keys.E);
+            // Divide is the numeric keypad slash, not the main keyboard slash.
+            this.ca22ea6acde4292459557282847e8f19d = base.Settings.GetValueKey(StringDecryptor.Decrypt(62710), StringDecryptor.Decrypt(62669), Keys.Divide);
+            this.c91829cf87702a9d2545f820d3dd44351 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62727), StringDecryptor.Decrypt(62669), Keys.I);
+            this.cdd131578d6d8621b36b30a7b87b970b9 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62744), StringDecryptor.Decrypt(62669), Keys.B);
+            this.ca27d60f48c9c3f80d1b2902187a3c450 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62669), Keys.L);
+            // The numpad bindings only fire with Num Lock on, since Windows reports different key
+            // codes when it is off.
+            this.cd4bf08ebc2e86bcd93e7b4a9c17a6bc0 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62765), StringDecryptor.Decrypt(62669), Keys.NumPad1);
+            this.c09c53bdbee839a20f14b287efc7be2da = base.Settings.GetValueKey(StringDecryptor.Decrypt(62780), StringDecryptor.Decrypt(62669), Keys.NumPad0);
+            this.ce0cad61bedd9b3ae809182bfeaed3764 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62821), StringDecryptor.Decrypt(62669), Keys.NumPad3);
+            this.c380eba49325fef9b03867cdcf4176ecb = base.Settings.GetValueKey(StringDecryptor.Decrypt(62850), StringDecryptor.Decrypt(62669), Keys.NumPad2);
+            this.c205c5c6e6212d1d48592a442d14ceae1 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62867), StringDecryptor.Decrypt(62669), Keys.H);
+            this.cfa2ebd0732c71744e9f9a8c65d18f97b = base.Settings.GetValueKey(StringDecryptor.Decrypt(62888), StringDecryptor.Decrypt(62669), Keys.F7);
+            this.c29ed17cf1d22d68750510f3e349a0b63 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62911), StringDecryptor.Decrypt(62669), Keys.F8);
+            this.c819bca73b52e2ab4b1f011c50227431a = base.Settings.GetValueKey(StringDecryptor.Decrypt(62936), StringDecryptor.Decrypt(62669), Keys.X);
+            this.c24f8ef279e110a2ec221eae50dc9ba85 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62965), StringDecryptor.Decrypt(62669), Keys.T);
+            this.c45346b8a60cede71e16f5b4fd4a22bca = base.Settings.GetValueKey(StringDecryptor.Decrypt(62976), StringDecryptor.Decrypt(62669), Keys.F6);
+            // ControlKey matches either Ctrl key but not the Control modifier flag. A handler that
+            // compares KeyCode against it only fires for a bare Ctrl press.
+            this.c82f34651f4a3b8f3950094f9670e5b91 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62997), StringDecryptor.Decrypt(62669), Keys.ControlKey);
+            this.c9bb97a9e27bc65deae59334a98d2aa1d = base.Settings.GetValueKey(StringDecryptor.Decrypt(63012), StringDecryptor.Decrypt(62669), Keys.M);
+            this.c439f78198157c819eb024b28c812b2f8 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63037), StringDecryptor.Decrypt(62669), Keys.O);
+            this.cdf03c7b14429e8989e7e9d058db87318 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63070), StringDecryptor.Decrypt(62669), Keys.NumPad4);
+            this.c050aded603b9f7c95838f244e1bb329d = base.Settings.GetValueKey(StringDecryptor.Decrypt(63089), StringDecryptor.Decrypt(62669), Keys.N);
+            this.ca309a34e191c1e07bbf300085fed2adc = base.Settings.GetValueKey(StringDecryptor.Decrypt(63114), StringDecryptor.Decrypt(62669), Keys.F4);
+            // MButton is the middle mouse button. Whether it arrives through KeyDown depends on
+            // the script host.
+            this.ce9de3a26f1887aaecfe2346d136447c7 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63157), StringDecryptor.Decrypt(62669), Keys.MButton);
+            // The key handler is attached only after every binding field is set, so a press cannot
+            // be handled against unassigned keys.
+            base.KeyDown += new GTA.KeyEventHandler(this.onKeyDown);
+            // The timer is local, but subscribing onTick and starting it keeps it running for the
+            // life of the script.
+            GTA.Timer timer = new GTA.Timer();
+            // The interval has to be set before Start so the first tick uses the configured value.
+            timer.Interval = this.c76188b437fc238e17c858165c21b13e9;
+            timer.Tick += this.onTick;
+            // Starting is the last step, so onTick never runs before the settings, images and
+            // bindings above are loaded.
+            timer.Start();
+        }
+    }
+}

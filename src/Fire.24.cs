@@ -1,0 +1,270 @@
+using GTA;
+using GTA.Native;
+using System;
+using System.Windows.Forms;
+using System.Speech.Synthesis;
+using System.Media;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        private void c37cbb564bb170210b8b034f6836f19ae(object sender, EventArgs e)
+        {
+            // The flag makes the fire block run only once. It is tested first so that later ticks
+            // skip the 40-unit distance check. The player is measured against one point, but the
+            // fires are centred on a second point, so moving either coordinate set does not move
+            // the other.
+            if (!cc76842652505d017b2325055878cc22f &&
+                Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 40f)
+            {
+                // The flag is set before any fire is started. Every later tick then bypasses this
+                // block, even while the player stays within 40 units.
+                cc76842652505d017b2325055878cc22f = true;
+                // Find objects near the center and set on fire
+                foreach (GTA.Object obj in World.GetAllObjects())
+                {
+                    Vector3 objPos = obj.Position;
+                    // Objects are chosen by distance from the fire centre, not from the player's
+                    // trigger point. Only objects at 20 units or less from that centre are
+                    // ignited. An empty object list just leaves the centre fires below.
+                    if (objPos.DistanceTo(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d)) <= 20f)
+                    {
+                        // The object is flagged as burning, and then 18 scripted fires are stacked
+                        // on its current position. Each fire reads the position again, so every
+                        // offset is taken from where the object is at that moment.
+                        obj.isOnFire = true;
+                        Vector3 pos1 = obj.Position;
+                        // Around(r) gives a point offset by radius r. The radii shrink from 10.5
+                        // down to 0.1, so the outer fires scatter widely and the inner ones
+                        // cluster on the object. The two numbers are passed to StartFire
+                        // unchanged. Most fires use 20 for the first value, and the first and last
+                        // use 35.
+                        ScriptedFire objectFire1 = World.StartFire(pos1.Around(10.5f), 20, 40);
+                        Vector3 pos2 = obj.Position;
+                        ScriptedFire objectFire2 = World.StartFire(pos2.Around(5f), 35, 50);
+                        Vector3 pos3 = obj.Position;
+                        ScriptedFire objectFire3 = World.StartFire(pos3.Around(4.5f), 20, 50);
+                        Vector3 pos4 = obj.Position;
+                        ScriptedFire objectFire4 = World.StartFire(pos4.Around(4f), 20, 50);
+                        Vector3 pos5 = obj.Position;
+                        World.StartFire(pos5.Around(3.5f), 20, 50);
+                        Vector3 pos6 = obj.Position;
+                        World.StartFire(pos6.Around(3f), 20, 40);
+                        Vector3 pos7 = obj.Position;
+                        ScriptedFire objectFire7 = World.StartFire(pos7.Around(2.5f), 20, 40);
+                        Vector3 pos8 = obj.Position;
+                        ScriptedFire objectFire8 = World.StartFire(pos8.Around(2f), 20, 40);
+                        Vector3 pos9 = obj.Position;
+                        ScriptedFire objectFire9 = World.StartFire(pos9.Around(1.5f), 20, 40);
+                        Vector3 pos10 = obj.Position;
+                        ScriptedFire objectFire10 = World.StartFire(pos10.Around(1.3f), 20, 40);
+                        Vector3 pos11 = obj.Position;
+                        World.StartFire(pos11.Around(1f), 20, 40);
+                        Vector3 pos12 = obj.Position;
+                        World.StartFire(pos12.Around(0.8f), 20, 40);
+                        Vector3 pos13 = obj.Position;
+                        ScriptedFire objectFire13 = World.StartFire(pos13.Around(0.7f), 20, 40);
+                        Vector3 pos14 = obj.Position;
+                        ScriptedFire objectFire14 = World.StartFire(pos14.Around(0.5f), 20, 40);
+                        Vector3 pos15 = obj.Position;
+                        ScriptedFire objectFire15 = World.StartFire(pos15.Around(0.3f), 20, 40);
+                        Vector3 pos16 = obj.Position;
+                        ScriptedFire objectFire16 = World.StartFire(pos16.Around(0.2f), 20, 40);
+                        Vector3 pos17 = obj.Position;
+                        World.StartFire(pos17.Around(0.15f), 20, 40);
+                        Vector3 pos18 = obj.Position;
+                        ScriptedFire objectFire18 = World.StartFire(pos18.Around(0.1f), 35, 40);
+                    }
+                }
+                // Start additional fires around the center
+                ScriptedFire centerFire1 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(5f), 35, 40);
+                // The centre fires always run after the object loop, even when no object was in
+                // range. They use radii from 5 down to 0.05 and the same 35, 40 pair. That makes a
+                // dense blaze at the centre point whatever objects are present.
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(4f), 35, 40);
+                ScriptedFire centerFire2 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.9f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.8f), 35, 40);
+                ScriptedFire centerFire3 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.7f), 35, 40);
+                ScriptedFire centerFire4 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.6f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.5f), 35, 40);
+                ScriptedFire centerFire5 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.4f), 35, 40);
+                ScriptedFire centerFire6 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.3f), 35, 40);
+                ScriptedFire centerFire7 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.1f), 35, 40);
+                ScriptedFire centerFire8 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.9f), 35, 40);
+                ScriptedFire centerFire9 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.8f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.7f), 35, 40);
+                ScriptedFire centerFire10 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.6f), 35, 40);
+                ScriptedFire centerFire11 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.5f), 35, 40);
+                ScriptedFire centerFire12 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.4f), 35, 40);
+                ScriptedFire centerFire13 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.3f), 35, 40);
+                ScriptedFire centerFire14 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.2f), 35, 40);
+                ScriptedFire centerFire15 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.1f), 35, 40);
+                ScriptedFire centerFire16 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.9f), 35, 40);
+                ScriptedFire centerFire17 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.8f), 35, 40);
+                ScriptedFire centerFire18 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.7f), 35, 40);
+                ScriptedFire centerFire19 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.6f), 35, 40);
+                ScriptedFire centerFire20 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.5f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.4f), 35, 40);
+                ScriptedFire centerFire21 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.3f), 35, 40);
+                ScriptedFire centerFire22 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.2f), 35, 40);
+                ScriptedFire centerFire23 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.1f), 35, 40);
+                ScriptedFire centerFire24 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1f), 35, 40);
+                ScriptedFire centerFire25 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.9f), 35, 40);
+                ScriptedFire centerFire26 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.85f), 35, 40);
+                ScriptedFire centerFire27 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.8f), 35, 40);
+                ScriptedFire centerFire28 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.75f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.7f), 35, 40);
+                ScriptedFire centerFire29 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.65f), 35, 40);
+                ScriptedFire centerFire30 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.6f), 35, 40);
+                ScriptedFire centerFire31 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.55f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.5f), 35, 40);
+                ScriptedFire centerFire32 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.45f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.43f), 35, 40);
+                ScriptedFire centerFire33 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.4f), 35, 40);
+                ScriptedFire centerFire34 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.38f), 35, 40);
+                ScriptedFire centerFire35 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.35f), 35, 40);
+                ScriptedFire centerFire36 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.33f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.3f), 35, 40);
+                ScriptedFire centerFire37 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.25f), 35, 40);
+                ScriptedFire centerFire38 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.22f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.2f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.15f), 35, 40);
+                ScriptedFire centerFire39 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.13f), 35, 40);
+                ScriptedFire centerFire40 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.1f), 35, 40);
+                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.05f), 35, 40);
+            }
+            // Handle intro event
+            if (Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f &&
+                !cc10f56ee0239f5d276fc7efa771c927c)
+            {
+                // The intro radius of 15 lies inside the fire radius of 40, and both use the same
+                // point. Whenever this branch runs, the fire block has therefore already run, in
+                // this tick or an earlier one.
+                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                // The flag is set right after the delete and before the Wait. Any re-entry while
+                // waiting then fails the check instead of deleting and playing again.
+                cc10f56ee0239f5d276fc7efa771c927c = true;
+                // The tone starts here, and the Wait below holds the script for about one second.
+                // The spoken message then follows the tone instead of playing over it.
+                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                Wait(1005);
+                // The dispatch text is picked from two fields. The outer field has three branches:
+                // 0, 1 and anything else. The inner field picks 1, 2, 5 or a default. An inner
+                // value of 5 gives the same string (824) in every outer branch. The same selection
+                // is repeated in both key branches below, so all of them must change together.
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                }
+                else
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                }
+                // SpeakAsync queues the speech and returns at once, so the tick goes on while the
+                // message plays. Each spoken message is the selected text plus a fixed suffix. The
+                // suffix is different for the intro, accept and decline.
+                Prompt ttsPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537));
+                TTS_call.Rate = -3;
+                // The native call gets the two strings, a 4000 value and a 1.
+                Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58600), 4000, 1);
+                // Unsubscribing ends this handler after the intro. No later tick can replay the
+                // tone or speech, and the fire block cannot be entered again.
+                Tick -= c37cbb564bb170210b8b034f6836f19ae;
+            }
+        }
+
+        /// <summary>
+        /// This key handler stays subscribed after the intro, and its two key checks are
+        /// independent. If both keys are bound to the same key, the accept and decline branches
+        /// both run on one press. A key press before the intro still speaks a message.
+        /// </summary>
+        private void c0955840f35281faa8bee67e0e538e91b(object sender, GTA.KeyEventArgs e)
+        {
+            if (c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            {
+                // The text is picked again on each press and not reused from the intro. Any change
+                // to the two selector fields since then is picked up here.
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                }
+                else
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                }
+                // Queued or playing speech is cancelled first, so the reply does not wait behind
+                // or overlap the dispatch message still being read.
+                TTS_call.SpeakAsyncCancelAll();
+                Prompt promptA = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58709));
+                // The rate is set to -2 here, while the intro set -3. The two key paths use -2.
+                TTS_call.Rate = -2;
+                // The accept path leaves the tick handlers subscribed and only calls this method.
+                c202ef00ae8ef1d5e5dd3c831277175e2();
+            }
+            // This is checked with a separate if, not else-if. One press can match both branches.
+            if (c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            {
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                }
+                else
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                }
+                // This has the same cancel-then-speak order as the accept branch, so the decline
+                // message replaces whatever is still being spoken.
+                TTS_call.SpeakAsyncCancelAll();
+                TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55088));
+                TTS_call.Rate = -2;
+                // Declining unsubscribes all five tick handlers before the final call. This ends
+                // the mission's per-tick work. Removing a handler that was already removed, such
+                // as the intro handler, is a no-op for C# events.
+                Tick -= c37cbb564bb170210b8b034f6836f19ae;
+                Tick -= cd830e77c0d97b177e91d640b9e2b5055;
+                Tick -= c3a19f4261c837a2f175cedc66e8e4985;
+                Tick -= c7f9b74a7752f11f84e69791bcb2d2f43;
+                Tick -= c7ccf6617942459c6e9fc58f0e3300281;
+                // This is the same final call as on accept, but it comes only after every tick
+                // handler has been detached.
+                c202ef00ae8ef1d5e5dd3c831277175e2();
+            }
+        }
+    }
+}

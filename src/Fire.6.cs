@@ -1,0 +1,467 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GTA;
+using GTA.Native;
+
+namespace fire
+{
+   public partial class Fire : Script
+   {
+     /// <summary>
+     /// Per-tick handler that redraws six spot lights, three red and three white, and checks
+     /// whether the player stands within one unit of one of them. Red spots lead to the car
+     /// showcase and white spots to the character scene.
+     /// </summary>
+     private void onMission(object sender, EventArgs eventArgs)
+     {
+       String _param0 = "_CREATE_LIGHT";
+       Function.Call(_param0, new Parameter[] {
+           -271.885f, 1542.18f, 19.4199f, -2, 0.8, 255, 0, 0, 0
+       });
+
+       String _param1 = "_CREATE_LIGHT";
+       Function.Call(_param1, new Parameter[] {
+           286.831f, -335.313f, 3.95749f, -2, 0.8, 255, 0, 0, 0
+       });
+
+       String _param2 = "_CREATE_LIGHT";
+       Function.Call(_param2, new Parameter[] {
+           -380.26f, 224.97f, 13.7691f, -2, 0.8, 255, 0, 0, 0
+       });
+
+       String _param3 = "_CREATE_LIGHT";
+       Function.Call(_param3, new Parameter[] {
+           -414.941f, 1319.78f, 16f, -2, 0.8, 255, 255, 255, 0
+       });
+
+       String _param4 = "_CREATE_LIGHT";
+       Function.Call(_param4, new Parameter[] {
+           -188.587f, -570.077f, 4f, -2, 0.8, 255, 255, 255, 0
+       });
+
+       String _param5 = "_CREATE_LIGHT";
+       Function.Call(_param5, new Parameter[] {
+           59.3688f, 181.742f, 14f, -2, 0.8, 255, 255, 255, 0
+       });
+       // The trigger points use a height about one unit above each light (20.4199 against
+       // 19.4199), so the light sits near the player's feet when the one-unit test passes.
+       Vector3 blpublic2 = Player.Character.Position;
+       if (blpublic2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           // The handler is removed before the scene is built, because the build calls Wait and a
+           // later tick must not start a second scene.
+           Tick -= this.onMission;
+           // The index 0, 1 or 2 chooses the case in spawnVehicles, so it must be set before
+           // missionMods runs.
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
+           this.missionMods();
+           return;
+       }
+
+       Vector3 broker = Player.Character.Position;
+       if (broker.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           Tick -= this.onMission;
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
+           this.missionMods();
+           return;
+       }
+
+       Vector3 dream = Player.Character.Position;
+       if (dream.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           Tick -= this.onMission;
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
+           this.missionMods();
+           return;
+       }
+
+
+       Vector3 logo = Player.Character.Position;
+       if (logo.DistanceTo(new Vector3(-414.941f, 1319.78f, 17.1158f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           Tick -= this.onMission;
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
+           // Both indexes are set here. The second one picks the teleport and car branch in
+           // missionMods3, the camera spot in nextPosCamera2 and the caption in finalCamera, and
+           // it is used as an array index, so it must stay 0 to 2.
+           this.ccc3cd6ea5255acf1090b790a767e1510 = 0;
+           this.missionMods3();
+           return;
+       }
+       Vector3 kiff = Player.Character.Position;
+       if (kiff.DistanceTo(new Vector3(-188.587f, -570.077f, 4.93811f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           Tick -= this.onMission;
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
+           this.ccc3cd6ea5255acf1090b790a767e1510 = 1;
+           this.missionMods3();
+           return;
+       }
+       // Last spot: the six checks run in this order and each returns once it fires, so at most
+       // one scene starts per tick. This one has no return, but it is the final check, so nothing
+       // runs after it.
+       if (Player.Character.Position.DistanceTo(new Vector3(59.3688f, 181.742f, 14.7552f)) < 1.0f)
+       {
+           Game.FadeScreenIn(450, true);
+           Tick -= this.onMission;
+           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
+           this.ccc3cd6ea5255acf1090b790a767e1510 = 2;
+           this.missionMods3();
+       }
+     }
+
+
+     /// <summary>
+     /// Car showcase: deletes the three showcase vehicles left from an earlier run, spawns the set
+     /// for the chosen spot and points the first camera at them.
+     /// </summary>
+     private void missionMods()
+     {
+       // Restart skipping is turned on for the time the script waits and deletes entities, and
+       // turned off again before spawning starts.
+       Function.Call("IGNORE_NEXT_RESTART", true);
+       Wait(20);
+       // Each slot is checked on its own, because case 2 of spawnVehicles fills only slot 0 and
+       // slots 1 and 2 can still hold older vehicles.
+       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0]))
+       {
+         this.c5ae78c6b34c66608387fe62cd5c404b1[0].Delete();
+       }
+       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1]))
+       {
+         this.c5ae78c6b34c66608387fe62cd5c404b1[1].Delete();
+       }
+       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2]))
+       {
+         this.c5ae78c6b34c66608387fe62cd5c404b1[2].Delete();
+       }
+       // The wait lets the fade run before the new set appears.
+       Wait(2000);
+       Player.Character.Visible = true;
+       Function.Call("IGNORE_NEXT_RESTART", false);
+
+       // The vehicles must exist before nextPosCamera1 runs, because it reads a vehicle's offset
+       // position.
+       this.spawnVehicles();
+       if (!this.cdb1ddc6436eeb05fa56c430e12202bd9.isActive)
+       {
+         this.cdb1ddc6436eeb05fa56c430e12202bd9.Activate();
+       }
+       this.nextPosCamera1();
+       Function.Call("DO_SCREEN_FADE_IN", 0);
+     }
+
+     /// <summary>
+     /// Character scene: changes the player model, teleports to the chosen spot and spawns one
+     /// vehicle of model 1332 there.
+     /// </summary>
+     private void missionMods3()
+     {
+       Function.Call("IGNORE_NEXT_RESTART", true);
+       Player.Model = new Model("s_m_y_dealer_01");
+       this.cc2466cce5a5dab554c6848e7da8a599a = 5;
+       this.c149e1fdcb89a28fcc0ed26dad95ba0db = true;
+       if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+       {
+         Vehicle _param1;
+         Function.Call("NEW_LOAD_SCENE_START_SPHERE", -414.941f, 1319.78f, 17.1158f, 60f);
+         Player.TeleportTo(new Vector3(-414.941f, 1319.78f, 17.1158f).ToGround());
+         _param1 = World.CreateVehicle(new Model(1332), new Vector3(-434.373f, 1322.44f, 17.191f));
+         int _i0;
+         // This waits up to 600 tries of 5 ms each, so about 3 seconds, for the vehicle to appear.
+         // If it still does not exist after that, a waypoint is set and the scene goes on anyway.
+         for (_i0 = 0; _i0 < 600; _i0++)
+           {
+             if (Game.Exists(_param1))
+             {
+               break;
+             }
+             this.Wait(5);
+           }
+         if (!(Game.Exists(_param1)))
+         {
+           Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+         }
+
+       }
+       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+       {
+         Vehicle _param1;
+         Function.Call("NEW_LOAD_SCENE_START_SPHERE", -188.587f, -570.077f, 4.93811f, 60f);
+         Player.TeleportTo(new Vector3(-188.587f, -570.077f, 4.93811f).ToGround());
+         _param1 = World.CreateVehicle(new Model(1332), new Vector3(-208.943f, -548.118f, 4.67131f));
+         int _i0;
+         for (_i0 = 0; _i0 < 600; _i0++)
+           {
+             if (Game.Exists(_param1))
+             {
+               break;
+             }
+             this.Wait(5);
+           }
+         if (!(Game.Exists(_param1)))
+           {
+             Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+           }
+       }
+       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+       {
+         Vehicle _param1;
+         Function.Call("NEW_LOAD_SCENE_START_SPHERE", 59.3688f, 181.742f, 14.7552f, 60f);
+         Player.TeleportTo(new Vector3(59.3688f, 181.742f, 14.7552f).ToGround());
+         _param1 = World.CreateVehicle(new Model(1332), new Vector3(55.2718f, 174.206f, 14.6356f));
+         int _i0;
+         for (_i0 = 0; _i0 < 600; _i0++)
+           {
+             if (Game.Exists(_param1))
+             {
+               break;
+             }
+             this.Wait(5);
+           }
+           if (!(Game.Exists(_param1)))
+           {
+             Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+           }
+       }
+
+       this.c3a2698c260db1ea667ab3440bfa27027 = false;
+       this.cf3b38a6fdb8d0646422030ed042ba533 = true;
+
+       Function.Call("IGNORE_NEXT_RESTART", false);
+     }
+
+
+     /// <summary>
+     /// Fills the showcase slots for the spot index: three vehicles for 0 and 1, but only slot 0
+     /// for 2. Any other value creates nothing.
+     /// </summary>
+     private void spawnVehicles()
+     {
+
+       int missionRefference = this.cd4ffc3a00a5d8764348d0b6d127ee5b3;
+
+       switch (missionRefference)
+         {
+           case 0:
+
+           Function.Call("NEW_LOAD_SCENE_START_SPHERE", -270.715f, 1529.32f, 20.5746f, 60f);
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c78bdb877e5bae9ee42ceb3085a1ccabb), new Vector3(-272.554f, 1523.8f, 19.8603f));
+           // These loops have no limit. If a model never loads, the script waits here for good.
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           {
+             Wait(5);
+           }
+           // Heading and ground placement are applied only once the vehicle exists, since they act
+           // on the live entity.
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 271.66f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.c6ef38b504c112f6193ae17d05cc43986), new Vector3(-270.715f, 1529.32f, 20.5746f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 271.66f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
+
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(-271.55f, 1534.66f, 20.192f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2].Heading = 271.66f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2].PlaceOnGroundProperly();
+
+           break;
+
+           case 1:
+
+           Function.Call("NEW_LOAD_SCENE_START_SPHERE", 286.831f, -335.313f, 4.95749f, 60f);
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c78bdb877e5bae9ee42ceb3085a1ccabb), new Vector3(288.974f, -366.338f, 4.39146f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 269.94f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(290.868f, -359.181f, 4.73826f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 180.01f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
+
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.cb7ea325572d04deb6ba9ed128d71f807), new Vector3(290.842f, -349.488f, 4.94522f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2].Heading = 180.01f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2].PlaceOnGroundProperly();
+
+           break;
+
+           case 2:
+
+           Function.Call("NEW_LOAD_SCENE_START_SPHERE", -377.597f, 221.721f, 14.6007f, 60f);
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(-377.597f, 221.721f, 14.6007f));
+           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           {
+             Wait(5);
+           }
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 269.38f;
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+
+           break;
+         }
+     }
+
+
+     /// <summary>
+     /// Puts the camera 8 units along the vehicle's local Y axis and 1 unit up, facing the chosen
+     /// vehicle. The chosen index must point to a slot that is filled, and for spot 2 only slot 0
+     /// is filled.
+     /// </summary>
+     private void nextPosCamera1()
+     {
+       this.cdb1ddc6436eeb05fa56c430e12202bd9.Position = this.c5ae78c6b34c66608387fe62cd5c404b1[this.c65c9ec038b05b615186fd971dfef77a5].GetOffsetPosition(new Vector3(0f, 8f, 1f));
+       this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.c65c9ec038b05b615186fd971dfef77a5]);
+       // The flag makes sure the draw handler is added only once. Without it, every call would add
+       // another handler and the drawing would repeat.
+       if (!this.c398e58c30fed2f4d1e574770a1860186)
+       {
+         this.c398e58c30fed2f4d1e574770a1860186 = true;
+         this.PerFrameDrawing += this.initialCamera;
+       }
+     }
+
+     /// <summary>
+     /// Moves the player to the outro camera position and hides the character, so the body does not
+     /// get in the camera's view.
+     /// </summary>
+     private void nextPosCamera()
+     {
+       Player.Character.Visible = false;
+       float camheading = (float)0f;
+       Vector3 outrocamarr = new Vector3(0f, 0f, 0f);
+       int camrandref = this.c00fd160cbbf5887d815d06c8fc6f4dd5;
+
+       if (camrandref == 0)
+         {
+           outrocamarr = new Vector3(-260.715f, 1548.32f, 24.5746f);
+           camheading = (float)131.46f;
+           Player.TeleportTo(new Vector3(-260.715f, 1548.32f, 24.5746f));
+         }
+       else if (camrandref == 1)
+         {
+           outrocamarr = new Vector3(303.842f, -350.488f, 8.94522f);
+           camheading = (float)116.9f;
+           Player.TeleportTo(new Vector3(303.842f, -350.488f, 8.94522f));
+         }
+       else if (camrandref == 2)
+         {
+           outrocamarr = new Vector3(-372.597f, 221.721f, 16.6007f);
+           camheading = (float)90.0f;
+           Player.TeleportTo(new Vector3(-372.597f, 221.721f, 16.6007f));
+         }
+       this.c6ccad1c3d0624a83fc9eff9c45573500.Position = outrocamarr;
+       this.c6ccad1c3d0624a83fc9eff9c45573500.Heading = camheading;
+       // The camera is told to look at its own position, so in effect only the heading set above
+       // decides where it faces.
+       this.c6ccad1c3d0624a83fc9eff9c45573500.LookAt(outrocamarr);
+
+       if (!this.c6ccad1c3d0624a83fc9eff9c45573500.isActive)
+       {
+         this.c6ccad1c3d0624a83fc9eff9c45573500.Activate();
+       }
+
+       if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
+       {
+         this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
+         this.PerFrameDrawing += this.secondCamera;
+       }
+     }
+
+
+     private void nextPosCamera2()
+     {
+       // defines
+       Player.Character.Visible = false;
+       this.c3e53051a984c9eb9f52e54fce96b4598[0] = new Vector3(-433.492f, 1336.22f, 19.5423f);
+       this.c3e53051a984c9eb9f52e54fce96b4598[1] = new Vector3(-219.668f, -567.883f, 9f);
+       this.c3e53051a984c9eb9f52e54fce96b4598[2] = new Vector3(44.6092f, 174.755f, 18f);
+       float camheading = (float)0f;
+
+       if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+         {
+           camheading = (float)190f;
+           Player.TeleportTo(new Vector3(-433.492f, 1336.22f, 19.5423f));
+         }
+       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+         {
+           camheading = (float)300f;
+           Player.TeleportTo(new Vector3(-219.668f, -567.883f, 7.18819f));
+         }
+       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+         {
+           camheading = (float)291.41f;
+           Player.TeleportTo(new Vector3(44.6092f, 174.755f, 14.593f));
+         }
+
+       this.c14d2d545f15a3b964bb8567e5c0d813b.Position = this.c3e53051a984c9eb9f52e54fce96b4598[this.ccc3cd6ea5255acf1090b790a767e1510];
+       this.c14d2d545f15a3b964bb8567e5c0d813b.Heading = camheading;
+       this.c14d2d545f15a3b964bb8567e5c0d813b.LookAt(this.c3e53051a984c9eb9f52e54fce96b4598[this.ccc3cd6ea5255acf1090b790a767e1510]);
+
+       if (!this.c14d2d545f15a3b964bb8567e5c0d813b.isActive)
+       {
+         this.c14d2d545f15a3b964bb8567e5c0d813b.Activate();
+       }
+
+       // This uses the same flag as nextPosCamera. Once either method has set it, the other one no
+       // longer adds its draw handler.
+       if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
+       {
+         this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
+         this.PerFrameDrawing += this.finalCamera;
+       }
+     }
+
+
+     /// <summary>
+     /// Runs every frame. It draws a semi-transparent black strip near the bottom of the screen and
+     /// the caption for the chosen spot on top of it.
+     /// </summary>
+     private void finalCamera(object sender, GraphicsEventArgs eventArgs)
+     {
+      String missiontextmsg = "";
+      	if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+         {
+            missiontextmsg = "Esse Blista IIxEx\nHmm... Qual cor de blista é essa mesmo? Azul?\nDefinitivamente, sabemos que Tadeu é essencial para o grupo,\npara melhor mencionar Tadeu, deixo o vídeo do Trace Bot Fórmula 1\nRenato Alves.";
+         }
+         else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+         {
+            missiontextmsg = "Esse Clãzinho\nHoje em dia a comunidade de Roleplay não é mais a mesma,\na não ser que o clãzinho tenha mudado - também - por nome Low leveis que\npensam em dinheiro, trocam o FiveM por USA 2.33,\nfalam mais em Bankroll do pai do que roleplay na VIPcity, de fato,\nalgo bem ridículo, que não poderia jogar GTA em primeiro lugar.";
+         }
+         else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+         {
+            missiontextmsg = "E esse carro aqui na rodoviária antiga?\nAlguém guardou um Infernus na Rodoviária Antiga de Napoli?\nPorquê? Dinheiro? Transando de Cavalinho?";
+         }
+      // Example for a 1280x720 screen: the strip is centred at 640 and about 686, is 1280 wide and
+      // 125 high, with alpha 170 of 255.
+      eventArgs.Graphics.DrawRectangle(Game.Resolution.Width / 2f, Game.Resolution.Height / 1.05f, Game.Resolution.Width, 125, Color.FromArgb(170, 0, 0, 0));
+      // Example for a 1280x720 screen: the text starts at about 557 and 655, which is a little
+      // left of centre and inside the strip.
+      eventArgs.Graphics.DrawText(missiontextmsg, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
+     }
+   }
+}

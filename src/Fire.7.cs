@@ -1,0 +1,478 @@
+using System;
+using System.Speech.Synthesis;
+using System.Windows.Forms;
+using System.Drawing;
+using GTA;
+using GTA.Native;
+using System.IO.Ports;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        private void OnGraphicsTick(object sender, GraphicsEventArgs e)
+        {
+            string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
+
+            if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
+            {
+                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7736);
+            }
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c35f3e74c34d9be15962e0fdc5c25a080)
+            {
+                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7767);
+            }
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == cb7ea325572d04deb6ba9ed128d71f807)
+            {
+                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7796);
+            }
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c6ef38b504c112f6193ae17d05cc43986)
+            {
+                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7825);
+            }
+
+            string righttext = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7854) + carModel + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7885);
+
+
+            e.Graphics.DrawRectangle(Game.Resolution.Width / 2f, Game.Resolution.Height / 1.05f, Game.Resolution.Width, 125, Color.FromArgb(100, 0, 0, 0));
+            e.Graphics.DrawText(righttext, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
+        }
+
+        private void OnPhoneGraphicsTick(object sender, GraphicsEventArgs e)
+        {
+            string phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7890);
+            if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 0)
+            {
+                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7895);
+                e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(cf003c1302380da6c52bf5b1a9bf9d60a, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
+            }
+            else if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 1)
+            {
+                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8177);
+                e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(c586bd3414861549cdf335fbdd691414f, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
+            }
+            else if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 2)
+            {
+                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8459);
+                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+            }
+
+            e.Graphics.DrawRectangle(0.0f, Game.Resolution.Height / 2.01f, Game.Resolution.Width / 2f, Game.Resolution.Height, Color.FromArgb(100, 0, 0, 0));
+            e.Graphics.DrawText(phoneText, 20, Game.Resolution.Height / 9f, Color.White);
+        }
+
+        #region Code 01
+        /// <summary>
+        /// First stage of the station walk-through: marks the entrance spot each tick and, once the
+        /// player is within 4 units, unsubscribes itself before running a blocking sequence, so the
+        /// sequence never starts twice.
+        /// </summary>
+        private void OnInteriorTickCode01(object sender, EventArgs e)
+        {
+            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8623);
+            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1313.15f, 1281.06f, 19.0f, 5.0f, 255, 255, 255 });
+
+            Vector3 playerPosition = Player.Character.Position;
+            if (playerPosition.DistanceTo(new Vector3(-1313.15f, 1281.06f, 22.2507f)) < 4)
+            {
+                // Unsubscribe before any Wait call; the Wait calls below span many ticks, and
+                // leaving the handler attached would let the trigger fire again.
+                Tick -= new EventHandler(OnInteriorTickCode01);
+                c3b815e081a55c659a5bcc437028ef433.Delete();
+                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                // About a one-second pause so the sound just started is heard before the spoken
+                // prompt begins.
+                Wait(1005);
+                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8654));
+                // The rate is set after SpeakAsync has queued the prompt; each SpeakAsync call in
+                // this file is followed by the same -3, so prompts after the first are spoken at
+                // -3.
+                TTS_call.Rate = -3;
+                string dispatcherServiceModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747);
+                // The ped may not exist at once after creation, so the loop below polls for it.
+                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model(dispatcherServiceModel), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
+
+                // Polls at most 600 times with Wait(5), roughly 3 seconds plus per-tick overhead,
+                // then gives up so a failed spawn cannot hang the script.
+                int loopFor0 = 0;
+                while (true)
+                {
+                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                    {
+                        break;
+                    }
+
+                    if (loopFor0 == 600)
+                    {
+                        break;
+                    }
+
+                    Wait(5);
+                    loopFor0 = loopFor0 + 1;
+                }
+
+                // Spawn failed: show a message, speak a prompt and reset the four mission flags;
+                // that ends the sequence here, because no further tick handler is attached on this
+                // path.
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58) == false)
+                {
+                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
+
+                    System.Speech.Synthesis.Prompt prompt1_0 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8819));
+                    TTS_call.Rate = -3;
+
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                    cc10f56ee0239f5d276fc7efa771c927c = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+
+                    // Releases this entity to the game instead of deleting it.
+                    if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                    {
+                        c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                    }
+
+                    if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                    {
+                        // Detach before Delete so nothing stays attached to a removed entity; the
+                        // two flags are cleared with it so other code treats it as gone.
+                        c19311944d99de70550783dd4cd9ccff5.Detach();
+                        c19311944d99de70550783dd4cd9ccff5.Delete();
+                        cd48a58a9151d5333e7d095df7fe6e384 = false;
+                        c20b0a7710e2d6dddf0de0dde29fd9560 = false;
+                    }
+                }
+                else
+                {
+                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8922), 4000, 1 });
+
+                    // Marks the dispatcher as needed for the mission so it is kept while the later
+                    // stages use it.
+                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
+                    c5d56faf7741891ac361f02fe01dabb58.Heading = 221.0f;
+
+                    // Interval 10 makes the next stage's proximity check run often enough to catch
+                    // the 0.4 unit radius.
+                    Interval = 10;
+                    Tick += new EventHandler(OnInteriorTickCode02);
+                }
+            }
+        }
+        #endregion
+
+        #region Code 02
+        /// <summary>
+        /// Second stage: the player must stand within 0.4 units of the desk spot in front of the
+        /// dispatcher; that tight radius lines the two peds up for the paired animations.
+        /// </summary>
+        private void OnInteriorTickCode02(object sender, EventArgs e)
+        {
+            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1338.0f, 1274.08f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+
+            // Keeps the dispatcher in the player's room each tick; a ped in another room may not
+            // be drawn inside the interior.
+            c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+            Vector3 playerPosition = Player.Character.Position;
+            if (playerPosition.DistanceTo(new Vector3(-1338.0f, 1274.08f, 23.3752f)) < 0.4f)
+            {
+                Tick -= new EventHandler(OnInteriorTickCode02);
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                {
+                    Player.Character.Task.TurnTo(c5d56faf7741891ac361f02fe01dabb58);
+                    // A short wait lets the turn start before the animation replaces the task.
+                    Wait(50);
+                    Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
+                    // Each Wait(3050) lets the animation before it play out before the next
+                    // begins.
+                    Wait(3050);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                    Wait(3050);
+                    // Both peds are cleared at once so neither stays frozen in the looping pose;
+                    // the 40 ms wait gives the clear time to apply before new animations start.
+                    Player.Character.Task.ClearAllImmediately();
+                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAllImmediately();
+                    Wait(40);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9158), 1.0f);
+                    Wait(600);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9185), 1.0f);
+                    Wait(200);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAll();
+                }
+
+                // The next stage is attached after the animation block whether or not the
+                // dispatcher existed, so a missing ped only skips the animations.
+                Interval = 10;
+                Tick += new EventHandler(OnInteriorTickCode03);
+                string displayTextWithLiteralStringForTime1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9214), 4000, 1 });
+            }
+        }
+        #endregion
+
+        #region Code 03
+        /// <summary>
+        /// Third stage: at the back-room marker, rebuilds the scene with freshly spawned peds, runs
+        /// the cutscene camera for about 12.5 seconds, then moves on to the phone stage.
+        /// </summary>
+        private void OnInteriorTickCode03(object sender, EventArgs e)
+        {
+            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1361.05f, 1253.16f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+
+            Vector3 playerPosition = Player.Character.Position;
+            if (playerPosition.DistanceTo(new Vector3(-1361.05f, 1253.16f, 23.3751f)) < 1)
+            {
+                // The earlier dispatcher is removed because a new one is created at the cutscene
+                // position below.
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                {
+                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded();
+                    c5d56faf7741891ac361f02fe01dabb58.Delete();
+                }
+
+                Tick -= new EventHandler(OnInteriorTickCode03);
+                // The fade and HUD hide cover the teleports and spawns that follow.
+                Game.FadeScreenIn(450, true);
+
+                string hideHudMenuThisFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(2856);
+                Function.Call(hideHudMenuThisFrame, new Parameter[] { true });
+
+                Wait(50);
+                if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                {
+                    c19311944d99de70550783dd4cd9ccff5.Detach();
+                    // A short wait lets the detach apply before entities are repositioned.
+                    Wait(10);
+                }
+
+                Wait(50);
+
+                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
+
+                int loopFor0 = 0;
+                while (true)
+                {
+                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                    {
+                        break;
+                    }
+
+                    if (loopFor0 == 600)
+                    {
+                        break;
+                    }
+
+                    Wait(5);
+                    loopFor0 = loopFor0 + 1;
+                }
+
+                #region Animations
+                // A failed spawn here only shows a message; the cutscene goes on without this ped.
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58) == false)
+                {
+                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
+                }
+                else
+                {
+                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
+                    c5d56faf7741891ac361f02fe01dabb58.Heading = 140.0f;
+                    c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+                }
+
+                // The second ped uses the same 600-step poll; on failure the Task calls later in
+                // this method are still made on it, so they run even when the spawn failed.
+                c6655054ed590d29cb122d7fede0f433b = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
+
+                int loopFor1 = 0;
+                while (true)
+                {
+                    if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                    {
+                        break;
+                    }
+
+                    if (loopFor1 == 600)
+                    {
+                        break;
+                    }
+
+                    Wait(5);
+                    loopFor1 = loopFor1 + 1;
+                }
+
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b) == false)
+                {
+                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9300), 3000, 1 });
+                }
+                else
+                {
+                    c6655054ed590d29cb122d7fede0f433b.isRequiredForMission = true;
+                    c6655054ed590d29cb122d7fede0f433b.Heading = 140.0f;
+                    c6655054ed590d29cb122d7fede0f433b.CurrentRoom = Player.Character.CurrentRoom;
+
+                    c6655054ed590d29cb122d7fede0f433b.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                }
+
+                if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                {
+                    // Detach and clear tasks first, so the new position and heading are not
+                    // overridden by an attachment or running task; the 5 and 10 ms waits space the
+                    // changes out over frames.
+                    c1be197864db6293ed88a676b533b73b0.Detach();
+                    c1be197864db6293ed88a676b533b73b0.Task.ClearAll();
+                    Wait(10);
+                    c1be197864db6293ed88a676b533b73b0.Position = new Vector3(-1359.38f, 1254.31f, 23.2f);
+                    Wait(5);
+                    c1be197864db6293ed88a676b533b73b0.Heading = 221.0f;
+                    Wait(5);
+                    c1be197864db6293ed88a676b533b73b0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5.0f, AnimationFlags.Unknown05);
+                }
+
+                // The player is detached before the teleport; an attached ped would not take the
+                // new position.
+                Player.Character.Detach();
+
+                Player.Character.Position = new Vector3(-1361.35f, 1255.35f, 23.3751f).ToGround();
+                Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+
+                Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
+                Wait(250);
+                #endregion
+
+
+
+                // The camera sits about 1.5 units above floor height and looks at the player; the
+                // 2500 ms wait holds the shot before the HUD comes back.
+                ced604cdf3b94f6efa72a2ef7914b589a.Position = new Vector3(-1361.55f, 1252.93f, 24.8f);
+                ced604cdf3b94f6efa72a2ef7914b589a.LookAt(Player.Character);
+                ced604cdf3b94f6efa72a2ef7914b589a.Activate();
+                Wait(2500);
+
+                string hideHudMenuThisFrame1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(2856);
+                Function.Call(hideHudMenuThisFrame1, new Parameter[] { false });
+
+                // The cutscene runs about 10 more seconds with the HUD shown again before tasks
+                // are cleared and the camera is turned off.
+                Wait(10000);
+                Player.Character.Task.ClearAllImmediately();
+                Wait(50);
+                c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
+
+                Interval = 10;
+                Tick += new EventHandler(OnInteriorTickCode04);
+                string displayTextWithLiteralStringForTime1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9355), 4000, 1 });
+            }
+        }
+        #endregion
+
+        #region Code 04
+        /// <summary>
+        /// Last stage: at the final marker, removes all three helper peds, plays the phone call
+        /// with a hand-held prop, then resets the mission flags.
+        /// </summary>
+        private void OnInteriorTickCode04(object sender, EventArgs e)
+        {
+            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1327.07f, 1264.95f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+
+            Vector3 playerPosition = Player.Character.Position;
+            if (playerPosition.DistanceTo(new Vector3(-1327.07f, 1264.95f, 23.3752f)) < 0.4f)
+            {
+                Tick -= new EventHandler(OnInteriorTickCode04);
+                // The helper peds are removed here because the scene no longer needs them; each is
+                // checked first since any spawn may have failed.
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                {
+                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded();
+                    c5d56faf7741891ac361f02fe01dabb58.Delete();
+                }
+
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                {
+                    c6655054ed590d29cb122d7fede0f433b.NoLongerNeeded();
+                    c6655054ed590d29cb122d7fede0f433b.Delete();
+                }
+
+                if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                {
+                    c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                    c1be197864db6293ed88a676b533b73b0.Delete();
+                }
+
+                string phoneModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1834);
+                Vector3 position = Player.Character.Position;
+                float positionX = position.X;
+                position = Player.Character.Position;
+                // The prop is created at the player's current position and attached to the right
+                // hand below.
+                GTA.Object phone = World.CreateObject(new Model(phoneModel), new Vector3(positionX, position.Y, Player.Character.Position.Z));
+
+
+                int loopFor0 = 0;
+                while (true)
+                {
+                    if (Game.Exists(phone))
+                    {
+                        break;
+                    }
+
+                    if (loopFor0 == 600)
+                    {
+                        break;
+                    }
+
+
+                    Wait(5);
+                    loopFor0 = loopFor0 + 1;
+                }
+
+
+                if (Game.Exists(phone) == false)
+                {
+                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1861), 3000, 1 });
+                }
+                else
+                {
+                    // Small hand offset of 0.03 and -0.02 so the prop sits in the palm; no
+                    // rotation.
+                    phone.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0.0f), new Vector3(0.0f, 0.0f, 0.0f));
+                    Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1924)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1959), 1.0f);
+
+                    // Holds for 11 seconds while the call animation plays; the prop is checked
+                    // again before removal because it may have gone away meanwhile.
+                    Wait(11000);
+                    if (Game.Exists(phone))
+                    {
+                        phone.Detach();
+                        phone.Delete();
+                    }
+                }
+
+                // Runs whether or not the prop spawned, so the mission ends the same way either
+                // way.
+                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8819));
+                TTS_call.Rate = -3;
+
+                // These four flag values match the ones set when the first dispatcher fails to
+                // spawn, so both ways out leave the same state.
+                c3a2698c260db1ea667ab3440bfa27027 = false;
+                c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                cc10f56ee0239f5d276fc7efa771c927c = false;
+                cf3b38a6fdb8d0646422030ed042ba533 = true;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,261 @@
+using GTA;
+using GTA.Native;
+using System.Windows.Forms;
+using System.Speech;
+
+namespace fire
+{
+   public partial class Fire : Script
+    {
+        /// <summary>
+        /// Picks one event from the pool for the current difficulty (1 to 5), avoiding an immediate
+        /// repeat of the last pick where a single reroll allows, then starts that event.
+        /// </summary>
+        private void PickRandomEncounter()
+        {
+            // This runs only while the first flag is set and the second is clear. Setting the
+            // second flag and clearing the first below keeps a later call from firing again until
+            // other code resets both.
+            if ((cf3b38a6fdb8d0646422030ed042ba533 == true) && (c3a2698c260db1ea667ab3440bfa27027 == false))
+            {
+                // Both flags change before the difficulty is checked, so a difficulty value
+                // outside 1 to 5 still uses up the trigger without starting anything.
+                c3a2698c260db1ea667ab3440bfa27027 = true;
+                cf3b38a6fdb8d0646422030ed042ba533 = false;
+                // Each difficulty level has its own draw range and case table. The upper bound of
+                // Next must stay one above the highest case, or the top case can never be chosen.
+                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                {
+                    // Next(0, 10) returns 0 to 9. A draw of 0 matches no case, so about one call
+                    // in ten starts nothing but still uses up the trigger.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 10);
+                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    {
+                        // The second draw is not compared again, so the same value can still come
+                        // up twice in a row. It is also not stored as the last pick, so the next
+                        // call compares against the earlier value.
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 10);
+                    }
+                    else
+                    {
+                        // The last pick is recorded only when the first draw differs from it. A
+                        // rerolled value never replaces it.
+                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                    }
+                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    {
+                        // Cases 1, 7, 8 and 9 call the same method, so it runs on 4 of the 10
+                        // possible draws, or 40 percent. The other five methods get 10 percent
+                        // each.
+                        case 1:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 2:
+                            c992218ae68d704529c9ad20aa9e313e3();
+                            break;
+                        case 3:
+                            c098f47b557e181612fe51567d809e8a8();
+                            break;
+                        case 4:
+                            c8d3205485a049895d37dd66febe16344();
+                            break;
+                        case 5:
+                            c6794aae33d6120f0ae2a35b9e60dfe34();
+                            break;
+                        case 6:
+                            c85addf8a914f75b543e6e360f1491910();
+                            break;
+                        case 7:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 8:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 9:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                {
+                    // Next(0, 19) gives 0 to 18. Cases 1 to 18 cover every value except 0, and
+                    // several methods appear twice, which doubles their chance.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 19);
+                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    {
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 19);
+                    }
+                    else
+                    {
+                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                    }
+                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    {
+                        case 1:
+                            cc43fb0d2805d8fe8f00df950559abb20();
+                            break;
+                        case 2:
+                            c992218ae68d704529c9ad20aa9e313e3();
+                            break;
+                        case 3:
+                            c098f47b557e181612fe51567d809e8a8();
+                            break;
+                        case 4:
+                            c8d3205485a049895d37dd66febe16344();
+                            break;
+                        case 5:
+                            c59b66c267b49b6ac39349f75af2f84f0();
+                            break;
+                        case 6:
+                            c2794cea5e662755b005fb78541756535();
+                            break;
+                        case 7:
+                            c6794aae33d6120f0ae2a35b9e60dfe34();
+                            break;
+                        case 8:
+                            c85addf8a914f75b543e6e360f1491910();
+                            break;
+                        case 9:
+                            c9da15c20b1be95c113bc6d2e164801d8();
+                            break;
+                        case 10:
+                            c59b66c267b49b6ac39349f75af2f84f0();
+                            break;
+                        case 11:
+                            c2794cea5e662755b005fb78541756535();
+                            break;
+                        case 12:
+                            c9da15c20b1be95c113bc6d2e164801d8();
+                            break;
+                        case 13:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 14:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 15:
+                            c5060910df699503cecd766e6d583e236();
+                            break;
+                        case 16:
+                            c5060910df699503cecd766e6d583e236();
+                            break;
+                        case 17:
+                            c2d54aef3fead22802b1880ca5459e0f1();
+                            break;
+                        case 18:
+                            c2d54aef3fead22802b1880ca5459e0f1();
+                            break;
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                {
+                    // Next(0, 8) gives 0 to 7. Cases 1 to 7 are covered, and 0 starts nothing.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    {
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    }
+                    else
+                    {
+                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                    }
+                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    {
+                        case 1:
+                            cc43fb0d2805d8fe8f00df950559abb20();
+                            break;
+                        case 2:
+                            c59b66c267b49b6ac39349f75af2f84f0();
+                            break;
+                        case 3:
+                            c2794cea5e662755b005fb78541756535();
+                            break;
+                        case 4:
+                            cd25c1b545cb30e57e48eab2f2d3abcb7();
+                            break;
+                        case 5:
+                            c9da15c20b1be95c113bc6d2e164801d8();
+                            break;
+                        case 6:
+                            c1f41804c9786158cff11cc6f830eae02();
+                            break;
+                        case 7:
+                            c5060910df699503cecd766e6d583e236();
+                            break;
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 4)
+                {
+                    // The range is the same as the level above, but with a different pool. Two
+                    // methods appear twice here, so each has 2 chances in 8.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    {
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    }
+                    else
+                    {
+                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                    }
+                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    {
+                        case 1:
+                            c481974d6bacc525134f3bb7e9a6ac639();
+                            break;
+                        case 2:
+                            cd25c1b545cb30e57e48eab2f2d3abcb7();
+                            break;
+                        case 3:
+                            c59b66c267b49b6ac39349f75af2f84f0();
+                            break;
+                        case 4:
+                            c9da15c20b1be95c113bc6d2e164801d8();
+                            break;
+                        case 5:
+                            cd25c1b545cb30e57e48eab2f2d3abcb7();
+                            break;
+                        case 6:
+                            c59b66c267b49b6ac39349f75af2f84f0();
+                            break;
+                        case 7:
+                            c5060910df699503cecd766e6d583e236();
+                            break;
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    // Next(0, 6) gives 0 to 5. Cases 1 to 5 are the same five methods the first
+                    // level uses for its cases 2 to 6, each with equal odds.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 6);
+                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    {
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 6);
+                    }
+                    else
+                    {
+                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                    }
+                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    {
+                        case 1:
+                            c992218ae68d704529c9ad20aa9e313e3();
+                            break;
+                        case 2:
+                            c098f47b557e181612fe51567d809e8a8();
+                            break;
+                        case 3:
+                            c8d3205485a049895d37dd66febe16344();
+                            break;
+                        case 4:
+                            c6794aae33d6120f0ae2a35b9e60dfe34();
+                            break;
+                        case 5:
+                            c85addf8a914f75b543e6e360f1491910();
+                            break;
+                    }
+                }
+            }
+
+        }
+    }
+}

@@ -1,0 +1,490 @@
+namespace fire
+{
+    #region
+
+    using System.Media;
+
+    #endregion
+
+    #region
+
+    using GTA;
+
+    #endregion
+
+    public partial class Fire : Script
+    {
+        private void StartCall()
+        {
+            if (this.c987da8b0646d52f66e52b4654acbb750)
+            {
+                if (this.c3a2698c260db1ea667ab3440bfa27027)
+                {
+                    // The key handler is attached on every pass through this branch. Each exit
+                    // path detaches it once with -=, so a second StartCall while the call is
+                    // active would leave one subscription behind and key presses would be handled
+                    // twice.
+                    this.KeyDown += this.OnCallKeyDown;
+
+                    // Builds the spoken prefix from two selectors. The outer value chooses the
+                    // cause wording: 0 is generic, 1 is an armed driver, and anything else means a
+                    // suspect on foot. The inner value chooses the service: 1 is fire, 2 is
+                    // ambulance, 5 is police, and anything else is generic. The same cascade is
+                    // repeated in each key branch, so wording changes must be made in all four
+                    // places.
+                    if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    {
+                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        }
+                        else
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                        }
+                    }
+                    else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    {
+                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        }
+                        else
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                        }
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                    }
+
+                    // This flag is set below once the marker exists, so the intro, sounds and
+                    // marker are created only once per call even if StartCall runs again.
+                    if (!this.c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    {
+                        // The prefix is handed over together with the location lead-in before
+                        // anything is spoken.
+                        c02f0208968dc5a279eed289e008b6e7f(this.c1a2301d5d267d95f12d85729a87a4bf9, "You are located in ");
+                        this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += "There is a 911 call from ";
+                        Vector3 pos = this.Player.Character.Position;
+
+                        // Uses the non-short-circuit | operator, so all three distance checks run
+                        // every time. Any one within 45 units switches to the alternative intro
+                        // cues instead of the plain 911 announcement.
+                        if (pos.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f
+                            | this.Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) <
+                            45.0f
+                            | this.Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) <
+                            45.0f)
+                        {
+                            if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            {
+                                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+
+                                // The pause lets the radio cue finish before speech starts.
+                                // SoundPlayer.Play is asynchronous, so without the wait the two
+                                // would overlap.
+                                this.Wait(1005);
+
+                                this.TTS_call.SpeakAsync("There is a 10 100 in the areas at" + this.ce86b248ebd1a3943fa2293a677138237);
+                                // Rate is set after SpeakAsync has queued the text. The new rate
+                                // therefore applies to the rate in force for speech that follows,
+                                // not necessarily to the sentence just queued.
+                                this.TTS_call.Rate = -3;
+                            }
+                            else
+                            {
+                                this.c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                // The longer pause covers the longer opening cue before the
+                                // service-specific cue is played.
+                                this.Wait(2020);
+                                
+                                // Chooses a service cue from the selector. The value 3 has its own
+                                // sound here although no text branch handles 3, and any other
+                                // value, including 5, which is excluded above, falls to the last
+                                // sound.
+                                if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                {
+                                    this.cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                }
+                                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                {
+                                    this.ceee5606292eb7cb5cba057ca86016c43.Play();
+                                }
+                                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                {
+                                    this.c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                }
+                                else
+                                {
+                                    this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                }
+                                
+                                // Waits for the service cue to finish before the location is
+                                // spoken.
+                                this.Wait(1080);
+
+                                this.TTS_call.SpeakAsync(this.ce86b248ebd1a3943fa2293a677138237);
+                                this.TTS_call.Rate = -3;
+                            }
+                        }
+                        else
+                        {
+                            this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            this.Wait(1005);
+
+                            this.TTS_call.SpeakAsync("There is a 911 call from " + this.ce86b248ebd1a3943fa2293a677138237);
+                            this.TTS_call.Rate = -3;
+                        }
+
+                        // The marker sits at the incident position held in the three coordinate
+                        // fields, so those fields must be filled before this runs. Turning the
+                        // route on draws a GPS path to it.
+                        this.c1e69ca3fcb1068a8215eccc2293765f6 =
+                            Blip.AddBlip(
+                                new Vector3(
+                                    this.cc962de8a1805493f59123aa2f2d9ab27,
+                                    this.cbade3445cc0f9f0871ab8f666c016366,
+                                    this.cb45f30ab50b280827627aac3b9957f8a));
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.Name = "Something Happened Here";
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+
+                        // Set after the marker is created so that a later StartCall skips the
+                        // announcement block. Dropping the call with F5 is what clears it again.
+                        this.c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        // The per-frame drawing handler and its flag are paired. Every path that
+                        // removes the handler also sets the flag back to false, so keep them in
+                        // step.
+                        this.PerFrameDrawing += this.c5f3dffb5a29498c0ea5ddfa6a1993052;
+                        this.ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    }
+
+                    this.Interval = 10;
+                    // The tick handler is attached with += here, and the accept and drop paths
+                    // detach it. Interval 10 is the tick period the script is switched to for the
+                    // duration of the call.
+                    this.Tick += this.c39b8a066ac47ca293c89757d443edbfe;
+                }
+            }
+        }
+
+        private void OnCallKeyDown(object sender, KeyEventArgs e)
+        {
+            // This is the accept key. Police calls end the dispatch here and start a follow-up
+            // task, while other services only repeat the description and keep the call active.
+            if (this.c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            {
+                if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    // Teardown for a police accept. It removes the drawing and every call tick
+                    // handler before the next stage adds its own tick, so no old handler keeps
+                    // running alongside the new one.
+                    this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
+                    this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+
+                    this.cc76842652505d017b2325055878cc22f = false;
+                    this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
+                    this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
+                    this.Tick -= this.c5f12136f533a49544971e532a0a892c1;
+                    this.Tick -= this.c4fd77dcac66dee8e1d452ce6736b297b;
+                    this.Tick -= this.c4cf565645783409e7b561b2737e8f4bd;
+                    // The key handler removes itself here, so after a police accept the other keys
+                    // in this method no longer respond.
+                    this.KeyDown -= this.OnCallKeyDown;
+
+                    this.cc10f56ee0239f5d276fc7efa771c927c = false;
+                    // Game.Exists guards against a marker that was never created or was already
+                    // removed.
+                    if (Game.Exists(this.c1e69ca3fcb1068a8215eccc2293765f6))
+                    {
+                        this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                    }
+
+                    this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+
+                    this.Wait(1005);
+
+                    this.TTS_call.SpeakAsync("Transmiting back to you");
+                    this.TTS_call.Rate = -2;
+                    // The follow-up destination is whichever of the two fixed points is nearer the
+                    // player. Ties go to the second point.
+                    Vector3 music_coords = new Vector3(-1304.94f, 1260.04f, 22.2502f);
+                    Vector3 lists_coords = new Vector3(1187.7f, 191.096f, 29f);
+                    Vector3 pos = this.Player.Character.Position;
+
+                    if (pos.DistanceTo(music_coords) < this.Player.Character.Position.DistanceTo(lists_coords))
+                    {
+                        this.c3b815e081a55c659a5bcc437028ef433 =
+                            Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
+                        this.c3b815e081a55c659a5bcc437028ef433.Icon = (BlipIcon)62;
+                        this.c3b815e081a55c659a5bcc437028ef433.Color = (BlipColor)0;
+                        this.c3b815e081a55c659a5bcc437028ef433.Name = "TEST ZONE";
+                        this.c3b815e081a55c659a5bcc437028ef433.Friendly = true;
+                        this.c3b815e081a55c659a5bcc437028ef433.RouteActive = true;
+                        // The pause lets the first radio message and the route settle before the
+                        // next instruction is read out.
+                        this.Wait(4800);
+                        this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        this.Wait(1005);
+                        this.TTS_call.SpeakAsync("You are viewing the listing for the Test Drive");
+                        this.TTS_call.Rate = -2;
+                        this.Interval = 10;
+                        // Each destination attaches a different tick handler to drive its own
+                        // stage.
+                        this.Tick += this.c924e74d08952463d20ee1436c46c0a6e;
+                    }
+                    else
+                    {
+                        this.c3b815e081a55c659a5bcc437028ef433 =
+                            Blip.AddBlip(new Vector3(1187.7f, 191.096f, 29f));
+                        this.c3b815e081a55c659a5bcc437028ef433.Icon = (BlipIcon)62;
+                        this.c3b815e081a55c659a5bcc437028ef433.Color = (BlipColor)0;
+                        this.c3b815e081a55c659a5bcc437028ef433.Name = "TEST ZONE";
+                        this.c3b815e081a55c659a5bcc437028ef433.Friendly = true;
+                        this.c3b815e081a55c659a5bcc437028ef433.RouteActive = true;
+                        this.Wait(4800);
+                        this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        this.Wait(1005);
+                        this.TTS_call.SpeakAsync("You now have to drive this Car and 0swap the exhaust, and replace the stock wheels");
+                        this.TTS_call.Rate = -2;
+                        this.Interval = 10;
+                        this.Tick += this.ce68e9b408f035eb6c087520629912a71;
+                    }
+                }
+                else
+                {
+                    if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    {
+                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        }
+                        else
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                        }
+                    }
+                    else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    {
+                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                        }
+                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        }
+                        else
+                        {
+                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                        }
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                    }
+
+                    this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 + ".");
+                    this.TTS_call.Rate = -2;
+                    // A non-police accept repeats the description and then calls a follow-up
+                    // method. The call stays assigned, and no handler is removed.
+                    this.cd34e9453665926feca1de22f006c6684();
+                }
+            }
+            
+            // This is the repeat key. It uses a separate if rather than else, so one key mapped to
+            // both actions would trigger both.
+            if (this.c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            {
+                if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                    }
+                }
+                else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                    }
+                }
+                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                }
+                else
+                {
+                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                }
+
+                // Pending speech is cancelled first, so repeated presses do not queue up several
+                // copies of the description.
+                this.TTS_call.SpeakAsyncCancelAll();
+                this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 + ". You are still assigned to this call.");
+                this.TTS_call.Rate = -2;
+                this.cd34e9453665926feca1de22f006c6684();
+            }
+
+            // F5 is fixed rather than configurable. It drops the call from any state, including
+            // after a non-police accept.
+            if (e.Key == System.Windows.Forms.Keys.F5)
+            {
+                if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                    }
+                }
+                else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                    }
+                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    }
+                    else
+                    {
+                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                    }
+                }
+                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                }
+                else
+                {
+                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                }
+
+                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+
+                this.Wait(1005);
+                // The drop message is spoken before teardown, so it still plays even though the
+                // handlers are removed right after.
+                this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 +
+                                    ", you are now unassigned to this call.");
+                this.TTS_call.Rate = -2;
+                this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
+                this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+
+                this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
+                this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
+                this.Tick -= this.c5f12136f533a49544971e532a0a892c1;
+                this.Tick -= this.c4fd77dcac66dee8e1d452ce6736b297b;
+                this.Tick -= this.c4cf565645783409e7b561b2737e8f4bd;
+                this.KeyDown -= this.OnCallKeyDown;
+
+                // Clearing these flags resets the call so that StartCall can announce a new one.
+                // Setting the last flag true marks the call as abandoned for code that checks it.
+                this.c3a2698c260db1ea667ab3440bfa27027 = false;
+                this.cc76842652505d017b2325055878cc22f = false;
+                this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                this.cc10f56ee0239f5d276fc7efa771c927c = false;
+                this.cf3b38a6fdb8d0646422030ed042ba533 = true;
+                if (Game.Exists(this.c1e69ca3fcb1068a8215eccc2293765f6))
+                {
+                    this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                }
+
+                // The suspect is released only if it still exists. Making it leave its vehicle
+                // first and then calling NoLongerNeeded hands it back to the game, which may then
+                // remove it.
+                if (Game.Exists(this.c1be197864db6293ed88a676b533b73b0))
+                {
+                    if (this.c1be197864db6293ed88a676b533b73b0.isInVehicle())
+                    {
+                        this.c1be197864db6293ed88a676b533b73b0.LeaveVehicle();
+                    }
+
+                    this.c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,420 @@
+using System;
+using GTA;
+using GTA.Native;
+using GTAControl = GTA.Control;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Speech.Synthesis;
+using System.Media;
+
+
+namespace fire
+{
+	public partial class Fire : Script
+	{
+		/// <summary>
+		/// Runs the arrival sequence once the player comes within 15 units of the scene point. It
+		/// is the same sequence OnCalloutTick runs, except that the call sign stays in a local here
+		/// instead of the shared field.
+		/// </summary>
+		private void CheckSceneArrival(object sender, EventArgs e)
+		{
+			string callSign;
+			int i;
+			global::GTA.Vector3 position = base.Player.Character.Position;
+			// The second flag is set straight away on entry. Wait yields to the game, so without
+			// it a later tick would pass this check again and spawn a second person.
+			if (position.DistanceTo(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			{
+				// The scene blip is deleted here because a new blip is attached to the person
+				// further down, and that assignment overwrites this reference.
+				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+				cc10f56ee0239f5d276fc7efa771c927c = true;
+				ce6b1e8bd16f7439043d517188b3457ac.Play();
+				// The pause lets the tone finish before the voice starts.
+				Wait(1005);
+				callSign = "";
+				// Picks the spoken call sign. The first field selects one of two sets, with a
+				// fallback for any other value. The second field set to 5 gets the same string in
+				// every set.
+				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				{
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					{
+						callSign = StringTable.Get(54282);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					{
+						callSign = StringTable.Get(805);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					{
+						callSign = StringTable.Get(824);
+					}
+					else
+					{
+						callSign = StringTable.Get(841);
+					}
+				}
+				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				{
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					{
+						callSign = StringTable.Get(54282);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					{
+						callSign = StringTable.Get(881);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					{
+						callSign = StringTable.Get(824);
+					}
+					else
+					{
+						callSign = StringTable.Get(900);
+					}
+				}
+				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+				{
+					callSign = StringTable.Get(824);
+				}
+				else
+				{
+					callSign = StringTable.Get(919);
+				}
+				TTS_call.SpeakAsync(callSign + StringTable.Get(40551));
+				// Rate is assigned only after SpeakAsync has returned, so it cannot be relied on
+				// for this prompt. It does apply to prompts queued later.
+				TTS_call.Rate = -3;
+				string nativeName = StringTable.Get(167);
+				global::GTA.Native.Parameter[] nativeArgs = new global::GTA.Native.Parameter[4]
+				{
+					StringTable.Get(240),
+					StringTable.Get(57640),
+					4000,
+					1
+				};
+				// This is the same native as the failure notice below, but with different text and
+				// 4000 instead of 3000.
+				global::GTA.Native.Function.Call(nativeName, nativeArgs);
+				// ToGround moves the spawn point down to ground level, so the person doesn't
+				// appear in mid-air.
+				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).ToGround());
+				// Polls for the spawned person for at most 600 × 5 ms, about 3 seconds of waiting,
+				// before treating the spawn as failed.
+				for (i = 0; i < 600; i++)
+				{
+					if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+					{
+						break;
+					}
+					Wait(5);
+				}
+				if (!global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+				{
+					string failNativeName = StringTable.Get(167);
+					global::GTA.Native.Parameter[] failNativeArgs = new global::GTA.Native.Parameter[4]
+					{
+						StringTable.Get(240),
+						StringTable.Get(55392),
+						3000,
+						1
+					};
+					global::GTA.Native.Function.Call(failNativeName, failNativeArgs);
+					// On failure the callout flags are cleared and a cancellation is announced.
+					// Clearing the arrival flag means this block can run again while the player is
+					// still inside the radius.
+					c3a2698c260db1ea667ab3440bfa27027 = false;
+					cc76842652505d017b2325055878cc22f = false;
+					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+					cc10f56ee0239f5d276fc7efa771c927c = false;
+					cf3b38a6fdb8d0646422030ed042ba533 = true;
+					Prompt prompt = TTS_call.SpeakAsync(callSign + StringTable.Get(54967));
+					TTS_call.Rate = -2;
+					return;
+				}
+				// Marking the person as required for the mission keeps the game from removing it
+				// while the callout is running.
+				c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
+				c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
+				c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+				c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
+				c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
+				c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
+				c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+				c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+				// Low health, an animation that holds its end frame, a task that is always kept,
+				// and a frozen position together keep the person lying in place at the scene.
+				c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
+				c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
+				c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
+				c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+			}
+		}
+
+		/// <summary>
+		/// Announces the callout, places a route blip on the scene, and hooks the drawing and tick
+		/// handlers. The handlers are attached on every call, so calling this twice attaches them
+		/// twice.
+		/// </summary>
+		private void StartCallout()
+		{
+			if (c987da8b0646d52f66e52b4654acbb750)
+			{
+				if (c3a2698c260db1ea667ab3440bfa27027)
+				{
+					base.KeyDown += OnCalloutKeyDown;
+					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+					{
+						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+						}
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(805);
+						}
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+						}
+						else
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(841);
+						}
+					}
+					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+					{
+						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+						}
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(881);
+						}
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+						}
+						else
+						{
+							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(900);
+						}
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+					}
+					else
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(919);
+					}
+					// The message is shown only while this flag is false. The flag is set below,
+					// so a repeated start does not show the message again.
+					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+					{
+						ShowCalloutMessage(c1a2301d5d267d95f12d85729a87a4bf9, StringTable.Get(54323));
+					}
+					// Appends to the field rather than replacing it, so repeated starts make the
+					// text grow.
+					c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += StringTable.Get(57804);
+					global::GTA.Vector3 position = base.Player.Character.Position;
+					// Near any of these three fixed points, a different audio sequence plays than
+					// for all other positions.
+					if (position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+					{
+						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						{
+							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							Wait(1005);
+							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + ce86b248ebd1a3943fa2293a677138237);
+							TTS_call.Rate = -3;
+						}
+						else
+						{
+							c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+							// The waits are tuned to the length of each sound, so the clips and
+							// the speech that follows don't overlap.
+							Wait(2020);
+							if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+							{
+								cc7f92d15df51fda53df04f55aa5273f7.Play();
+							}
+							else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+							{
+								ceee5606292eb7cb5cba057ca86016c43.Play();
+							}
+							else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+							{
+								c06fd0098300d1a579f8cc22f2659b5e0.Play();
+							}
+							else
+							{
+								cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+							}
+							Wait(1080);
+							TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+							TTS_call.Rate = -3;
+						}
+					}
+					else
+					{
+						ce6b1e8bd16f7439043d517188b3457ac.Play();
+						Wait(1005);
+						Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + ce86b248ebd1a3943fa2293a677138237);
+						TTS_call.Rate = -3;
+					}
+					// The first blip marks the scene coordinates. It is replaced with a blip on
+					// the person once the player arrives.
+					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
+					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(57905);
+					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+					base.PerFrameDrawing += OnCalloutDrawing;
+					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+				}
+			}
+
+			// The interval and the tick hook sit outside both flag checks, so the tick handler is
+			// always attached when this method runs.
+			base.Interval = 10;
+			base.Tick += OnCalloutTick;
+		}
+
+		/// <summary>
+		/// Runs every 10 ms. It repeats the arrival sequence and then keeps the person's room in
+		/// sync with the player's.
+		/// </summary>
+		private void OnCalloutTick(object sender, EventArgs e)
+		{
+			int i;
+			global::GTA.Vector3 position = base.Player.Character.Position;
+			if (position.DistanceTo(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			{
+				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+				cc10f56ee0239f5d276fc7efa771c927c = true;
+				ce6b1e8bd16f7439043d517188b3457ac.Play();
+				Wait(1005);
+				// The call sign is written to the shared field here, so later speech, including
+				// the cancellation, reuses it.
+				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				{
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(805);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+					}
+					else
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(841);
+					}
+				}
+				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				{
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(881);
+					}
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+					}
+					else
+					{
+						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(900);
+					}
+				}
+				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+				{
+					c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+				}
+				else
+				{
+					c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(919);
+				}
+				Prompt arrivalPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + StringTable.Get(40551));
+				TTS_call.Rate = -3;
+				string nativeName = StringTable.Get(167);
+				global::GTA.Native.Parameter[] nativeArgs = new global::GTA.Native.Parameter[4]
+				{
+					StringTable.Get(240),
+					StringTable.Get(57640),
+					4000,
+					1
+				};
+				global::GTA.Native.Function.Call(nativeName, nativeArgs);
+				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).ToGround());
+				// Waits up to about 3 seconds, 600 × 5 ms, for the spawned person to exist.
+				for (i = 0; i < 600; i++)
+				{
+					if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+					{
+						break;
+					}
+					Wait(5);
+				}
+				if (!global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+				{
+					string failNativeName = StringTable.Get(167);
+					global::GTA.Native.Parameter[] failNativeArgs = new global::GTA.Native.Parameter[4]
+					{
+						StringTable.Get(240),
+						StringTable.Get(55392),
+						3000,
+						1
+					};
+					global::GTA.Native.Function.Call(failNativeName, failNativeArgs);
+					c3a2698c260db1ea667ab3440bfa27027 = false;
+					cc76842652505d017b2325055878cc22f = false;
+					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+					cc10f56ee0239f5d276fc7efa771c927c = false;
+					cf3b38a6fdb8d0646422030ed042ba533 = true;
+					Prompt failPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + StringTable.Get(54967));
+					TTS_call.Rate = -2;
+				}
+				else
+				{
+					c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
+					c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
+					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
+					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
+					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
+					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+					c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
+					c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
+					c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
+					c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+				}
+			}
+			// This check runs on every tick, whether or not the arrival block has run.
+			if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+			{
+				float distanceToVictim = base.Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position);
+				// Within 6.5 units, the person is given the player's current room, so both are
+				// treated as being in the same interior.
+				if (distanceToVictim < 6.5f)
+				{
+					c69dda65c0f23b017ac5893dde93ac3c0.CurrentRoom = global::GTA.Game.LocalPlayer.Character.CurrentRoom;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,427 @@
+using System;
+using System.Media;
+using System.Speech.Synthesis;
+using GTA;
+using GTA.Native;
+using System.Runtime.CompilerServices;
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        /// <summary>
+        /// Announces a new callout. It picks a street point near the stored coordinates, marks it
+        /// with a routed blip, and plays radio audio followed by speech. The Tick hookup at the end
+        /// runs whether or not the guard passes.
+        /// </summary>
+        private void DispatchCallout()
+        {
+            // Both flags must be set for a callout to go out. If either is false, only the tick
+            // interval and the arrival handler are set up.
+            if (c987da8b0646d52f66e52b4654acbb750 && c3a2698c260db1ea667ab3440bfa27027)
+            {
+                base.KeyDown += new KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+                // This chooses the spoken unit text from two fields. When the second field is 5,
+                // the same text is used whatever the first field holds, so that branch is repeated
+                // in every outer case.
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    }
+                    else
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                    }
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    }
+                    else
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                }
+                else
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                }
+                // This call runs only while the flag is false. The flag is set true further down,
+                // so later dispatches skip it until the flag is cleared, as the no-show path in
+                // CheckArrival does.
+                if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                {
+                    cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
+                }
+                // Around(60f) moves the stored point by up to 60 units before it is snapped to the
+                // next street position. The same base point can therefore give a different street
+                // on each dispatch.
+                c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(60f));
+                Wait(100);
+                // The snapped position is written back into the three stored floats.
+                // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
+                cc962de8a1805493f59123aa2f2d9ab27 = c86a4479f32ff6dbff10b73add21994b0.X;
+                cbade3445cc0f9f0871ab8f666c016366 = c86a4479f32ff6dbff10b73add21994b0.Y;
+                cb45f30ab50b280827627aac3b9957f8a = c86a4479f32ff6dbff10b73add21994b0.Z;
+                // Both texts are built from the unit text chosen above and the street name at the
+                // snapped point. The first text is extended later by RedispatchCallout.
+                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+                ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
+                // This blip marks the call location until arrival. CheckArrival deletes it when
+                // the player comes within 20 units.
+                c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
+                c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
+                c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
+                c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                // The drawing handler is attached here and the flag beside it is set.
+                // RedispatchCallout does the same, so each call adds another subscription.
+                base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                // Being within 45 units of any of these three fixed points selects the full radio
+                // sequence. Anywhere else, only the short tone and the speech play.
+                if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+                {
+                    // A value of 5 uses the short tone and a spoken prefix instead of the longer
+                    // sound sequence.
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        // The pause is roughly the length of the tone, so the speech starts after
+                        // it rather than over it.
+                        Wait(1005);
+                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.Rate = -3;
+                    }
+                    else
+                    {
+                        c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                        // This waits 2020 ms for the first clip before the clip for this value
+                        // starts. Each Wait suspends this script, but not the game.
+                        Wait(2020);
+                        // Values 1, 2 and 3 each have their own clip. Any other value, except 5
+                        // which is handled above, falls through to the last clip.
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            cc7f92d15df51fda53df04f55aa5273f7.Play();
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            ceee5606292eb7cb5cba057ca86016c43.Play();
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                        {
+                            c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                        }
+                        else
+                        {
+                            cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                        }
+                        Wait(1080);
+                        Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.Rate = -3;
+                    }
+                }
+                else
+                {
+                    // Away from the three points every value, including 5, gets the short tone and
+                    // the spoken prefix.
+                    ce6b1e8bd16f7439043d517188b3457ac.Play();
+                    Wait(1005);
+                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + ce86b248ebd1a3943fa2293a677138237);
+                    TTS_call.Rate = -3;
+                }
+            }
+            // A 10 ms interval makes CheckArrival run about every 10 ms once it is attached.
+            base.Interval = 10;
+            base.Tick += new EventHandler(CheckArrival);
+        }
+        /// <summary>
+        /// Runs on each tick. On the first tick with the player within 20 units of the call point,
+        /// it announces arrival and tries to spawn the patient. If no ped appears, it cancels the
+        /// call.
+        /// </summary>
+        private void CheckArrival(object sender, EventArgs e)
+        {
+            int i;
+            // The flag makes this a one-shot. It is set before any Wait inside the block, so ticks
+            // that run during those waits do not enter the block again.
+            if (Player.Character.Position.DistanceTo(c86a4479f32ff6dbff10b73add21994b0) < 20f && !cc10f56ee0239f5d276fc7efa771c927c)
+            {
+                // The location blip is removed here. On success a new blip is later placed on the
+                // ped, and on failure the call ends with no blip.
+                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                cc10f56ee0239f5d276fc7efa771c927c = true;
+                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                Wait(1005);
+                // The unit text is chosen again with the same rules as in DispatchCallout. The
+                // spoken line therefore matches the current field values even if they changed
+                // after dispatch.
+                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    }
+                    else
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                    }
+                }
+                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                {
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    }
+                    else
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                    }
+                }
+                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                }
+                else
+                {
+                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                }
+                Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                TTS_call.Rate = -3;
+                Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
+                , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57640), (Parameter)4000, (Parameter)1});
+                // The ped is placed on the pavement nearest the call point rather than on the
+                // street point itself.
+                c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(World.GetNextPositionOnPavement(c86a4479f32ff6dbff10b73add21994b0));
+                // This polls for up to 600 × 5 ms, about 3 s plus scheduling delay, until the ped
+                // exists. It stops early as soon as the ped does.
+                for (i = 0; i < 600; i++)
+                {
+                    if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                    {
+                        break;
+                    }
+                    Wait(5);
+                }
+                // If no ped exists after the wait, the call is cancelled. The flags below are
+                // cleared so a new dispatch can run its one-time setup again and pass the arrival
+                // check again.
+                if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                {
+                    Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
+                    , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), (Parameter)3000, (Parameter)1});
+                    // Clearing this flag makes the guard in DispatchCallout and RedispatchCallout
+                    // fail until something sets it again.
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    cc76842652505d017b2325055878cc22f = false;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                    cc10f56ee0239f5d276fc7efa771c927c = false;
+                    // This is the only flag set true on cancel. Code outside this method reads it.
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    Prompt cancelPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                    TTS_call.Rate = -2;
+                }
+                else
+                {
+                    // Marking the ped as required for the mission keeps it from being removed
+                    // while the call is active.
+                    c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
+                    // The ped is snapped to the ground so the animation below does not start while
+                    // it is floating or below the surface.
+                    c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.Position.ToGround();
+                    // Health is set to 25 so the ped starts out injured.
+                    c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
+                    c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5f, (AnimationFlags)16);
+                    // AlwaysKeepTask stops the ped from dropping the animation task when other
+                    // events happen around it.
+                    c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
+                    // This Delete targets the same blip object already deleted above, before the
+                    // field is reassigned. The short Wait follows it before the new blip is added.
+                    c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                    Wait(5);
+                    // From here on, the routed blip follows the ped instead of a fixed point.
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                }
+            }
+        }
+        /// <summary>
+        /// Re-announces the active call. It rebuilds the unit text, extends the first call text and
+        /// repeats the audio. It then places a new blip on the stored coordinates and switches the
+        /// tick handler to a different method than DispatchCallout uses.
+        /// </summary>
+        private void RedispatchCallout()
+        {
+            // This checks the same two flags as DispatchCallout, nested instead of combined with
+            // &&. When either is false, only the interval and handler at the end run.
+            if (c987da8b0646d52f66e52b4654acbb750)
+            {
+                if (c3a2698c260db1ea667ab3440bfa27027)
+                {
+                    base.KeyDown += new KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        }
+                        else
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        }
+                    }
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        }
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        }
+                        else
+                        {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        }
+                    }
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    }
+                    else
+                    {
+                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    }
+                    // This uses the same one-time flag as DispatchCallout, but calls a different
+                    // method with a different second text.
+                    if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    {
+                        cecfc12e9612535a58a011b7ebe5ab7ff(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
+                    }
+                    // The first call text is appended to, not replaced. Each redispatch adds the
+                    // suffix again.
+                    c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
+                    // The radius test and the audio are the same as in DispatchCallout, so both
+                    // announcements sound alike.
+                    if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+                    {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        {
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.Rate = -3;
+                        }
+                        else
+                        {
+                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                            Wait(2020);
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            {
+                                cc7f92d15df51fda53df04f55aa5273f7.Play();
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            {
+                                ceee5606292eb7cb5cba057ca86016c43.Play();
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                            {
+                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                            }
+                            else
+                            {
+                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                            }
+                            Wait(1080);
+                            Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.Rate = -3;
+                        }
+                    }
+                    else
+                    {
+                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        Wait(1005);
+                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.Rate = -3;
+                    }
+                    // The blip is built from the stored coordinates, which DispatchCallout set to
+                    // the snapped street point. No new street lookup happens here.
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                    // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
+                    // different name.
+                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                    base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                }
+            }
+            base.Interval = 10;
+            // This attaches a handler other than CheckArrival. The 20-unit arrival check is not
+            // hooked up by this method.
+            base.Tick += new EventHandler(ce7204854fd4a519f49d1573500ac0606);
+        }
+    }
+}

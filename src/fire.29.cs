@@ -1,0 +1,351 @@
+using System;
+using GTA;
+using GTA.Native;
+using System.Speech.Synthesis;
+using System.Drawing;
+using System.Media;  
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        /// <summary>
+        /// Tick handler for the fire call. It does two one-shot jobs, each guarded by its own flag.
+        /// It lights the fire once the player is near the fixed point. It announces arrival once
+        /// the player is closer still, then unsubscribes itself.
+        /// </summary>
+        private void c7ccf6617942459c6e9fc58f0e3300281(System.Object sender, System.EventArgs e)
+        {
+            if (cc76842652505d017b2325055878cc22f == false) {
+                int i;
+                Vector3 loc = Player.Character.Position;
+                // The 26-unit spawn radius is wider than the 15-unit arrival radius below, so the
+                // object and fire normally exist before arrival is announced.
+                if (loc.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 26) {
+                    // The object is placed on the pavement nearest the ground-snapped point, so it
+                    // can sit a little away from the stored coordinates.
+                    cf0381fb7ebe163038802f37fb5dadc3c = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).ToGround()));
+                    // Polls for the spawn for at most 600 × 5 ms, about 3 s, blocking this script
+                    // while it waits.
+                    for (i = 0; i < 600; i++) {
+                        if (cf0381fb7ebe163038802f37fb5dadc3c.Exists()) { break; }
+                        Wait(5);
+                    }
+                    // If the spawn fails, the flag stays false, so the next tick within range
+                    // tries again after the on-screen notice.
+                    if (!cf0381fb7ebe163038802f37fb5dadc3c.Exists()) {
+                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                    } else {
+                        World.AddExplosion(cf0381fb7ebe163038802f37fb5dadc3c.Position, ExplosionType.Default, 10f);
+                        cf0381fb7ebe163038802f37fb5dadc3c.Collision = true;
+                        // The flag is set only once the object exists, so the explosion and fires
+                        // are created at most once per successful spawn.
+                        cc76842652505d017b2325055878cc22f = true;
+                        ScriptedFire scri = World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position);
+                        // These small Around radii scatter many fires within 0.6 units of the
+                        // object to make a dense blaze. The two 0.03 calls each pick a separate
+                        // random point.
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.01f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.02f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.03f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.08f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.03f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.04f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.05f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.06f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.07f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.1f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.2f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.25f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.5f), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.6f), 20, 25);
+                        // These offsets are relative to the object's own orientation, so this
+                        // column of fires rises up its local Y/Z axes and turns with it.
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.2f, 0.2f)), 20, 25);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.3f, 0.3f)), 35, 35);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.1f, 0.5f)), 35, 35);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.1f, 0.9f)), 35, 35);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0.1f, 0.2f, 0.8f)), 35, 35);
+                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0.1f, 0.1f, 0.7f)), 35, 35);
+                    }
+                }
+            }
+
+
+            // The arrival check uses the fixed point, not the object, so it works even when the
+            // object failed to spawn. The second flag makes it fire only once.
+            if (Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && cc10f56ee0239f5d276fc7efa771c927c == false) {
+			   // The blip must have been created before this runs. Deleting it here removes the
+			   // route once the player has arrived.
+			   c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+               cc10f56ee0239f5d276fc7efa771c927c = true;
+               ce6b1e8bd16f7439043d517188b3457ac.Play();
+               // This 1005 ms wait lets the sound just played finish before speech starts.
+               Wait(1005);
+               // Chooses the spoken prefix from two fields. When the second field is 5, the same
+               // string is used whatever the first field holds.
+               if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    }else {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    }
+		   } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    } else {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    }
+			   } else {
+				    if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    }else {
+                         c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    }
+			   }
+
+			  Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_e6cc5d30406e8de1ac73d2eaf5179f364671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+
+			  // The rate is assigned only after this prompt has been queued.
+			  TTS_call.Rate = (-3);
+
+               Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS1", 4000, 1 });
+               // Removing with a new delegate works because delegates compare equal by target and
+               // method. After this, the handler no longer runs.
+               Tick -= new System.EventHandler(c7ccf6617942459c6e9fc58f0e3300281);
+            }
+
+        }
+
+        /// <summary>
+        /// Starts a breakdown call. It does nothing unless both guard flags are true.
+        /// </summary>
+        private void cd25c1b545cb30e57e48eab2f2d3abcb7()
+        {
+			if (c987da8b0646d52f66e52b4654acbb750) {
+                if (c3a2698c260db1ea667ab3440bfa27027) {
+                    KeyDown += new KeyEventHandler(cce679587f442740a9b714f985e71ea1f);
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        }
+                    } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        }
+                    } else {
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        } else {
+                            c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        }
+                    }
+                    
+                    // The helper runs only while this flag is false. The flag is set true further
+                    // down, once the call is fully set up.
+                    if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false) {
+				        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                    }
+                    Vector3 loc = new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a);
+                    // The vehicle spawns at a random point within 100 units of the stored
+                    // location. It is moved onto a street afterwards.
+                    c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
+                    int i;
+                    for (i = 0; i < 600; i++) {
+                        if (c859df27690e3cc552240a5421d8aa1eb.Exists()) { break; }
+                        Wait(5);
+                    }
+                    // On a failed spawn, the state flags are reset so a new call can start. The
+                    // method returns before any blip, drawing handler or tick is attached.
+                    if (!c859df27690e3cc552240a5421d8aa1eb.Exists()) {
+                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                        c3a2698c260db1ea667ab3440bfa27027 = false;
+                        cc76842652505d017b2325055878cc22f = false;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                        cc10f56ee0239f5d276fc7efa771c927c = false;
+                        cf3b38a6fdb8d0646422030ed042ba533 = true;
+                        Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_76dbc692e5f72394d7177cc0037abfb29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                        TTS_call.Rate = (-2);
+                        return;
+                    }
+                    // Marking the vehicle and driver as mission-required keeps the world from
+                    // cleaning them up while the call is active.
+                    c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
+                    c859df27690e3cc552240a5421d8aa1eb.HazardLightsOn = true;
+                    c859df27690e3cc552240a5421d8aa1eb.BurstTire(VehicleWheel.FrontLeft);
+                    // A health of 18 leaves the vehicle badly damaged but still present.
+                    c859df27690e3cc552240a5421d8aa1eb.Health = 18;
+                    // Order matters: first move the vehicle onto the nearest street, then settle
+                    // its wheels on the ground there.
+                    c859df27690e3cc552240a5421d8aa1eb.PlaceOnNextStreetProperly();
+                    c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
+                    // Next(100) returns 0 to 99, so the hood and trunk open by a random amount.
+                    int hoodAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
+					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Hood).Angle = hoodAngle;
+                    int trunkAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
+					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Trunk).Angle = trunkAngle;
+                    // The ped is created at the vehicle's position and then warped into the driver
+                    // seat. It spawns outside the car first.
+                    c1be197864db6293ed88a676b533b73b0 = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
+                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (c1be197864db6293ed88a676b533b73b0.Exists()) { break; } Wait(5);}
+                    // Same failure handling as for the vehicle. The vehicle already created is
+                    // left in place.
+                    if (!c1be197864db6293ed88a676b533b73b0.Exists()) {
+                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                        c3a2698c260db1ea667ab3440bfa27027 = false;
+                        cc76842652505d017b2325055878cc22f = false;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                        cc10f56ee0239f5d276fc7efa771c927c = false;
+                        cf3b38a6fdb8d0646422030ed042ba533 = true;
+                        TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d2edd906f6c26c6f6a8e3d75e88ea9969671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                        TTS_call.Rate = (-2);
+                        return;
+                    }
+                    c1be197864db6293ed88a676b533b73b0.isRequiredForMission = true;
+                    c1be197864db6293ed88a676b533b73b0.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
+                    // The street name is read after placement, so both messages name the street
+                    // where the vehicle finally sits.
+                    c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    ce86b248ebd1a3943fa2293a677138237 = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Name = c_2c7ec651080e2486f5986ce845b22a959671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                    // The drawing handler is added once per successful call. Nothing shown here
+                    // removes it.
+                    PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    Vector3 loc2 = Player.Character.Position;
+                    // Three fixed points, each checked with a 45-unit radius. The
+                    // non-short-circuit | computes all three distances even after one matches.
+                    if (loc2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f) {
+                        // When the second field is 5, the short sound and 1005 ms wait are used.
+                        // Other values play a longer sound, wait 2020 ms, then play one of four
+                        // clips, with 1080 ms before speech.
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.Rate = (-3);
+                        } else {
+                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                            Wait(2020);
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                                cc7f92d15df51fda53df04f55aa5273f7.Play();
+                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                                ceee5606292eb7cb5cba057ca86016c43.Play();
+                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 3) {
+                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                            } else {
+                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                            }
+                            Wait(1080);
+                            Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.Rate = (-3);
+                        }
+                    } else {
+                        // Outside all three radii, the same short sound is used with a different
+                        // spoken prefix.
+                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        Wait(1005);
+                        Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.Rate = (-3);
+                    }
+                    // A 10 ms interval makes the arrival check below run often.
+                    Interval = 10;
+                    // The arrival handler is attached last, only after every spawn step has
+                    // succeeded, so it always has a vehicle and blip to work with.
+                    Tick += new EventHandler(OnVehicleArrivalTick);
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Arrival check for the breakdown call. It measures against the vehicle's current
+        /// position, so it still works if the vehicle has moved.
+        /// </summary>
+        private void OnVehicleArrivalTick(System.Object sender, System.EventArgs e)
+        {
+            Vector3 loc = Player.Character.Position;
+			if (loc.DistanceTo(this.c859df27690e3cc552240a5421d8aa1eb.Position) < 15f) {
+				    // This flag is shared with the fire handler and makes the announcement happen
+				    // only once. The distance check still runs every tick until unsubscribed.
+				    if (cc10f56ee0239f5d276fc7efa771c927c == false) {
+			           c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                       cc10f56ee0239f5d276fc7efa771c927c = true;
+                       ce6b1e8bd16f7439043d517188b3457ac.Play();
+                       Wait(1005);
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
+					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            }else {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            }
+		                } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
+					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            }else {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            }
+		                } else {
+			                 if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                             }else {
+                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                             }
+		                }
+
+			          // Same prefix selection as in the fire handler, followed by a different
+			          // closing string.
+			          Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d175edb77392958fae9bf9c2cb30b88f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+
+			          TTS_call.Rate = (-3);
+
+                       Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS1", 4000, 1 });
+                       // Unsubscribing here stops the per-tick distance checks once arrival has
+                       // been reported.
+                       Tick -= new System.EventHandler(OnVehicleArrivalTick);
+
+				    }
+			   
+		     }
+
+        }
+    }
+
+
+
+
+}

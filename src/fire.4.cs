@@ -1,0 +1,501 @@
+using System;
+using System.Windows.Forms;
+using System.Media;
+using GTA;
+using GTA.Native;
+
+namespace fire
+{
+    public partial class Fire : GTA.Script
+    {
+        private void KeyUp(object sender, GTA.KeyEventArgs e)
+        {
+            // Key-up only clears the "held" flags that the tick handlers poll. A part keeps moving
+            // every tick while its key is down and stops on release.
+            if (c4163b3374e1f1bb351d7984ecde5b14b)
+            {
+                // 37, 38, 39 and 40 are the Left, Up, Right and Down arrow key codes.
+                if (37 == (int)e.Key)
+                {
+                    c81f41ad8342a46d24a5f63c0d1f06015 = false;
+                    // Stops the sound that plays while the part moves, then plays the one-shot
+                    // sound for releasing the key.
+                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
+                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                }
+                if (39 == (int)e.Key)
+                {
+                    ca1d57105f3647fae3e72801a3fbf02ea = false;
+                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
+                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                }
+
+                if (38 == (int)e.Key)
+                {
+                    ce257181209a07e3a919e8824f04bbb1c = false;
+                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
+                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                }
+
+                if (40 == (int)e.Key)
+                {
+                    cbd181aefae31052e0dccd9d5c3900b7a = false;
+                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
+                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                }
+            }
+
+            // These flags only stop turning or lifting. No sound is tied to this group.
+            if (cb43a06190992998a64aeb0ec15a86acb)
+            {
+                if (37 == (int)e.Key)
+                {
+                    c83451f4b1f57f8380eddbd25bc738037 = false;
+                }
+                if (39 == (int)e.Key)
+                {
+                    c93e5839f9d96bdb6eb00f957014acdd8 = false;
+                }
+                if (38 == (int)e.Key)
+                {
+                    c46b59ceb3b2f5c22ab9565eba1fa80f0 = false;
+                }
+                if (40 == (int)e.Key)
+                {
+                    cd5277206fa096d41160c5b9f7ffb3f21 = false;
+                }
+            }
+            // Only Left and Right matter in this mode. They map to the two front doors moved in
+            // Close.
+            if (c5a4cbe02f31815164e832451eaab6eca)
+            {
+                if (37 == (int)e.Key)
+                {
+                    c76f9074674ecbf499c608928969893a8 = false;
+                    c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
+                    c351d197b75624eb8f8a9daea47884043.Play();
+                }
+                if (39 == (int)e.Key)
+                {
+                    cffaa54a57685cb761163073942d78f38 = false;
+                    c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
+                    c351d197b75624eb8f8a9daea47884043.Play();
+                }
+
+            }
+        }
+        /// <summary>
+        /// Tick handler for the front doors. It runs every tick and changes a door only while its
+        /// flag is set.
+        /// </summary>
+        private void Close(object sender, EventArgs a)
+        {
+            Vehicle vehicle;
+            // When the flag is set, the stored vehicle is used. Otherwise it uses whatever vehicle
+            // lies within 5 units of the player, so the doors affected can change as the player
+            // moves.
+            if (c3a2698c260db1ea667ab3440bfa27027)
+            {
+                vehicle = c859df27690e3cc552240a5421d8aa1eb;
+            }
+            else
+            {
+                vehicle = World.GetClosestVehicle(Player.Character.Position, 5f);
+            }
+
+            if (vehicle != null)
+            {
+                if (c76f9074674ecbf499c608928969893a8)
+                {
+                    // Adds 0.01 to the angle per tick, with no limit checked here. 100 ticks add
+                    // 1.0.
+                    vehicle.Door(VehicleDoor.LeftFront).Angle = vehicle.Door(VehicleDoor.LeftFront).Angle + 0.01f;
+                }
+                if (cffaa54a57685cb761163073942d78f38)
+                {
+                    vehicle.Door(VehicleDoor.RightFront).Angle = vehicle.Door(VehicleDoor.RightFront).Angle + 0.01f;
+                }
+            }
+        }
+        /// <summary>
+        /// Tick handler for the ladder. It only acts on a vehicle of the given model within 11
+        /// units of the player.
+        /// </summary>
+        private void close_c(object sender, EventArgs a)
+        {
+            Vehicle vehicle = World.GetClosestVehicle(Player.Character.Position, 11f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
+            if (vehicle != null)
+            {
+                if (c81f41ad8342a46d24a5f63c0d1f06015)
+                {
+                    // The hood angle and the object's Z rotation change together, so the object
+                    // turns in step with the part. 100 ticks add 1.0 to the angle and 30 to Z.
+                    vehicle.Door(VehicleDoor.Hood).Angle = vehicle.Door(VehicleDoor.Hood).Angle + 0.01f;
+                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z + 0.3f);
+                }
+                if (ca1d57105f3647fae3e72801a3fbf02ea)
+                {
+                    vehicle.Door(VehicleDoor.Hood).Angle = vehicle.Door(VehicleDoor.Hood).Angle - 0.01f;
+                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z - 0.3f);
+                }
+                if (ce257181209a07e3a919e8824f04bbb1c)
+                {
+                    // The trunk angle and the object's X rotation change together, by 0.01 and
+                    // 0.02 per tick. 50 ticks add 0.5 and 1.0.
+                    vehicle.Door(VehicleDoor.Trunk).Angle = vehicle.Door(VehicleDoor.Trunk).Angle + 0.01f;
+                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X + 0.02f, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z);
+                }
+                if (cbd181aefae31052e0dccd9d5c3900b7a)
+                {
+                    vehicle.Door(VehicleDoor.Trunk).Angle = vehicle.Door(VehicleDoor.Trunk).Angle - 0.01f;
+                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X - 0.02f, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z);
+                }
+            }
+        }
+        /// <summary>
+        /// Tick handler for turning or lifting a person. The flag cb2e64d1288180bb0132908a5026d1d71
+        /// picks the player instead of the other ped.
+        /// </summary>
+        private void SendSpeed(object sender, EventArgs a)
+        {
+            if (c83451f4b1f57f8380eddbd25bc738037)
+            {
+                if (!cb2e64d1288180bb0132908a5026d1d71)
+                {
+                    // Heading changes by 0.6 per tick. 150 ticks make a 90-degree turn.
+                    c45591950a2e21f19b1ff08c29b4d5f75.Heading = c45591950a2e21f19b1ff08c29b4d5f75.Heading + 0.6f;
+                }
+                else
+                {
+                    Player.Character.Heading = Player.Character.Heading + 0.6f;
+                }
+            }
+            if (c93e5839f9d96bdb6eb00f957014acdd8)
+            {
+                if (!cb2e64d1288180bb0132908a5026d1d71)
+                {
+                    c45591950a2e21f19b1ff08c29b4d5f75.Heading = c45591950a2e21f19b1ff08c29b4d5f75.Heading - 0.6f;
+                }
+                else
+                {
+                    Player.Character.Heading = Player.Character.Heading - 0.6f;
+                }
+            }
+            if (c46b59ceb3b2f5c22ab9565eba1fa80f0)
+            {
+                if (!cb2e64d1288180bb0132908a5026d1d71)
+                {
+                    // Height changes by 1.1 units per tick with no ground or limit check, so
+                    // holding the key for 10 ticks moves 11 units.
+                    c45591950a2e21f19b1ff08c29b4d5f75.Position = new Vector3(c45591950a2e21f19b1ff08c29b4d5f75.Position.X, c45591950a2e21f19b1ff08c29b4d5f75.Position.Y, c45591950a2e21f19b1ff08c29b4d5f75.Position.Z + 1.1f);
+                }
+                else
+                {
+                    Player.Character.Position = new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z + 1.1f);
+                }
+            }
+            if (cd5277206fa096d41160c5b9f7ffb3f21)
+            {
+                if (!cb2e64d1288180bb0132908a5026d1d71)
+                {
+                    c45591950a2e21f19b1ff08c29b4d5f75.Position = new Vector3(c45591950a2e21f19b1ff08c29b4d5f75.Position.X, c45591950a2e21f19b1ff08c29b4d5f75.Position.Y, c45591950a2e21f19b1ff08c29b4d5f75.Position.Z - 1.1f);
+                }
+                else
+                {
+                    Player.Character.Position = new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z - 1.1f);
+                }
+            }
+            // This runs every tick whether or not a key is held. It re-freezes the player and
+            // reissues the animation each time.
+            Player.Character.FreezePosition = true;
+            Player.Character.Task.PlayAnimation(new AnimationSet(StringTable.Get(5690)), StringTable.Get(5705), 5f, AnimationFlags.Unknown05);
+            Player.Character.Task.AlwaysKeepTask = true;
+        }
+        /// <summary>
+        /// Spawns the engine and its two crew, sends them to the scene, then starts the tick chain
+        /// at Driving.
+        /// </summary>
+        private void Idea_DNF_Command()
+        {
+            try
+            {
+                c90d839e4e26a5bb79b67de332aa6bb3b = World.CreateVehicle(new Model(StringTable.Get(1332)), World.GetNextPositionOnStreet(Player.Character.Position.Around(65f)));
+                // Polls up to 600 times with a 5 ms wait, about 3 seconds in all, until the game
+                // reports the vehicle exists.
+                for (int num = 0; num < 600; num++)
+                {
+                    if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                    {
+                        break;
+                    }
+                    Wait(5);
+                }
+                if (!Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                {
+                    // On failure this only shows a message for 3000 ms. The steps below still run.
+                    Function.Call(StringTable.Get(167), new Parameter[]
+                    {
+                        StringTable.Get(240),
+                        StringTable.Get(5910),
+                        3000,
+                        1
+                    });
+                }
+                else
+                {
+                    // Marking the entity as required for the mission keeps the game from removing
+                    // it while the scene plays out.
+                    c90d839e4e26a5bb79b67de332aa6bb3b.isRequiredForMission = true;
+                    c90d839e4e26a5bb79b67de332aa6bb3b.PlaceOnGroundProperly();
+                    c90d839e4e26a5bb79b67de332aa6bb3b.SirenActive = true;
+                }
+                // The crew are created at the vehicle's position and then warped into their seats.
+                // Driver comes first and the right front seat second.
+                cb73f8370fa27a4cae6aa3abb9bfaaf3a = World.CreatePed(new Model(StringTable.Get(5971)), c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                for (int num2 = 0; num2 < 600; num2++)
+                {
+                    if (Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
+                    {
+                        break;
+                    }
+                    Wait(5);
+                }
+                if (!Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
+                {
+                    Function.Call(StringTable.Get(167), new Parameter[]
+                    {
+                        StringTable.Get(240),
+                        StringTable.Get(5992),
+                        3000,
+                        1
+                    });
+                }
+                else
+                {
+                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.isRequiredForMission = true;
+                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
+                }
+                c0065b1f91176147aa229085b943d8ef8 = World.CreatePed(new Model(StringTable.Get(5971)), c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                for (int num3 = 0; num3 < 600; num3++)
+                {
+                    if (Game.Exists(c0065b1f91176147aa229085b943d8ef8))
+                    {
+                        break;
+                    }
+                    Wait(5);
+                }
+                if (!Game.Exists(c0065b1f91176147aa229085b943d8ef8))
+                {
+                    Function.Call(StringTable.Get(167), new Parameter[]
+                    {
+                        StringTable.Get(240),
+                        StringTable.Get(5992),
+                        3000,
+                        1
+                    });
+                }
+                else
+                {
+                    c0065b1f91176147aa229085b943d8ef8.isRequiredForMission = true;
+                    c0065b1f91176147aa229085b943d8ef8.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightFront);
+                }
+                // The flag chooses between the stored scene coordinates and the street point
+                // nearest the player.
+                if (c3a2698c260db1ea667ab3440bfa27027)
+                {
+                    // Drives at speed 12 to the target.
+                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a), 12f, false, true);
+                }
+                else
+                {
+                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(World.GetNextPositionOnStreet(Player.Character.Position), 12f, false, true);
+                }
+                // Each stage runs on a 10 ms tick. It removes its own handler before adding the
+                // next one, so only one stage polls at a time.
+                Interval = 10;
+                Tick += new EventHandler(Driving);
+            }
+            catch (Exception ex)
+            {
+                // Any exception in setup is shown for 4000 ms with its text appended. The chain is
+                // then not started.
+                Function.Call(StringTable.Get(167), new Parameter[]
+                {
+                    StringTable.Get(240),
+                    StringTable.Get(6053) + ex,
+                    4000,
+                    1
+                });
+            }
+        }
+        /// <summary>
+        /// Waits until the engine is within 18 units of the target, then unloads the crew and sends
+        /// both to c1be197864db6293ed88a676b533b73b0.
+        /// </summary>
+        private void Driving(object sender, EventArgs a)
+        {
+            if (c90d839e4e26a5bb79b67de332aa6bb3b.Exists())
+            {
+                if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Exists() && c0065b1f91176147aa229085b943d8ef8.Exists())
+                {
+                    if (c3a2698c260db1ea667ab3440bfa27027)
+                    {
+                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 18f)
+                        {
+                            // Unsubscribing first keeps later ticks from issuing the leave and
+                            // go-to tasks again.
+                            Tick -= new EventHandler(Driving);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.LeaveVehicle();
+                            c0065b1f91176147aa229085b943d8ef8.Task.LeaveVehicle();
+                            // Blocking permanent events keeps the crew on their scripted tasks
+                            // instead of reacting to the world.
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
+                            c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
+                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c1be197864db6293ed88a676b533b73b0, 3f, 3f);
+                            // The two crew get different GoTo offsets, so they do not end on the
+                            // same spot.
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+                            Interval = 10;
+                            Tick += new EventHandler(Low);
+                        }
+                    }
+                    else
+                    {
+                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(Player.Character.Position) < 18f)
+                        {
+                            Tick -= new EventHandler(Driving);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.LeaveVehicle();
+                            c0065b1f91176147aa229085b943d8ef8.Task.LeaveVehicle();
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
+                            c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
+                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c1be197864db6293ed88a676b533b73b0, 3f, 3f);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+                            Interval = 10;
+                            Tick += new EventHandler(Low);
+                        }
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Starts the next step once the driver is within 2.5 units of
+        /// c1be197864db6293ed88a676b533b73b0.
+        /// </summary>
+        private void Low(object sender, EventArgs a)
+        {
+            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.5f)
+            {
+                Tick -= new EventHandler(Low);
+                LowingWalk();
+            }
+        }
+        private void LowingWalk()
+        {
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+            // These short waits give the game time to take the go-to before the turn, and the turn
+            // before the animations.
+            Wait(10);
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.TurnTo(c1be197864db6293ed88a676b533b73b0);
+            Wait(20);
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1230), 2f);
+            // The second animation is queued with different flags, so it follows on from the
+            // first.
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1255), 1f, AnimationFlags.Unknown05);
+            Interval = 10;
+            Tick += new EventHandler(FaceToFace);
+        }
+        /// <summary>
+        /// Waits for whichever ped the mode flag selects to come within range: 2.5 units in one
+        /// mode, 2.1 in the other.
+        /// </summary>
+        private void FaceToFace(object sender, EventArgs a)
+        {
+            if (cd48a58a9151d5333e7d095df7fe6e384)
+            {
+                if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                {
+                    if (c19311944d99de70550783dd4cd9ccff5.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.5f && !cfd295100c0c936524bcaf52c1d53576d)
+                    {
+                        cfd295100c0c936524bcaf52c1d53576d = true;
+                        Tick -= new EventHandler(FaceToFace);
+                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
+                        // Gives the gesture animation 3.5 seconds to play before the crew walk
+                        // back to the engine.
+                        Wait(3500);
+                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                        // Keeping the task stops the walk back from being dropped before the crew
+                        // reach the engine.
+                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.AlwaysKeepTask = true;
+                        c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                        c0065b1f91176147aa229085b943d8ef8.Task.AlwaysKeepTask = true;
+                        Interval = 10;
+                        Tick += new EventHandler(RunToFire);
+                    }
+                }
+            }
+            else
+            {
+                if (c9703fd8411e16ddb23130f7890ec6416)
+                {
+                    if (Game.Exists(c208c5b4ec3ecc16af44f31863b0c4b8d))
+                    {
+                        if (c208c5b4ec3ecc16af44f31863b0c4b8d.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.1f && !cfd295100c0c936524bcaf52c1d53576d)
+                        {
+                            cfd295100c0c936524bcaf52c1d53576d = true;
+                            Tick -= new EventHandler(FaceToFace);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
+                            Wait(3500);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.AlwaysKeepTask = true;
+                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                            c0065b1f91176147aa229085b943d8ef8.Task.AlwaysKeepTask = true;
+                            Interval = 10;
+                            Tick += new EventHandler(RunToFire);
+                        }
+                    }
+                }
+
+            }
+        }
+        /// <summary>
+        /// Each crew member boards on their own once within 4 units. The isGettingIntoAVehicle
+        /// check stops the enter task from being restarted every tick.
+        /// </summary>
+        private void RunToFire(object sender, EventArgs a)
+        {
+            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position) < 4f)
+            {
+                if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle())
+                {
+                    if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isGettingIntoAVehicle)
+                    {
+                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.EnterVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
+                    }
+                }
+            }
+            if (c0065b1f91176147aa229085b943d8ef8.Position.DistanceTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position) < 4f)
+            {
+                if (!c0065b1f91176147aa229085b943d8ef8.isInVehicle() && !c0065b1f91176147aa229085b943d8ef8.isGettingIntoAVehicle)
+                {
+                    c0065b1f91176147aa229085b943d8ef8.Task.EnterVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightFront);
+                }
+            }
+            // The engine leaves only once all three, including c1be197864db6293ed88a676b533b73b0,
+            // are inside this vehicle.
+            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c0065b1f91176147aa229085b943d8ef8.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c1be197864db6293ed88a676b533b73b0.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b))
+            {
+                Tick -= new EventHandler(RunToFire);
+                cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(-430.397f, 1311.98f, 17.4243f), 18f, false);
+                c90d839e4e26a5bb79b67de332aa6bb3b.SirenActive = true;
+                // Lets the engine drive off for 19 seconds before the entities are released. The
+                // crew are deleted, and the vehicle is only handed back to the game.
+                Wait(19000);
+                c90d839e4e26a5bb79b67de332aa6bb3b.NoLongerNeeded();
+                cb73f8370fa27a4cae6aa3abb9bfaaf3a.NoLongerNeeded();
+                c0065b1f91176147aa229085b943d8ef8.NoLongerNeeded();
+                cb73f8370fa27a4cae6aa3abb9bfaaf3a.Delete();
+                c0065b1f91176147aa229085b943d8ef8.Delete();
+            }
+        }
+    }
+}

@@ -1,0 +1,281 @@
+using System;
+using System.CodeDom;
+using System.Drawing;
+using System.Speech.Recognition;
+using System.Windows.Forms;
+using GTA;
+using GTA.Native;
+
+namespace fire
+{
+    public partial class Fire : Script
+    {
+        private void Render(object sender, GTA.GraphicsEventArgs e)
+        {
+            // The panel size scales with resolution, but its position and the label positions are
+            // fixed pixels. The layout therefore lines up only near the resolution it was laid out
+            // for.
+            e.Graphics.DrawRectangle(225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, Color.FromArgb(210, 0, 0, 0));
+            e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 19.87F, Game.Resolution.Height / 11.25F, Color.FromArgb(255, 255, 255, 255));
+            e.Graphics.DrawLine(Game.Resolution.Width / 36.45F, Game.Resolution.Height / 8.22F, Game.Resolution.Width / 3.5F, Game.Resolution.Height / 8.22F, 5, Color.White);
+            e.Graphics.DrawText("Выберите режим игры", 77, 118, Color.FromArgb(255, 255, 255, 255));
+            // Only 0 and 1 are matched. Every other value highlights the third row, so
+            // out-of-range selections never leave the menu without a highlight.
+            if (c1b3a7e6f72fdbe911d641ba855008e8f == 0)
+            {
+                // Highlight rows are 30 pixels apart (175, 205, 235), matching the labels at 164,
+                // 194 and 223.
+                e.Graphics.DrawRectangle(220, 175, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
+            }
+            else if (c1b3a7e6f72fdbe911d641ba855008e8f == 1)
+            {
+                e.Graphics.DrawRectangle(220, 205, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
+            }
+            else
+            {
+                e.Graphics.DrawRectangle(220, 235, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
+            }
+            e.Graphics.DrawText("Тушение", 150, 164, Color.FromArgb(255, 255, 255, 255));
+            e.Graphics.DrawText("Спасение", 150, 194, Color.FromArgb(255, 255, 255, 255));
+            e.Graphics.DrawText("Квест", 150, 223, Color.FromArgb(255, 255, 255, 255));
+        }
+
+        private void Render1(object sender, GTA.GraphicsEventArgs e)
+        {
+            e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
+            // The first two thresholds pick the colour block: below 35 red, below 70 orange,
+            // otherwise light green. The branches are tested in order, so each band relies on the
+            // earlier test failing.
+            if (c1be197864db6293ed88a676b533b73b0.Health < 35)
+            {
+                e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            {
+                e.Graphics.DrawText("Состояние: средне.", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 165, 0));
+            }
+            else
+            {
+                e.Graphics.DrawText("Состояние: хорошо.", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 144, 238, 144));
+            }
+            // Below 10 the evacuation percentage is replaced by a dying warning, even while
+            // evacuation is still counting up.
+            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            {
+                e.Graphics.DrawText("ПОМИРАЕТ", Game.Resolution.Width / 8F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else
+            {
+                e.Graphics.DrawText("Эвакуация: " + c34895ef9c37d0dd2badfaa11a837c06e + "%", Game.Resolution.Width / 8F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+            }
+            // This ladder uses its own cut points (10, 50, 70), separate from the colour bands
+            // above. Health 40, for example, shows the red block with the "bad" label.
+            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            {
+                e.Graphics.DrawText("Срочно", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 50)
+            {
+                e.Graphics.DrawText("Плохо", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            {
+                e.Graphics.DrawText("Средненько", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else
+            {
+                e.Graphics.DrawText("Хорошо", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            // The white line is the track and the thinner red line is the fill drawn on top of it.
+            // The red start at 177 and its width of 17 against 21 leave a white border.
+            e.Graphics.DrawLine(175, 235, 400, 235, 21, Color.White);
+            e.Graphics.DrawLine(177, 235, ce9d6dea20ab5e1240ebf74b50dcc68f9, 235, 17, Color.Red);
+            // The HP figure is drawn last so it sits over both bars.
+            e.Graphics.DrawText(c1be197864db6293ed88a676b533b73b0.Health + " HP", 270, 224, Color.DimGray);
+        }
+
+        /// <summary>
+        /// Same panel as Render1 with slightly different divisors for the text positions. Health
+        /// thresholds must be kept in step between the two.
+        /// </summary>
+        private void Render2(object sender, GTA.GraphicsEventArgs e)
+        {
+            e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
+            if (c1be197864db6293ed88a676b533b73b0.Health < 35)
+            {
+                e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            {
+                e.Graphics.DrawText("Состояние: средне.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 165, 0));
+            }
+            else
+            {
+                e.Graphics.DrawText("Состояние: хорошо.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 144, 238, 144));
+            }
+            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            {
+                e.Graphics.DrawText("ПОМИРАЕТ", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else
+            {
+                e.Graphics.DrawText("Эвакуация: " + c34895ef9c37d0dd2badfaa11a837c06e + "%", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+            }
+            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            {
+                e.Graphics.DrawText("Срочно", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 50)
+            {
+                e.Graphics.DrawText("Плохо", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            {
+                e.Graphics.DrawText("Средненько", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            else
+            {
+                e.Graphics.DrawText("Хорошо", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
+            }
+            e.Graphics.DrawLine(175, 235, 400, 235, 21, Color.White);
+            e.Graphics.DrawLine(177, 235, ce9d6dea20ab5e1240ebf74b50dcc68f9, 235, 17, Color.Red);
+            e.Graphics.DrawText(c1be197864db6293ed88a676b533b73b0.Health + " HP", 270, 224, Color.DimGray);
+        }
+        private void Tick(object sender, EventArgs e)
+        {
+            // All three counters advance first and are clamped below. Any reordering must keep
+            // each clamp after its increment.
+            ce9d6dea20ab5e1240ebf74b50dcc68f9 += 2;
+            c1be197864db6293ed88a676b533b73b0.Health++;
+            c34895ef9c37d0dd2badfaa11a837c06e++;
+            // Clamping after the increment keeps the red bar's right end at or below 398, inside
+            // the white track that ends at 400. With a step of 2 the bar fills in about 110 ticks
+            // from its start near 177.
+            ce9d6dea20ab5e1240ebf74b50dcc68f9 = ce9d6dea20ab5e1240ebf74b50dcc68f9 <= 398 ? ce9d6dea20ab5e1240ebf74b50dcc68f9 : 398;
+            // Health rises by one per tick and is capped at 100. It only climbs here, so the
+            // status panels move towards the "good" bands over time.
+            c1be197864db6293ed88a676b533b73b0.Health = c1be197864db6293ed88a676b533b73b0.Health > 100 ? 100 : c1be197864db6293ed88a676b533b73b0.Health;
+            // Evacuation progress stops at 80, so the panels never show more than "80%".
+            c34895ef9c37d0dd2badfaa11a837c06e = c34895ef9c37d0dd2badfaa11a837c06e > 80 ? 80 : c34895ef9c37d0dd2badfaa11a837c06e;
+        }
+        private void Tick2(object sender, EventArgs e)
+        {
+            if (c59083176f868e36f2f5bbe4f04c693b5)
+            {
+                // Fire within 3 units of the player is put out on every tick while the flag is
+                // set, so the player clears fire just by walking through it.
+                World.ExtinguishFire(Player.Character.Position, 3F);
+            }
+        }
+        private void Render3(object sender, GTA.GraphicsEventArgs e)
+        {
+            // The first slot uses "!= 0" rather than "== 0", so it shows its alternate image
+            // whenever any slot is selected. Slots 1 to 6 each switch only for their own index.
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 != 0 ? c58e481e4f96b5d9d64b29fb99f33cade : c258921d230c4c0f7885036c50163ebb6, Game.Resolution.Width / 2F - 14, Game.Resolution.Height / 2F - 113, 70, 71, 0F);
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 1 ? cdd4f7229f68c7773dda5f7b0ba46ad15 : c1e7cc9804a91479644e51e2045bcc165, Game.Resolution.Width / 2F + 14, Game.Resolution.Height / 2F - 85, 70, 67, 0F);
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 2 ? c5666b2b7a429d05fe02b18b40f46810d : cf05dbcf5530ea72837e55d23e5f12684, Game.Resolution.Width / 2F + 16, Game.Resolution.Height / 2F - 15, 75, 71, 0F);
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 3 ? c9be43f46d0a11770c96741ce45e139ad : c4112b239a7784c458015811afd01ed67, Game.Resolution.Width / 2F - 17, Game.Resolution.Height / 2F + 15, 73, 71, 0F);
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 4 ? c092e381b8380f082365f306a2843c938 : c143e3ff701f00a75ce22b2e6a548b15c, Game.Resolution.Width / 2F - 102, Game.Resolution.Height / 2F + 1, 93, 92, 0F);
+            // Slot 5 takes its pair of images from a second field: values 1 and 2 use one pair,
+            // every other value uses the other. The hint text for slot 5 branches on the same
+            // condition, so change both together.
+            if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+            {
+                e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 5 ? ccfb6d6ccd6d72142015fec69e918062f : c7c8862a12f0fad10737fddfd9a779046, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
+            }
+            else
+            {
+                e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 5 ? cf426d11ee978bdb75c15fdcfc539bf69 : c6e3b7e8545a1f1cfc34a501b617962e7, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
+            }
+            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 6 ? cca3fd3add140b66fe410ad8d61ff8da2 : ce798def3cbab75a240fe90cb157f0ea7, Game.Resolution.Width / 2F - 84, Game.Resolution.Height / 2F - 113, 70, 74, 0F);
+            // Values 0 to 6 each have their own hint. Any other value falls through to the final
+            // prompt.
+            if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 0)
+            {
+                e.Graphics.DrawText("Нажмите E чтобы увидеть жертвы", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 1)
+            {
+                e.Graphics.DrawText("Жертв: 1!Вы их можете эвакуировать в фургон или скорую", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 2)
+            {
+                e.Graphics.DrawText("В этой комнате есть ошибка, найдите ее. Это не фургон.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 3)
+            {
+                e.Graphics.DrawText("Жертв: 1!. Нажмите L чтобы вернуть в одну из этих комнат", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 4)
+            {
+                e.Graphics.DrawText("Жертв: 1!Вы их можете эвакуировать в фургон или скорую!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 5)
+            {
+                if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                {
+                    e.Graphics.DrawText("Ошибка сдесь была оставлена еще раз!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+                }
+                else
+                {
+                    e.Graphics.DrawText("Обязательно используйте фургон, не ломая его.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+                }
+            }
+            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 6)
+            {
+                e.Graphics.DrawText("Ищите ошибку, если не находите выйдите и зайдите.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else
+                e.Graphics.DrawText("Вам нужно выбрать, в какую из комнат спасательной миссии заложена жертва!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+        }
+        private void Render4(object sender, GTA.GraphicsEventArgs e)
+        {
+            // As in Render3, the left image switches on any non-zero selection and the right one
+            // only on 1.
+            e.Graphics.DrawSprite(cbfa5374a3c9a2fd086477f815aa90a51 != 0 ? c417b9ed8977adab5689c3328afa426f2 : ce3fd6ab47bdf1e10bb69cf847c09500e, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            e.Graphics.DrawSprite(cbfa5374a3c9a2fd086477f815aa90a51 == 1 ? c4f65b60edaf2baca68ae1adf697de5d3 : cbbb97317f50c85b34c05ba5923bbf90d, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            // Only 0 gives the "press E" hint. Every other value shows the victim text.
+            if (cbfa5374a3c9a2fd086477f815aa90a51 == 0)
+            {
+                e.Graphics.DrawText("Нажмите E чтобы увидеть жертвы", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+            else
+            {
+                e.Graphics.DrawText("В этой комнате есть жертва.Спасите ее.Нажмите L чтобы вернуть в одну из этих комнат", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
+            }
+        }
+        private void Tick3(object sender, EventArgs e)
+        {
+            for (int i = 0; i < 1; i++)
+            {
+                // The loop runs once with i = 0, so the direction term adds nothing. The light
+                // sits 1 unit ahead of and 1 unit above the character. It is moved and re-enabled
+                // on every tick so it follows the player.
+                this.c43d79270f463e162d49157fa6dc0c5df.Position = Player.Character.GetOffsetPosition(new Vector3(0F, 1F, 1F)) + Helper.RotationToDirection(Player.Character.Direction) * (i * 1F);
+                c43d79270f463e162d49157fa6dc0c5df.Enabled = true;
+            }
+        }
+        private void Render5(object sender, GTA.GraphicsEventArgs e)
+        {
+            // Fixed pixel size of 417 by 898 at the screen centre. It does not scale with
+            // resolution.
+            e.Graphics.DrawSprite(c3b04a1b3235013c3c03bd1033cc5cd8e, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, 417, 898, 0F);
+        }
+        private void Render6(object sender, GTA.GraphicsEventArgs e)
+        {
+            // The sprite is given the full resolution as its size, with the screen centre as its
+            // position.
+            e.Graphics.DrawSprite(cea284f036ef5bc492c2f5856f423ae43, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, Game.Resolution.Width, Game.Resolution.Height, 0F);
+        }
+        private void Render7(object sender, GTA.GraphicsEventArgs e)
+        {
+            e.Graphics.DrawText("Presents by Jorven", Game.Resolution.Width / 1.33F, Game.Resolution.Height / 1.05F, Color.White);
+        }
+    }
+}
