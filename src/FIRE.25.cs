@@ -13,12 +13,12 @@ namespace fire
         /// the stored handle and the marker. The call flags are cleared here so the next call
         /// starts fresh.
         /// </summary>
-        void stop()
+        void c202ef00ae8ef1d5e5dd3c831277175e2()
         {
-            PerFrameDrawing -= Ondraw;
+            PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
 
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
-            KeyDown -= ProcessMouseClick;
+            KeyDown -= c0955840f35281faa8bee67e0e538e91b;
             cc76842652505d017b2325055878cc22f = false;
 
             Function.Call("LEARN_TO_READ", c6b004b6a3d0117e782aa819fe269489b);
@@ -33,13 +33,13 @@ namespace fire
             // deleted when it still exists.
             if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6)) c1e69ca3fcb1068a8215eccc2293765f6.Delete();
         }
-        void OntickActor()
+        void c2d54aef3fead22802b1880ca5459e0f1()
         {
-            if (c987da8b0646d52f66e52b4654acbb750)
+            if (onMission)
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
-                    KeyDown += ProcessMouseClick;
+                    KeyDown += c0955840f35281faa8bee67e0e538e91b;
                     // The station name depends on two values. A value of 5 in
                     // cc2466cce5a5dab554c6848e7da8a599a always gives Abbot Street, whatever
                     // cd4ffc3a00a5d8764348d0b6d127ee5b3 holds. Any combination not listed falls
@@ -96,7 +96,7 @@ namespace fire
                     // the flag.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        PlayerControlsCall(c1a2301d5d267d95f12d85729a87a4bf9, "Ziel");
+                        ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, "Ziel");
                     }
                     var vect75 = Player.Character.Position;
                     // These are three fixed points, each with a 45-unit radius. Inside any of them
@@ -113,7 +113,7 @@ namespace fire
                             // The blocking wait lets the tone play out before the speech starts
                             // over it.
                             Wait(1005);
-                            TTS_call.SpeakAsync("ENNUL " + ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.SpeakAsync("ENNUL " + locationText);
                             TTS_call.Rate = -3;
                         }
                         else
@@ -140,7 +140,7 @@ namespace fire
                                     break;
                             }
                             Wait(1080);
-                            TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.SpeakAsync(locationText);
                             TTS_call.Rate = -3;
                         }
 
@@ -149,27 +149,27 @@ namespace fire
                     {
                         ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        TTS_call.SpeakAsync("OPPfff" + ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.SpeakAsync("OPPfff" + locationText);
                         TTS_call.Rate = -3;
                     }
 
                     // The marker is placed at the stored call coordinates, and the route to it is
                     // switched on. stop deletes it through this same field.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
                     c1e69ca3fcb1068a8215eccc2293765f6.Name = "Ziel";
                     c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
                     c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                     c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    PerFrameDrawing += Ondraw;
+                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
                     ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                 }
             }
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
             // that stop can pass the same value to its two native calls.
             c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>("PedonFocus");
-            Function.Call("BeginTextCommand", c6b004b6a3d0117e782aa819fe269489b, "blank", cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a);
+            Function.Call("BeginTextCommand", c6b004b6a3d0117e782aa819fe269489b, "blank", x, y, z);
 
             // A 10 ms interval makes the script poll roughly every frame.
             Interval = 10;

@@ -17,11 +17,11 @@ namespace fire
         /// blip, then starts the per-frame drawing and tick loop. The fields hold their values
         /// across calls, so an incident persists until some other code clears the flag.
         /// </summary>
-        private void StartCall()
+        private void c1f41804c9786158cff11cc6f830eae02()
         {
             // Both flags must be set, or nothing happens: no handlers are added and no state
             // changes.
-            if (c987da8b0646d52f66e52b4654acbb750)
+            if (onMission)
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
@@ -97,10 +97,10 @@ namespace fire
                             int stallion = cbbe60c28b18abd69942516b3cad67e9f.Next(13);
                             if (stallion == 0)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -436.215f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 1193.91f;
-                                cb45f30ab50b280827627aac3b9957f8a = 13.052f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(9526)
+                                x = -436.215f;
+                                y = 1193.91f;
+                                z = 13.052f;
+                                calloutDescription = Strings.Get(9526)
                                         + sstreet
                                         + Strings.Get(9714);
 
@@ -109,10 +109,10 @@ namespace fire
                             }
                             else if (stallion == 1)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -334.5793f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 1393.891f;
-                                cb45f30ab50b280827627aac3b9957f8a = 12.91819f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -334.5793f;
+                                y = 1393.891f;
+                                z = 12.91819f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10283);
 
@@ -121,10 +121,10 @@ namespace fire
                             }
                             else if (stallion == 2)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -423.6433f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 1473.618f;
-                                cb45f30ab50b280827627aac3b9957f8a = 20.16426f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -423.6433f;
+                                y = 1473.618f;
+                                z = 20.16426f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10579);
 
@@ -133,10 +133,10 @@ namespace fire
                             }
                             else if (stallion == 3)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -281.053f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 1354.422f;
-                                cb45f30ab50b280827627aac3b9957f8a = 25.63556f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -281.053f;
+                                y = 1354.422f;
+                                z = 25.63556f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10852);
 
@@ -145,10 +145,10 @@ namespace fire
                             }
                             else if (stallion == 4)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 20.09381f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 981.6256f;
-                                cb45f30ab50b280827627aac3b9957f8a = 15.64396f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 20.09381f;
+                                y = 981.6256f;
+                                z = 15.64396f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(11152);
 
@@ -157,10 +157,10 @@ namespace fire
                             }
                             else if (stallion == 5)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 6.258862f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 864.5046f;
-                                cb45f30ab50b280827627aac3b9957f8a = 13.18503f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 6.258862f;
+                                y = 864.5046f;
+                                z = 13.18503f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(11478);
 
@@ -169,10 +169,10 @@ namespace fire
                             }
                             else if (stallion == 6)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 68.05548f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 799.1118f;
-                                cb45f30ab50b280827627aac3b9957f8a = 15.16314f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(11676)
+                                x = 68.05548f;
+                                y = 799.1118f;
+                                z = 15.16314f;
+                                calloutDescription = Strings.Get(11676)
                                 + sstreet
                                 + Strings.Get(11876);
 
@@ -181,10 +181,10 @@ namespace fire
                             }
                             else if (stallion == 7)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 22.7133f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 810.4003f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.71802f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 22.7133f;
+                                y = 810.4003f;
+                                z = 14.71802f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12139);
 
@@ -193,10 +193,10 @@ namespace fire
                             }
                             else if (stallion == 8)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -165.4155f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 595.9675f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.71446f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -165.4155f;
+                                y = 595.9675f;
+                                z = 14.71446f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12443);
 
@@ -205,10 +205,10 @@ namespace fire
                             }
                             else if (stallion == 9)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -174.307f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 288.1329f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.82508f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -174.307f;
+                                y = 288.1329f;
+                                z = 14.82508f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12781);
 
@@ -217,10 +217,10 @@ namespace fire
                             }
                             else if (stallion == 10)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -435.3445f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 453.5059f;
-                                cb45f30ab50b280827627aac3b9957f8a = 10.39997f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -435.3445f;
+                                y = 453.5059f;
+                                z = 10.39997f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13127);
 
@@ -229,10 +229,10 @@ namespace fire
                             }
                             else if (stallion == 11)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 101.3039f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 845.1044f;
-                                cb45f30ab50b280827627aac3b9957f8a = 15.79323f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 101.3039f;
+                                y = 845.1044f;
+                                z = 15.79323f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13378);
 
@@ -241,10 +241,10 @@ namespace fire
                             }
                             else if (stallion == 12)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 113.2665f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 641.0382f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.82164f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 113.2665f;
+                                y = 641.0382f;
+                                z = 14.82164f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13635);
 
@@ -253,10 +253,10 @@ namespace fire
                             }
                             else if (stallion == 13)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -389.4873f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 244.1571f;
-                                cb45f30ab50b280827627aac3b9957f8a = 15.34682f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(13890)
+                                x = -389.4873f;
+                                y = 244.1571f;
+                                z = 15.34682f;
+                                calloutDescription = Strings.Get(13890)
                                 + sstreet
                                 + Strings.Get(14090);
 
@@ -273,10 +273,10 @@ namespace fire
                             int num = cbbe60c28b18abd69942516b3cad67e9f.Next(6);
                             if (num == 0)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -435.5181f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 453.737f;
-                                cb45f30ab50b280827627aac3b9957f8a = 10.39999f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -435.5181f;
+                                y = 453.737f;
+                                z = 10.39999f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14363);
 
@@ -285,10 +285,10 @@ namespace fire
                             }
                             else if (num == 1)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -123.0201f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 63.05987f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.80825f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -123.0201f;
+                                y = 63.05987f;
+                                z = 14.80825f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14612);
 
@@ -297,10 +297,10 @@ namespace fire
                             }
                             else if (num == 2)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -234.5613f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 47.28554f;
-                                cb45f30ab50b280827627aac3b9957f8a = 15.6936f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -234.5613f;
+                                y = 47.28554f;
+                                z = 15.6936f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14841);
 
@@ -310,10 +310,10 @@ namespace fire
                             }
                             else if (num == 3)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = 93.63678f;
-                                cbade3445cc0f9f0871ab8f666c016366 = -692.1331f;
-                                cb45f30ab50b280827627aac3b9957f8a = 14.77908f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = 93.63678f;
+                                y = -692.1331f;
+                                z = 14.77908f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15114);
 
@@ -322,10 +322,10 @@ namespace fire
                             }
                             else if (num == 4)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -587.8139f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 79.77171f;
-                                cb45f30ab50b280827627aac3b9957f8a = 5.222072f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -587.8139f;
+                                y = 79.77171f;
+                                z = 5.222072f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15375);
 
@@ -334,10 +334,10 @@ namespace fire
                             }
                             else if (num == 5)
                             {
-                                cc962de8a1805493f59123aa2f2d9ab27 = -616.8261f;
-                                cbade3445cc0f9f0871ab8f666c016366 = 136.1083f;
-                                cb45f30ab50b280827627aac3b9957f8a = 4.816168f;
-                                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = Strings.Get(10085)
+                                x = -616.8261f;
+                                y = 136.1083f;
+                                z = 4.816168f;
+                                calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15571);
 
@@ -412,7 +412,7 @@ namespace fire
 
                         // The blip uses the coordinates just chosen. Its route is switched on so
                         // the map shows a path to the incident.
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
                         c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                         c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Cyan;
                         c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(15719);
@@ -424,7 +424,7 @@ namespace fire
 
                         // Drawing is hooked only inside the one-incident guard, so each incident
                         // subscribes the handler once.
-                        base.PerFrameDrawing += new GraphicsEventHandler(Dr);
+                        base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
 
                         ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 
@@ -447,14 +447,14 @@ namespace fire
                     // This runs on every call that passes the two outer checks, not only when a
                     // new incident is created.
                     c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
-                    Function.Call(Strings.Get(15760), new Parameter[] { c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), (float)cc962de8a1805493f59123aa2f2d9ab27, (float)cbade3445cc0f9f0871ab8f666c016366, (float)cb45f30ab50b280827627aac3b9957f8a });
+                    Function.Call(Strings.Get(15760), new Parameter[] { c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), (float)x, (float)y, (float)z });
 
                     // A 10 ms interval makes TickHandler run close to every frame once it is
                     // subscribed.
                     base.Interval = 10;
                     // The tick handler is hooked last, after the coordinates and the native state
                     // above exist, so its first run sees a complete incident.
-                    base.Tick += new EventHandler(TickHandler);
+                    base.Tick += new EventHandler(OnTick);
                 }
             }
         }

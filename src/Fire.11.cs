@@ -13,7 +13,7 @@ namespace fire
 
         // Here are all key events
 
-        private void OnKeyDown(object sender, GTA.KeyEventArgs e)
+        private void keyup_handler(object sender, GTA.KeyEventArgs e)
         {
 
             // This key repeats the call: it rebuilds the same text chosen on arrival and speaks it
@@ -178,7 +178,7 @@ namespace fire
                     // Fires are lit only on the first tick that finds the player under 40 units
                     // from the target; setting the flag first keeps later ticks from lighting them
                     // again.
-                    if (player_pos.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 40)
+                    if (player_pos.DistanceTo(new Vector3(x, y, z)) < 40)
                     {
                         cc76842652505d017b2325055878cc22f = true;
                         // Every object in the world is checked, so this one pass costs time in
@@ -189,7 +189,7 @@ namespace fire
                             
                             Vector3 object_position = obj.Position;
 
-                            if (object_position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) <= 30f)
+                            if (object_position.DistanceTo(new Vector3(x, y, z)) <= 30f)
                             {
                                 obj.isOnFire = true;
                                 // Only the handle from the last object in range is kept, because
@@ -222,50 +222,50 @@ namespace fire
                                 // itself, not the object, and are started again for every object
                                 // in range, so five objects in range put over two hundred fires at
                                 // the target.
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(4.5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(4f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.6f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3.3f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(3f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.8f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.7f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.6f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.4f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.3f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.2f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2.1f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(2f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.9f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.8f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.7f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.6f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.4f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.3f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.2f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1.1f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(1f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.95f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.9f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.85f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.8f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.75f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.7f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.65f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.6f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.55f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.5f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.45f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.4f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.35f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.3f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.25f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.2f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.15f), 35, 40);
-                                World.StartFire(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(0.1f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(4.5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(4f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(3.6f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(3.5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(3.3f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(3f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.8f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.7f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.6f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.4f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.3f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.2f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2.1f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(2f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.9f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.8f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.7f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.6f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.4f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.3f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.2f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1.1f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(1f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.95f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.9f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.85f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.8f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.75f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.7f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.65f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.6f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.55f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.5f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.45f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.4f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.35f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.3f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.25f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.2f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.15f), 35, 40);
+                                World.StartFire(new Vector3(x, y, z).Around(0.1f), 35, 40);
                             }
                         }
                     }
@@ -278,7 +278,7 @@ namespace fire
 
             // The arrival radius of 15 is tighter than the 40 used to light fires, so the fires
             // are started before the player reaches this point.
-            if (player_pos.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15)
+            if (player_pos.DistanceTo(new Vector3(x, y, z)) < 15)
             {
                 // The marker is deleted on every tick while the player is within 15 units, not
                 // just the first, and Game.Exists is not checked here as it is in statistic.
@@ -374,9 +374,9 @@ namespace fire
             // The same room handle is deleted twice in a row.
             Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
             Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
-            PerFrameDrawing -= OnPerFrameDrawing;
+            PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
-            KeyDown -= OnKeyDown;
+            KeyDown -= keyup_handler;
             c3a2698c260db1ea667ab3440bfa27027 = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
             cc10f56ee0239f5d276fc7efa771c927c = false;
@@ -396,14 +396,14 @@ namespace fire
         /// Runs every frame while subscribed; statistic removes it, which is what clears the
         /// overlay when the mission ends.
         /// </summary>
-        private void OnPerFrameDrawing(object sender, GraphicsEventArgs e)
+        private void c5f3dffb5a29498c0ea5ddfa6a1993052(object sender, GraphicsEventArgs e)
         {
             // The native rect takes a centre, width and height in screen fractions and an alpha of
             // 210, so it is a partly see-through box near the top-left corner.
             Function.Call(A._("DRAW_RECT"), 0.02, 0.1, 0.41, 0.2, 210);
             // The text starts 35 pixels from the left and one ninth of the screen height down, so
             // it moves with the resolution; at 1080 pixels high it sits at 120.
-            e.Graphics.DrawText(c2dba3c4ac5b2d2b3ecc469d6f801a3c5, (float)35, Game.Resolution.Height / 9f, Color.White);
+            e.Graphics.DrawText(calloutDescription, (float)35, Game.Resolution.Height / 9f, Color.White);
         } 
 
     }

@@ -15,11 +15,11 @@ namespace fire
         /// speech, marks it on the map with a route, and spawns a burning vehicle there. The tick
         /// handler is attached in every case where both checks pass.
         /// </summary>
-        private void StartCallout()
+        private void cc43fb0d2805d8fe8f00df950559abb20()
         {
-            if (onDuty)
+            if (onMission)
             {
-                if (calloutsEnabled)
+                if (c3a2698c260db1ea667ab3440bfa27027)
                 {
 
 
@@ -36,17 +36,17 @@ namespace fire
                     // Styles 1 and 2 have their own fragment for fire and accident callouts. Style
                     // 5 uses the same fragment for every callout type. Any other style falls back
                     // to the per-type default.
-                    if (calloutType == 0)
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
-                        if (radioStyle == 1)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
                             text6 = Strings.Get(780);
                         }
-                        else if (radioStyle == 2)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
                             text6 = Strings.Get(805);
                         }
-                        else if (radioStyle == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -56,17 +56,17 @@ namespace fire
                         }
 
                     }
-                    else if (calloutType == 1)
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
-                        if (radioStyle == 1)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
                             text6 = Strings.Get(858);
                         }
-                        else if (radioStyle == 2)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
                             text6 = Strings.Get(881);
                         }
-                        else if (radioStyle == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -79,7 +79,7 @@ namespace fire
                     {
                         // For calloutType values other than 0 and 1, only style 5 differs. Styles
                         // 1 and 2 get the default fragment here.
-                        if (radioStyle == 5)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -91,7 +91,7 @@ namespace fire
                     // Site selection, the announcement, the blip and the vehicle happen only when
                     // no callout is active. This stops a second call from overwriting the running
                     // callout's coordinates and blip.
-                    if (calloutActive == false)
+                    if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false)
                     {
 
 
@@ -99,13 +99,13 @@ namespace fire
                         // If calloutType is not 0, 1 or 2, none of the three regions match.
                         // calloutX, calloutY, calloutZ, calloutHeading and calloutDescription then
                         // keep whatever values they held before. text5 stays empty.
-                        if (calloutType == 0)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                         {
                             // Next(1, 50) returns 1 to 49, with the upper bound excluded. That
                             // range maps one-to-one onto cases 1 to 49 below, so this switch never
                             // falls through with no match.
                             int choice =
-                            random.Next(1, 50);
+                            cbbe60c28b18abd69942516b3cad67e9f.Next(1, 50);
                             switch (choice)
                             {
                                 // Each case sets the site position, the vehicle heading in
@@ -116,9 +116,9 @@ namespace fire
                                 // callout.
                                 case 1:
                                     {
-                                        calloutX = (-625.4088f);
-                                        calloutY = 1211.695f;
-                                        calloutZ = 5.68571f;
+                                        x = (-625.4088f);
+                                        y = 1211.695f;
+                                        z = 5.68571f;
                                         calloutHeading = 88.96365f;
                                         calloutDescription = Strings.Get(16520) + text6 + Strings.Get(16700);
                                         text5 = Strings.Get(16827) + text6 + Strings.Get(16858);
@@ -126,9 +126,9 @@ namespace fire
                                     }
                                 case 2:
                                     {
-                                        calloutX = (-641.0946f);
-                                        calloutY = 1201.709f;
-                                        calloutZ = 5.663806f;
+                                        x = (-641.0946f);
+                                        y = 1201.709f;
+                                        z = 5.663806f;
                                         calloutHeading = 173.9209f;
                                         calloutDescription = (Strings.Get(16520) + text6) +
                                         Strings.Get(16977);
@@ -137,9 +137,9 @@ namespace fire
                                     }
                                 case 3:
                                     {
-                                        calloutX = (-604.8038f);
-                                        calloutY = 1153.877f;
-                                        calloutZ = 9.686693f;
+                                        x = (-604.8038f);
+                                        y = 1153.877f;
+                                        z = 9.686693f;
                                         calloutHeading = 173.8581f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17215));
@@ -148,9 +148,9 @@ namespace fire
                                     }
                                 case 4:
                                     {
-                                        calloutX = (-521.7896f);
-                                        calloutY = 1139.817f;
-                                        calloutZ = 9.693656f;
+                                        x = (-521.7896f);
+                                        y = 1139.817f;
+                                        z = 9.693656f;
                                         calloutHeading = 268.7586f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17449));
@@ -159,9 +159,9 @@ namespace fire
                                     }
                                 case 5:
                                     {
-                                        calloutX = (-526.6691f);
-                                        calloutY = 1126.614f;
-                                        calloutZ = 9.828388f;
+                                        x = (-526.6691f);
+                                        y = 1126.614f;
+                                        z = 9.828388f;
                                         calloutHeading = 182.4117f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17611));
@@ -170,9 +170,9 @@ namespace fire
                                     }
                                 case 6:
                                     {
-                                        calloutX = (-624.3237f);
-                                        calloutY = 1088.371f;
-                                        calloutZ = 9.730211f;
+                                        x = (-624.3237f);
+                                        y = 1088.371f;
+                                        z = 9.730211f;
                                         calloutHeading = 1.317873f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17841));
@@ -181,9 +181,9 @@ namespace fire
                                     }
                                 case 7:
                                     {
-                                        calloutX = (-533.8155f);
-                                        calloutY = 1008.642f;
-                                        calloutZ = 9.505724f;
+                                        x = (-533.8155f);
+                                        y = 1008.642f;
+                                        z = 9.505724f;
                                         calloutHeading = 268.842f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18092));
@@ -192,9 +192,9 @@ namespace fire
                                     }
                                 case 8:
                                     {
-                                        calloutX = (-409.1174f);
-                                        calloutY = 763.1725f;
-                                        calloutZ = 10.55024f;
+                                        x = (-409.1174f);
+                                        y = 763.1725f;
+                                        z = 10.55024f;
                                         calloutHeading = 269.6733f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -203,9 +203,9 @@ namespace fire
                                     }
                                 case 9:
                                     {
-                                        calloutX = (-490.7638f);
-                                        calloutY = 775.0298f;
-                                        calloutZ = 9.716063f;
+                                        x = (-490.7638f);
+                                        y = 775.0298f;
+                                        z = 9.716063f;
                                         calloutHeading = 183.7923f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18428));
@@ -214,9 +214,9 @@ namespace fire
                                     }
                                 case 10:
                                     {
-                                        calloutX = (-499.0873f);
-                                        calloutY = 787.8519f;
-                                        calloutZ = 9.901192f;
+                                        x = (-499.0873f);
+                                        y = 787.8519f;
+                                        z = 9.901192f;
                                         calloutHeading = 90.75832f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18679));
@@ -225,9 +225,9 @@ namespace fire
                                     }
                                 case 11:
                                     {
-                                        calloutX = (-489.5009f);
-                                        calloutY = 807.4177f;
-                                        calloutZ = 9.683141f;
+                                        x = (-489.5009f);
+                                        y = 807.4177f;
+                                        z = 9.683141f;
                                         calloutHeading = 2.184849f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18853));
@@ -236,9 +236,9 @@ namespace fire
                                     }
                                 case 12:
                                     {
-                                        calloutX = (-505.1409f);
-                                        calloutY = 893.3011f;
-                                        calloutZ = 9.713743f;
+                                        x = (-505.1409f);
+                                        y = 893.3011f;
+                                        z = 9.713743f;
                                         calloutHeading = 87.03805f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19031));
@@ -247,9 +247,9 @@ namespace fire
                                     }
                                 case 13:
                                     {
-                                        calloutX = (-437.2456f);
-                                        calloutY = 1119.496f;
-                                        calloutZ = 10.77771f;
+                                        x = (-437.2456f);
+                                        y = 1119.496f;
+                                        z = 10.77771f;
                                         calloutHeading = 86.50049f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19197));
@@ -258,9 +258,9 @@ namespace fire
                                     }
                                 case 14:
                                     {
-                                        calloutX = (-496.6024f);
-                                        calloutY = 1498.958f;
-                                        calloutZ = 18.47248f;
+                                        x = (-496.6024f);
+                                        y = 1498.958f;
+                                        z = 18.47248f;
                                         calloutHeading = 67.96215f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -269,9 +269,9 @@ namespace fire
                                     }
                                 case 15:
                                     {
-                                        calloutX = (-483.1472f);
-                                        calloutY = 1537.662f;
-                                        calloutZ = 18.48764f;
+                                        x = (-483.1472f);
+                                        y = 1537.662f;
+                                        z = 18.48764f;
                                         calloutHeading = 336.1854f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19443));
@@ -280,9 +280,9 @@ namespace fire
                                     }
                                 case 16:
                                     {
-                                        calloutX = (-484.1546f);
-                                        calloutY = 1519.039f;
-                                        calloutZ = 18.47109f;
+                                        x = (-484.1546f);
+                                        y = 1519.039f;
+                                        z = 18.47109f;
                                         calloutHeading = 338.8343f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19681));
@@ -291,9 +291,9 @@ namespace fire
                                     }
                                 case 17:
                                     {
-                                        calloutX = (-428.186f);
-                                        calloutY = 1557.916f;
-                                        calloutZ = 18.5856f;
+                                        x = (-428.186f);
+                                        y = 1557.916f;
+                                        z = 18.5856f;
                                         calloutHeading = 267.353f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19443));
@@ -302,9 +302,9 @@ namespace fire
                                     }
                                 case 18:
                                     {
-                                        calloutX = (-323.5242f);
-                                        calloutY = 1609.894f;
-                                        calloutZ = 20.03555f;
+                                        x = (-323.5242f);
+                                        y = 1609.894f;
+                                        z = 20.03555f;
                                         calloutHeading = 301.398f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19859));
@@ -313,9 +313,9 @@ namespace fire
                                     }
                                 case 19:
                                     {
-                                        calloutX = (-335.6492f);
-                                        calloutY = 1544.569f;
-                                        calloutZ = 19.76342f;
+                                        x = (-335.6492f);
+                                        y = 1544.569f;
+                                        z = 19.76342f;
                                         calloutHeading = 164.1008f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20037));
@@ -324,9 +324,9 @@ namespace fire
                                     }
                                 case 20:
                                     {
-                                        calloutX = (-233.8848f);
-                                        calloutY = 1658.54f;
-                                        calloutZ = 18.47003f;
+                                        x = (-233.8848f);
+                                        y = 1658.54f;
+                                        z = 18.47003f;
                                         calloutHeading = 266.3332f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20128));
@@ -335,9 +335,9 @@ namespace fire
                                     }
                                 case 21:
                                     {
-                                        calloutX = (-230.4277f);
-                                        calloutY = 1635.176f;
-                                        calloutZ = 18.46822f;
+                                        x = (-230.4277f);
+                                        y = 1635.176f;
+                                        z = 18.46822f;
                                         calloutHeading = 176.8219f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20128));
@@ -346,9 +346,9 @@ namespace fire
                                     }
                                 case 22:
                                     {
-                                        calloutX = (-175.8732f);
-                                        calloutY = 1631.377f;
-                                        calloutZ = 20.17118f;
+                                        x = (-175.8732f);
+                                        y = 1631.377f;
+                                        z = 20.17118f;
                                         calloutHeading = 270.6067f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -357,9 +357,9 @@ namespace fire
                                     }
                                 case 23:
                                     {
-                                        calloutX = (-150.4058f);
-                                        calloutY = 1608.885f;
-                                        calloutZ = 20.17059f;
+                                        x = (-150.4058f);
+                                        y = 1608.885f;
+                                        z = 20.17059f;
                                         calloutHeading = 186.4543f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -368,9 +368,9 @@ namespace fire
                                     }
                                 case 24:
                                     {
-                                        calloutX = (-122.1392f);
-                                        calloutY = 1603.592f;
-                                        calloutZ = 20.1755f;
+                                        x = (-122.1392f);
+                                        y = 1603.592f;
+                                        z = 20.1755f;
                                         calloutHeading = 192.9425f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -378,9 +378,9 @@ namespace fire
                                         break;
                                     }case 25:
                                     {
-                                        calloutX = (-70.92586f);
-                                        calloutY = 1674.449f;
-                                        calloutZ = 18.40371f;
+                                        x = (-70.92586f);
+                                        y = 1674.449f;
+                                        z = 18.40371f;
                                         calloutHeading = 339.8828f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20466));
@@ -388,9 +388,9 @@ namespace fire
                                         break;
                                     }case 26:
                                     {
-                                        calloutX = (-360.6823f);
-                                        calloutY = 1458.298f;
-                                        calloutZ = 14.85342f;
+                                        x = (-360.6823f);
+                                        y = 1458.298f;
+                                        z = 14.85342f;
                                         calloutHeading = 265.7704f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19859));
@@ -398,9 +398,9 @@ namespace fire
                                         break;
                                     }case 27:
                                     {
-                                        calloutX = (-363.205f);
-                                        calloutY = 1360.686f;
-                                        calloutZ = 15.6904f;
+                                        x = (-363.205f);
+                                        y = 1360.686f;
+                                        z = 15.6904f;
                                         calloutHeading = 272.1833f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20680));
@@ -408,9 +408,9 @@ namespace fire
                                         break;
                                     }case 28:
                                     {
-                                        calloutX = (-402.308f);
-                                        calloutY = 1241.184f;
-                                        calloutZ = 22.75184f;
+                                        x = (-402.308f);
+                                        y = 1241.184f;
+                                        z = 22.75184f;
                                         calloutHeading = 179.387f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20926));
@@ -418,9 +418,9 @@ namespace fire
                                         break;
                                     }case 29:
                                     {
-                                        calloutX = (-417.3546f);
-                                        calloutY = 1213.428f;
-                                        calloutZ = 22.65764f;
+                                        x = (-417.3546f);
+                                        y = 1213.428f;
+                                        z = 22.65764f;
                                         calloutHeading = 89.1744f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -428,9 +428,9 @@ namespace fire
                                         break;
                                     }case 30:
                                     {
-                                        calloutX = (77.50258f);
-                                        calloutY = 1114.979f;
-                                        calloutZ = 2.669864f;
+                                        x = (77.50258f);
+                                        y = 1114.979f;
+                                        z = 2.669864f;
                                         calloutHeading = 179.1577f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21172));
@@ -438,9 +438,9 @@ namespace fire
                                         break;
                                     }case 31:
                                     {
-                                        calloutX = 78.133f;
-                                        calloutY = 1142.598f;
-                                        calloutZ = 2.66972f;
+                                        x = 78.133f;
+                                        y = 1142.598f;
+                                        z = 2.66972f;
                                         calloutHeading = 178.769f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -448,9 +448,9 @@ namespace fire
                                         break;
                                     }case 32:
                                     {
-                                        calloutX = 98.6014f;
-                                        calloutY = 1142.464f;
-                                        calloutZ = 2.669094f;
+                                        x = 98.6014f;
+                                        y = 1142.464f;
+                                        z = 2.669094f;
                                         calloutHeading = 357.0045f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -459,9 +459,9 @@ namespace fire
                                     }
                                 case 33:
                                     {
-                                        calloutX = 98.56754f;
-                                        calloutY = 1164.269f;
-                                        calloutZ = 2.664413f;
+                                        x = 98.56754f;
+                                        y = 1164.269f;
+                                        z = 2.664413f;
                                         calloutHeading = 358.831f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -470,9 +470,9 @@ namespace fire
                                     }
                                 case 34:
                                     {
-                                        calloutX = 13.63328f;
-                                        calloutY = 1128.082f;
-                                        calloutZ = 10.44124f;
+                                        x = 13.63328f;
+                                        y = 1128.082f;
+                                        z = 10.44124f;
                                         calloutHeading = 0.4249861f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21644));
@@ -481,9 +481,9 @@ namespace fire
                                     }
                                 case 35:
                                     {
-                                        calloutX = 15.71925f;
-                                        calloutY = 968.946f;
-                                        calloutZ = 14.29711f;
+                                        x = 15.71925f;
+                                        y = 968.946f;
+                                        z = 14.29711f;
                                         calloutHeading = 91.43275f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21878));
@@ -492,9 +492,9 @@ namespace fire
                                     }
                                 case 36:
                                     {
-                                        calloutX = 26.54184f;
-                                        calloutY = 902.2176f;
-                                        calloutZ = 13.80617f;
+                                        x = 26.54184f;
+                                        y = 902.2176f;
+                                        z = 13.80617f;
                                         calloutHeading = 92.37182f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21878));
@@ -503,9 +503,9 @@ namespace fire
                                     }
                                 case 37:
                                     {
-                                        calloutX = 6.2218f;
-                                        calloutY = 867.398f;
-                                        calloutZ = 12.93454f;
+                                        x = 6.2218f;
+                                        y = 867.398f;
+                                        z = 12.93454f;
                                         calloutHeading = 87.30119f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22116));
@@ -514,9 +514,9 @@ namespace fire
                                     }
                                 case 38:
                                     {
-                                        calloutX = 10.37997f;
-                                        calloutY = 772.8771f;
-                                        calloutZ = 14.31628f;
+                                        x = 10.37997f;
+                                        y = 772.8771f;
+                                        z = 14.31628f;
                                         calloutHeading = 182.6014f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22116));
@@ -525,9 +525,9 @@ namespace fire
                                     }
                                 case 39:
                                     {
-                                        calloutX = 141.6536f;
-                                        calloutY = 965.0702f;
-                                        calloutZ = 14.31552f;
+                                        x = 141.6536f;
+                                        y = 965.0702f;
+                                        z = 14.31552f;
                                         calloutHeading = 268.7958f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22290));
@@ -536,9 +536,9 @@ namespace fire
                                     }
                                 case 40:
                                     {
-                                        calloutX = 141.3293f;
-                                        calloutY = 979.6935f;
-                                        calloutZ = 14.32447f;
+                                        x = 141.3293f;
+                                        y = 979.6935f;
+                                        z = 14.32447f;
                                         calloutHeading = 270.3438f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22532));
@@ -547,9 +547,9 @@ namespace fire
                                     }
                                 case 41:
                                     {
-                                        calloutX = 89.51667f;
-                                        calloutY = 1051.085f;
-                                        calloutZ = 14.38852f;
+                                        x = 89.51667f;
+                                        y = 1051.085f;
+                                        z = 14.38852f;
                                         calloutHeading = 177.1801f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22758));
@@ -558,9 +558,9 @@ namespace fire
                                     }
                                 case 42:
                                     {
-                                        calloutX = 102.1177f;
-                                        calloutY = 1141.796f;
-                                        calloutZ = 14.31177f;
+                                        x = 102.1177f;
+                                        y = 1141.796f;
+                                        z = 14.31177f;
                                         calloutHeading = 179.4281f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22873));
@@ -569,9 +569,9 @@ namespace fire
                                     }
                                 case 43:
                                     {
-                                        calloutX = 110.7648f;
-                                        calloutY = 1131.127f;
-                                        calloutZ = 14.31281f;
+                                        x = 110.7648f;
+                                        y = 1131.127f;
+                                        z = 14.31281f;
                                         calloutHeading = 177.541f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23101));
@@ -580,9 +580,9 @@ namespace fire
                                     }
                                 case 44:
                                     {
-                                        calloutX = (-105.2904f);
-                                        calloutY = 1212.784f;
-                                        calloutZ = 19.49729f;
+                                        x = (-105.2904f);
+                                        y = 1212.784f;
+                                        z = 19.49729f;
                                         calloutHeading = 87.97637f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23327));
@@ -591,9 +591,9 @@ namespace fire
                                     }
                                 case 45:
                                     {
-                                        calloutX = (-211.4263f);
-                                        calloutY = 1197.011f;
-                                        calloutZ = 14.22655f;
+                                        x = (-211.4263f);
+                                        y = 1197.011f;
+                                        z = 14.22655f;
                                         calloutHeading = 92.75377f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23327));
@@ -602,9 +602,9 @@ namespace fire
                                     }
                                 case 46:
                                     {
-                                        calloutX = (-318.6953f);
-                                        calloutY = 1192.068f;
-                                        calloutZ = 14.91562f;
+                                        x = (-318.6953f);
+                                        y = 1192.068f;
+                                        z = 14.91562f;
                                         calloutHeading = 89.51795f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23489));
@@ -613,9 +613,9 @@ namespace fire
                                     }
                                 case 47:
                                     {
-                                        calloutX = (-185.4136f);
-                                        calloutY = 1361.266f;
-                                        calloutZ = 20.06529f;
+                                        x = (-185.4136f);
+                                        y = 1361.266f;
+                                        z = 20.06529f;
                                         calloutHeading = 0.727575f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23727));
@@ -624,9 +624,9 @@ namespace fire
                                     }
                                 case 48:
                                     {
-                                        calloutX = (-30.63095f);
-                                        calloutY = 1311.553f;
-                                        calloutZ = 20.01204f;
+                                        x = (-30.63095f);
+                                        y = 1311.553f;
+                                        z = 20.01204f;
                                         calloutHeading = 181.0761f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23961));
@@ -635,9 +635,9 @@ namespace fire
                                     }
                                 case 49:
                                     {
-                                        calloutX = (-23.4291f);
-                                        calloutY = 1284.116f;
-                                        calloutZ = 20.11271f;
+                                        x = (-23.4291f);
+                                        y = 1284.116f;
+                                        z = 20.11271f;
                                         calloutHeading = 180.121f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24171));
@@ -648,19 +648,19 @@ namespace fire
                         }
                         #endregion
                         #region "Random Accidents"
-                        if (calloutType == 1)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
                             // Next(47) returns 0 to 46, which matches cases 0 to 46 of this switch
                             // exactly. Adding a case means raising this bound by one.
                             int choice =
-                            random.Next(47);
+                            cbbe60c28b18abd69942516b3cad67e9f.Next(47);
                             switch (choice)
                             {
                                 case 0:
                                     {
-                                        calloutX = -459.0812f;
-                                        calloutY = -191.3916f;
-                                        calloutZ = 8.952709f;
+                                        x = -459.0812f;
+                                        y = -191.3916f;
+                                        z = 8.952709f;
                                         calloutHeading = 180.1815f;
                                         // Accident sites use the same description and spoken
                                         // prefixes as fire sites. Only the suffix tells them
@@ -673,9 +673,9 @@ namespace fire
 
                                 case 1:
                                     {
-                                        calloutX = -481.9185f;
-                                        calloutY = -213.4941f;
-                                        calloutZ = 7.501777f;
+                                        x = -481.9185f;
+                                        y = -213.4941f;
+                                        z = 7.501777f;
                                         calloutHeading = 356.2427f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24630));
@@ -685,9 +685,9 @@ namespace fire
 
                                 case 2:
                                     {
-                                        calloutX = (-472.4991f);
-                                        calloutY = (-205.0645f);
-                                        calloutZ = 7.512281f;
+                                        x = (-472.4991f);
+                                        y = (-205.0645f);
+                                        z = 7.512281f;
                                         calloutHeading = 357.5513f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24873));
@@ -697,9 +697,9 @@ namespace fire
 
                                 case 3:
                                     {
-                                        calloutX = (-426.9706f);
-                                        calloutY = (-197.5849f);
-                                        calloutZ = 9.648861f;
+                                        x = (-426.9706f);
+                                        y = (-197.5849f);
+                                        z = 9.648861f;
                                         calloutHeading = 357.9305f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25124));
@@ -709,9 +709,9 @@ namespace fire
 
                                 case 4:
                                     {
-                                        calloutX = (-299.5854f);
-                                        calloutY = (-199.1634f);
-                                        calloutZ = 14.27651f;
+                                        x = (-299.5854f);
+                                        y = (-199.1634f);
+                                        z = 14.27651f;
                                         calloutHeading = 178.2732f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25366));
@@ -721,9 +721,9 @@ namespace fire
 
                                 case 5:
                                     {
-                                        calloutX = (-199.7823f);
-                                        calloutY = (-266.2465f);
-                                        calloutZ = 14.33332f;
+                                        x = (-199.7823f);
+                                        y = (-266.2465f);
+                                        z = 14.33332f;
                                         calloutHeading = 179.8596f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25592));
@@ -733,9 +733,9 @@ namespace fire
 
                                 case 6:
                                     {
-                                        calloutX = (-126.6444f);
-                                        calloutY = (-262.573f);
-                                        calloutZ = 12.29628f;
+                                        x = (-126.6444f);
+                                        y = (-262.573f);
+                                        z = 12.29628f;
                                         calloutHeading = 359.5046f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25822));
@@ -745,9 +745,9 @@ namespace fire
 
                                 case 7:
                                     {
-                                        calloutX = -93.2f;
-                                        calloutY = (-267.0347f);
-                                        calloutZ = 13.45044f;
+                                        x = -93.2f;
+                                        y = (-267.0347f);
+                                        z = 13.45044f;
                                         calloutHeading = 179.347f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26060));
@@ -757,9 +757,9 @@ namespace fire
 
                                 case 8:
                                     {
-                                        calloutX = (-8.570253f);
-                                        calloutY = (-194.1004f);
-                                        calloutZ = 14.27818f;
+                                        x = (-8.570253f);
+                                        y = (-194.1004f);
+                                        z = 14.27818f;
                                         calloutHeading = 176.455f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26298));
@@ -769,9 +769,9 @@ namespace fire
 
                                 case 9:
                                     {
-                                        calloutX = 23.05713f;
-                                        calloutY = (-265.5417f);
-                                        calloutZ = 14.59798f;
+                                        x = 23.05713f;
+                                        y = (-265.5417f);
+                                        z = 14.59798f;
                                         calloutHeading = 184.6248f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26536));
@@ -781,9 +781,9 @@ namespace fire
 
                                 case 10:
                                     {
-                                        calloutX = 79.17655f;
-                                        calloutY = (-270.1692f);
-                                        calloutZ = 14.80853f;
+                                        x = 79.17655f;
+                                        y = (-270.1692f);
+                                        z = 14.80853f;
                                         calloutHeading = 178.8123f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26782));
@@ -793,9 +793,9 @@ namespace fire
 
                                 case 11:
                                     {
-                                        calloutX = 80.2196f;
-                                        calloutY = (-198.2587f);
-                                        calloutZ = 14.49372f;
+                                        x = 80.2196f;
+                                        y = (-198.2587f);
+                                        z = 14.49372f;
                                         calloutHeading = 181.5611f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27012));
@@ -805,9 +805,9 @@ namespace fire
 
                                 case 12:
                                     {
-                                        calloutX = 143.6852f;
-                                        calloutY = (-403.3301f);
-                                        calloutZ = 14.55541f;
+                                        x = 143.6852f;
+                                        y = (-403.3301f);
+                                        z = 14.55541f;
                                         calloutHeading = 234.2144f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27234));
@@ -817,9 +817,9 @@ namespace fire
 
                                 case 13:
                                     {
-                                        calloutX = 86.08887f;
-                                        calloutY = (-408.3049f);
-                                        calloutZ = 14.55254f;
+                                        x = 86.08887f;
+                                        y = (-408.3049f);
+                                        z = 14.55254f;
                                         calloutHeading = 89.01766f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27464));
@@ -829,9 +829,9 @@ namespace fire
 
                                 case 14:
                                     {
-                                        calloutX = 12.09671f;
-                                        calloutY = (-439.7622f);
-                                        calloutZ = 14.3987f;
+                                        x = 12.09671f;
+                                        y = (-439.7622f);
+                                        z = 14.3987f;
                                         calloutHeading = 181.9977f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27706));
@@ -841,9 +841,9 @@ namespace fire
 
                                 case 15:
                                     {
-                                        calloutX = 16.28966f;
-                                        calloutY = (-460.6811f);
-                                        calloutZ = 14.37706f;
+                                        x = 16.28966f;
+                                        y = (-460.6811f);
+                                        z = 14.37706f;
                                         calloutHeading = 179.7334f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27944));
@@ -853,9 +853,9 @@ namespace fire
 
                                 case 16:
                                     {
-                                        calloutX = 0.1679285f;
-                                        calloutY = (-369.1306f);
-                                        calloutZ = 14.4616f;
+                                        x = 0.1679285f;
+                                        y = (-369.1306f);
+                                        z = 14.4616f;
                                         calloutHeading = 178.7609f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28182));
@@ -865,9 +865,9 @@ namespace fire
 
                                 case 17:
                                     {
-                                        calloutX = 23.44434f;
-                                        calloutY = (-345.7203f);
-                                        calloutZ = 14.4672f;
+                                        x = 23.44434f;
+                                        y = (-345.7203f);
+                                        z = 14.4672f;
                                         calloutHeading = 117.3015f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28384));
@@ -877,9 +877,9 @@ namespace fire
 
                                 case 18:
                                     {
-                                        calloutX = 7.802248f;
-                                        calloutY = (-531.3224f);
-                                        calloutZ = 14.34589f;
+                                        x = 7.802248f;
+                                        y = (-531.3224f);
+                                        z = 14.34589f;
                                         calloutHeading = 156.0774f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27944));
@@ -889,9 +889,9 @@ namespace fire
 
                                 case 19:
                                     {
-                                        calloutX = 12.63547f;
-                                        calloutY = (-590.0057f);
-                                        calloutZ = 14.35723f;
+                                        x = 12.63547f;
+                                        y = (-590.0057f);
+                                        z = 14.35723f;
                                         calloutHeading = 177.0595f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28586));
@@ -901,9 +901,9 @@ namespace fire
 
                                 case 20:
                                     {
-                                        calloutX = 31.39155f;
-                                        calloutY = (-601.4113f);
-                                        calloutZ = 14.45818f;
+                                        x = 31.39155f;
+                                        y = (-601.4113f);
+                                        z = 14.45818f;
                                         calloutHeading = 268.55f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28820));
@@ -913,9 +913,9 @@ namespace fire
 
                                 case 21:
                                     {
-                                        calloutX = (-51.97487f);
-                                        calloutY = (-696.6974f);
-                                        calloutZ = 10.95932f;
+                                        x = (-51.97487f);
+                                        y = (-696.6974f);
+                                        z = 10.95932f;
                                         calloutHeading = 180.0077f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29062));
@@ -925,9 +925,9 @@ namespace fire
 
                                 case 22:
                                     {
-                                        calloutX = (-129.309f);
-                                        calloutY = (-572.1832f);
-                                        calloutZ = 14.53024f;
+                                        x = (-129.309f);
+                                        y = (-572.1832f);
+                                        z = 14.53024f;
                                         calloutHeading = 357.5114f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29236));
@@ -937,9 +937,9 @@ namespace fire
 
                                 case 23:
                                     {
-                                        calloutX = (-176.1965f);
-                                        calloutY = (-445.52f);
-                                        calloutZ = 14.15152f;
+                                        x = (-176.1965f);
+                                        y = (-445.52f);
+                                        z = 14.15152f;
                                         calloutHeading = 29.28791f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29466));
@@ -949,9 +949,9 @@ namespace fire
 
                                 case 24:
                                     {
-                                        calloutX = (-179.4664f);
-                                        calloutY = (-368.0583f);
-                                        calloutZ = 14.33823f;
+                                        x = (-179.4664f);
+                                        y = (-368.0583f);
+                                        z = 14.33823f;
                                         calloutHeading = 269.2061f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29696));
@@ -961,9 +961,9 @@ namespace fire
 
                                 case 25:
                                     {
-                                        calloutX = (-137.6531f);
-                                        calloutY = (-739.9348f);
-                                        calloutZ = 7.273072f;
+                                        x = (-137.6531f);
+                                        y = (-739.9348f);
+                                        z = 7.273072f;
                                         calloutHeading = 163.518f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29858));
@@ -973,9 +973,9 @@ namespace fire
 
                                 case 26:
                                     {
-                                        calloutX = 18.25848f;
-                                        calloutY = (-783.2579f);
-                                        calloutZ = 4.801487f;
+                                        x = 18.25848f;
+                                        y = (-783.2579f);
+                                        z = 4.801487f;
                                         calloutHeading = 303.4258f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30088));
@@ -985,9 +985,9 @@ namespace fire
 
                                 case 27:
                                     {
-                                        calloutX = 60.97901f;
-                                        calloutY = (-844.815f);
-                                        calloutZ = 4.574548f;
+                                        x = 60.97901f;
+                                        y = (-844.815f);
+                                        z = 4.574548f;
                                         calloutHeading = 118.8369f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30326));
@@ -997,9 +997,9 @@ namespace fire
 
                                 case 28:
                                     {
-                                        calloutX = 116.8951f;
-                                        calloutY = (-801.9427f);
-                                        calloutZ = 4.481018f;
+                                        x = 116.8951f;
+                                        y = (-801.9427f);
+                                        z = 4.481018f;
                                         calloutHeading = 299.6687f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30564));
@@ -1009,9 +1009,9 @@ namespace fire
 
                                 case 29:
                                     {
-                                        calloutX = 174.4617f;
-                                        calloutY = (-671.2144f);
-                                        calloutZ = 4.685916f;
+                                        x = 174.4617f;
+                                        y = (-671.2144f);
+                                        z = 4.685916f;
                                         calloutHeading = 118.9014f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30806));
@@ -1021,9 +1021,9 @@ namespace fire
 
                                 case 30:
                                     {
-                                        calloutX = 157.3622f;
-                                        calloutY = (-668.8278f);
-                                        calloutZ = 4.566629f;
+                                        x = 157.3622f;
+                                        y = (-668.8278f);
+                                        z = 4.566629f;
                                         calloutHeading = 177.6906f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30806));
@@ -1033,9 +1033,9 @@ namespace fire
 
                                 case 31:
                                     {
-                                        calloutX = 230.2111f;
-                                        calloutY = (-760.2802f);
-                                        calloutZ = 4.581699f;
+                                        x = 230.2111f;
+                                        y = (-760.2802f);
+                                        z = 4.581699f;
                                         calloutHeading = 318.8418f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31036));
@@ -1045,9 +1045,9 @@ namespace fire
 
                                 case 32:
                                     {
-                                        calloutX = 296.5233f;
-                                        calloutY = (-689.4662f);
-                                        calloutZ = 4.32393f;
+                                        x = 296.5233f;
+                                        y = (-689.4662f);
+                                        z = 4.32393f;
                                         calloutHeading = 238.6213f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31287));
@@ -1057,9 +1057,9 @@ namespace fire
 
                                 case 33:
                                     {
-                                        calloutX = 299.6319f;
-                                        calloutY = (-670.7006f);
-                                        calloutZ = 4.354568f;
+                                        x = 299.6319f;
+                                        y = (-670.7006f);
+                                        z = 4.354568f;
                                         calloutHeading = 327.7845f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31287));
@@ -1068,9 +1068,9 @@ namespace fire
                                     }
                                 case 34:
                                     {
-                                        calloutX = 262.4779f;
-                                        calloutY = (-280.1002f);
-                                        calloutZ = 4.56671f;
+                                        x = 262.4779f;
+                                        y = (-280.1002f);
+                                        z = 4.56671f;
                                         calloutHeading = 0.8436144f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31505));
@@ -1079,9 +1079,9 @@ namespace fire
                                     }
                                 case 35:
                                     {
-                                        calloutX = 262.1164f;
-                                        calloutY = (-263.99f);
-                                        calloutZ = 4.585056f;
+                                        x = 262.1164f;
+                                        y = (-263.99f);
+                                        z = 4.585056f;
                                         calloutHeading = 358.3604f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31743));
@@ -1090,9 +1090,9 @@ namespace fire
                                     }
                                 case 36:
                                     {
-                                        calloutX = 210.1538f;
-                                        calloutY = (-530.8362f);
-                                        calloutZ = 8.709073f;
+                                        x = 210.1538f;
+                                        y = (-530.8362f);
+                                        z = 8.709073f;
                                         calloutHeading = 270.5878f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31994));
@@ -1101,9 +1101,9 @@ namespace fire
                                     }
                                 case 37:
                                     {
-                                        calloutX = 198.5636f;
-                                        calloutY = (-370.9149f);
-                                        calloutZ = 4.767103f;
+                                        x = 198.5636f;
+                                        y = (-370.9149f);
+                                        z = 4.767103f;
                                         calloutHeading = 87.46918f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32224));
@@ -1112,9 +1112,9 @@ namespace fire
                                     }
                                 case 38:
                                     {
-                                        calloutX = 206.6881f;
-                                        calloutY = (-362.274f);
-                                        calloutZ = 4.919739f;
+                                        x = 206.6881f;
+                                        y = (-362.274f);
+                                        z = 4.919739f;
                                         calloutHeading = 268.6533f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32466));
@@ -1123,9 +1123,9 @@ namespace fire
                                     }
                                 case 39:
                                     {
-                                        calloutX = 198.1287f;
-                                        calloutY = (-380.2341f);
-                                        calloutZ = 5.77531f;
+                                        x = 198.1287f;
+                                        y = (-380.2341f);
+                                        z = 5.77531f;
                                         calloutHeading = 71.4947f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32708));
@@ -1134,9 +1134,9 @@ namespace fire
                                     }
                                 case 40:
                                     {
-                                        calloutX = 155.833f;
-                                        calloutY = (-363.4318f);
-                                        calloutZ = 14.45736f;
+                                        x = 155.833f;
+                                        y = (-363.4318f);
+                                        z = 14.45736f;
                                         calloutHeading = 92.2087f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32954));
@@ -1145,9 +1145,9 @@ namespace fire
                                     }
                                 case 41:
                                     {
-                                        calloutX = 205.2088f;
-                                        calloutY = (-413.5724f);
-                                        calloutZ = 14.71126f;
+                                        x = 205.2088f;
+                                        y = (-413.5724f);
+                                        z = 14.71126f;
                                         calloutHeading = 270.2438f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33200));
@@ -1156,9 +1156,9 @@ namespace fire
                                     }
                                 case 42:
                                     {
-                                        calloutX = 305.7037f;
-                                        calloutY = (-414.3286f);
-                                        calloutZ = 27.61087f;
+                                        x = 305.7037f;
+                                        y = (-414.3286f);
+                                        z = 27.61087f;
                                         calloutHeading = 268.6506f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33426));
@@ -1167,9 +1167,9 @@ namespace fire
                                     }
                                 case 43:
                                     {
-                                        calloutX = 415.7825f;
-                                        calloutY = (-417.4833f);
-                                        calloutZ = 36.58955f;
+                                        x = 415.7825f;
+                                        y = (-417.4833f);
+                                        z = 36.58955f;
                                         calloutHeading = 270.9558f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33668));
@@ -1178,9 +1178,9 @@ namespace fire
                                     }
                                 case 44:
                                     {
-                                        calloutX = 188.8885f;
-                                        calloutY = (-402.5702f);
-                                        calloutZ = 14.51107f;
+                                        x = 188.8885f;
+                                        y = (-402.5702f);
+                                        z = 14.51107f;
                                         calloutHeading = 87.12315f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33834));
@@ -1189,9 +1189,9 @@ namespace fire
                                     }
                                 case 45:
                                     {
-                                        calloutX = 157.1847f;
-                                        calloutY = (-451.3707f);
-                                        calloutZ = 14.45343f;
+                                        x = 157.1847f;
+                                        y = (-451.3707f);
+                                        z = 14.45343f;
                                         calloutHeading = 268.8666f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(34080));
@@ -1200,9 +1200,9 @@ namespace fire
                                     }
                                 case 46:
                                     {
-                                        calloutX = 205.8092f;
-                                        calloutY = (-433.2499f);
-                                        calloutZ = 4.835494f;
+                                        x = 205.8092f;
+                                        y = (-433.2499f);
+                                        z = 4.835494f;
                                         calloutHeading = 285.1574f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(34326));
@@ -1213,19 +1213,19 @@ namespace fire
                         }
                         #endregion
                         #region "Random Bank Robbery"
-                        if (calloutType == 2)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
                         {
                             // Next(36) returns 0 to 35, which matches cases 0 to 35 of this
                             // switch. Adding a case means raising this bound by one.
                             int choice =
-                            random.Next(36);
+                            cbbe60c28b18abd69942516b3cad67e9f.Next(36);
                             switch (choice)
                             {
                                 case 0:
                                     {
-                                        calloutX = (-491.6979f);
-                                        calloutY = 224.2965f;
-                                        calloutZ = 9.614062f;
+                                        x = (-491.6979f);
+                                        y = 224.2965f;
+                                        z = 9.614062f;
                                         calloutHeading = 93.19431f;
                                         // Robbery descriptions use their own prefix. The spoken
                                         // text still starts with the same prefix used for fires
@@ -1238,9 +1238,9 @@ namespace fire
 
                                 case 1:
                                     {
-                                        calloutX = (-472.2202f);
-                                        calloutY = 226.7142f;
-                                        calloutZ = 9.617352f;
+                                        x = (-472.2202f);
+                                        y = 226.7142f;
+                                        z = 9.617352f;
                                         calloutHeading = 269.0287f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35001));
@@ -1250,9 +1250,9 @@ namespace fire
 
                                 case 2:
                                     {
-                                        calloutX = (-472.6387f);
-                                        calloutY = 179.1921f;
-                                        calloutZ = 9.61376f;
+                                        x = (-472.6387f);
+                                        y = 179.1921f;
+                                        z = 9.61376f;
                                         calloutHeading = 179.5161f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35247));
@@ -1262,9 +1262,9 @@ namespace fire
 
                                 case 3:
                                     {
-                                        calloutX = (-427.7325f);
-                                        calloutY = 74.6227f;
-                                        calloutZ = 9.61499f;
+                                        x = (-427.7325f);
+                                        y = 74.6227f;
+                                        z = 9.61499f;
                                         calloutHeading = 269.3755f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35481));
@@ -1274,9 +1274,9 @@ namespace fire
 
                                 case 4:
                                     {
-                                        calloutX = (-437.0667f);
-                                        calloutY = (-24.39047f);
-                                        calloutZ = 9.618217f;
+                                        x = (-437.0667f);
+                                        y = (-24.39047f);
+                                        z = 9.618217f;
                                         calloutHeading = 354.8541f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35659));
@@ -1286,9 +1286,9 @@ namespace fire
 
                                 case 5:
                                     {
-                                        calloutX = (-428.1789f);
-                                        calloutY = (-13.21132f);
-                                        calloutZ = 9.614172f;
+                                        x = (-428.1789f);
+                                        y = (-13.21132f);
+                                        z = 9.614172f;
                                         calloutHeading = 354.6072f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35659));
@@ -1298,9 +1298,9 @@ namespace fire
 
                                 case 6:
                                     {
-                                        calloutX = (-423.4131f);
-                                        calloutY = (-5.892569f);
-                                        calloutZ = 9.617301f;
+                                        x = (-423.4131f);
+                                        y = (-5.892569f);
+                                        z = 9.617301f;
                                         calloutHeading = 92.03641f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35910));
@@ -1310,9 +1310,9 @@ namespace fire
 
                                 case 7:
                                     {
-                                        calloutX = (-410.0319f);
-                                        calloutY = (-65.79139f);
-                                        calloutZ = 12.00051f;
+                                        x = (-410.0319f);
+                                        y = (-65.79139f);
+                                        z = 12.00051f;
                                         calloutHeading = 2.223896f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36144));
@@ -1322,9 +1322,9 @@ namespace fire
 
                                 case 8:
                                     {
-                                        calloutX = 142.1065f;
-                                        calloutY = 57.29456f;
-                                        calloutZ = 14.4567f;
+                                        x = 142.1065f;
+                                        y = 57.29456f;
+                                        z = 14.4567f;
                                         calloutHeading = 357.7057f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36235));
@@ -1334,9 +1334,9 @@ namespace fire
 
                                 case 9:
                                     {
-                                        calloutX = 169.3551f;
-                                        calloutY = 158.2802f;
-                                        calloutZ = 14.51363f;
+                                        x = 169.3551f;
+                                        y = 158.2802f;
+                                        z = 14.51363f;
                                         calloutHeading = 86.26442f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36401));
@@ -1346,9 +1346,9 @@ namespace fire
 
                                 case 10:
                                     {
-                                        calloutX = 145.783f;
-                                        calloutY = 341.5283f;
-                                        calloutZ = 14.75253f;
+                                        x = 145.783f;
+                                        y = 341.5283f;
+                                        z = 14.75253f;
                                         calloutHeading = 183.8194f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36559));
@@ -1358,9 +1358,9 @@ namespace fire
 
                                 case 11:
                                     {
-                                        calloutX = 162.3345f;
-                                        calloutY = 362.6935f;
-                                        calloutZ = 14.78194f;
+                                        x = 162.3345f;
+                                        y = 362.6935f;
+                                        z = 14.78194f;
                                         calloutHeading = 358.703f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36559));
@@ -1370,9 +1370,9 @@ namespace fire
 
                                 case 12:
                                     {
-                                        calloutX = 142.1332f;
-                                        calloutY = 579.3557f;
-                                        calloutZ = 14.3173f;
+                                        x = 142.1332f;
+                                        y = 579.3557f;
+                                        z = 14.3173f;
                                         calloutHeading = 269.7331f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36725));
@@ -1382,9 +1382,9 @@ namespace fire
 
                                 case 13:
                                     {
-                                        calloutX = (-73.1879f);
-                                        calloutY = 204.1933f;
-                                        calloutZ = 14.50633f;
+                                        x = (-73.1879f);
+                                        y = 204.1933f;
+                                        z = 14.50633f;
                                         calloutHeading = 267.8911f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36967));
@@ -1394,9 +1394,9 @@ namespace fire
 
                                 case 14:
                                     {
-                                        calloutX = (-403.4253f);
-                                        calloutY = 521.3604f;
-                                        calloutZ = 13.17882f;
+                                        x = (-403.4253f);
+                                        y = 521.3604f;
+                                        z = 13.17882f;
                                         calloutHeading = 359.2695f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37141));
@@ -1406,9 +1406,9 @@ namespace fire
 
                                 case 15:
                                     {
-                                        calloutX = (-303.3661f);
-                                        calloutY = 523.7184f;
-                                        calloutZ = 14.37929f;
+                                        x = (-303.3661f);
+                                        y = 523.7184f;
+                                        z = 14.37929f;
                                         calloutHeading = 178.773f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37396));
@@ -1418,9 +1418,9 @@ namespace fire
 
                                 case 16:
                                     {
-                                        calloutX = (-297.9302f);
-                                        calloutY = 492.5897f;
-                                        calloutZ = 14.35837f;
+                                        x = (-297.9302f);
+                                        y = 492.5897f;
+                                        z = 14.35837f;
                                         calloutHeading = 177.4147f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37622));
@@ -1430,9 +1430,9 @@ namespace fire
 
                                 case 17:
                                     {
-                                        calloutX = (-319.0786f);
-                                        calloutY = 455.1832f;
-                                        calloutZ = 14.74422f;
+                                        x = (-319.0786f);
+                                        y = 455.1832f;
+                                        z = 14.74422f;
                                         calloutHeading = 89.91187f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37772));
@@ -1442,9 +1442,9 @@ namespace fire
 
                                 case 18:
                                     {
-                                        calloutX = (-298.5887f);
-                                        calloutY = 416.3292f;
-                                        calloutZ = 14.38645f;
+                                        x = (-298.5887f);
+                                        y = 416.3292f;
+                                        z = 14.38645f;
                                         calloutHeading = 181.1018f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37772));
@@ -1454,9 +1454,9 @@ namespace fire
 
                                 case 19:
                                     {
-                                        calloutX = (-294.7034f);
-                                        calloutY = 344.8467f;
-                                        calloutZ = 14.42438f;
+                                        x = (-294.7034f);
+                                        y = 344.8467f;
+                                        z = 14.42438f;
                                         calloutHeading = 181.0259f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37942));
@@ -1466,9 +1466,9 @@ namespace fire
 
                                 case 20:
                                     {
-                                        calloutX = (-277.9862f);
-                                        calloutY = 345.4291f;
-                                        calloutZ = 14.44064f;
+                                        x = (-277.9862f);
+                                        y = 345.4291f;
+                                        z = 14.44064f;
                                         calloutHeading = 180.2451f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37942));
@@ -1478,9 +1478,9 @@ namespace fire
 
                                 case 21:
                                     {
-                                        calloutX = (-280.5783f);
-                                        calloutY = 296.5551f;
-                                        calloutZ = 14.52417f;
+                                        x = (-280.5783f);
+                                        y = 296.5551f;
+                                        z = 14.52417f;
                                         calloutHeading = 178.723f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38180));
@@ -1490,9 +1490,9 @@ namespace fire
 
                                 case 22:
                                     {
-                                        calloutX = (-299.3722f);
-                                        calloutY = 221.4408f;
-                                        calloutZ = 14.42831f;
+                                        x = (-299.3722f);
+                                        y = 221.4408f;
+                                        z = 14.42831f;
                                         calloutHeading = 179.5178f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38180));
@@ -1502,9 +1502,9 @@ namespace fire
 
                                 case 23:
                                     {
-                                        calloutX = (-267.1416f);
-                                        calloutY = 184.8264f;
-                                        calloutZ = 14.46615f;
+                                        x = (-267.1416f);
+                                        y = 184.8264f;
+                                        z = 14.46615f;
                                         calloutHeading = 269.0068f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38350));
@@ -1514,9 +1514,9 @@ namespace fire
 
                                 case 24:
                                     {
-                                        calloutX = (-267.0167f);
-                                        calloutY = 475.3679f;
-                                        calloutZ = 14.45456f;
+                                        x = (-267.0167f);
+                                        y = 475.3679f;
+                                        z = 14.45456f;
                                         calloutHeading = 196.0668f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38508));
@@ -1526,9 +1526,9 @@ namespace fire
 
                                 case 25:
                                     {
-                                        calloutX = (-280.9565f);
-                                        calloutY = 458.9271f;
-                                        calloutZ = 14.44616f;
+                                        x = (-280.9565f);
+                                        y = 458.9271f;
+                                        z = 14.44616f;
                                         calloutHeading = 89.30218f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38658));
@@ -1538,9 +1538,9 @@ namespace fire
 
                                 case 26:
                                     {
-                                        calloutX = (-232.0095f);
-                                        calloutY = 429.3393f;
-                                        calloutZ = 14.46296f;
+                                        x = (-232.0095f);
+                                        y = 429.3393f;
+                                        z = 14.46296f;
                                         calloutHeading = 194.3189f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1550,9 +1550,9 @@ namespace fire
 
                                 case 27:
                                     {
-                                        calloutX = (-231.2119f);
-                                        calloutY = 385.5136f;
-                                        calloutZ = 14.62114f;
+                                        x = (-231.2119f);
+                                        y = 385.5136f;
+                                        z = 14.62114f;
                                         calloutHeading = 187.0742f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38658));
@@ -1562,9 +1562,9 @@ namespace fire
 
                                 case 28:
                                     {
-                                        calloutX = (-230.4119f);
-                                        calloutY = 340.497f;
-                                        calloutZ = 14.46744f;
+                                        x = (-230.4119f);
+                                        y = 340.497f;
+                                        z = 14.46744f;
                                         calloutHeading = 193.3297f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1574,9 +1574,9 @@ namespace fire
 
                                 case 29:
                                     {
-                                        calloutX = (-213.5273f);
-                                        calloutY = 314.0879f;
-                                        calloutZ = 14.62447f;
+                                        x = (-213.5273f);
+                                        y = 314.0879f;
+                                        z = 14.62447f;
                                         calloutHeading = 191.0669f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1586,9 +1586,9 @@ namespace fire
 
                                 case 30:
                                     {
-                                        calloutX = (-209.1371f);
-                                        calloutY = 204.4634f;
-                                        calloutZ = 14.6264f;
+                                        x = (-209.1371f);
+                                        y = 204.4634f;
+                                        z = 14.6264f;
                                         calloutHeading = 177.5395f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39118));
@@ -1598,9 +1598,9 @@ namespace fire
 
                                 case 31:
                                     {
-                                        calloutX = (-214.5775f);
-                                        calloutY = 80.77576f;
-                                        calloutZ = 14.39618f;
+                                        x = (-214.5775f);
+                                        y = 80.77576f;
+                                        z = 14.39618f;
                                         calloutHeading = 177.8219f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39360));
@@ -1610,9 +1610,9 @@ namespace fire
 
                                 case 32:
                                     {
-                                        calloutX = (-192.6602f);
-                                        calloutY = 406.845f;
-                                        calloutZ = 14.46379f;
+                                        x = (-192.6602f);
+                                        y = 406.845f;
+                                        z = 14.46379f;
                                         calloutHeading = 178.5738f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39554));
@@ -1622,9 +1622,9 @@ namespace fire
 
                                 case 33:
                                     {
-                                        calloutX = (-196.4054f);
-                                        calloutY = 310.4636f;
-                                        calloutZ = 14.6377f;
+                                        x = (-196.4054f);
+                                        y = 310.4636f;
+                                        z = 14.6377f;
                                         calloutHeading = 180.8175f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39817));
@@ -1634,9 +1634,9 @@ namespace fire
 
                                 case 34:
                                     {
-                                        calloutX = (-192.8488f);
-                                        calloutY = 286.0909f;
-                                        calloutZ = 14.49001f;
+                                        x = (-192.8488f);
+                                        y = 286.0909f;
+                                        z = 14.49001f;
                                         calloutHeading = 179.4697f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39817));
@@ -1646,9 +1646,9 @@ namespace fire
 
                                 case 35:
                                     {
-                                        calloutX = (-180.7844f);
-                                        calloutY = 197.5396f;
-                                        calloutZ = 14.42198f;
+                                        x = (-180.7844f);
+                                        y = 197.5396f;
+                                        z = 14.42198f;
                                         calloutHeading = 196.4916f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(40059));
@@ -1670,9 +1670,9 @@ namespace fire
                                 // Near the fixed points, style 5 plays the same tone-then-speech
                                 // sequence as the far branch. Every other style plays an alert,
                                 // then a station sound, then the speech.
-                                if (radioStyle == 5)
+                                if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                                 {
-                                    toneSound.Play();
+                                    ce6b1e8bd16f7439043d517188b3457ac.Play();
                                     // Wait blocks this script for about 1 second so the tone plays
                                     // before speech starts. Without it, the voice would talk over
                                     // the tone.
@@ -1686,28 +1686,28 @@ namespace fire
                                 }
                                 else
                                 {
-                                    alertSound.Play();
+                                    c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
                                     // The pause of about 2 seconds lets the alert finish before
                                     // the station sound starts.
                                     Wait(2020);
                                     // Styles 1, 2 and 3 each have their own station sound. Every
                                     // other value, including 5 (which is handled above), uses the
                                     // default.
-                                    if (radioStyle == 1)
+                                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                                     {
-                                        stationSound1.Play();
+                                        cc7f92d15df51fda53df04f55aa5273f7.Play();
                                     }
-                                    else if (radioStyle == 2)
+                                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                                     {
-                                        stationSound2.Play();
+                                        ceee5606292eb7cb5cba057ca86016c43.Play();
                                     }
-                                    else if (radioStyle == 3)
+                                    else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
                                     {
-                                        stationSound3.Play();
+                                        c06fd0098300d1a579f8cc22f2659b5e0.Play();
                                     }
                                     else
                                     {
-                                        stationSoundDefault.Play();
+                                        cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                                     }
                                     // The pause of about 1 second separates the station sound from
                                     // the speech. Unlike the tone path, the spoken text here has
@@ -1723,32 +1723,32 @@ namespace fire
                             {
                                 // Away from the three points, the tone-and-prefix sequence plays
                                 // no matter what radioStyle is set to.
-                                toneSound.Play();
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
                                 Wait(1005);
                                 Prompt prompt2 = TTS_call.SpeakAsync(Strings.Get(15676) + text5);
                                 TTS_call.Rate = -3;
                             }
                             // The blip marks the site chosen above. RouteActive draws the route
                             // from the player to it.
-                            calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
-                            calloutBlip.Icon = BlipIcon.Building_Garage;
-                            calloutBlip.Color = BlipColor.Red;
-                            calloutBlip.Name = Strings.Get(40295);
-                            calloutBlip.Friendly = true;
-                            calloutBlip.RouteActive = true;
+                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
+                            c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+                            c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
+                            c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(40295);
+                            c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                            c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                             // calloutActive is set before the vehicle is created. If spawning
                             // fails, the callout still counts as running and the blip stays.
-                            calloutActive = true;
+                            c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
                         // The vehicle is created at the site's coordinates. Its heading is applied
                         // later, once it exists.
-                        burningVehicle = World.CreateVehicle(new Vector3(calloutX, calloutY,
-                            calloutZ));
+                        c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(x, y,
+                            z));
                             // This loop polls up to 600 times, waiting 5 ms each time, so the
                             // waits add up to about 600 × 5 = 3000 ms at most. It stops as soon as
                             // the vehicle exists.
                             for (int i = 0; i < 600; i++)
                             {
-                                if (Game.Exists(burningVehicle))
+                                if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
                                 {
                                     break;
                                 }
@@ -1756,7 +1756,7 @@ namespace fire
                             }
                             // This check runs after the loop whether it stopped early or ran all
                             // 600 times. Only a vehicle that never appeared takes this branch.
-                            if (!Game.Exists(burningVehicle))
+                            if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
                             {
                                 Function.Call(Strings.Get(167), new Parameter[]
                                 {
@@ -1770,55 +1770,55 @@ namespace fire
                             {
                                 // This flag marks the vehicle as needed by the script, so the game
                                 // does not remove it while the callout is running.
-                                burningVehicle.isRequiredForMission = true;
+                                c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
                                 // The heading must be set before PlaceOnGroundProperly and before
                                 // the offset fires below, which are placed in the vehicle's own
                                 // frame.
-                                burningVehicle.Heading = calloutHeading;
-                                burningVehicle.PlaceOnGroundProperly();
+                                c859df27690e3cc552240a5421d8aa1eb.Heading = calloutHeading;
+                                c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
                                 // The engine health value is set right before the vehicle is set
                                 // on fire.
-                                burningVehicle.EngineHealth = 1000f;
-                                burningVehicle.isOnFire = true;
+                                c859df27690e3cc552240a5421d8aa1eb.EngineHealth = 1000f;
+                                c859df27690e3cc552240a5421d8aa1eb.isOnFire = true;
                                 // The first fire starts exactly at the vehicle's position, using
                                 // default arguments. The calls that follow scatter more fires at
                                 // growing radii, from 0.01 to 1 unit, so the flames cover the
                                 // whole body instead of one point.
-                                ScriptedFire scriptedFire = World.StartFire(burningVehicle.Position);
-                                World.StartFire(burningVehicle.Position.Around(0.01f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.02f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.03f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.08f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.03f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.04f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.05f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.06f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.07f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.1f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.2f), 20, 25.0f);
+                                ScriptedFire scriptedFire = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.01f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.02f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.08f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.04f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.05f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.06f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.07f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.1f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.2f), 20, 25.0f);
                                 // Only this fire and two others (the first one and the one at
                                 // radius 1) keep a handle. The rest are started and never
                                 // referenced.
-                                ScriptedFire scriptedFire2 = World.StartFire(burningVehicle.Position.Around(0.25f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.5f), 20, 25.0f);
-                                World.StartFire(burningVehicle.Position.Around(0.6f), 20, 25.0f);
-                                ScriptedFire scriptedFire3 = World.StartFire(burningVehicle.Position.Around(1f), 20, 25.0f);
+                                ScriptedFire scriptedFire2 = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.25f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.5f), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.6f), 20, 25.0f);
+                                ScriptedFire scriptedFire3 = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(1f), 20, 25.0f);
                                 // These three offsets are given relative to the vehicle, so they
                                 // rotate with its heading. The last two use larger arguments (35)
                                 // than the scattered fires (20 and 25.0).
-                                World.StartFire(burningVehicle.GetOffsetPosition(new Vector3(0f, 0.5f, 0.2f)), 20, 25.0f);
-                                World.StartFire(burningVehicle.GetOffsetPosition(new Vector3(0f, 0.3f, 0.3f)), 35, 35.0f);
-                                World.StartFire(burningVehicle.GetOffsetPosition(new Vector3(0f, 0.1f, 0.2f)), 35, 35.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.5f, 0.2f)), 20, 25.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.3f, 0.3f)), 35, 35.0f);
+                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.1f, 0.2f)), 35, 35.0f);
                             }
                         // The info overlay is drawn every frame from here on. The handler is
                         // attached only when a new callout was started in this call.
-                        PerFrameDrawing += new GraphicsEventHandler(DrawCalloutInfo);
-                        showCalloutInfo = true;
+                        PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     }
                     // The script ticks every 10 ms. This and the Tick subscription run whenever
                     // both checks passed, even if a callout was already active.
                     Interval = 10;
-                    Tick += new EventHandler(OnCalloutTick);
+                    Tick += new EventHandler(onTick);
                 }
             }
         }

@@ -10,15 +10,13 @@ namespace fire
 {
 	public partial class Fire : Script
 	{
-		public SpeechSynthesizer TTS_call;
+		private bool cf3b38a6fdb8d0646422030ed042ba533;
 		
-		private bool bInterrupted;
+		private bool ca40ae7eaa8ee858f8bfc965b9413ccce;
 		
-		private bool bNotInterrupted;
+		private int cd4ffc3a00a5d8764348d0b6d127ee5b3;
 		
-		private int fire;
-		
-		private Blip fireblip;
+		private Blip c1e69ca3fcb1068a8215eccc2293765f6;
 		
 		private float fireX;
 		
@@ -26,44 +24,38 @@ namespace fire
 		
 		private float fireZ;
 		
-		private bool inMission;
+		private bool c9f5bc6ce279a8bf0bb3a7fadead26367;
 		
-		private bool bMissionComplete;
+		private bool cc10f56ee0239f5d276fc7efa771c927c;
 		
-		private int sound_thread;
+		private int cc2466cce5a5dab554c6848e7da8a599a;
 		
-		private Vehicle fire_truck;
+		private Vehicle c859df27690e3cc552240a5421d8aa1eb;
 		
-		private Keys acceptFireKey;
-		
-		private Keys denyFireKey;
-		
-		private bool radio_disabled;
-
-		private SoundPlayer callSound;
+		private bool c3a2698c260db1ea667ab3440bfa27027;
 
 		/// <summary>
 		/// Both keys speak the call text and then stop the call; only the closing phrase differs,
 		/// and afterwards finish removes this handler so later presses do nothing.
 		/// </summary>
-		private void onKeyDown(object sender, GTA.KeyEventArgs e)
+		private void OnCalloutKeyDown(object sender, GTA.KeyEventArgs e)
 		{
-			if (this.denyFireKey == e.Key)
+			if (this.c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
 			{
 				string text = "";
 				// The spoken prefix depends on fire (0, 1 or anything else) and sound_thread;
 				// sound_thread 5 gives the same phrase whichever fire value is set.
-				if (this.fire == 0)
+				if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 				{
-					if (this.sound_thread == 1)
+					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
 						text = StringManipulator.StartupStuff(780);
 					}
-					else if (this.sound_thread == 2)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
 						text = StringManipulator.StartupStuff(805);
 					}
-					else if (this.sound_thread == 5)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -72,17 +64,17 @@ namespace fire
 						text = StringManipulator.StartupStuff(841);
 					}
 				}
-				else if (this.fire == 1)
+				else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 				{
-					if (this.sound_thread == 1)
+					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
 						text = StringManipulator.StartupStuff(858);
 					}
-					else if (this.sound_thread == 2)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
 						text = StringManipulator.StartupStuff(881);
 					}
-					else if (this.sound_thread == 5)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -91,7 +83,7 @@ namespace fire
 						text = StringManipulator.StartupStuff(900);
 					}
 				}
-				else if (this.sound_thread == 5)
+				else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 				{
 					text = StringManipulator.StartupStuff(9509);
 				}
@@ -108,20 +100,20 @@ namespace fire
 				base.Tick -= new EventHandler(this.onTick);
 				this.finish();
 			}
-			if (this.acceptFireKey == e.Key)
+			if (this.c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
 			{
 				string text = "";
-				if (this.fire == 0)
+				if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 				{
-					if (this.sound_thread == 1)
+					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
 						text = StringManipulator.StartupStuff(780);
 					}
-					else if (this.sound_thread == 2)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
 						text = StringManipulator.StartupStuff(805);
 					}
-					else if (this.sound_thread == 5)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -130,17 +122,17 @@ namespace fire
 						text = StringManipulator.StartupStuff(841);
 					}
 				}
-				else if (this.fire == 1)
+				else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 				{
-					if (this.sound_thread == 1)
+					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
 						text = StringManipulator.StartupStuff(858);
 					}
-					else if (this.sound_thread == 2)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
 						text = StringManipulator.StartupStuff(881);
 					}
-					else if (this.sound_thread == 5)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -149,7 +141,7 @@ namespace fire
 						text = StringManipulator.StartupStuff(900);
 					}
 				}
-				else if (this.sound_thread == 5)
+				else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 				{
 					text = StringManipulator.StartupStuff(9509);
 				}
@@ -168,30 +160,30 @@ namespace fire
 		{
 			// Arrival is reached within 12 units of the stored fire position; the blip is deleted
 			// on every tick spent inside that radius.
-			if (base.Player.Character.Position.DistanceTo(new Vector3(this.fireX, this.fireY, this.fireZ)) < 12f)
+			if (base.Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 12f)
 			{
-				this.fireblip.Delete();
+				this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
 				// bMissionComplete makes the alert, the wait and the spoken message run only once,
 				// even if a tick arrives before the handler is removed.
-				if (this.bMissionComplete != true)
+				if (this.cc10f56ee0239f5d276fc7efa771c927c != true)
 				{
-					this.bMissionComplete = true;
-					this.callSound.Play();
+					this.cc10f56ee0239f5d276fc7efa771c927c = true;
+					this.ce6b1e8bd16f7439043d517188b3457ac.Play();
 					// The pause of about one second lets the alert sound start before speech
 					// begins.
 					base.Wait(1005);
 					string text = "";
-					if (this.fire == 0)
+					if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
-						if (this.sound_thread == 1)
+						if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
 							text = StringManipulator.StartupStuff(780);
 						}
-						else if (this.sound_thread == 2)
+						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
 							text = StringManipulator.StartupStuff(805);
 						}
-						else if (this.sound_thread == 5)
+						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
 							text = StringManipulator.StartupStuff(9509);
 						}
@@ -200,17 +192,17 @@ namespace fire
 							text = StringManipulator.StartupStuff(841);
 						}
 					}
-					else if (this.fire == 1)
+					else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 					{
-						if (this.sound_thread == 1)
+						if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
 							text = StringManipulator.StartupStuff(858);
 						}
-						else if (this.sound_thread == 2)
+						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
 							text = StringManipulator.StartupStuff(881);
 						}
-						else if (this.sound_thread == 5)
+						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
 							text = StringManipulator.StartupStuff(9509);
 						}
@@ -219,7 +211,7 @@ namespace fire
 							text = StringManipulator.StartupStuff(900);
 						}
 					}
-					else if (this.sound_thread == 5)
+					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -248,20 +240,20 @@ namespace fire
 		{
 			// finish resets the mission flags so a new call starts from a clean state; the blip
 			// and truck are checked with Game.Exists first because either may already be gone.
-			base.PerFrameDrawing -= new GraphicsEventHandler(this.Script_PerFrameDrawing);
-			this.bNotInterrupted = false;
-			base.KeyDown -= new GTA.KeyEventHandler(this.onKeyDown);
-			this.radio_disabled = false;
-			this.inMission = false;
-			this.bMissionComplete = false;
-			this.bInterrupted = true;
-			if (Game.Exists(fireblip))
+			base.PerFrameDrawing -= new GraphicsEventHandler(this.c5f3dffb5a29498c0ea5ddfa6a1993052);
+			this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+			base.KeyDown -= new GTA.KeyEventHandler(this.OnCalloutKeyDown);
+			this.c3a2698c260db1ea667ab3440bfa27027 = false;
+			this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+			this.cc10f56ee0239f5d276fc7efa771c927c = false;
+			this.cf3b38a6fdb8d0646422030ed042ba533 = true;
+			if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
 			{
-				fireblip.Delete();
+				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
 			}
-			if (Game.Exists(fire_truck))
+			if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
 			{
-				fire_truck.NoLongerNeeded();
+				c859df27690e3cc552240a5421d8aa1eb.NoLongerNeeded();
 			}
 		}
 	}

@@ -18,28 +18,28 @@ namespace fire
 		{
 			// Only 0 and 1 get their own lists. Any other fireArea value, including negative ones
 			// or values above 1, falls through to the final else list.
-			if (fireArea == 0)
+			if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 			{
 				// Each case is one fire point, and several cases share the same target spot, so a
 				// spot with more fire points is drawn more often. Every case 0 to 17 exists, so
 				// the bound of 18 and the case list must change together. A bound higher than the
 				// last case would let a draw match nothing, leaving every field as the previous
 				// call set it. A case past the bound would never be picked.
-				switch (random.Next(18))
+				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(18))
 				{
 					// Cases 0 to 2 share one target spot, so it is chosen 3 times in 18, about
 					// 17%. Only the fire point and heading change between them.
 					case 0:
 						{
-							targetX = -346.7289f;
-							targetY = 1391.621f;
-							targetZ = 12.54323f;
+							x = -346.7289f;
+							y = 1391.621f;
+							z = 12.54323f;
 							// Every dispatch text has the same five-part shape: piece 40653, the
 							// zone, a middle piece, the place, then a suffix tied to the spot.
 							// String.Concat treats a null zone or place as empty, so a missing
 							// name shortens the text instead of throwing.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(40807) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							// The location text uses the same two names in the same order but with
 							// its own pieces (40932 and the spot's own suffix). Changing one text
 							// does not change the other.
@@ -50,160 +50,160 @@ namespace fire
 							fireX = -335.8808f;
 							fireY = 1393.431f;
 							fireZ = 12.91816f;
-							fireHeading = 281.9567f;
+							calloutHeading = 281.9567f;
 							break;
 						}
 					case 1:
 						{
-							targetX = -346.7289f;
-							targetY = 1391.621f;
-							targetZ = 12.54323f;
+							x = -346.7289f;
+							y = 1391.621f;
+							z = 12.54323f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(40807) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(40941);
 							fireX = -331.0564f;
 							fireY = 1393.818f;
 							fireZ = 12.41822f;
-							fireHeading = 345.7282f;
+							calloutHeading = 345.7282f;
 							break;
 						}
 					case 2:
 						{
-							targetX = -346.7289f;
-							targetY = 1391.621f;
-							targetZ = 12.54323f;
+							x = -346.7289f;
+							y = 1391.621f;
+							z = 12.54323f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(40807) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(40941);
 							fireX = -326.643f;
 							fireY = 1391.916f;
 							fireZ = 12.41835f;
-							fireHeading = 280.0322f;
+							calloutHeading = 280.0322f;
 							break;
 						}
 					// Cases 3 to 6 share the second target spot, 4 in 18 draws, about 22%. All
 					// four use suffixes 41060 and 41181.
 					case 3:
 						{
-							targetX = -448.806f;
-							targetY = 1194.418f;
-							targetZ = 12.42271f;
+							x = -448.806f;
+							y = 1194.418f;
+							z = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
 							fireX = -438.3184f;
 							fireY = 1194.143f;
 							fireZ = 13.05202f;
-							fireHeading = 270.3192f;
+							calloutHeading = 270.3192f;
 							break;
 						}
 					case 4:
 						{
-							targetX = -448.806f;
-							targetY = 1194.418f;
-							targetZ = 12.42271f;
+							x = -448.806f;
+							y = 1194.418f;
+							z = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
 							fireX = -438.064f;
 							fireY = 1196.034f;
 							fireZ = 13.05202f;
-							fireHeading = 354.6409f;
+							calloutHeading = 354.6409f;
 							break;
 						}
 					case 5:
 						{
-							targetX = -448.806f;
-							targetY = 1194.418f;
-							targetZ = 12.42271f;
+							x = -448.806f;
+							y = 1194.418f;
+							z = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
 							fireX = -437.6808f;
 							fireY = 1191.793f;
 							fireZ = 13.05202f;
-							fireHeading = 171.659f;
+							calloutHeading = 171.659f;
 							break;
 						}
 					case 6:
 						{
-							targetX = -448.806f;
-							targetY = 1194.418f;
-							targetZ = 12.42271f;
+							x = -448.806f;
+							y = 1194.418f;
+							z = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
 							fireX = -429.9321f;
 							fireY = 1193.797f;
 							fireZ = 13.0521f;
-							fireHeading = 359.0423f;
+							calloutHeading = 359.0423f;
 							break;
 						}
 					// Cases 7 to 12 share the third spot. With 6 of the 18 cases it is the most
 					// likely spot in this area, one draw in three.
 					case 7:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							fireX = 24.20864f;
 							fireY = 981.709f;
 							fireZ = 14.65284f;
-							fireHeading = 38.88245f;
+							calloutHeading = 38.88245f;
 							break;
 						}
 					case 8:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							fireX = 23.40437f;
 							fireY = 977.2013f;
 							fireZ = 14.65278f;
-							fireHeading = 192.9625f;
+							calloutHeading = 192.9625f;
 							break;
 						}
 					case 9:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							fireX = 19.04429f;
 							fireY = 981.6874f;
 							fireZ = 15.64587f;
-							fireHeading = 359.4601f;
+							calloutHeading = 359.4601f;
 							break;
 						}
 					case 10:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							fireX = 15.12197f;
 							fireY = 974.277f;
 							fireZ = 15.95837f;
-							fireHeading = 293.3296f;
+							calloutHeading = 293.3296f;
 							break;
 						}
 					case 11:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							// This fire point and the next sit at Z 19.66, 5.7 above the target's
 							// 13.96, so fireZ is set per point and not taken from the target
@@ -211,21 +211,21 @@ namespace fire
 							fireX = 21.64811f;
 							fireY = 990.1121f;
 							fireZ = 19.65934f;
-							fireHeading = 318.5344f;
+							calloutHeading = 318.5344f;
 							break;
 						}
 					case 12:
 						{
-							targetX = 34.59843f;
-							targetY = 980.8677f;
-							targetZ = 13.95849f;
+							x = 34.59843f;
+							y = 980.8677f;
+							z = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
 							fireX = 23.74096f;
 							fireY = 983.7409f;
 							fireZ = 19.65934f;
-							fireHeading = 194.8905f;
+							calloutHeading = 194.8905f;
 							break;
 						}
 					// Cases 13 to 16 share the fourth spot, 4 in 18 draws. Their fire points lie
@@ -233,276 +233,276 @@ namespace fire
 					// case 15.
 					case 13:
 						{
-							targetX = -166.2671f;
-							targetY = 616.4663f;
-							targetZ = 14.12065f;
+							x = -166.2671f;
+							y = 616.4663f;
+							z = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
 							fireX = -163.6594f;
 							fireY = 601.2943f;
 							fireZ = 14.71451f;
-							fireHeading = 265.4413f;
+							calloutHeading = 265.4413f;
 							break;
 						}
 					case 14:
 						{
-							targetX = -166.2671f;
-							targetY = 616.4663f;
-							targetZ = 14.12065f;
+							x = -166.2671f;
+							y = 616.4663f;
+							z = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
 							fireX = -155.2113f;
 							fireY = 603.6682f;
 							fireZ = 15.38392f;
-							fireHeading = 336.4593f;
+							calloutHeading = 336.4593f;
 							break;
 						}
 					case 15:
 						{
-							targetX = -166.2671f;
-							targetY = 616.4663f;
-							targetZ = 14.12065f;
+							x = -166.2671f;
+							y = 616.4663f;
+							z = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
 							fireX = -168.8028f;
 							fireY = 596.6286f;
 							fireZ = 14.71442f;
-							fireHeading = 83.26957f;
+							calloutHeading = 83.26957f;
 							break;
 						}
 					case 16:
 						{
-							targetX = -166.2671f;
-							targetY = 616.4663f;
-							targetZ = 14.12065f;
+							x = -166.2671f;
+							y = 616.4663f;
+							z = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
 							fireX = -177.7452f;
 							fireY = 602.4997f;
 							fireZ = 15.38395f;
-							fireHeading = 9.213262f;
+							calloutHeading = 9.213262f;
 							break;
 						}
 					// The fifth spot has only this one fire point, so it comes up once in 18
 					// draws, about 6%. Its location suffix is piece 10731.
 					case 17:
 						{
-							targetX = -420.8868f;
-							targetY = 1492.252f;
-							targetZ = 18.17473f;
+							x = -420.8868f;
+							y = 1492.252f;
+							z = 18.17473f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41781) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(10731);
 							fireX = -422.8939f;
 							fireY = 1475.262f;
 							fireZ = 20.16549f;
-							fireHeading = 137.5961f;
+							calloutHeading = 137.5961f;
 							break;
 						}
 				}
 			}
-			else if (fireArea == 1)
+			else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 			{
 				// The list for fireArea 1 has 30 cases, 0 to 29, and the bound must match them as
 				// above. This area uses 41908 and 42090 as the middle pieces, not the 40712 and
 				// 40932 used by the other two lists.
-				switch (random.Next(30))
+				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(30))
 				{
 					// Cases 0 to 3 share this spot. The same coordinates, texts and headings
 					// appear again as cases 22 to 25 of the final list, so edits here must be
 					// repeated there for the two areas to stay alike.
 					case 0:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							// The location text for every case in this area ends with the spot's
 							// suffix, 15488 for the first two spots. The dispatch suffix can still
 							// change from case to case within a spot.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -617.9395f;
 							fireY = 143.4873f;
 							fireZ = 4.816165f;
-							fireHeading = 171.1582f;
+							calloutHeading = 171.1582f;
 							break;
 						}
 					case 1:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -617.6005f;
 							fireY = 138.9879f;
 							fireZ = 4.816169f;
-							fireHeading = 176.9658f;
+							calloutHeading = 176.9658f;
 							break;
 						}
 					case 2:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -614.7502f;
 							fireY = 135.7632f;
 							fireZ = 4.816169f;
-							fireHeading = 271.1874f;
+							calloutHeading = 271.1874f;
 							break;
 						}
 					case 3:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -620.726f;
 							fireY = 135.3047f;
 							fireZ = 4.816309f;
-							fireHeading = 86.85601f;
+							calloutHeading = 86.85601f;
 							break;
 						}
 					// Cases 4 to 12 share the second spot, 9 of 30 draws, 30%. They are copied as
 					// cases 26 to 34 of the final list.
 					case 4:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -576.3936f;
 							fireY = 76.00777f;
 							fireZ = 4.822114f;
-							fireHeading = 171.7037f;
+							calloutHeading = 171.7037f;
 							break;
 						}
 					case 5:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -576.3293f;
 							fireY = 69.25419f;
 							fireZ = 4.915325f;
-							fireHeading = 181.1711f;
+							calloutHeading = 181.1711f;
 							break;
 						}
 					case 6:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -579.6203f;
 							fireY = 68.99073f;
 							fireZ = 4.915255f;
-							fireHeading = 132.6248f;
+							calloutHeading = 132.6248f;
 							break;
 						}
 					case 7:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -577.982f;
 							fireY = 76.88976f;
 							fireZ = 4.822116f;
-							fireHeading = 339.4662f;
+							calloutHeading = 339.4662f;
 							break;
 						}
 					case 8:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -582.2044f;
 							fireY = 74.85138f;
 							fireZ = 4.822113f;
-							fireHeading = 104.8486f;
+							calloutHeading = 104.8486f;
 							break;
 						}
 					case 9:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -587.4177f;
 							fireY = 69.2882f;
 							fireZ = 4.915254f;
-							fireHeading = 163.2059f;
+							calloutHeading = 163.2059f;
 							break;
 						}
 					case 10:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -593.4053f;
 							fireY = 68.85276f;
 							fireZ = 4.915255f;
-							fireHeading = 150.5067f;
+							calloutHeading = 150.5067f;
 							break;
 						}
 					case 11:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -591.5352f;
 							fireY = 78.11872f;
 							fireZ = 5.222072f;
-							fireHeading = 268.5435f;
+							calloutHeading = 268.5435f;
 							break;
 						}
 					case 12:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							// Only this case in the spot uses dispatch suffix 42097. The location
 							// text stays on 15488, so the two texts can differ in wording for one
 							// fire.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42097) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -585.5894f;
 							fireY = 78.42317f;
 							fireZ = 5.222075f;
-							fireHeading = 266.4116f;
+							calloutHeading = 266.4116f;
 							break;
 						}
 					// Cases 13 to 25 share this spot, 13 of 30 draws, about 43%, the most likely
@@ -510,11 +510,11 @@ namespace fire
 					// 42777 by case, while the location suffix is always 42311.
 					case 13:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42184) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							// The fire is 32 units south of the target here (-651.60 to -683.60)
 							// and 2.46 higher. The responder is sent to a point away from the fire
@@ -522,102 +522,102 @@ namespace fire
 							fireX = 73.47549f;
 							fireY = -683.5981f;
 							fireZ = 14.77029f;
-							fireHeading = 116.8117f;
+							calloutHeading = 116.8117f;
 							break;
 						}
 					case 14:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							// Here the middle piece of the dispatch text is 42430 instead of
 							// 41908, while the location text still uses 42090.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(42430), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 81.86788f;
 							fireY = -682.8754f;
 							fireZ = 14.77121f;
-							fireHeading = 259.9934f;
+							calloutHeading = 259.9934f;
 							break;
 						}
 					case 15:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 91.08183f;
 							fireY = -684.871f;
 							fireZ = 14.77399f;
-							fireHeading = 306.5547f;
+							calloutHeading = 306.5547f;
 							break;
 						}
 					case 16:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42650) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 92.39661f;
 							fireY = -688.6227f;
 							fireZ = 14.77967f;
-							fireHeading = 162.2003f;
+							calloutHeading = 162.2003f;
 							break;
 						}
 					case 17:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 98.20364f;
 							fireY = -693.3973f;
 							fireZ = 14.77893f;
-							fireHeading = 185.8463f;
+							calloutHeading = 185.8463f;
 							break;
 						}
 					case 18:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 89.30318f;
 							fireY = -697.4384f;
 							fireZ = 14.77928f;
-							fireHeading = 162.197f;
+							calloutHeading = 162.197f;
 							break;
 						}
 					case 19:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42777) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 82.57655f;
 							fireY = -707.4976f;
 							fireZ = 14.76612f;
-							fireHeading = 139.5222f;
+							calloutHeading = 139.5222f;
 							break;
 						}
 					case 20:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							// Fire points at this spot use three height bands: about 14.77 for
 							// cases 13 to 19, 9.60 for cases 20 to 23, and 4.39 to 5.00 for cases
@@ -625,77 +625,77 @@ namespace fire
 							fireX = 73.79582f;
 							fireY = -691.5017f;
 							fireZ = 9.59759f;
-							fireHeading = 1.696057f;
+							calloutHeading = 1.696057f;
 							break;
 						}
 					case 21:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 79.89346f;
 							fireY = -684.3535f;
 							fireZ = 9.597592f;
-							fireHeading = 263.1623f;
+							calloutHeading = 263.1623f;
 							break;
 						}
 					case 22:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 86.22186f;
 							fireY = -697.3148f;
 							fireZ = 9.597595f;
-							fireHeading = 181.5325f;
+							calloutHeading = 181.5325f;
 							break;
 						}
 					case 23:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 78.37637f;
 							fireY = -707.4174f;
 							fireZ = 9.597592f;
-							fireHeading = 89.49516f;
+							calloutHeading = 89.49516f;
 							break;
 						}
 					case 24:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 77.98161f;
 							fireY = -697.8808f;
 							fireZ = 4.392219f;
-							fireHeading = 166.5766f;
+							calloutHeading = 166.5766f;
 							break;
 						}
 					case 25:
 						{
-							targetX = 76.3522f;
-							targetY = -651.5958f;
-							targetZ = 12.30735f;
+							x = 76.3522f;
+							y = -651.5958f;
+							z = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
 							fireX = 77.874f;
 							fireY = -709.2181f;
 							fireZ = 5.001526f;
-							fireHeading = 102.2281f;
+							calloutHeading = 102.2281f;
 							break;
 						}
 					// Cases 26 to 29 share the last spot of this area, 4 in 30 draws. The fire
@@ -704,60 +704,60 @@ namespace fire
 					// 4.27.
 					case 26:
 						{
-							targetX = 341.6928f;
-							targetY = -512.1069f;
-							targetZ = 4.268363f;
+							x = 341.6928f;
+							y = -512.1069f;
+							z = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
 							fireX = 375.0015f;
 							fireY = -484.4724f;
 							fireZ = 10.8857f;
-							fireHeading = 338.3198f;
+							calloutHeading = 338.3198f;
 							break;
 						}
 					case 27:
 						{
-							targetX = 341.6928f;
-							targetY = -512.1069f;
-							targetZ = 4.268363f;
+							x = 341.6928f;
+							y = -512.1069f;
+							z = 4.268363f;
 							// This case alone uses dispatch suffix 43031. The others at this spot
 							// use 42904, and all four keep location suffix 31166.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(43031) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
 							fireX = 381.1064f;
 							fireY = -510.9132f;
 							fireZ = 14.6088f;
-							fireHeading = 242.1665f;
+							calloutHeading = 242.1665f;
 							break;
 						}
 					case 28:
 						{
-							targetX = 341.6928f;
-							targetY = -512.1069f;
-							targetZ = 4.268363f;
+							x = 341.6928f;
+							y = -512.1069f;
+							z = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
 							fireX = 405.0393f;
 							fireY = -504.8444f;
 							fireZ = 17.68523f;
-							fireHeading = 244.9148f;
+							calloutHeading = 244.9148f;
 							break;
 						}
 					case 29:
 						{
-							targetX = 341.6928f;
-							targetY = -512.1069f;
-							targetZ = 4.268363f;
+							x = 341.6928f;
+							y = -512.1069f;
+							z = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
 							fireX = 415.2722f;
 							fireY = -505.4792f;
 							fireZ = 17.68523f;
-							fireHeading = 264.1873f;
+							calloutHeading = 264.1873f;
 							break;
 						}
 				}
@@ -767,324 +767,324 @@ namespace fire
 				// This list serves every fireArea other than 0 and 1 and has 35 cases, 0 to 34.
 				// Cases 22 to 34 repeat cases 0 to 12 of the fireArea 1 list, so 13 of 35 draws,
 				// about 37%, land on spots that area also uses.
-				switch (random.Next(35))
+				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(35))
 				{
 					// Cases 0 to 3 share the first spot of this list, 4 in 35 draws. Like fireArea
 					// 0, it uses 40712 and 40932 as the middle pieces.
 					case 0:
 						{
-							targetX = -448.7711f;
-							targetY = 454.1627f;
-							targetZ = 9.144201f;
+							x = -448.7711f;
+							y = 454.1627f;
+							z = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
 							fireX = -438.8926f;
 							fireY = 453.816f;
 							fireZ = 10.40009f;
-							fireHeading = 266.6987f;
+							calloutHeading = 266.6987f;
 							break;
 						}
 					case 1:
 						{
-							targetX = -448.7711f;
-							targetY = 454.1627f;
-							targetZ = 9.144201f;
+							x = -448.7711f;
+							y = 454.1627f;
+							z = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
 							fireX = -434.4806f;
 							fireY = 453.821f;
 							fireZ = 10.39995f;
-							fireHeading = 270.869f;
+							calloutHeading = 270.869f;
 							break;
 						}
 					case 2:
 						{
-							targetX = -448.7711f;
-							targetY = 454.1627f;
-							targetZ = 9.144201f;
+							x = -448.7711f;
+							y = 454.1627f;
+							z = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
 							fireX = -430.6671f;
 							fireY = 454.4198f;
 							fireZ = 10.39979f;
-							fireHeading = 287.913f;
+							calloutHeading = 287.913f;
 							break;
 						}
 					case 3:
 						{
-							targetX = -448.7711f;
-							targetY = 454.1627f;
-							targetZ = 9.144201f;
+							x = -448.7711f;
+							y = 454.1627f;
+							z = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
 							fireX = -439.8708f;
 							fireY = 453.9742f;
 							fireZ = 10.40009f;
-							fireHeading = 2.131181f;
+							calloutHeading = 2.131181f;
 							break;
 						}
 					// Cases 4 to 10 share this spot, 7 of 35 draws, 20%. Cases 7 and 8 sit at Z
 					// 19.72, about 5.7 above the target, and the rest sit near 14.71.
 					case 4:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -233.3697f;
 							fireY = 43.25249f;
 							fireZ = 14.71199f;
-							fireHeading = 323.6457f;
+							calloutHeading = 323.6457f;
 							break;
 						}
 					case 5:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -230.0184f;
 							fireY = 43.63876f;
 							fireZ = 14.71193f;
-							fireHeading = 273.5675f;
+							calloutHeading = 273.5675f;
 							break;
 						}
 					case 6:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -224.5731f;
 							fireY = 44.52565f;
 							fireZ = 14.7119f;
-							fireHeading = 345.1282f;
+							calloutHeading = 345.1282f;
 							break;
 						}
 					case 7:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -225.0353f;
 							fireY = 45.6715f;
 							fireZ = 19.7185f;
-							fireHeading = 226.8736f;
+							calloutHeading = 226.8736f;
 							break;
 						}
 					case 8:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -231.6155f;
 							fireY = 43.52473f;
 							fireZ = 19.71848f;
-							fireHeading = 95.95349f;
+							calloutHeading = 95.95349f;
 							break;
 						}
 					case 9:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -238.8882f;
 							fireY = 48.62388f;
 							fireZ = 15.70514f;
-							fireHeading = 74.01213f;
+							calloutHeading = 74.01213f;
 							break;
 						}
 					case 10:
 						{
-							targetX = -235.1318f;
-							targetY = 32.27373f;
-							targetZ = 14.01913f;
+							x = -235.1318f;
+							y = 32.27373f;
+							z = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
 							fireX = -238.3184f;
 							fireY = 44.34578f;
 							fireZ = 14.71193f;
-							fireHeading = 128.6082f;
+							calloutHeading = 128.6082f;
 							break;
 						}
 					// Cases 11 to 15 share this spot, 5 of 35 draws. The location suffix here is
 					// 39243.
 					case 11:
 						{
-							targetX = -192.6289f;
-							targetY = 289.5086f;
-							targetZ = 14.14738f;
+							x = -192.6289f;
+							y = 289.5086f;
+							z = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
 							fireX = -182.5614f;
 							fireY = 287.3968f;
 							fireZ = 14.82507f;
-							fireHeading = 271.2276f;
+							calloutHeading = 271.2276f;
 							break;
 						}
 					case 12:
 						{
-							targetX = -192.6289f;
-							targetY = 289.5086f;
-							targetZ = 14.14738f;
+							x = -192.6289f;
+							y = 289.5086f;
+							z = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
 							fireX = -178.0564f;
 							fireY = 287.4671f;
 							fireZ = 14.82508f;
-							fireHeading = 269.9113f;
+							calloutHeading = 269.9113f;
 							break;
 						}
 					case 13:
 						{
-							targetX = -192.6289f;
-							targetY = 289.5086f;
-							targetZ = 14.14738f;
+							x = -192.6289f;
+							y = 289.5086f;
+							z = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
 							fireX = -173.8855f;
 							fireY = 285.1964f;
 							fireZ = 14.82526f;
-							fireHeading = 184.7674f;
+							calloutHeading = 184.7674f;
 							break;
 						}
 					case 14:
 						{
-							targetX = -192.6289f;
-							targetY = 289.5086f;
-							targetZ = 14.14738f;
+							x = -192.6289f;
+							y = 289.5086f;
+							z = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
 							fireX = -173.6944f;
 							fireY = 289.8214f;
 							fireZ = 14.82508f;
-							fireHeading = 4.534234f;
+							calloutHeading = 4.534234f;
 							break;
 						}
 					case 15:
 						{
-							targetX = -192.6289f;
-							targetY = 289.5086f;
-							targetZ = 14.14738f;
+							x = -192.6289f;
+							y = 289.5086f;
+							z = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
 							fireX = -182.1879f;
 							fireY = 290.4077f;
 							fireZ = 14.82508f;
-							fireHeading = 163.4332f;
+							calloutHeading = 163.4332f;
 							break;
 						}
 					// Cases 16 to 21 share this spot, 6 of 35 draws, with location suffix 38587.
 					// The fire points lie 14 to 23 units east of the target's X of -147.64.
 					case 16:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -133.3562f;
 							fireY = 73.93201f;
 							fireZ = 14.80768f;
-							fireHeading = 279.9437f;
+							calloutHeading = 279.9437f;
 							break;
 						}
 					case 17:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -127.4007f;
 							fireY = 74.26133f;
 							fireZ = 14.80805f;
-							fireHeading = 248.4004f;
+							calloutHeading = 248.4004f;
 							break;
 						}
 					case 18:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -126.2657f;
 							fireY = 69.48056f;
 							fireZ = 14.80804f;
-							fireHeading = 201.979f;
+							calloutHeading = 201.979f;
 							break;
 						}
 					case 19:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -127.5283f;
 							fireY = 64.08824f;
 							fireZ = 14.80806f;
-							fireHeading = 103.5869f;
+							calloutHeading = 103.5869f;
 							break;
 						}
 					case 20:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -130.5596f;
 							fireY = 68.0134f;
 							fireZ = 14.80804f;
-							fireHeading = 17.29907f;
+							calloutHeading = 17.29907f;
 							break;
 						}
 					case 21:
 						{
-							targetX = -147.6362f;
-							targetY = 72.97858f;
-							targetZ = 14.10311f;
+							x = -147.6362f;
+							y = 72.97858f;
+							z = 14.10311f;
 							// Only this case at the spot uses dispatch suffix 43833. The location
 							// suffix stays 38587, as in cases 16 to 20.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43833) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
 							fireX = -124.7956f;
 							fireY = 60.05508f;
 							fireZ = 15.80923f;
-							fireHeading = 116.8633f;
+							calloutHeading = 116.8633f;
 							break;
 						}
 					// From here to case 34, every case copies fireArea 1 cases 0 to 12 field for
@@ -1092,188 +1092,188 @@ namespace fire
 					// be made in both places for the shared spots to match.
 					case 22:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -617.9395f;
 							fireY = 143.4873f;
 							fireZ = 4.816165f;
-							fireHeading = 171.1582f;
+							calloutHeading = 171.1582f;
 							break;
 						}
 					case 23:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -617.6005f;
 							fireY = 138.9879f;
 							fireZ = 4.816169f;
-							fireHeading = 176.9658f;
+							calloutHeading = 176.9658f;
 							break;
 						}
 					case 24:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -614.7502f;
 							fireY = 135.7632f;
 							fireZ = 4.816169f;
-							fireHeading = 271.1874f;
+							calloutHeading = 271.1874f;
 							break;
 						}
 					case 25:
 						{
-							targetX = -621.8527f;
-							targetY = 155.7192f;
-							targetZ = 4.365953f;
+							x = -621.8527f;
+							y = 155.7192f;
+							z = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -620.726f;
 							fireY = 135.3047f;
 							fireZ = 4.816309f;
-							fireHeading = 86.85601f;
+							calloutHeading = 86.85601f;
 							break;
 						}
 					// Cases 26 to 34 copy the second fireArea 1 spot. These nine cases make it the
 					// most likely spot in this list, 9 of 35 draws, about 26%.
 					case 26:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -576.3936f;
 							fireY = 76.00777f;
 							fireZ = 4.822114f;
-							fireHeading = 171.7037f;
+							calloutHeading = 171.7037f;
 							break;
 						}
 					case 27:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -576.3293f;
 							fireY = 69.25419f;
 							fireZ = 4.915325f;
-							fireHeading = 181.1711f;
+							calloutHeading = 181.1711f;
 							break;
 						}
 					case 28:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -579.6203f;
 							fireY = 68.99073f;
 							fireZ = 4.915255f;
-							fireHeading = 132.6248f;
+							calloutHeading = 132.6248f;
 							break;
 						}
 					case 29:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -577.982f;
 							fireY = 76.88976f;
 							fireZ = 4.822116f;
-							fireHeading = 339.4662f;
+							calloutHeading = 339.4662f;
 							break;
 						}
 					case 30:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -582.2044f;
 							fireY = 74.85138f;
 							fireZ = 4.822113f;
-							fireHeading = 104.8486f;
+							calloutHeading = 104.8486f;
 							break;
 						}
 					case 31:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -587.4177f;
 							fireY = 69.2882f;
 							fireZ = 4.915254f;
-							fireHeading = 163.2059f;
+							calloutHeading = 163.2059f;
 							break;
 						}
 					case 32:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -593.4053f;
 							fireY = 68.85276f;
 							fireZ = 4.915255f;
-							fireHeading = 150.5067f;
+							calloutHeading = 150.5067f;
 							break;
 						}
 					case 33:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -591.5352f;
 							fireY = 78.11872f;
 							fireZ = 5.222072f;
-							fireHeading = 268.5435f;
+							calloutHeading = 268.5435f;
 							break;
 						}
 					case 34:
 						{
-							targetX = -567.2837f;
-							targetY = 79.1853f;
-							targetZ = 4.366143f;
+							x = -567.2837f;
+							y = 79.1853f;
+							z = 4.366143f;
 							// This case keeps the 42097 dispatch suffix of its fireArea 1 twin
 							// (case 12) so that both copies produce the same text.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42097) };
-							this.dispatchText = String.Concat(parts);
+							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
 							fireX = -585.5894f;
 							fireY = 78.42317f;
 							fireZ = 5.222075f;
-							fireHeading = 266.4116f;
+							calloutHeading = 266.4116f;
 							break;
 						}
 				}

@@ -18,13 +18,13 @@ namespace fire
             // its exclusive upper bound. If a case is added or removed, this count must change
             // with it. Otherwise some cases are never picked, or a value with no case leaves the
             // fields as they were.
-            int i = random.Next(62);
+            int i = cbbe60c28b18abd69942516b3cad67e9f.Next(62);
             // pick is only assigned in the truck and car branches. The building branch uses i
             // directly.
             int pick;
             // Mode 0 is the building scenario. Many fire spots are used several times with
             // different responder positions, so each spot is weighted by how many cases it has.
-            if (mode == 0)
+            if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
             {
                 // Cases are grouped by fire position. Within a group, x/y/z, fireHash and fire are
                 // identical, and only the responder position and heading differ. For example,
@@ -38,12 +38,12 @@ namespace fire
                         x = -422.1335f;
                         y = 1492.223f;
                         z = 18.17426f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "176";
-                        fire = prefix + Afire + name + "_36";
-                        x1 = -423.5143f;
-                        y1 = 1474.742f;
-                        z1 = 20.1656f;
-                        fireDir = 153.1967f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "176";
+                        locationText = prefix + Afire + name + "_36";
+                        fireX = -423.5143f;
+                        fireY = 1474.742f;
+                        fireZ = 20.1656f;
+                        calloutHeading = 153.1967f;
                         break;
                     // Cases 1 to 4 share fire spot "179" with effect suffix "_16". Cases 33 to 36
                     // and 41 to 56 also use hash suffix "179", but with fire suffix "_17". The two
@@ -52,47 +52,47 @@ namespace fire
                         x = -448.781f;
                         y = 1441.001f;
                         z = 15.08594f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_16";
-                        x1 = -430.5596f;
-                        y1 = 1438.209f;
-                        z1 = 20.0923f;
-                        fireDir = 85.0722f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_16";
+                        fireX = -430.5596f;
+                        fireY = 1438.209f;
+                        fireZ = 20.0923f;
+                        calloutHeading = 85.0722f;
                         break;
                     case 2:
                         x = -448.781f;
                         y = 1441.001f;
                         z = 15.08594f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_16";
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_16";
                         // Same fire as case 1. The responder is moved to the next height step (z1
                         // about 24.09), a rise of roughly 4 units per step.
-                        x1 = -429.5027f;
-                        y1 = 1438.122f;
-                        z1 = 24.09157f;
-                        fireDir = 88.94987f;
+                        fireX = -429.5027f;
+                        fireY = 1438.122f;
+                        fireZ = 24.09157f;
+                        calloutHeading = 88.94987f;
                         break;
                     case 3:
                         x = -448.781f;
                         y = 1441.001f;
                         z = 15.08594f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_16";
-                        x1 = -433.1127f;
-                        y1 = 1438.153f;
-                        z1 = 28.092f;
-                        fireDir = 82.86788f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_16";
+                        fireX = -433.1127f;
+                        fireY = 1438.153f;
+                        fireZ = 28.092f;
+                        calloutHeading = 82.86788f;
                         break;
                     case 4:
                         x = -448.781f;
                         y = 1441.001f;
                         z = 15.08594f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_16";
-                        x1 = -430.7803f;
-                        y1 = 1438.186f;
-                        z1 = 32.09085f;
-                        fireDir = 94.88944f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_16";
+                        fireX = -430.7803f;
+                        fireY = 1438.186f;
+                        fireZ = 32.09085f;
+                        calloutHeading = 94.88944f;
                         break;
                     // Cases 5 to 9 share one fire spot at suffix "177". The headings differ
                     // widely, from 179.6 to 337.7, even though x1 and y1 barely move.
@@ -100,58 +100,58 @@ namespace fire
                         x = -424.4239f;
                         y = 1414.422f;
                         z = 13.57022f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        fire = prefix + Afire + name + "_38";
-                        x1 = -424.1533f;
-                        y1 = 1400.372f;
-                        z1 = 16.46353f;
-                        fireDir = 179.6367f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
+                        locationText = prefix + Afire + name + "_38";
+                        fireX = -424.1533f;
+                        fireY = 1400.372f;
+                        fireZ = 16.46353f;
+                        calloutHeading = 179.6367f;
                         break;
                     case 6:
                         x = -424.4239f;
                         y = 1414.422f;
                         z = 13.57022f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        fire = prefix + Afire + name + "_38";
-                        x1 = -423.9933f;
-                        y1 = 1400.567f;
-                        z1 = 20.4633f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
+                        locationText = prefix + Afire + name + "_38";
+                        fireX = -423.9933f;
+                        fireY = 1400.567f;
+                        fireZ = 20.4633f;
                         // In this group the heading jumps from 179.6 in case 5 to 309.7 here,
                         // while the position moves by less than one unit.
-                        fireDir = 309.7161f;
+                        calloutHeading = 309.7161f;
                         break;
                     case 7:
                         x = -424.4239f;
                         y = 1414.422f;
                         z = 13.57022f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        fire = prefix + Afire + name + "_38";
-                        x1 = -424.0851f;
-                        y1 = 1400.538f;
-                        z1 = 24.46131f;
-                        fireDir = 321.3204f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
+                        locationText = prefix + Afire + name + "_38";
+                        fireX = -424.0851f;
+                        fireY = 1400.538f;
+                        fireZ = 24.46131f;
+                        calloutHeading = 321.3204f;
                         break;
                     case 8:
                         x = -424.4239f;
                         y = 1414.422f;
                         z = 13.57022f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        fire = prefix + Afire + name + "_38";
-                        x1 = -424.8334f;
-                        y1 = 1399.255f;
-                        z1 = 28.46138f;
-                        fireDir = 337.7445f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
+                        locationText = prefix + Afire + name + "_38";
+                        fireX = -424.8334f;
+                        fireY = 1399.255f;
+                        fireZ = 28.46138f;
+                        calloutHeading = 337.7445f;
                         break;
                     case 9:
                         x = -424.4239f;
                         y = 1414.422f;
                         z = 13.57022f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        fire = prefix + Afire + name + "_38";
-                        x1 = -424.4211f;
-                        y1 = 1400.192f;
-                        z1 = 32.46167f;
-                        fireDir = 326.0553f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
+                        locationText = prefix + Afire + name + "_38";
+                        fireX = -424.4211f;
+                        fireY = 1400.192f;
+                        fireZ = 32.46167f;
+                        calloutHeading = 326.0553f;
                         break;
                     // Cases 10 to 13 share fire spot "178". The responder z1 climbs from about
                     // 28.07 to 40.07 in steps of 4.
@@ -159,47 +159,47 @@ namespace fire
                         x = -313.8033f;
                         y = 1268.24f;
                         z = 22.89954f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        fire = prefix + Afire + name + "_21";
-                        x1 = -312.4026f;
-                        y1 = 1284.613f;
-                        z1 = 28.07076f;
-                        fireDir = 171.2315f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
+                        locationText = prefix + Afire + name + "_21";
+                        fireX = -312.4026f;
+                        fireY = 1284.613f;
+                        fireZ = 28.07076f;
+                        calloutHeading = 171.2315f;
                         break;
                     case 11:
                         x = -313.8033f;
                         y = 1268.24f;
                         z = 22.89954f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        fire = prefix + Afire + name + "_21";
-                        x1 = -312.4734f;
-                        y1 = 1284.609f;
-                        z1 = 32.0706f;
-                        fireDir = 180.0345f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
+                        locationText = prefix + Afire + name + "_21";
+                        fireX = -312.4734f;
+                        fireY = 1284.609f;
+                        fireZ = 32.0706f;
+                        calloutHeading = 180.0345f;
                         break;
                     case 12:
                         x = -313.8033f;
                         y = 1268.24f;
                         z = 22.89954f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        fire = prefix + Afire + name + "_21";
-                        x1 = -312.4182f;
-                        y1 = 1282.838f;
-                        z1 = 36.07005f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
+                        locationText = prefix + Afire + name + "_21";
+                        fireX = -312.4182f;
+                        fireY = 1282.838f;
+                        fireZ = 36.07005f;
                         // This heading (124.5) differs from the other cases in this group, which
                         // are near 171 to 180.
-                        fireDir = 124.5449f;
+                        calloutHeading = 124.5449f;
                         break;
                     case 13:
                         x = -313.8033f;
                         y = 1268.24f;
                         z = 22.89954f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        fire = prefix + Afire + name + "_21";
-                        x1 = -312.3871f;
-                        y1 = 1285.981f;
-                        z1 = 40.07014f;
-                        fireDir = 177.947f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
+                        locationText = prefix + Afire + name + "_21";
+                        fireX = -312.3871f;
+                        fireY = 1285.981f;
+                        fireZ = 40.07014f;
+                        calloutHeading = 177.947f;
                         break;
                     // Cases 14 to 17 share fire spot "180". The responder is about 15 to 16.5
                     // units south of the fire in y, with headings around 322 to 355.
@@ -207,45 +207,45 @@ namespace fire
                         x = -304.1279f;
                         y = 1336.821f;
                         z = 21.43131f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        fire = prefix + Afire + name + "_30";
-                        x1 = -304.8802f;
-                        y1 = 1321.479f;
-                        z1 = 26.14217f;
-                        fireDir = 321.799f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
+                        locationText = prefix + Afire + name + "_30";
+                        fireX = -304.8802f;
+                        fireY = 1321.479f;
+                        fireZ = 26.14217f;
+                        calloutHeading = 321.799f;
                         break;
                     case 15:
                         x = -304.1279f;
                         y = 1336.821f;
                         z = 21.43131f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        fire = prefix + Afire + name + "_30";
-                        x1 = -304.9382f;
-                        y1 = 1320.301f;
-                        z1 = 30.14239f;
-                        fireDir = 352.1527f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
+                        locationText = prefix + Afire + name + "_30";
+                        fireX = -304.9382f;
+                        fireY = 1320.301f;
+                        fireZ = 30.14239f;
+                        calloutHeading = 352.1527f;
                         break;
                     case 16:
                         x = -304.1279f;
                         y = 1336.821f;
                         z = 21.43131f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        fire = prefix + Afire + name + "_30";
-                        x1 = -304.852f;
-                        y1 = 1320.386f;
-                        z1 = 34.14238f;
-                        fireDir = 354.7165f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
+                        locationText = prefix + Afire + name + "_30";
+                        fireX = -304.852f;
+                        fireY = 1320.386f;
+                        fireZ = 34.14238f;
+                        calloutHeading = 354.7165f;
                         break;
                     case 17:
                         x = -304.1279f;
                         y = 1336.821f;
                         z = 21.43131f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        fire = prefix + Afire + name + "_30";
-                        x1 = -305.0975f;
-                        y1 = 1320.696f;
-                        z1 = 38.14114f;
-                        fireDir = 351.3449f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
+                        locationText = prefix + Afire + name + "_30";
+                        fireX = -305.0975f;
+                        fireY = 1320.696f;
+                        fireZ = 38.14114f;
+                        calloutHeading = 351.3449f;
                         break;
                     // Cases 18 to 20 share fire spot "181" and form a three-step group. This gives
                     // the spot a lower weight than the four-case groups.
@@ -253,36 +253,36 @@ namespace fire
                         x = -316.0908f;
                         y = 1345.523f;
                         z = 18.67196f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        fire = prefix + Afire + name + "_29";
-                        x1 = -314.6687f;
-                        y1 = 1361.972f;
-                        z1 = 24.30236f;
-                        fireDir = 176.3309f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
+                        locationText = prefix + Afire + name + "_29";
+                        fireX = -314.6687f;
+                        fireY = 1361.972f;
+                        fireZ = 24.30236f;
+                        calloutHeading = 176.3309f;
                         break;
                     case 19:
                         x = -316.0908f;
                         y = 1345.523f;
                         z = 18.67196f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        fire = prefix + Afire + name + "_29";
-                        x1 = -314.8193f;
-                        y1 = 1362.04f;
-                        z1 = 28.30248f;
-                        fireDir = 170.5355f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
+                        locationText = prefix + Afire + name + "_29";
+                        fireX = -314.8193f;
+                        fireY = 1362.04f;
+                        fireZ = 28.30248f;
+                        calloutHeading = 170.5355f;
                         break;
                     case 20:
                         x = -316.0908f;
                         y = 1345.523f;
                         z = 18.67196f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        fire = prefix + Afire + name + "_29";
-                        x1 = -314.6111f;
-                        y1 = 1362.645f;
-                        z1 = 32.30102f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
+                        locationText = prefix + Afire + name + "_29";
+                        fireX = -314.6111f;
+                        fireY = 1362.645f;
+                        fireZ = 32.30102f;
                         // This heading (349.8) points roughly opposite to cases 18 and 19 (about
                         // 170 to 176) at almost the same x1/y1.
-                        fireDir = 349.8059f;
+                        calloutHeading = 349.8059f;
                         break;
                     // Cases 21 to 24 share fire spot "182". The responder is about 15 units north
                     // of the fire in y.
@@ -290,45 +290,45 @@ namespace fire
                         x = -312.8788f;
                         y = 1424.381f;
                         z = 15.11827f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        fire = prefix + Afire + name + "_18";
-                        x1 = -311.3902f;
-                        y1 = 1439.534f;
-                        z1 = 20.27382f;
-                        fireDir = 162.6206f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
+                        locationText = prefix + Afire + name + "_18";
+                        fireX = -311.3902f;
+                        fireY = 1439.534f;
+                        fireZ = 20.27382f;
+                        calloutHeading = 162.6206f;
                         break;
                     case 22:
                         x = -312.8788f;
                         y = 1424.381f;
                         z = 15.11827f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        fire = prefix + Afire + name + "_18";
-                        x1 = -311.1974f;
-                        y1 = 1439.689f;
-                        z1 = 24.2739f;
-                        fireDir = 162.6954f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
+                        locationText = prefix + Afire + name + "_18";
+                        fireX = -311.1974f;
+                        fireY = 1439.689f;
+                        fireZ = 24.2739f;
+                        calloutHeading = 162.6954f;
                         break;
                     case 23:
                         x = -312.8788f;
                         y = 1424.381f;
                         z = 15.11827f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        fire = prefix + Afire + name + "_18";
-                        x1 = -311.1709f;
-                        y1 = 1440.567f;
-                        z1 = 28.27407f;
-                        fireDir = 168.3549f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
+                        locationText = prefix + Afire + name + "_18";
+                        fireX = -311.1709f;
+                        fireY = 1440.567f;
+                        fireZ = 28.27407f;
+                        calloutHeading = 168.3549f;
                         break;
                     case 24:
                         x = -312.8788f;
                         y = 1424.381f;
                         z = 15.11827f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        fire = prefix + Afire + name + "_18";
-                        x1 = -310.8879f;
-                        y1 = 1439.721f;
-                        z1 = 32.27278f;
-                        fireDir = 166.7444f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
+                        locationText = prefix + Afire + name + "_18";
+                        fireX = -310.8879f;
+                        fireY = 1439.721f;
+                        fireZ = 32.27278f;
+                        calloutHeading = 166.7444f;
                         break;
                     // Cases 25 to 28 share fire spot "183". In case 28, z1 rises by about 4.8
                     // instead of 4, and the heading is 83.8 rather than near 0.
@@ -336,45 +336,45 @@ namespace fire
                         x = -196.4346f;
                         y = 1414.391f;
                         z = 20.01795f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        fire = prefix + Afire + name + "_27";
-                        x1 = -198.8101f;
-                        y1 = 1399.128f;
-                        z1 = 25.22669f;
-                        fireDir = 334.6996f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
+                        locationText = prefix + Afire + name + "_27";
+                        fireX = -198.8101f;
+                        fireY = 1399.128f;
+                        fireZ = 25.22669f;
+                        calloutHeading = 334.6996f;
                         break;
                     case 26:
                         x = -196.4346f;
                         y = 1414.391f;
                         z = 20.01795f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        fire = prefix + Afire + name + "_27";
-                        x1 = -199.0361f;
-                        y1 = 1396.374f;
-                        z1 = 29.22764f;
-                        fireDir = 357.1747f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
+                        locationText = prefix + Afire + name + "_27";
+                        fireX = -199.0361f;
+                        fireY = 1396.374f;
+                        fireZ = 29.22764f;
+                        calloutHeading = 357.1747f;
                         break;
                     case 27:
                         x = -196.4346f;
                         y = 1414.391f;
                         z = 20.01795f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        fire = prefix + Afire + name + "_27";
-                        x1 = -199.1063f;
-                        y1 = 1397.78f;
-                        z1 = 33.22858f;
-                        fireDir = 356.0644f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
+                        locationText = prefix + Afire + name + "_27";
+                        fireX = -199.1063f;
+                        fireY = 1397.78f;
+                        fireZ = 33.22858f;
+                        calloutHeading = 356.0644f;
                         break;
                     case 28:
                         x = -196.4346f;
                         y = 1414.391f;
                         z = 20.01795f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        fire = prefix + Afire + name + "_27";
-                        x1 = -197.8129f;
-                        y1 = 1392.883f;
-                        z1 = 38.0292f;
-                        fireDir = 83.77467f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
+                        locationText = prefix + Afire + name + "_27";
+                        fireX = -197.8129f;
+                        fireY = 1392.883f;
+                        fireZ = 38.0292f;
+                        calloutHeading = 83.77467f;
                         break;
                     // Cases 29 to 32 share fire spot "184". The responder is about 17 units east
                     // of the fire in x.
@@ -382,45 +382,45 @@ namespace fire
                         x = -146.4f;
                         y = 1383.29f;
                         z = 20.03152f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        fire = prefix + Afire + name + "_19";
-                        x1 = -129.2137f;
-                        y1 = 1381.424f;
-                        z1 = 24.80291f;
-                        fireDir = 93.97353f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
+                        locationText = prefix + Afire + name + "_19";
+                        fireX = -129.2137f;
+                        fireY = 1381.424f;
+                        fireZ = 24.80291f;
+                        calloutHeading = 93.97353f;
                         break;
                     case 30:
                         x = -146.4f;
                         y = 1383.29f;
                         z = 20.03152f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        fire = prefix + Afire + name + "_19";
-                        x1 = -129.354f;
-                        y1 = 1381.201f;
-                        z1 = 28.80258f;
-                        fireDir = 80.0358f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
+                        locationText = prefix + Afire + name + "_19";
+                        fireX = -129.354f;
+                        fireY = 1381.201f;
+                        fireZ = 28.80258f;
+                        calloutHeading = 80.0358f;
                         break;
                     case 31:
                         x = -146.4f;
                         y = 1383.29f;
                         z = 20.03152f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        fire = prefix + Afire + name + "_19";
-                        x1 = -130.3367f;
-                        y1 = 1381.366f;
-                        z1 = 32.80241f;
-                        fireDir = 80.0574f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
+                        locationText = prefix + Afire + name + "_19";
+                        fireX = -130.3367f;
+                        fireY = 1381.366f;
+                        fireZ = 32.80241f;
+                        calloutHeading = 80.0574f;
                         break;
                     case 32:
                         x = -146.4f;
                         y = 1383.29f;
                         z = 20.03152f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        fire = prefix + Afire + name + "_19";
-                        x1 = -129.876f;
-                        y1 = 1381.191f;
-                        z1 = 36.80114f;
-                        fireDir = 84.13663f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
+                        locationText = prefix + Afire + name + "_19";
+                        fireX = -129.876f;
+                        fireY = 1381.191f;
+                        fireZ = 36.80114f;
+                        calloutHeading = 84.13663f;
                         break;
                     // Cases 33 to 36 place the fire at a position different from cases 1 to 4, yet
                     // they use the same hash suffix "179".
@@ -428,45 +428,45 @@ namespace fire
                         x = -156.3645f;
                         y = 1374.409f;
                         z = 20.0142f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -174.0381f;
-                        y1 = 1376.696f;
-                        z1 = 24.83167f;
-                        fireDir = 265.7415f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -174.0381f;
+                        fireY = 1376.696f;
+                        fireZ = 24.83167f;
+                        calloutHeading = 265.7415f;
                         break;
                     case 34:
                         x = -156.3645f;
                         y = 1374.409f;
                         z = 20.0142f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -173.0559f;
-                        y1 = 1376.453f;
-                        z1 = 28.83116f;
-                        fireDir = 270.4743f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -173.0559f;
+                        fireY = 1376.453f;
+                        fireZ = 28.83116f;
+                        calloutHeading = 270.4743f;
                         break;
                     case 35:
                         x = -156.3645f;
                         y = 1374.409f;
                         z = 20.0142f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -173.6532f;
-                        y1 = 1376.691f;
-                        z1 = 32.83123f;
-                        fireDir = 260.9983f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -173.6532f;
+                        fireY = 1376.691f;
+                        fireZ = 32.83123f;
+                        calloutHeading = 260.9983f;
                         break;
                     case 36:
                         x = -156.3645f;
                         y = 1374.409f;
                         z = 20.0142f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -172.0962f;
-                        y1 = 1376.731f;
-                        z1 = 36.82983f;
-                        fireDir = 254.9162f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -172.0962f;
+                        fireY = 1376.731f;
+                        fireZ = 36.82983f;
+                        calloutHeading = 254.9162f;
                         break;
                     // Cases 37 to 40 share fire spot "185". The responder is about 17 units south
                     // of the fire in y.
@@ -474,45 +474,45 @@ namespace fire
                         x = -202.0591f;
                         y = 1336.507f;
                         z = 19.98817f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        fire = prefix + Afire + name + "_23";
-                        x1 = -204.3752f;
-                        y1 = 1319.504f;
-                        z1 = 24.84916f;
-                        fireDir = 3.78523f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
+                        locationText = prefix + Afire + name + "_23";
+                        fireX = -204.3752f;
+                        fireY = 1319.504f;
+                        fireZ = 24.84916f;
+                        calloutHeading = 3.78523f;
                         break;
                     case 38:
                         x = -202.0591f;
                         y = 1336.507f;
                         z = 19.98817f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        fire = prefix + Afire + name + "_23";
-                        x1 = -204.5152f;
-                        y1 = 1319.507f;
-                        z1 = 28.84894f;
-                        fireDir = 355.3485f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
+                        locationText = prefix + Afire + name + "_23";
+                        fireX = -204.5152f;
+                        fireY = 1319.507f;
+                        fireZ = 28.84894f;
+                        calloutHeading = 355.3485f;
                         break;
                     case 39:
                         x = -202.0591f;
                         y = 1336.507f;
                         z = 19.98817f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        fire = prefix + Afire + name + "_23";
-                        x1 = -204.6108f;
-                        y1 = 1319.175f;
-                        z1 = 32.84907f;
-                        fireDir = 357.1461f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
+                        locationText = prefix + Afire + name + "_23";
+                        fireX = -204.6108f;
+                        fireY = 1319.175f;
+                        fireZ = 32.84907f;
+                        calloutHeading = 357.1461f;
                         break;
                     case 40:
                         x = -202.0591f;
                         y = 1336.507f;
                         z = 19.98817f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        fire = prefix + Afire + name + "_23";
-                        x1 = -204.5226f;
-                        y1 = 1320.14f;
-                        z1 = 36.84755f;
-                        fireDir = 1.581156f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
+                        locationText = prefix + Afire + name + "_23";
+                        fireX = -204.5226f;
+                        fireY = 1320.14f;
+                        fireZ = 36.84755f;
+                        calloutHeading = 1.581156f;
                         break;
                     // Cases 41 to 56 all use the same fire at (-146.192, 1307.124, 20.01299). With
                     // 16 of 62 entries, this spot is picked about 26% of the time in mode 0.
@@ -520,12 +520,12 @@ namespace fire
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -115.8324f;
-                        y1 = 1324.729f;
-                        z1 = 20.44275f;
-                        fireDir = 75.19234f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -115.8324f;
+                        fireY = 1324.729f;
+                        fireZ = 20.44275f;
+                        calloutHeading = 75.19234f;
                         break;
                     // From here the responder z1 is about 26.03, one level above case 41. Cases 49
                     // to 56 move up again to about 30.38.
@@ -533,23 +533,23 @@ namespace fire
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -118.708f;
-                        y1 = 1327.866f;
-                        z1 = 26.02521f;
-                        fireDir = 258.4353f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -118.708f;
+                        fireY = 1327.866f;
+                        fireZ = 26.02521f;
+                        calloutHeading = 258.4353f;
                         break;
                     case 43:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -109.2404f;
-                        y1 = 1327.304f;
-                        z1 = 26.02756f;
-                        fireDir = 272.4349f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -109.2404f;
+                        fireY = 1327.304f;
+                        fireZ = 26.02756f;
+                        calloutHeading = 272.4349f;
                         break;
                     // The responder positions in this group range over x1 from about -116 to -57,
                     // so they can be up to about 89 units from the fire in x.
@@ -557,145 +557,145 @@ namespace fire
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -102.1627f;
-                        y1 = 1311.55f;
-                        z1 = 26.02997f;
-                        fireDir = 175.0384f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -102.1627f;
+                        fireY = 1311.55f;
+                        fireZ = 26.02997f;
+                        calloutHeading = 175.0384f;
                         break;
                     case 45:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -90.66059f;
-                        y1 = 1301.335f;
-                        z1 = 26.03321f;
-                        fireDir = 268.7271f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -90.66059f;
+                        fireY = 1301.335f;
+                        fireZ = 26.03321f;
+                        calloutHeading = 268.7271f;
                         break;
                     case 46:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -79.80749f;
-                        y1 = 1301.277f;
-                        z1 = 26.03633f;
-                        fireDir = 272.061f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -79.80749f;
+                        fireY = 1301.277f;
+                        fireZ = 26.03633f;
+                        calloutHeading = 272.061f;
                         break;
                     case 47:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -73.84518f;
-                        y1 = 1312.101f;
-                        z1 = 26.03031f;
-                        fireDir = 2.059036f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -73.84518f;
+                        fireY = 1312.101f;
+                        fireZ = 26.03031f;
+                        calloutHeading = 2.059036f;
                         break;
                     case 48:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -64.96613f;
-                        y1 = 1327.316f;
-                        z1 = 26.02672f;
-                        fireDir = 270.0533f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -64.96613f;
+                        fireY = 1327.316f;
+                        fireZ = 26.02672f;
+                        calloutHeading = 270.0533f;
                         break;
                     // This is the upper level of the cases 41 to 56 group, with z1 about 30.38.
                     case 49:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -56.93841f;
-                        y1 = 1327.909f;
-                        z1 = 30.38236f;
-                        fireDir = 101.753f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -56.93841f;
+                        fireY = 1327.909f;
+                        fireZ = 30.38236f;
+                        calloutHeading = 101.753f;
                         break;
                     case 50:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -68.54024f;
-                        y1 = 1327.38f;
-                        z1 = 30.37977f;
-                        fireDir = 84.19077f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -68.54024f;
+                        fireY = 1327.38f;
+                        fireZ = 30.37977f;
+                        calloutHeading = 84.19077f;
                         break;
                     case 51:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -73.59001f;
-                        y1 = 1320.12f;
-                        z1 = 30.37974f;
-                        fireDir = 179.678f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -73.59001f;
+                        fireY = 1320.12f;
+                        fireZ = 30.37974f;
+                        calloutHeading = 179.678f;
                         break;
                     case 52:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -73.9727f;
-                        y1 = 1312.077f;
-                        z1 = 30.37976f;
-                        fireDir = 177.8728f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -73.9727f;
+                        fireY = 1312.077f;
+                        fireZ = 30.37976f;
+                        calloutHeading = 177.8728f;
                         break;
                     case 53:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -85.38863f;
-                        y1 = 1301.278f;
-                        z1 = 30.37978f;
-                        fireDir = 93.7854f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -85.38863f;
+                        fireY = 1301.278f;
+                        fireZ = 30.37978f;
+                        calloutHeading = 93.7854f;
                         break;
                     case 54:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -99.78753f;
-                        y1 = 1301.411f;
-                        z1 = 30.37976f;
-                        fireDir = 89.18613f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -99.78753f;
+                        fireY = 1301.411f;
+                        fireZ = 30.37976f;
+                        calloutHeading = 89.18613f;
                         break;
                     case 55:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -102.5617f;
-                        y1 = 1311.516f;
-                        z1 = 30.38064f;
-                        fireDir = 359.3477f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -102.5617f;
+                        fireY = 1311.516f;
+                        fireZ = 30.38064f;
+                        calloutHeading = 359.3477f;
                         break;
                     case 56:
                         x = -146.192f;
                         y = 1307.124f;
                         z = 20.01299f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        fire = prefix + Afire + name + "_17";
-                        x1 = -109.2613f;
-                        y1 = 1327.558f;
-                        z1 = 30.38064f;
-                        fireDir = 84.05864f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
+                        locationText = prefix + Afire + name + "_17";
+                        fireX = -109.2613f;
+                        fireY = 1327.558f;
+                        fireZ = 30.38064f;
+                        calloutHeading = 84.05864f;
                         break;
                     // Cases 57 to 61 share fire spot "186". The responder z1 goes from about 15.95
                     // up to 31.95 in steps of 4.
@@ -703,66 +703,66 @@ namespace fire
                         x = -326.707f;
                         y = 1178.393f;
                         z = 14.36522f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        fire = prefix + Afire + name + "_37";
-                        x1 = -327.0024f;
-                        y1 = 1193.253f;
-                        z1 = 15.95352f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
+                        locationText = prefix + Afire + name + "_37";
+                        fireX = -327.0024f;
+                        fireY = 1193.253f;
+                        fireZ = 15.95352f;
                         // The heading here (354.6) is roughly opposite to the other cases in this
                         // group (about 139 to 174).
-                        fireDir = 354.6f;
+                        calloutHeading = 354.6f;
                         break;
                     case 58:
                         x = -326.707f;
                         y = 1178.393f;
                         z = 14.36522f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        fire = prefix + Afire + name + "_37";
-                        x1 = -326.5198f;
-                        y1 = 1194.124f;
-                        z1 = 19.95328f;
-                        fireDir = 174.4238f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
+                        locationText = prefix + Afire + name + "_37";
+                        fireX = -326.5198f;
+                        fireY = 1194.124f;
+                        fireZ = 19.95328f;
+                        calloutHeading = 174.4238f;
                         break;
                     case 59:
                         x = -326.707f;
                         y = 1178.393f;
                         z = 14.36522f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        fire = prefix + Afire + name + "_37";
-                        x1 = -326.4452f;
-                        y1 = 1194.909f;
-                        z1 = 23.95115f;
-                        fireDir = 171.7075f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
+                        locationText = prefix + Afire + name + "_37";
+                        fireX = -326.4452f;
+                        fireY = 1194.909f;
+                        fireZ = 23.95115f;
+                        calloutHeading = 171.7075f;
                         break;
                     case 60:
                         x = -326.707f;
                         y = 1178.393f;
                         z = 14.36522f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        fire = prefix + Afire + name + "_37";
-                        x1 = -326.5333f;
-                        y1 = 1194.212f;
-                        z1 = 27.95118f;
-                        fireDir = 170.0965f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
+                        locationText = prefix + Afire + name + "_37";
+                        fireX = -326.5333f;
+                        fireY = 1194.212f;
+                        fireZ = 27.95118f;
+                        calloutHeading = 170.0965f;
                         break;
                     case 61:
                         x = -326.707f;
                         y = 1178.393f;
                         z = 14.36522f;
-                        fireHash = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        fire = prefix + Afire + name + "_37";
-                        x1 = -326.9464f;
-                        y1 = 1192.641f;
-                        z1 = 31.95171f;
-                        fireDir = 139.0681f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
+                        locationText = prefix + Afire + name + "_37";
+                        fireX = -326.9464f;
+                        fireY = 1192.641f;
+                        fireZ = 31.95171f;
+                        calloutHeading = 139.0681f;
                         break;
                 }
-            } else if (mode == 1)
+            } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
             {
                 // Next(1, 3) has an exclusive upper bound, so it returns only 1 or 2. These are
                 // exactly the two case labels. Widening the range without adding cases would leave
                 // the fields unchanged for the new values.
-                pick = random.Next(1, 3);
+                pick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 3);
                 i = pick;
                 switch (i)
                 {
@@ -772,12 +772,12 @@ namespace fire
                         z = 12.2056f;
                         // The truck hash uses "FireTruck" plus a fixed "_FD10" suffix instead of a
                         // numbered "Fire_P" one. The fire name suffix is "_45".
-                        fireHash = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
-                        fire = prefix + Afire + name + "_45";
-                        x1 = 88.26505f;
-                        y1 = -692.2007f;
-                        z1 = 14.78456f;
-                        fireDir = 190.1894f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
+                        locationText = prefix + Afire + name + "_45";
+                        fireX = 88.26505f;
+                        fireY = -692.2007f;
+                        fireZ = 14.78456f;
+                        calloutHeading = 190.1894f;
                         break;
                     // Same fire as case 1. The responder is about 15 units further south in y
                     // (-707.447 versus -692.2007), with a different heading.
@@ -785,19 +785,19 @@ namespace fire
                         x = 80.45939f;
                         y = -651.6584f;
                         z = 12.2056f;
-                        fireHash = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
-                        fire = prefix + Afire + name + "_45";
-                        x1 = 82.75322f;
-                        y1 = -707.447f;
-                        z1 = 14.76612f;
-                        fireDir = 133.9547f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
+                        locationText = prefix + Afire + name + "_45";
+                        fireX = 82.75322f;
+                        fireY = -707.447f;
+                        fireZ = 14.76612f;
+                        calloutHeading = 133.9547f;
                         break;
                 }
             } else
             {
                 // As in mode 1, the two case labels 1 and 2 must match Next(1, 3), which returns
                 // only 1 or 2.
-                pick = random.Next(1, 3);
+                pick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 3);
                 i = pick;
                 switch (i)
                 {
@@ -808,15 +808,15 @@ namespace fire
                         // This branch also uses the "FireTruck" prefix, but with suffix "_Fire19"
                         // and fire name "_44". It differs from mode 1 only in these strings and
                         // the coordinates.
-                        fireHash = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
-                        fire = prefix + Afire + name + "_44";
+                        calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
+                        locationText = prefix + Afire + name + "_44";
                         // The responder is placed about 3.8 units below the fire in z (10.25
                         // versus 14.09), unlike the building cases where the responder stands
                         // above the fire.
-                        x1 = 37.76177f;
-                        y1 = -91.84596f;
-                        z1 = 10.25295f;
-                        fireDir = 342.6662f;
+                        fireX = 37.76177f;
+                        fireY = -91.84596f;
+                        fireZ = 10.25295f;
+                        calloutHeading = 342.6662f;
                         break;
                     // Same fire and effect names as case 1. Only the responder spot and heading
                     // (277.2 versus 342.7) change.
@@ -824,12 +824,12 @@ namespace fire
                         x = 27.57147f;
                         y = -111.5972f;
                         z = 14.08697f;
-                        fireHash = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
-                        fire = prefix + Afire + name + "_44";
-                        x1 = 34.12016f;
-                        y1 = -87.68282f;
-                        z1 = 10.25282f;
-                        fireDir = 277.1764f;
+                        calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
+                        locationText = prefix + Afire + name + "_44";
+                        fireX = 34.12016f;
+                        fireY = -87.68282f;
+                        fireZ = 10.25282f;
+                        calloutHeading = 277.1764f;
                         break;
                 }
             }

@@ -16,14 +16,14 @@ namespace fire
         /// scene point it runs the arrival sequence a single time, then keeps the spawned ped's
         /// room in step with the player's.
         /// </summary>
-        private void FireSceneTick(object sender, EventArgs e)
+        private void c39b8a066ac47ca293c89757d443edbfe(object sender, EventArgs e)
 
         {
             int counter;
 
             Vector3 playerPosition = Player.Character.Position;
 
-            if (playerPosition.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15)
+            if (playerPosition.DistanceTo(new Vector3(x, y, z)) < 15)
                 {
 
                     // This flag is set true before the first Wait so later ticks skip the arrival
@@ -95,7 +95,7 @@ namespace fire
                         TTS_call.Rate = -3;
 
                         Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55333), 4000, 1);
-                        c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d));
+                        c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ));
                         // Moves the ped 2 units down along its own up axis from where it was
                         // created.
                         c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.GetOffsetPosition(new Vector3(0, 0, -2));
@@ -168,18 +168,18 @@ namespace fire
         /// entity is checked with Game.Exists first, so this can run even if the spawn failed or
         /// the entities are already gone.
         /// </summary>
-        private void EndCallout()
+        private void cd34e9453665926feca1de22f006c6684()
         {
             PerFrameDrawing -= new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
             // Removing a handler that is not attached does nothing, so it is harmless to call this
             // more than once.
-            Tick -= new EventHandler(FireSceneTick);
+            Tick -= new EventHandler(c39b8a066ac47ca293c89757d443edbfe);
             Tick -= new EventHandler(ce7204854fd4a519f49d1573500ac0606);
             Tick -= new EventHandler(c5f12136f533a49544971e532a0a892c1);
             Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
             Tick -= new EventHandler(c4cf565645783409e7b561b2737e8f4bd);
-            KeyDown -= new GTA.KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+            KeyDown -= new GTA.KeyEventHandler(OnCallKeyDown);
             c3a2698c260db1ea667ab3440bfa27027 = false;
             cc76842652505d017b2325055878cc22f = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
@@ -195,9 +195,9 @@ namespace fire
                 // it at once.
                 c69dda65c0f23b017ac5893dde93ac3c0.NoLongerNeeded();
             }
-            if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+            if (Game.Exists(ped_target))
             {
-                c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                ped_target.NoLongerNeeded();
             }
         }
 

@@ -15,24 +15,24 @@ namespace fire
         /// member clears it.
         /// </summary>
         private bool canStart = true;
-        private Random random = new Random();
+        private Random cbbe60c28b18abd69942516b3cad67e9f = new Random();
         /// <summary>
         /// Vehicle slots start as three null entries. Code that reads them has to handle a slot
         /// that has not been filled yet.
         /// </summary>
-        private GTA.Vehicle[] vehicles = new GTA.Vehicle[3];
+        private GTA.Vehicle[] c5ae78c6b34c66608387fe62cd5c404b1 = new GTA.Vehicle[3];
         /// <summary>
         /// Holds three location entries, one per index. A Vector3 is a value type, so an unfilled
         /// entry is the zero vector, not null.
         /// </summary>
-        private GTA.Vector3[] positions = new GTA.Vector3[3];
-        private GTA.Camera camera1 = new GTA.Camera();
-        private GTA.Camera camera2 = new GTA.Camera();
-        private GTA.Camera camera3 = new GTA.Camera();
-        private GTA.Camera camera4 = new GTA.Camera();
-        private GTA.Camera camera5 = new GTA.Camera();
-        private GTA.Camera camera6 = new GTA.Camera();
-        private GTA.Camera camera7 = new GTA.Camera();
+        private GTA.Vector3[] c3e53051a984c9eb9f52e54fce96b4598 = new GTA.Vector3[3];
+        private GTA.Camera cdb1ddc6436eeb05fa56c430e12202bd9 = new GTA.Camera();
+        private GTA.Camera c6ccad1c3d0624a83fc9eff9c45573500 = new GTA.Camera();
+        private GTA.Camera c14d2d545f15a3b964bb8567e5c0d813b = new GTA.Camera();
+        private GTA.Camera ced604cdf3b94f6efa72a2ef7914b589a = new GTA.Camera();
+        private GTA.Camera fallback = new GTA.Camera();
+        private GTA.Camera ls_electro = new GTA.Camera();
+        private GTA.Camera fd_electro = new GTA.Camera();
         /// <summary>
         /// Field initializers run before the constructor body. The speech engine and every sound
         /// player below exist before any setting is read.
@@ -42,18 +42,18 @@ namespace fire
         /// Each player wraps an embedded resource stream. The same player is reused for every
         /// playback of its clip.
         /// </summary>
-        private SoundPlayer bipSound = new SoundPlayer(Properties.Resources.bip);
-        private SoundPlayer batSound = new SoundPlayer(Properties.Resources.bat_audio);
-        private SoundPlayer engineSound = new SoundPlayer(Properties.Resources.engine_audio);
-        private SoundPlayer ladderDispatchSound = new SoundPlayer(Properties.Resources.ladder_dispatch);
-        private SoundPlayer rescueSound = new SoundPlayer(Properties.Resources.rescue_sound);
-        private SoundPlayer startSound = new SoundPlayer(Properties.Resources.start);
-        private SoundPlayer ladder1Sound = new SoundPlayer(Properties.Resources.ladder1);
-        private SoundPlayer ladderEndSound = new SoundPlayer(Properties.Resources.ladder_end);
+        private SoundPlayer ce6b1e8bd16f7439043d517188b3457ac = new SoundPlayer(Properties.Resources.bip);
+        private SoundPlayer cc7f92d15df51fda53df04f55aa5273f7 = new SoundPlayer(Properties.Resources.bat_audio);
+        private SoundPlayer ceee5606292eb7cb5cba057ca86016c43 = new SoundPlayer(Properties.Resources.engine_audio);
+        private SoundPlayer c06fd0098300d1a579f8cc22f2659b5e0 = new SoundPlayer(Properties.Resources.ladder_dispatch);
+        private SoundPlayer cb011bff493f1fdfc0275d4aa0e8686e0 = new SoundPlayer(Properties.Resources.rescue_sound);
+        private SoundPlayer c13867f6dcbe8cd5e98a1ba23f4bfb3ae = new SoundPlayer(Properties.Resources.start);
+        private SoundPlayer c0e36caef4540e4cc434e3d188b25ed7c = new SoundPlayer(Properties.Resources.ladder1);
+        private SoundPlayer c60cfd1159e7582e7877ead448753ecd6 = new SoundPlayer(Properties.Resources.ladder_end);
         private SoundPlayer aedSound = new SoundPlayer(Properties.Resources.AED);
-        private SoundPlayer jawsLoopSound = new SoundPlayer(Properties.Resources.jawsloop);
-        private SoundPlayer jawsEndSound = new SoundPlayer(Properties.Resources.jawsend);
-        private bool optionEnabled = true;
+        private SoundPlayer c8c02cbfa3b7dcb64e94b0f50a45b481f = new SoundPlayer(Properties.Resources.jawsloop);
+        private SoundPlayer c351d197b75624eb8f8a9daea47884043 = new SoundPlayer(Properties.Resources.jawsend);
+        private bool UILMRS = true;
 
         public Fire()
         {
@@ -109,50 +109,50 @@ namespace fire
             // timer as is.
             this.c76188b437fc238e17c858165c21b13e9 = base.Settings.GetValueInteger(StringDecryptor.Decrypt(62530), StringDecryptor.Decrypt(62591), 9000);
             // Defaults to true when the entry is missing, which matches the field's initial value.
-            this.optionEnabled = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
+            this.UILMRS = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
             // Every key binding is read from one shared section. Each default applies when its
             // entry is missing or cannot be parsed as a key.
-            this.c1f57fb218d54c6aab17524d6208e4660 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62658), StringDecryptor.Decrypt(62669), Keys.F);
-            this.cd40fc25341824c13756cdd63c3b9f56f = base.Settings.GetValueKey(StringDecryptor.Decrypt(62678), StringDecryptor.Decrypt(62669), Keys.C);
-            this.c4e596a8dfbaa32964d3515cf9eeff159 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62701), StringDecryptor.Decrypt(62669), Keys.E);
+            this.flashlightKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62658), StringDecryptor.Decrypt(62669), Keys.F);
+            this.calloutKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62678), StringDecryptor.Decrypt(62669), Keys.C);
+            this.equipmentKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62701), StringDecryptor.Decrypt(62669), Keys.E);
             // Divide is the numeric keypad slash, not the main keyboard slash.
-            this.ca22ea6acde4292459557282847e8f19d = base.Settings.GetValueKey(StringDecryptor.Decrypt(62710), StringDecryptor.Decrypt(62669), Keys.Divide);
-            this.c91829cf87702a9d2545f820d3dd44351 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62727), StringDecryptor.Decrypt(62669), Keys.I);
-            this.cdd131578d6d8621b36b30a7b87b970b9 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62744), StringDecryptor.Decrypt(62669), Keys.B);
-            this.ca27d60f48c9c3f80d1b2902187a3c450 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62669), Keys.L);
+            this.clearPedsKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62710), StringDecryptor.Decrypt(62669), Keys.Divide);
+            this.infoKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62727), StringDecryptor.Decrypt(62669), Keys.I);
+            this.availabilityKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62744), StringDecryptor.Decrypt(62669), Keys.B);
+            this.ladderKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62669), Keys.L);
             // The numpad bindings only fire with Num Lock on, since Windows reports different key
             // codes when it is off.
-            this.cd4bf08ebc2e86bcd93e7b4a9c17a6bc0 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62765), StringDecryptor.Decrypt(62669), Keys.NumPad1);
-            this.c09c53bdbee839a20f14b287efc7be2da = base.Settings.GetValueKey(StringDecryptor.Decrypt(62780), StringDecryptor.Decrypt(62669), Keys.NumPad0);
-            this.ce0cad61bedd9b3ae809182bfeaed3764 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62821), StringDecryptor.Decrypt(62669), Keys.NumPad3);
-            this.c380eba49325fef9b03867cdcf4176ecb = base.Settings.GetValueKey(StringDecryptor.Decrypt(62850), StringDecryptor.Decrypt(62669), Keys.NumPad2);
-            this.c205c5c6e6212d1d48592a442d14ceae1 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62867), StringDecryptor.Decrypt(62669), Keys.H);
-            this.cfa2ebd0732c71744e9f9a8c65d18f97b = base.Settings.GetValueKey(StringDecryptor.Decrypt(62888), StringDecryptor.Decrypt(62669), Keys.F7);
-            this.c29ed17cf1d22d68750510f3e349a0b63 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62911), StringDecryptor.Decrypt(62669), Keys.F8);
-            this.c819bca73b52e2ab4b1f011c50227431a = base.Settings.GetValueKey(StringDecryptor.Decrypt(62936), StringDecryptor.Decrypt(62669), Keys.X);
-            this.c24f8ef279e110a2ec221eae50dc9ba85 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62965), StringDecryptor.Decrypt(62669), Keys.T);
+            this.reportKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62765), StringDecryptor.Decrypt(62669), Keys.NumPad1);
+            this.actionKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62780), StringDecryptor.Decrypt(62669), Keys.NumPad0);
+            this.continueKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62821), StringDecryptor.Decrypt(62669), Keys.NumPad3);
+            this.cancelKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62850), StringDecryptor.Decrypt(62669), Keys.NumPad2);
+            this.hoodKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62867), StringDecryptor.Decrypt(62669), Keys.H);
+            this.stationMenuKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62888), StringDecryptor.Decrypt(62669), Keys.F7);
+            this.paramedicMenuKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62911), StringDecryptor.Decrypt(62669), Keys.F8);
+            this.dropEquipmentKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62936), StringDecryptor.Decrypt(62669), Keys.X);
+            this.assessKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62965), StringDecryptor.Decrypt(62669), Keys.T);
             this.c45346b8a60cede71e16f5b4fd4a22bca = base.Settings.GetValueKey(StringDecryptor.Decrypt(62976), StringDecryptor.Decrypt(62669), Keys.F6);
             // ControlKey matches either Ctrl key but not the Control modifier flag. A handler that
             // compares KeyCode against it only fires for a bare Ctrl press.
             this.c82f34651f4a3b8f3950094f9670e5b91 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62997), StringDecryptor.Decrypt(62669), Keys.ControlKey);
-            this.c9bb97a9e27bc65deae59334a98d2aa1d = base.Settings.GetValueKey(StringDecryptor.Decrypt(63012), StringDecryptor.Decrypt(62669), Keys.M);
-            this.c439f78198157c819eb024b28c812b2f8 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63037), StringDecryptor.Decrypt(62669), Keys.O);
-            this.cdf03c7b14429e8989e7e9d058db87318 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63070), StringDecryptor.Decrypt(62669), Keys.NumPad4);
-            this.c050aded603b9f7c95838f244e1bb329d = base.Settings.GetValueKey(StringDecryptor.Decrypt(63089), StringDecryptor.Decrypt(62669), Keys.N);
-            this.ca309a34e191c1e07bbf300085fed2adc = base.Settings.GetValueKey(StringDecryptor.Decrypt(63114), StringDecryptor.Decrypt(62669), Keys.F4);
+            this.missionKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63012), StringDecryptor.Decrypt(62669), Keys.M);
+            this.overlayKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63037), StringDecryptor.Decrypt(62669), Keys.O);
+            this.callEmsKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63070), StringDecryptor.Decrypt(62669), Keys.NumPad4);
+            this.stretcherKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63089), StringDecryptor.Decrypt(62669), Keys.N);
+            this.fallbackCamKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63114), StringDecryptor.Decrypt(62669), Keys.F4);
             // MButton is the middle mouse button. Whether it arrives through KeyDown depends on
             // the script host.
-            this.ce9de3a26f1887aaecfe2346d136447c7 = base.Settings.GetValueKey(StringDecryptor.Decrypt(63157), StringDecryptor.Decrypt(62669), Keys.MButton);
+            this.useEquipmentKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63157), StringDecryptor.Decrypt(62669), Keys.MButton);
             // The key handler is attached only after every binding field is set, so a press cannot
             // be handled against unassigned keys.
-            base.KeyDown += new GTA.KeyEventHandler(this.onKeyDown);
-            // The timer is local, but subscribing onTick and starting it keeps it running for the
+            base.KeyDown += new GTA.KeyEventHandler(this.OnKeyDown);
+            // The timer is local, but subscribing Eventer_Tick and starting it keeps it running for the
             // life of the script.
             GTA.Timer timer = new GTA.Timer();
             // The interval has to be set before Start so the first tick uses the configured value.
             timer.Interval = this.c76188b437fc238e17c858165c21b13e9;
-            timer.Tick += this.onTick;
-            // Starting is the last step, so onTick never runs before the settings, images and
+            timer.Tick += this.Eventer_Tick;
+            // Starting is the last step, so Eventer_Tick never runs before the settings, images and
             // bindings above are loaded.
             timer.Start();
         }

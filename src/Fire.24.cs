@@ -16,7 +16,7 @@ namespace fire
             // fires are centred on a second point, so moving either coordinate set does not move
             // the other.
             if (!cc76842652505d017b2325055878cc22f &&
-                Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 40f)
+                Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 40f)
             {
                 // The flag is set before any fire is started. Every later tick then bypasses this
                 // block, even while the player stays within 40 units.
@@ -28,7 +28,7 @@ namespace fire
                     // Objects are chosen by distance from the fire centre, not from the player's
                     // trigger point. Only objects at 20 units or less from that centre are
                     // ignited. An empty object list just leaves the centre fires below.
-                    if (objPos.DistanceTo(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d)) <= 20f)
+                    if (objPos.DistanceTo(new Vector3(fireX, fireY, fireZ)) <= 20f)
                     {
                         // The object is flagged as burning, and then 18 scripted fires are stacked
                         // on its current position. Each fire reads the position again, so every
@@ -78,66 +78,66 @@ namespace fire
                     }
                 }
                 // Start additional fires around the center
-                ScriptedFire centerFire1 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(5f), 35, 40);
+                ScriptedFire centerFire1 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(5f), 35, 40);
                 // The centre fires always run after the object loop, even when no object was in
                 // range. They use radii from 5 down to 0.05 and the same 35, 40 pair. That makes a
                 // dense blaze at the centre point whatever objects are present.
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(4f), 35, 40);
-                ScriptedFire centerFire2 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.9f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.8f), 35, 40);
-                ScriptedFire centerFire3 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.7f), 35, 40);
-                ScriptedFire centerFire4 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.6f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.5f), 35, 40);
-                ScriptedFire centerFire5 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.4f), 35, 40);
-                ScriptedFire centerFire6 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.3f), 35, 40);
-                ScriptedFire centerFire7 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3.1f), 35, 40);
-                ScriptedFire centerFire8 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(3f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.9f), 35, 40);
-                ScriptedFire centerFire9 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.8f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.7f), 35, 40);
-                ScriptedFire centerFire10 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.6f), 35, 40);
-                ScriptedFire centerFire11 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.5f), 35, 40);
-                ScriptedFire centerFire12 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.4f), 35, 40);
-                ScriptedFire centerFire13 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.3f), 35, 40);
-                ScriptedFire centerFire14 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.2f), 35, 40);
-                ScriptedFire centerFire15 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2.1f), 35, 40);
-                ScriptedFire centerFire16 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(2f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.9f), 35, 40);
-                ScriptedFire centerFire17 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.8f), 35, 40);
-                ScriptedFire centerFire18 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.7f), 35, 40);
-                ScriptedFire centerFire19 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.6f), 35, 40);
-                ScriptedFire centerFire20 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.5f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.4f), 35, 40);
-                ScriptedFire centerFire21 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.3f), 35, 40);
-                ScriptedFire centerFire22 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.2f), 35, 40);
-                ScriptedFire centerFire23 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1.1f), 35, 40);
-                ScriptedFire centerFire24 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(1f), 35, 40);
-                ScriptedFire centerFire25 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.9f), 35, 40);
-                ScriptedFire centerFire26 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.85f), 35, 40);
-                ScriptedFire centerFire27 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.8f), 35, 40);
-                ScriptedFire centerFire28 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.75f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.7f), 35, 40);
-                ScriptedFire centerFire29 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.65f), 35, 40);
-                ScriptedFire centerFire30 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.6f), 35, 40);
-                ScriptedFire centerFire31 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.55f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.5f), 35, 40);
-                ScriptedFire centerFire32 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.45f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.43f), 35, 40);
-                ScriptedFire centerFire33 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.4f), 35, 40);
-                ScriptedFire centerFire34 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.38f), 35, 40);
-                ScriptedFire centerFire35 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.35f), 35, 40);
-                ScriptedFire centerFire36 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.33f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.3f), 35, 40);
-                ScriptedFire centerFire37 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.25f), 35, 40);
-                ScriptedFire centerFire38 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.22f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.2f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.15f), 35, 40);
-                ScriptedFire centerFire39 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.13f), 35, 40);
-                ScriptedFire centerFire40 = World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.1f), 35, 40);
-                World.StartFire(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).Around(0.05f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(4f), 35, 40);
+                ScriptedFire centerFire2 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.9f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.8f), 35, 40);
+                ScriptedFire centerFire3 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.7f), 35, 40);
+                ScriptedFire centerFire4 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.6f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.5f), 35, 40);
+                ScriptedFire centerFire5 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.4f), 35, 40);
+                ScriptedFire centerFire6 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.3f), 35, 40);
+                ScriptedFire centerFire7 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.1f), 35, 40);
+                ScriptedFire centerFire8 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.9f), 35, 40);
+                ScriptedFire centerFire9 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.8f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.7f), 35, 40);
+                ScriptedFire centerFire10 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.6f), 35, 40);
+                ScriptedFire centerFire11 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.5f), 35, 40);
+                ScriptedFire centerFire12 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.4f), 35, 40);
+                ScriptedFire centerFire13 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.3f), 35, 40);
+                ScriptedFire centerFire14 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.2f), 35, 40);
+                ScriptedFire centerFire15 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.1f), 35, 40);
+                ScriptedFire centerFire16 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.9f), 35, 40);
+                ScriptedFire centerFire17 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.8f), 35, 40);
+                ScriptedFire centerFire18 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.7f), 35, 40);
+                ScriptedFire centerFire19 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.6f), 35, 40);
+                ScriptedFire centerFire20 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.5f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.4f), 35, 40);
+                ScriptedFire centerFire21 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.3f), 35, 40);
+                ScriptedFire centerFire22 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.2f), 35, 40);
+                ScriptedFire centerFire23 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.1f), 35, 40);
+                ScriptedFire centerFire24 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1f), 35, 40);
+                ScriptedFire centerFire25 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.9f), 35, 40);
+                ScriptedFire centerFire26 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.85f), 35, 40);
+                ScriptedFire centerFire27 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.8f), 35, 40);
+                ScriptedFire centerFire28 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.75f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.7f), 35, 40);
+                ScriptedFire centerFire29 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.65f), 35, 40);
+                ScriptedFire centerFire30 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.6f), 35, 40);
+                ScriptedFire centerFire31 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.55f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.5f), 35, 40);
+                ScriptedFire centerFire32 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.45f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.43f), 35, 40);
+                ScriptedFire centerFire33 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.4f), 35, 40);
+                ScriptedFire centerFire34 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.38f), 35, 40);
+                ScriptedFire centerFire35 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.35f), 35, 40);
+                ScriptedFire centerFire36 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.33f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.3f), 35, 40);
+                ScriptedFire centerFire37 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.25f), 35, 40);
+                ScriptedFire centerFire38 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.22f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.2f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.15f), 35, 40);
+                ScriptedFire centerFire39 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.13f), 35, 40);
+                ScriptedFire centerFire40 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.05f), 35, 40);
             }
             // Handle intro event
-            if (Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f &&
+            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f &&
                 !cc10f56ee0239f5d276fc7efa771c927c)
             {
                 // The intro radius of 15 lies inside the fire radius of 40, and both use the same
@@ -257,9 +257,9 @@ namespace fire
                 // the mission's per-tick work. Removing a handler that was already removed, such
                 // as the intro handler, is a no-op for C# events.
                 Tick -= c37cbb564bb170210b8b034f6836f19ae;
-                Tick -= cd830e77c0d97b177e91d640b9e2b5055;
-                Tick -= c3a19f4261c837a2f175cedc66e8e4985;
-                Tick -= c7f9b74a7752f11f84e69791bcb2d2f43;
+                Tick -= kremson;
+                Tick -= ontickActorIgnore;
+                Tick -= OnVehicleFireSceneTick;
                 Tick -= c7ccf6617942459c6e9fc58f0e3300281;
                 // This is the same final call as on accept, but it comes only after every tick
                 // handler has been detached.

@@ -61,7 +61,7 @@ namespace fire
                     // so the two are never drawn in the same frame.
                     PerFrameDrawing -= OnPerFrameDrawingSpawns;
                     onMission = true;
-                    PerFrameDrawing += OnPerFrameDrawingMission;
+                    PerFrameDrawing += Render7;
                     if (!onShift)
                     {
                         // NotOnShift then runs every 10 ms until a duty type, station or paramedic
@@ -78,12 +78,12 @@ namespace fire
                     onMission = false;
                     onShift = false;
                     cad_mode = false;
-                    onCall = false;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                     // Only the three station vehicles in veh_FD are removed. Blips created when
                     // the mission started are not touched here.
-                    if (Game.Exists(veh_FD[0])) veh_FD[0].Delete();
-                    if (Game.Exists(veh_FD[1])) veh_FD[1].Delete();
-                    if (Game.Exists(veh_FD[2])) veh_FD[2].Delete();
+                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[0])) c5ae78c6b34c66608387fe62cd5c404b1[0].Delete();
+                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[1])) c5ae78c6b34c66608387fe62cd5c404b1[1].Delete();
+                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[2])) c5ae78c6b34c66608387fe62cd5c404b1[2].Delete();
                 }
             }
             #endregion
@@ -96,15 +96,15 @@ namespace fire
                 }
                 else
                 {
-                    iNextVehicle++;
+                    cd4ffc3a00a5d8764348d0b6d127ee5b3++;
                     // Cycles the station index through 0, 1, 2 and back to 0. Each value picks one
                     // station and one confirmation sound below.
-                    iNextVehicle = iNextVehicle > 2 ? 0 : iNextVehicle;
-                    if (iNextVehicle == 0)
+                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = cd4ffc3a00a5d8764348d0b6d127ee5b3 > 2 ? 0 : cd4ffc3a00a5d8764348d0b6d127ee5b3;
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "DLC_HEIST_PLANNING_BOARD_NAVIGATE_SOUNDS", 3000, 1);
                     }
-                    else if (iNextVehicle == 1)
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "DLC_SR_TR_Visualfx_Sounds", 3000, 1);
                     }
@@ -113,8 +113,8 @@ namespace fire
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "HUD_SUMMER_GAMES_KART_AMBIENT_SOUNDSET", 3000, 1);
                     }
                     onShift = true;
-                    isAvailable = true;
-                    onScene = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
                     // Removing a newly built delegate still detaches the handler. Delegate
                     // equality compares target and method, not the instance.
                     Tick -= new EventHandler(NotOnShift);
@@ -132,29 +132,29 @@ namespace fire
                 {
                     // Model 5 is the paramedic unit set in the paramedic menu. While it is set,
                     // unit changes are refused and the outfit is left alone.
-                    if (iNextCarModel != 5)
+                    if (cc2466cce5a5dab554c6848e7da8a599a != 5)
                     {
-                        if (iNextVehicle == 0)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                         {
-                            iNextCarModel++;
+                            cc2466cce5a5dab554c6848e7da8a599a++;
                             // Station 0 cycles models 0, 1, 2, 0.
-                            iNextCarModel = iNextCarModel > 2 ? 0 : iNextCarModel;
+                            cc2466cce5a5dab554c6848e7da8a599a = cc2466cce5a5dab554c6848e7da8a599a > 2 ? 0 : cc2466cce5a5dab554c6848e7da8a599a;
                         }
-                        else if (iNextVehicle == 1)
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
                             // Station 1 skips model 3, so the order is 0, 1, 2, 4, 0.
-                            iNextCarModel++;
-                            if (iNextCarModel == 3)
+                            cc2466cce5a5dab554c6848e7da8a599a++;
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 3)
                             {
-                                iNextCarModel = 4;
+                                cc2466cce5a5dab554c6848e7da8a599a = 4;
                             }
-                            iNextCarModel = iNextCarModel > 4 ? 0 : iNextCarModel;
+                            cc2466cce5a5dab554c6848e7da8a599a = cc2466cce5a5dab554c6848e7da8a599a > 4 ? 0 : cc2466cce5a5dab554c6848e7da8a599a;
                         }
-                        else if (iNextVehicle == 2)
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
                         {
                             // Station 2 has only model 2, so the value is pinned rather than
                             // cycled.
-                            iNextCarModel = 2;
+                            cc2466cce5a5dab554c6848e7da8a599a = 2;
                         }
                         // Changing Player.Model replaces the character. The skin template is
                         // therefore read back from the new character before the jacket is set.
@@ -170,57 +170,57 @@ namespace fire
                     }
                     // Builds the unit label from the station and the model. The same mapping is
                     // repeated for the spoken reports at 911 and 999.
-                    if (iNextVehicle == 0)
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
-                        if (iNextCarModel == 1)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            xl_str = Strings.FDInside1;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside1;
                         }
-                        else if (iNextCarModel == 2)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            xl_str = Strings.FDInside2;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside2;
                         }
-                        else if (iNextCarModel == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            xl_str = Strings.HELIInside;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
                         }
                         else
                         {
-                            xl_str = Strings.FDInside;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside;
                         }
                     }
-                    else if (iNextVehicle == 1)
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
-                        if (iNextCarModel == 1)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            xl_str = Strings.LSFDInside1;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside1;
                         }
-                        else if (iNextCarModel == 2)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            xl_str = Strings.LSFDInside2;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside2;
                         }
-                        else if (iNextCarModel == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            xl_str = Strings.HELIInside;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
                         }
                         else
                         {
-                            xl_str = Strings.LSFDInside;
+                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside;
                         }
                     }
-                    else if (iNextCarModel == 5)
+                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        xl_str = Strings.HELIInside;
+                        c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
                     }
                     else
                     {
-                        xl_str = Strings.SBFDInside;
+                        c1a2301d5d267d95f12d85729a87a4bf9 = Strings.SBFDInside;
                     }
                     // The non-short-circuit OR is false only when the model is 5 and the station
                     // is 2 at once; every other pair announces the unit.
-                    if (!(iNextCarModel == 5) | !(iNextVehicle == 2))
+                    if (!(cc2466cce5a5dab554c6848e7da8a599a == 5) | !(cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2))
                     {
-                        Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.UnitPrefix + xl_str + Strings.UnitSuffix, 3000, 1);
+                        Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.UnitPrefix + c1a2301d5d267d95f12d85729a87a4bf9 + Strings.UnitSuffix, 3000, 1);
                     }
                     else
                     {
@@ -236,15 +236,15 @@ namespace fire
             {
                 LadderSafeMode = true;
                 // The info panel is hidden first so it does not overlap the assessment menu.
-                if (infoPanelVisible)
+                if (ca40ae7eaa8ee858f8bfc965b9413ccce)
                 {
-                    PerFrameDrawing -= OnPerFrameDrawingInfo;
-                    infoPanelVisible = false;
+                    PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = false;
                 }
                 // A previously selected ped takes priority over the nearest ped within 5 units.
-                if (Game.Exists(ped_selected))
+                if (Game.Exists(c45591950a2e21f19b1ff08c29b4d5f75))
                 {
-                    ped_target = ped_selected;
+                    ped_target = c45591950a2e21f19b1ff08c29b4d5f75;
                 }
                 else
                 {
@@ -272,32 +272,32 @@ namespace fire
                             ped_too = true;
                             // Random.Next excludes its upper bound, so health is 2 to 79 and the
                             // pulse at 239 is 50 to 74.
-                            int health = rnd.Next(2, 80);
+                            int health = cbbe60c28b18abd69942516b3cad67e9f.Next(2, 80);
                             ped_target.Health = health;
-                            patientPulse = rnd.Next(50, 75);
+                            c34895ef9c37d0dd2badfaa11a837c06e = cbbe60c28b18abd69942516b3cad67e9f.Next(50, 75);
                             // Reading bands follow health. For example, health 12 falls under the
                             // below-15 test and gives 210 to 229.
                             if (health < 5)
                             {
-                                patientReading = rnd.Next(180, 190);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(180, 190);
                             }
                             else if (health < 10)
                             {
-                                patientReading = rnd.Next(195, 210);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(195, 210);
                             }
                             else if (health < 15)
                             {
-                                patientReading = rnd.Next(210, 230);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(210, 230);
                             }
                             else if (health < 20)
                             {
-                                patientReading = rnd.Next(230, 250);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(230, 250);
                             }
                             else if (health < 40)
                             {
                                 // Health 40 to 49 does not match this band or the exact 50 test,
                                 // so it falls through to the below-60 band (290 to 319).
-                                patientReading = rnd.Next(250, 270);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(250, 270);
                             }
                             else if (health == 50)
                             {
@@ -307,15 +307,15 @@ namespace fire
                             }
                             else if (health < 60)
                             {
-                                patientReading = rnd.Next(290, 320);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(290, 320);
                             }
                             else if (health < 80)
                             {
-                                patientReading = rnd.Next(330, 360);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(330, 360);
                             }
                             else
                             {
-                                patientReading = rnd.Next(360, 395);
+                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(360, 395);
                             }
                         }
                         // Setting this flag makes the LadderMenuActive branch at 867 handle the
@@ -462,20 +462,20 @@ namespace fire
                             }
                             // Any ambulance crew left outside are put back into their seats so the
                             // ambulance can leave with everyone aboard.
-                            if (Game.Exists(ambulance_g))
+                            if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
                             {
-                                if (Game.Exists(ems_copilot))
+                                if (Game.Exists(c0065b1f91176147aa229085b943d8ef8))
                                 {
-                                    if (!ems_copilot.isInVehicle())
+                                    if (!c0065b1f91176147aa229085b943d8ef8.isInVehicle())
                                     {
-                                        ems_copilot.WarpIntoVehicle(ambulance_g, VehicleSeat.RightRear);
+                                        c0065b1f91176147aa229085b943d8ef8.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightRear);
                                     }
                                 }
-                                if (Game.Exists(ems_driver))
+                                if (Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
                                 {
-                                    if (!ems_driver.isInVehicle())
+                                    if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle())
                                     {
-                                        ems_driver.WarpIntoVehicle(ambulance_g, VehicleSeat.Driver);
+                                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
                                     }
                                 }
                             }
@@ -611,17 +611,17 @@ namespace fire
             }
             #endregion
             // The info panel can be toggled only while on scene.
-            if (e.Key == infoKey && onMission && onScene)
+            if (e.Key == infoKey && onMission && c3a2698c260db1ea667ab3440bfa27027)
             {
-                if (infoPanelVisible)
+                if (ca40ae7eaa8ee858f8bfc965b9413ccce)
                 {
-                    PerFrameDrawing -= OnPerFrameDrawingInfo;
-                    infoPanelVisible = false;
+                    PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = false;
                 }
                 else
                 {
-                    infoPanelVisible = true;
-                    PerFrameDrawing += OnPerFrameDrawingInfo;
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
                 }
             }
             if (e.Key == overlayKey && onMission)
@@ -641,7 +641,7 @@ namespace fire
             {
                 // The fallback camera works only near a vehicle of vehModel3 within 11 units.
                 Vehicle closestVeh = World.GetClosestVehicle(Player.Character.Position, 11f);
-                if (Game.Exists(closestVeh) && closestVeh.Model == vehModel3)
+                if (Game.Exists(closestVeh) && closestVeh.Model == cb7ea325572d04deb6ba9ed128d71f807)
                 {
                     Player.Character.FreezePosition = true;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.FallbackCamActive, 3000, 1);
@@ -664,13 +664,13 @@ namespace fire
             {
                 if (e.Key == Keys.Left)
                 {
-                    SpeedTrapAxix = true;
-                    SpeedTrapMenuSound.PlayLooping();
+                    c76f9074674ecbf499c608928969893a8 = true;
+                    c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
                 }
                 if (e.Key == Keys.Right)
                 {
-                    SpeedTrapHAxix = true;
-                    SpeedTrapMenuSound.PlayLooping();
+                    cffaa54a57685cb761163073942d78f38 = true;
+                    c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
                 }
                 // Return ends the oxygen session. The nearest vehicle's driver becomes the target
                 // unless the player is already on scene.
@@ -684,7 +684,7 @@ namespace fire
                     Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 5f);
                     if (Game.Exists(veh))
                     {
-                        if (!onScene)
+                        if (!c3a2698c260db1ea667ab3440bfa27027)
                         {
                             ped_target = veh.GetPedOnSeat(VehicleSeat.Driver);
                         }
@@ -717,23 +717,23 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    rotLeft = true;
-                    AntiRageSOUND.PlayLooping();
+                    c81f41ad8342a46d24a5f63c0d1f06015 = true;
+                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Right == e.Key)
                 {
-                    rotDown = true;
-                    AntiRageSOUND.PlayLooping();
+                    ca1d57105f3647fae3e72801a3fbf02ea = true;
+                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Up == e.Key)
                 {
-                    rotRight = true;
-                    AntiRageSOUND.PlayLooping();
+                    ce257181209a07e3a919e8824f04bbb1c = true;
+                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Down == e.Key)
                 {
-                    rotFront = true;
-                    AntiRageSOUND.PlayLooping();
+                    cbd181aefae31052e0dccd9d5c3900b7a = true;
+                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 // Return undoes everything 549 to 557 set up, in reverse, and gives control back.
                 if (Keys.Return == e.Key)
@@ -751,19 +751,19 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    e_left = true;
+                    c83451f4b1f57f8380eddbd25bc738037 = true;
                 }
                 if (Keys.Right == e.Key)
                 {
-                    e_right = true;
+                    c93e5839f9d96bdb6eb00f957014acdd8 = true;
                 }
                 if (Keys.Up == e.Key)
                 {
-                    e_up = true;
+                    c46b59ceb3b2f5c22ab9565eba1fa80f0 = true;
                 }
                 if (Keys.Down == e.Key)
                 {
-                    e_down = true;
+                    cd5277206fa096d41160c5b9f7ffb3f21 = true;
                 }
                 if (Keys.Return == e.Key)
                 {
@@ -799,9 +799,9 @@ namespace fire
             {
                 if (Game.Exists(ped_target))
                 {
-                    if (!Game.Exists(ambulance_g))
+                    if (!Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
                     {
-                        CallEMS();
+                        Idea_DNF_Command();
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.EMSCalled, 3000, 1);
                     }
                     else
@@ -867,7 +867,7 @@ namespace fire
             }
             // The menus form an else-if chain, so one key press is handled by at most one of them,
             // checked in this order.
-            if (stationMenuCam.isActive)
+            if (c6ccad1c3d0624a83fc9eff9c45573500.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -886,113 +886,113 @@ namespace fire
                 {
                     // The menu index becomes the station index that the spawn and teleport code
                     // use.
-                    iNextVehicle = stationMenuIndex;
-                    stationMenuCam.Deactivate();
+                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = stationMenuIndex;
+                    c6ccad1c3d0624a83fc9eff9c45573500.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
-                    PerFrameDrawing -= OnPerFrameDrawingStationMenu;
-                    OnStationSelected();
+                    PerFrameDrawing -= OnPhoneGraphicsTick;
+                    missionMods();
                 }
             }
-            else if (paramedicMenuCam.isActive)
+            else if (c14d2d545f15a3b964bb8567e5c0d813b.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
-                    paramedicMenuIndex--;
-                    paramedicMenuIndex = paramedicMenuIndex < 0 ? 2 : paramedicMenuIndex;
+                    ccc3cd6ea5255acf1090b790a767e1510--;
+                    ccc3cd6ea5255acf1090b790a767e1510 = ccc3cd6ea5255acf1090b790a767e1510 < 0 ? 2 : ccc3cd6ea5255acf1090b790a767e1510;
                     UpdateParamedicMenu();
                 }
                 if (Keys.Right == e.Key)
                 {
-                    paramedicMenuIndex++;
-                    paramedicMenuIndex = paramedicMenuIndex > 2 ? 0 : paramedicMenuIndex;
+                    ccc3cd6ea5255acf1090b790a767e1510++;
+                    ccc3cd6ea5255acf1090b790a767e1510 = ccc3cd6ea5255acf1090b790a767e1510 > 2 ? 0 : ccc3cd6ea5255acf1090b790a767e1510;
                     UpdateParamedicMenu();
                 }
                 if (Keys.Return == e.Key)
                 {
-                    iNextVehicle = paramedicMenuIndex;
+                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = ccc3cd6ea5255acf1090b790a767e1510;
                     onShift = true;
-                    paramedicMenuCam.Deactivate();
+                    c14d2d545f15a3b964bb8567e5c0d813b.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
-                    PerFrameDrawing -= OnPerFrameDrawingParamedicMenu;
+                    PerFrameDrawing -= finalCamera;
                     Player.Character.Visible = true;
                     // Model 5 marks the paramedic unit. It locks unit changes at 118 and selects
                     // the oxygen path at 1167.
-                    iNextCarModel = 5;
+                    cc2466cce5a5dab554c6848e7da8a599a = 5;
                     Wait(15);
-                    OnParamedicSelected();
+                    missionMods3();
                 }
             }
-            else if (vehicleMenuCam.isActive)
+            else if (cdb1ddc6436eeb05fa56c430e12202bd9.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
                     vehicleMenuIndex--;
                     vehicleMenuIndex = vehicleMenuIndex < 0 ? 2 : vehicleMenuIndex;
-                    UpdateVehicleMenu();
+                    nextPosCamera1();
                 }
                 if (Keys.Right == e.Key)
                 {
                     vehicleMenuIndex++;
                     vehicleMenuIndex = vehicleMenuIndex > 2 ? 0 : vehicleMenuIndex;
-                    UpdateVehicleMenu();
+                    nextPosCamera1();
                 }
                 if (Keys.Return == e.Key)
                 {
                     // The chosen vehicle's model decides the unit number and outfit. vehModel1
                     // gives the paramedic model without the jacket template.
-                    if (veh_FD[vehicleMenuIndex].Model == vehModel1)
+                    if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
                     {
-                        iNextCarModel = 1;
+                        cc2466cce5a5dab554c6848e7da8a599a = 1;
                         Player.Model = new Model(Strings.ParamedicModel);
                     }
-                    else if (veh_FD[vehicleMenuIndex].Model == vehModel2)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c35f3e74c34d9be15962e0fdc5c25a080)
                     {
-                        iNextCarModel = 2;
+                        cc2466cce5a5dab554c6848e7da8a599a = 2;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (veh_FD[vehicleMenuIndex].Model == vehModel3)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == cb7ea325572d04deb6ba9ed128d71f807)
                     {
-                        iNextCarModel = 3;
+                        cc2466cce5a5dab554c6848e7da8a599a = 3;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (veh_FD[vehicleMenuIndex].Model == vehModel4)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c6ef38b504c112f6193ae17d05cc43986)
                     {
-                        iNextCarModel = 4;
+                        cc2466cce5a5dab554c6848e7da8a599a = 4;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    PerFrameDrawing -= OnPerFrameDrawingVehicleMenu;
+                    PerFrameDrawing -= OnGraphicsTick;
                     onShift = true;
-                    if (iNextVehicle == 0)
+                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
                         // These teleport targets are the same coordinates as the station blips at
                         // 25, 30 and 35.
                         Player.TeleportTo(new Vector3(-271.885f, 1542.18f, 20.4199f).ToGround());
                     }
-                    else if (iNextVehicle == 1)
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         Player.TeleportTo(new Vector3(286.831f, -335.313f, 4.95749f).ToGround());
                     }
-                    else if (iNextVehicle == 2)
+                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
                     {
                         Player.TeleportTo(new Vector3(-380.26f, 224.97f, 14.7691f).ToGround());
                     }
-                    vehicleMenuCam.Deactivate();
+                    cdb1ddc6436eeb05fa56c430e12202bd9.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     // Starting a shift always marks the unit available and off scene.
-                    isAvailable = true;
-                    onScene = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
                 }
             }
             else if (LadderMenuActive)
@@ -1046,17 +1046,17 @@ namespace fire
                     if (e.Key == reportKey)
                     {
                         string unitText = "";
-                        if (iNextVehicle == 0)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                         {
-                            if (iNextCarModel == 1)
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
                                 unitText = Strings.FDInside1;
                             }
-                            else if (iNextCarModel == 2)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
                                 unitText = Strings.FDInside2;
                             }
-                            else if (iNextCarModel == 5)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1065,17 +1065,17 @@ namespace fire
                                 unitText = Strings.FDInside;
                             }
                         }
-                        else if (iNextVehicle == 1)
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
-                            if (iNextCarModel == 1)
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
                                 unitText = Strings.LSFDInside1;
                             }
-                            else if (iNextCarModel == 2)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
                                 unitText = Strings.LSFDInside2;
                             }
-                            else if (iNextCarModel == 5)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1084,7 +1084,7 @@ namespace fire
                                 unitText = Strings.LSFDInside;
                             }
                         }
-                        else if (iNextCarModel == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
                             unitText = Strings.HELIInside;
                         }
@@ -1107,7 +1107,7 @@ namespace fire
                         }
                         // The pulse is the value rolled during assessment, so it stays the same
                         // across repeated reports.
-                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + patientPulse);
+                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + c34895ef9c37d0dd2badfaa11a837c06e);
                         // Rate is set after SpeakAsync has been called. The value set here is what
                         // the next report starts with.
                         TTS_call.Rate = -3;
@@ -1139,17 +1139,17 @@ namespace fire
                     if (e.Key == reportKey)
                     {
                         string unitText = "";
-                        if (iNextVehicle == 0)
+                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                         {
-                            if (iNextCarModel == 1)
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
                                 unitText = Strings.FDInside1;
                             }
-                            else if (iNextCarModel == 2)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
                                 unitText = Strings.FDInside2;
                             }
-                            else if (iNextCarModel == 5)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1158,17 +1158,17 @@ namespace fire
                                 unitText = Strings.FDInside;
                             }
                         }
-                        else if (iNextVehicle == 1)
+                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
-                            if (iNextCarModel == 1)
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
                                 unitText = Strings.LSFDInside1;
                             }
-                            else if (iNextCarModel == 2)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
                                 unitText = Strings.LSFDInside2;
                             }
-                            else if (iNextCarModel == 5)
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1177,7 +1177,7 @@ namespace fire
                                 unitText = Strings.LSFDInside;
                             }
                         }
-                        else if (iNextCarModel == 5)
+                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
                             unitText = Strings.HELIInside;
                         }
@@ -1197,14 +1197,14 @@ namespace fire
                             condition = Strings.StableCondition;
                             conditionDetail = Strings.StableDetail;
                         }
-                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + patientPulse);
+                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + c34895ef9c37d0dd2badfaa11a837c06e);
                         TTS_call.Rate = -3;
                     }
                     else if (e.Key == actionKey)
                     {
                         if (LaddyOpenedHisBox)
                         {
-                            treatmentSound.Play();
+                            aedSound.Play();
                         }
                         else
                         {
@@ -1243,16 +1243,16 @@ namespace fire
             {
                 // Acts as a toggle. Any state other than available and off scene is reset to
                 // available and off scene.
-                if (isAvailable && !onScene)
+                if (cf3b38a6fdb8d0646422030ed042ba533 && !c3a2698c260db1ea667ab3440bfa27027)
                 {
-                    isAvailable = false;
-                    onScene = true;
+                    cf3b38a6fdb8d0646422030ed042ba533 = false;
+                    c3a2698c260db1ea667ab3440bfa27027 = true;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.StatusBusy, 4000, 1);
                 }
                 else
                 {
-                    isAvailable = true;
-                    onScene = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.StatusAvailable, 4000, 1);
                 }
             }
@@ -1261,9 +1261,9 @@ namespace fire
                 if (onMission)
                 {
                     // A callout starts only when the unit is available and not on scene.
-                    if (isAvailable && !onScene)
+                    if (cf3b38a6fdb8d0646422030ed042ba533 && !c3a2698c260db1ea667ab3440bfa27027)
                     {
-                        StartCallout();
+                        PickRandomEncounter();
                     }
                     else
                     {
@@ -1314,7 +1314,7 @@ namespace fire
                 {
                     // The non-short-circuit OR here just tests model 1 or 2. Those units use the
                     // bat weapon in place of the oxygen prop.
-                    if (iNextCarModel == 1 | iNextCarModel == 2)
+                    if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
                         ladderPlaced = false;
                         oxygen_mask = false;
@@ -1352,19 +1352,19 @@ namespace fire
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == vehModel1)
+                            else if (nearVeh.Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == vehModel2)
+                            else if (nearVeh.Model == c35f3e74c34d9be15962e0fdc5c25a080)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == vehModel3)
+                            else if (nearVeh.Model == cb7ea325572d04deb6ba9ed128d71f807)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == vehModel4)
+                            else if (nearVeh.Model == c6ef38b504c112f6193ae17d05cc43986)
                             {
                                 lastVeh = nearVeh;
                             }
@@ -1438,12 +1438,12 @@ namespace fire
                                 {
                                     // With an ambulance present, the patient goes into the
                                     // ambulance rather than the truck.
-                                    if (Game.Exists(ambulance_g))
+                                    if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
                                     {
                                         ped_target.Detach();
                                         Wait(10);
-                                        ped_target.WarpIntoVehicle(ambulance_g, VehicleSeat.LeftRear);
-                                        ambulance_g.CloseAllDoors();
+                                        ped_target.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.LeftRear);
+                                        c90d839e4e26a5bb79b67de332aa6bb3b.CloseAllDoors();
                                     }
                                     else
                                     {
@@ -1472,7 +1472,7 @@ namespace fire
                                 lastVeh.CloseAllDoors();
                             }
                         }
-                        else if (lastVeh.Model == vehModel1 | lastVeh.Model == vehModel2 | lastVeh.Model == vehModel3 | lastVeh.Model == vehModel4)
+                        else if (lastVeh.Model == c78bdb877e5bae9ee42ceb3085a1ccabb | lastVeh.Model == c35f3e74c34d9be15962e0fdc5c25a080 | lastVeh.Model == cb7ea325572d04deb6ba9ed128d71f807 | lastVeh.Model == c6ef38b504c112f6193ae17d05cc43986)
                         {
                             // With nothing in hand the key opens or closes the equipment menu;
                             // with something in hand it stores that item.
@@ -1523,7 +1523,7 @@ namespace fire
                                 }
                                 else if (oxygen_mask | attached_oxyg)
                                 {
-                                    if (iNextCarModel == 1 | iNextCarModel == 2)
+                                    if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                                     {
                                         ladderPlaced = false;
                                         oxygen_mask = false;
@@ -1655,7 +1655,7 @@ namespace fire
                     }
                     else if (oxygen_mask | attached_oxyg)
                     {
-                        if (iNextCarModel == 1 | iNextCarModel == 2)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
                             // Compares the current weapon with the bat name to decide whether to
                             // drop or equip it.
@@ -1718,15 +1718,15 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    MRSIndex--;
+                    c76fc1fd668288b18d4e52f5e8f9c28c0--;
                     // The equipment menu wraps through 0 to 6: axe, stretcher, extinguisher, hose,
                     // helmet, oxygen, axehaz.
-                    MRSIndex = MRSIndex < 0 ? 6 : MRSIndex;
+                    c76fc1fd668288b18d4e52f5e8f9c28c0 = c76fc1fd668288b18d4e52f5e8f9c28c0 < 0 ? 6 : c76fc1fd668288b18d4e52f5e8f9c28c0;
                 }
                 if (Keys.Right == e.Key)
                 {
-                    MRSIndex++;
-                    MRSIndex = MRSIndex > 6 ? 0 : MRSIndex;
+                    c76fc1fd668288b18d4e52f5e8f9c28c0++;
+                    c76fc1fd668288b18d4e52f5e8f9c28c0 = c76fc1fd668288b18d4e52f5e8f9c28c0 > 6 ? 0 : c76fc1fd668288b18d4e52f5e8f9c28c0;
                 }
                 if (Keys.Return == e.Key)
                 {
@@ -1737,7 +1737,7 @@ namespace fire
                     MRSMenuOpen = false;
                     PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
                     Function.Call(Strings.MenuNative, false);
-                    if (MRSIndex == 0)
+                    if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 0)
                     {
                         axe = World.CreateObject(new Model(Strings.FireAxeModel), Player.Character.Position);
                         for (int i = 0; i < 600; i++)
@@ -1761,7 +1761,7 @@ namespace fire
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
                         }
                     }
-                    else if (MRSIndex == 1)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 1)
                     {
                         fl = World.CreateObject(new Model(492625572), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1786,7 +1786,7 @@ namespace fire
                             Player.Character.BlockGestures = true;
                         }
                     }
-                    else if (MRSIndex == 2)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 2)
                     {
                         extinguisher = World.CreateObject(new Model(341672853), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1815,7 +1815,7 @@ namespace fire
                             soundId = Function.Call<int>(Strings.GetSoundIdNative);
                         }
                     }
-                    else if (MRSIndex == 3)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 3)
                     {
                         hose = World.CreateObject(new Model(3864413947u), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1843,7 +1843,7 @@ namespace fire
                             soundId = Function.Call<int>(Strings.GetSoundIdNative);
                         }
                     }
-                    else if (MRSIndex == 4)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 4)
                     {
                         if (!helmetOn)
                         {
@@ -1865,9 +1865,9 @@ namespace fire
                             Player.Character.Skin.Template = Template;
                         }
                     }
-                    else if (MRSIndex == 5)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 5)
                     {
-                        if (iNextCarModel == 1 | iNextCarModel == 2)
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
                             ladderPlaced = true;
                             oxygen_mask = true;
@@ -1901,7 +1901,7 @@ namespace fire
                             }
                         }
                     }
-                    else if (MRSIndex == 6)
+                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 6)
                     {
                         axehaz = World.CreateObject(new Model(2986666124u), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -2080,7 +2080,7 @@ namespace fire
                         }
                         Player.Character.Position = Player.Character.GetOffsetPosition(new Vector3(2f, 0f, 0f));
                         StrangePullMenuActive = true;
-                        targetOnStretcher = true;
+                        cb2e64d1288180bb0132908a5026d1d71 = true;
                         KeyUp += new GTA.KeyEventHandler(OnKeyUp);
                         Tick += new EventHandler(StrangePull);
                     }

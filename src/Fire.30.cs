@@ -26,7 +26,7 @@ namespace fire
                 {
                     // The draw and key handlers are detached first so that no further key press or
                     // per-frame draw can run against a call that is being wound down.
-                    PerFrameDrawing -= new GraphicsEventHandler(onDraw);
+                    PerFrameDrawing -= new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
                     ca40ae7eaa8ee858f8bfc965b9413ccce = false;
                     KeyDown -= new GTA.KeyEventHandler(onKeyDown);
                     cc10f56ee0239f5d276fc7efa771c927c = false;
@@ -47,7 +47,7 @@ namespace fire
                     // Interval 10 makes the script tick about every 10 ms, so ReturnTick notices
                     // arrival quickly.
                     Interval = 10;
-                    Tick += new EventHandler(ReturnTick);
+                    Tick += new EventHandler(OnInteriorTickCode01);
                     // The radio sound plays first and Wait(1005) lets it finish, so the speech
                     // does not talk over it.
                     ce6b1e8bd16f7439043d517188b3457ac.Play();
@@ -146,20 +146,20 @@ namespace fire
                 TTS_call.Rate = -2;
                 // Both tick handlers are removed before abort(), so no per-tick logic touches the
                 // entities that abort() deletes or releases.
-                Tick -= new EventHandler(FireTick);
+                Tick -= new EventHandler(kremson);
                 Tick -= new EventHandler(CruiserTick);
                 abort();
             }
         }
         #endregion abort
-        #region setup
+        #region c481974d6bacc525134f3bb7e9a6ac639
         /// <summary>
         /// abort() shares its tear-down flags with the failure paths in setup;
         /// cf3b38a6fdb8d0646422030ed042ba533 = true is set on every exit path.
         /// </summary>
         private void abort()
         {
-            PerFrameDrawing -= new GraphicsEventHandler(onDraw);
+            PerFrameDrawing -= new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
             KeyDown -= new GTA.KeyEventHandler(onKeyDown);
             c3a2698c260db1ea667ab3440bfa27027 = false;
@@ -170,14 +170,14 @@ namespace fire
                 c1e69ca3fcb1068a8215eccc2293765f6.Delete();
             if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
                 c859df27690e3cc552240a5421d8aa1eb.NoLongerNeeded();
-            if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
-                c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+            if (Game.Exists(ped_target))
+                ped_target.NoLongerNeeded();
         }
-        private void setup()
+        private void c481974d6bacc525134f3bb7e9a6ac639()
         {
             // setup acts only when both flags are set. It attaches onKeyDown first, so the player
             // can abort while the spawn loops below are still waiting.
-            if (c987da8b0646d52f66e52b4654acbb750)
+            if (onMission)
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
@@ -216,12 +216,12 @@ namespace fire
                     // it again.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        drawnotification(c1a2301d5d267d95f12d85729a87a4bf9, "Activate: F8, Abort: F7");
+                        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, "Activate: F8, Abort: F7");
                     }
                     // The vehicle is spawned at a random point within 80 units of the stored
                     // coordinates. The game may create it a few frames later, so it is polled
                     // below.
-                    c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(80f));
+                    c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(x, y, z).Around(80f));
                     // The loop polls up to 600 times with 5 ms waits, about 3 seconds at least,
                     // and stops as soon as the vehicle exists.
                     for (int i = 0; i < 600; i++)
@@ -281,8 +281,8 @@ namespace fire
                     c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
                     c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet("cover@jaywalking@crash@male"), "head_nod", 5f, AnimationFlags.Unknown05);
                     c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-                    c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = "The residents house is on fire. The fire is behind a gate in front of the reporting party, in " + c1a2301d5d267d95f12d85729a87a4bf9 + "" + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + "";
-                    ce86b248ebd1a3943fa2293a677138237 = "Dispatch sent to " + c1a2301d5d267d95f12d85729a87a4bf9 + ". The fire is on " + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);
+                    calloutDescription = "The residents house is on fire. The fire is behind a gate in front of the reporting party, in " + c1a2301d5d267d95f12d85729a87a4bf9 + "" + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + "";
+                    locationText = "Dispatch sent to " + c1a2301d5d267d95f12d85729a87a4bf9 + ". The fire is on " + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);
                     c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0.Position);
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
@@ -290,13 +290,13 @@ namespace fire
                     c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
                     c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                     c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    PerFrameDrawing += new GraphicsEventHandler(onDraw);
+                    PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
                     ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     // The stored coordinates are overwritten with the vehicle's snapped position,
                     // so later code that reads them uses where the vehicle really ended up.
-                    cc962de8a1805493f59123aa2f2d9ab27 = c859df27690e3cc552240a5421d8aa1eb.Position.X;
-                    cbade3445cc0f9f0871ab8f666c016366 = c859df27690e3cc552240a5421d8aa1eb.Position.Y;
-                    cb45f30ab50b280827627aac3b9957f8a = c859df27690e3cc552240a5421d8aa1eb.Position.Z;
+                    x = c859df27690e3cc552240a5421d8aa1eb.Position.X;
+                    y = c859df27690e3cc552240a5421d8aa1eb.Position.Y;
+                    z = c859df27690e3cc552240a5421d8aa1eb.Position.Z;
                     // The player counts as at a station when within 45 units of any of these three
                     // points. Only there do the call-type-specific radio sounds play; everywhere
                     // else one generic sound is used.
@@ -307,7 +307,7 @@ namespace fire
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
                             Prompt TTS =TTS_call.SpeakAsync(
-                                "Dispatch from La Mesa Fire and rescue 501, respond to a " + ce86b248ebd1a3943fa2293a677138237);
+                                "Dispatch from La Mesa Fire and rescue 501, respond to a " + locationText);
                             TTS_call.Rate = -3;
                         }
                         else
@@ -335,7 +335,7 @@ namespace fire
                             }
                             Wait(1080);
 
-                            Prompt TTS =TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            Prompt TTS =TTS_call.SpeakAsync(locationText);
                             TTS_call.Rate = -3;
                         }
                     }
@@ -343,7 +343,7 @@ namespace fire
                     {
                         ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        TTS_call.SpeakAsync("Dispatch from La Mesa Fire and rescue 501, respond to " + ce86b248ebd1a3943fa2293a677138237);
+                        TTS_call.SpeakAsync("Dispatch from La Mesa Fire and rescue 501, respond to " + locationText);
                         TTS_call.Rate = -3;
                     }
                     Interval = 10;
@@ -353,7 +353,7 @@ namespace fire
                 }
             }
         }
-        #endregion setup
+        #endregion c481974d6bacc525134f3bb7e9a6ac639
         private void CruiserTick(object sender, EventArgs e)
         {
             // A 15-unit radius counts as arrival. The flag ensures the arrival block runs once

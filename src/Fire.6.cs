@@ -13,7 +13,7 @@ namespace fire
      /// whether the player stands within one unit of one of them. Red spots lead to the car
      /// showcase and white spots to the character scene.
      /// </summary>
-     private void onMission(object sender, EventArgs eventArgs)
+     private void NotOnShift(object sender, EventArgs eventArgs)
      {
        String _param0 = "_CREATE_LIGHT";
        Function.Call(_param0, new Parameter[] {
@@ -52,7 +52,7 @@ namespace fire
            Game.FadeScreenIn(450, true);
            // The handler is removed before the scene is built, because the build calls Wait and a
            // later tick must not start a second scene.
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            // The index 0, 1 or 2 chooses the case in spawnVehicles, so it must be set before
            // missionMods runs.
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
@@ -64,7 +64,7 @@ namespace fire
        if (broker.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
            this.missionMods();
            return;
@@ -74,7 +74,7 @@ namespace fire
        if (dream.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
            this.missionMods();
            return;
@@ -85,7 +85,7 @@ namespace fire
        if (logo.DistanceTo(new Vector3(-414.941f, 1319.78f, 17.1158f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
            // Both indexes are set here. The second one picks the teleport and car branch in
            // missionMods3, the camera spot in nextPosCamera2 and the caption in finalCamera, and
@@ -98,7 +98,7 @@ namespace fire
        if (kiff.DistanceTo(new Vector3(-188.587f, -570.077f, 4.93811f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
            this.ccc3cd6ea5255acf1090b790a767e1510 = 1;
            this.missionMods3();
@@ -110,7 +110,7 @@ namespace fire
        if (Player.Character.Position.DistanceTo(new Vector3(59.3688f, 181.742f, 14.7552f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.onMission;
+           Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
            this.ccc3cd6ea5255acf1090b790a767e1510 = 2;
            this.missionMods3();
@@ -167,7 +167,7 @@ namespace fire
        Function.Call("IGNORE_NEXT_RESTART", true);
        Player.Model = new Model("s_m_y_dealer_01");
        this.cc2466cce5a5dab554c6848e7da8a599a = 5;
-       this.c149e1fdcb89a28fcc0ed26dad95ba0db = true;
+       this.onShift = true;
        if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
        {
          Vehicle _param1;
@@ -334,14 +334,14 @@ namespace fire
      /// </summary>
      private void nextPosCamera1()
      {
-       this.cdb1ddc6436eeb05fa56c430e12202bd9.Position = this.c5ae78c6b34c66608387fe62cd5c404b1[this.c65c9ec038b05b615186fd971dfef77a5].GetOffsetPosition(new Vector3(0f, 8f, 1f));
-       this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.c65c9ec038b05b615186fd971dfef77a5]);
+       this.cdb1ddc6436eeb05fa56c430e12202bd9.Position = this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex].GetOffsetPosition(new Vector3(0f, 8f, 1f));
+       this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex]);
        // The flag makes sure the draw handler is added only once. Without it, every call would add
        // another handler and the drawing would repeat.
        if (!this.c398e58c30fed2f4d1e574770a1860186)
        {
          this.c398e58c30fed2f4d1e574770a1860186 = true;
-         this.PerFrameDrawing += this.initialCamera;
+         this.PerFrameDrawing += this.OnGraphicsTick;
        }
      }
 
@@ -349,12 +349,12 @@ namespace fire
      /// Moves the player to the outro camera position and hides the character, so the body does not
      /// get in the camera's view.
      /// </summary>
-     private void nextPosCamera()
+     private void UpdateStationMenu()
      {
        Player.Character.Visible = false;
        float camheading = (float)0f;
        Vector3 outrocamarr = new Vector3(0f, 0f, 0f);
-       int camrandref = this.c00fd160cbbf5887d815d06c8fc6f4dd5;
+       int camrandref = this.stationMenuIndex;
 
        if (camrandref == 0)
          {
@@ -388,12 +388,12 @@ namespace fire
        if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
        {
          this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
-         this.PerFrameDrawing += this.secondCamera;
+         this.PerFrameDrawing += this.OnPhoneGraphicsTick;
        }
      }
 
 
-     private void nextPosCamera2()
+     private void UpdateParamedicMenu()
      {
        // defines
        Player.Character.Visible = false;

@@ -14,19 +14,19 @@ namespace fire
         {
             string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
 
-            if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
+            if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7736);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c35f3e74c34d9be15962e0fdc5c25a080)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c35f3e74c34d9be15962e0fdc5c25a080)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7767);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == cb7ea325572d04deb6ba9ed128d71f807)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == cb7ea325572d04deb6ba9ed128d71f807)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7796);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[c65c9ec038b05b615186fd971dfef77a5].Model == c6ef38b504c112f6193ae17d05cc43986)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c6ef38b504c112f6193ae17d05cc43986)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7825);
             }
@@ -41,21 +41,21 @@ namespace fire
         private void OnPhoneGraphicsTick(object sender, GraphicsEventArgs e)
         {
             string phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7890);
-            if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 0)
+            if (stationMenuIndex == 0)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7895);
                 e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(cf003c1302380da6c52bf5b1a9bf9d60a, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
-            else if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 1)
+            else if (stationMenuIndex == 1)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8177);
                 e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(c586bd3414861549cdf335fbdd691414f, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
-            else if (c00fd160cbbf5887d815d06c8fc6f4dd5 == 2)
+            else if (stationMenuIndex == 2)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8459);
                 e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
@@ -132,19 +132,19 @@ namespace fire
                     cf3b38a6fdb8d0646422030ed042ba533 = true;
 
                     // Releases this entity to the game instead of deleting it.
-                    if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                    if (Game.Exists(ped_target))
                     {
-                        c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                        ped_target.NoLongerNeeded();
                     }
 
-                    if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                    if (Game.Exists(fl))
                     {
                         // Detach before Delete so nothing stays attached to a removed entity; the
                         // two flags are cleared with it so other code treats it as gone.
-                        c19311944d99de70550783dd4cd9ccff5.Detach();
-                        c19311944d99de70550783dd4cd9ccff5.Delete();
-                        cd48a58a9151d5333e7d095df7fe6e384 = false;
-                        c20b0a7710e2d6dddf0de0dde29fd9560 = false;
+                        fl.Detach();
+                        fl.Delete();
+                        attached_FL = false;
+                        ladderPlaced = false;
                     }
                 }
                 else
@@ -245,9 +245,9 @@ namespace fire
                 Function.Call(hideHudMenuThisFrame, new Parameter[] { true });
 
                 Wait(50);
-                if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                if (Game.Exists(fl))
                 {
-                    c19311944d99de70550783dd4cd9ccff5.Detach();
+                    fl.Detach();
                     // A short wait lets the detach apply before entities are repositioned.
                     Wait(10);
                 }
@@ -322,19 +322,19 @@ namespace fire
                     c6655054ed590d29cb122d7fede0f433b.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
                 }
 
-                if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                if (Game.Exists(ped_target))
                 {
                     // Detach and clear tasks first, so the new position and heading are not
                     // overridden by an attachment or running task; the 5 and 10 ms waits space the
                     // changes out over frames.
-                    c1be197864db6293ed88a676b533b73b0.Detach();
-                    c1be197864db6293ed88a676b533b73b0.Task.ClearAll();
+                    ped_target.Detach();
+                    ped_target.Task.ClearAll();
                     Wait(10);
-                    c1be197864db6293ed88a676b533b73b0.Position = new Vector3(-1359.38f, 1254.31f, 23.2f);
+                    ped_target.Position = new Vector3(-1359.38f, 1254.31f, 23.2f);
                     Wait(5);
-                    c1be197864db6293ed88a676b533b73b0.Heading = 221.0f;
+                    ped_target.Heading = 221.0f;
                     Wait(5);
-                    c1be197864db6293ed88a676b533b73b0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5.0f, AnimationFlags.Unknown05);
+                    ped_target.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5.0f, AnimationFlags.Unknown05);
                 }
 
                 // The player is detached before the teleport; an attached ped would not take the
@@ -404,10 +404,10 @@ namespace fire
                     c6655054ed590d29cb122d7fede0f433b.Delete();
                 }
 
-                if (Game.Exists(c1be197864db6293ed88a676b533b73b0))
+                if (Game.Exists(ped_target))
                 {
-                    c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
-                    c1be197864db6293ed88a676b533b73b0.Delete();
+                    ped_target.NoLongerNeeded();
+                    ped_target.Delete();
                 }
 
                 string phoneModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1834);

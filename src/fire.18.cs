@@ -14,9 +14,9 @@ namespace fire
 
     public partial class Fire : Script
     {
-        private void StartCall()
+        private void c992218ae68d704529c9ad20aa9e313e3()
         {
-            if (this.c987da8b0646d52f66e52b4654acbb750)
+            if (this.onMission)
             {
                 if (this.c3a2698c260db1ea667ab3440bfa27027)
                 {
@@ -85,8 +85,8 @@ namespace fire
                     {
                         // The prefix is handed over together with the location lead-in before
                         // anything is spoken.
-                        c02f0208968dc5a279eed289e008b6e7f(this.c1a2301d5d267d95f12d85729a87a4bf9, "You are located in ");
-                        this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += "There is a 911 call from ";
+                        PickFireLocation(this.c1a2301d5d267d95f12d85729a87a4bf9, "You are located in ");
+                        this.calloutDescription += "There is a 911 call from ";
                         Vector3 pos = this.Player.Character.Position;
 
                         // Uses the non-short-circuit | operator, so all three distance checks run
@@ -107,7 +107,7 @@ namespace fire
                                 // would overlap.
                                 this.Wait(1005);
 
-                                this.TTS_call.SpeakAsync("There is a 10 100 in the areas at" + this.ce86b248ebd1a3943fa2293a677138237);
+                                this.TTS_call.SpeakAsync("There is a 10 100 in the areas at" + this.locationText);
                                 // Rate is set after SpeakAsync has queued the text. The new rate
                                 // therefore applies to the rate in force for speech that follows,
                                 // not necessarily to the sentence just queued.
@@ -145,7 +145,7 @@ namespace fire
                                 // spoken.
                                 this.Wait(1080);
 
-                                this.TTS_call.SpeakAsync(this.ce86b248ebd1a3943fa2293a677138237);
+                                this.TTS_call.SpeakAsync(this.locationText);
                                 this.TTS_call.Rate = -3;
                             }
                         }
@@ -154,7 +154,7 @@ namespace fire
                             this.ce6b1e8bd16f7439043d517188b3457ac.Play();
                             this.Wait(1005);
 
-                            this.TTS_call.SpeakAsync("There is a 911 call from " + this.ce86b248ebd1a3943fa2293a677138237);
+                            this.TTS_call.SpeakAsync("There is a 911 call from " + this.locationText);
                             this.TTS_call.Rate = -3;
                         }
 
@@ -164,9 +164,9 @@ namespace fire
                         this.c1e69ca3fcb1068a8215eccc2293765f6 =
                             Blip.AddBlip(
                                 new Vector3(
-                                    this.cc962de8a1805493f59123aa2f2d9ab27,
-                                    this.cbade3445cc0f9f0871ab8f666c016366,
-                                    this.cb45f30ab50b280827627aac3b9957f8a));
+                                    this.x,
+                                    this.y,
+                                    this.z));
                         this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                         this.c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
                         this.c1e69ca3fcb1068a8215eccc2293765f6.Name = "Something Happened Here";
@@ -255,7 +255,7 @@ namespace fire
                         this.Interval = 10;
                         // Each destination attaches a different tick handler to drive its own
                         // stage.
-                        this.Tick += this.c924e74d08952463d20ee1436c46c0a6e;
+                        this.Tick += this.OnInteriorTickCode01;
                     }
                     else
                     {
@@ -272,7 +272,7 @@ namespace fire
                         this.TTS_call.SpeakAsync("You now have to drive this Car and 0swap the exhaust, and replace the stock wheels");
                         this.TTS_call.Rate = -2;
                         this.Interval = 10;
-                        this.Tick += this.ce68e9b408f035eb6c087520629912a71;
+                        this.Tick += this.Event_Tick1;
                     }
                 }
                 else
@@ -475,14 +475,14 @@ namespace fire
                 // The suspect is released only if it still exists. Making it leave its vehicle
                 // first and then calling NoLongerNeeded hands it back to the game, which may then
                 // remove it.
-                if (Game.Exists(this.c1be197864db6293ed88a676b533b73b0))
+                if (Game.Exists(this.ped_target))
                 {
-                    if (this.c1be197864db6293ed88a676b533b73b0.isInVehicle())
+                    if (this.ped_target.isInVehicle())
                     {
-                        this.c1be197864db6293ed88a676b533b73b0.LeaveVehicle();
+                        this.ped_target.LeaveVehicle();
                     }
 
-                    this.c1be197864db6293ed88a676b533b73b0.NoLongerNeeded();
+                    this.ped_target.NoLongerNeeded();
                 }
             }
         }

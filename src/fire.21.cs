@@ -1,7 +1,6 @@
 using System;
 using GTA;
 using GTA.Native;
-using GTAControl = GTA.Control;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
@@ -17,14 +16,14 @@ namespace fire
 		/// is the same sequence OnCalloutTick runs, except that the call sign stays in a local here
 		/// instead of the shared field.
 		/// </summary>
-		private void CheckSceneArrival(object sender, EventArgs e)
+		private void c4cf565645783409e7b561b2737e8f4bd(object sender, EventArgs e)
 		{
 			string callSign;
 			int i;
 			global::GTA.Vector3 position = base.Player.Character.Position;
 			// The second flag is set straight away on entry. Wait yields to the game, so without
 			// it a later tick would pass this check again and spawn a second person.
-			if (position.DistanceTo(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
 			{
 				// The scene blip is deleted here because a new blip is attached to the person
 				// further down, and that assignment overwrites this reference.
@@ -100,7 +99,7 @@ namespace fire
 				global::GTA.Native.Function.Call(nativeName, nativeArgs);
 				// ToGround moves the spawn point down to ground level, so the person doesn't
 				// appear in mid-air.
-				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).ToGround());
+				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
 				// Polls for the spawned person for at most 600 × 5 ms, about 3 seconds of waiting,
 				// before treating the spawn as failed.
 				for (i = 0; i < 600; i++)
@@ -158,13 +157,13 @@ namespace fire
 		/// handlers. The handlers are attached on every call, so calling this twice attaches them
 		/// twice.
 		/// </summary>
-		private void StartCallout()
+		private void c098f47b557e181612fe51567d809e8a8()
 		{
-			if (c987da8b0646d52f66e52b4654acbb750)
+			if (onMission)
 			{
 				if (c3a2698c260db1ea667ab3440bfa27027)
 				{
-					base.KeyDown += OnCalloutKeyDown;
+					base.KeyDown += OnCallKeyDown;
 					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
@@ -215,11 +214,11 @@ namespace fire
 					// so a repeated start does not show the message again.
 					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
-						ShowCalloutMessage(c1a2301d5d267d95f12d85729a87a4bf9, StringTable.Get(54323));
+						параметры2(c1a2301d5d267d95f12d85729a87a4bf9, StringTable.Get(54323));
 					}
 					// Appends to the field rather than replacing it, so repeated starts make the
 					// text grow.
-					c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += StringTable.Get(57804);
+					calloutDescription += StringTable.Get(57804);
 					global::GTA.Vector3 position = base.Player.Character.Position;
 					// Near any of these three fixed points, a different audio sequence plays than
 					// for all other positions.
@@ -229,7 +228,7 @@ namespace fire
 						{
 							ce6b1e8bd16f7439043d517188b3457ac.Play();
 							Wait(1005);
-							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + ce86b248ebd1a3943fa2293a677138237);
+							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + locationText);
 							TTS_call.Rate = -3;
 						}
 						else
@@ -255,7 +254,7 @@ namespace fire
 								cb011bff493f1fdfc0275d4aa0e8686e0.Play();
 							}
 							Wait(1080);
-							TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+							TTS_call.SpeakAsync(locationText);
 							TTS_call.Rate = -3;
 						}
 					}
@@ -263,19 +262,19 @@ namespace fire
 					{
 						ce6b1e8bd16f7439043d517188b3457ac.Play();
 						Wait(1005);
-						Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + ce86b248ebd1a3943fa2293a677138237);
+						Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + locationText);
 						TTS_call.Rate = -3;
 					}
 					// The first blip marks the scene coordinates. It is replaced with a blip on
 					// the person once the player arrives.
-					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
 					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
 					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
 					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(57905);
 					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
 					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
 					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-					base.PerFrameDrawing += OnCalloutDrawing;
+					base.PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
 					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 				}
 			}
@@ -283,18 +282,18 @@ namespace fire
 			// The interval and the tick hook sit outside both flag checks, so the tick handler is
 			// always attached when this method runs.
 			base.Interval = 10;
-			base.Tick += OnCalloutTick;
+			base.Tick += c5f12136f533a49544971e532a0a892c1;
 		}
 
 		/// <summary>
 		/// Runs every 10 ms. It repeats the arrival sequence and then keeps the person's room in
 		/// sync with the player's.
 		/// </summary>
-		private void OnCalloutTick(object sender, EventArgs e)
+		private void c5f12136f533a49544971e532a0a892c1(object sender, EventArgs e)
 		{
 			int i;
 			global::GTA.Vector3 position = base.Player.Character.Position;
-			if (position.DistanceTo(new global::GTA.Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
 			{
 				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
 				cc10f56ee0239f5d276fc7efa771c927c = true;
@@ -359,7 +358,7 @@ namespace fire
 					1
 				};
 				global::GTA.Native.Function.Call(nativeName, nativeArgs);
-				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).ToGround());
+				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
 				// Waits up to about 3 seconds, 600 × 5 ms, for the spawned person to exist.
 				for (i = 0; i < 600; i++)
 				{

@@ -13,13 +13,13 @@ namespace fire
         /// with a routed blip, and plays radio audio followed by speech. The Tick hookup at the end
         /// runs whether or not the guard passes.
         /// </summary>
-        private void DispatchCallout()
+        private void c8d3205485a049895d37dd66febe16344()
         {
             // Both flags must be set for a callout to go out. If either is false, only the tick
             // interval and the arrival handler are set up.
-            if (c987da8b0646d52f66e52b4654acbb750 && c3a2698c260db1ea667ab3440bfa27027)
+            if (onMission && c3a2698c260db1ea667ab3440bfa27027)
             {
-                base.KeyDown += new KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+                base.KeyDown += new KeyEventHandler(OnCallKeyDown);
                 // This chooses the spoken unit text from two fields. When the second field is 5,
                 // the same text is used whatever the first field holds, so that branch is repeated
                 // in every outer case.
@@ -79,17 +79,17 @@ namespace fire
                 // Around(60f) moves the stored point by up to 60 units before it is snapped to the
                 // next street position. The same base point can therefore give a different street
                 // on each dispatch.
-                c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).Around(60f));
+                c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
                 Wait(100);
                 // The snapped position is written back into the three stored floats.
                 // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
-                cc962de8a1805493f59123aa2f2d9ab27 = c86a4479f32ff6dbff10b73add21994b0.X;
-                cbade3445cc0f9f0871ab8f666c016366 = c86a4479f32ff6dbff10b73add21994b0.Y;
-                cb45f30ab50b280827627aac3b9957f8a = c86a4479f32ff6dbff10b73add21994b0.Z;
+                x = c86a4479f32ff6dbff10b73add21994b0.X;
+                y = c86a4479f32ff6dbff10b73add21994b0.Y;
+                z = c86a4479f32ff6dbff10b73add21994b0.Z;
                 // Both texts are built from the unit text chosen above and the street name at the
                 // snapped point. The first text is extended later by RedispatchCallout.
-                c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
+                calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+                locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
                 // This blip marks the call location until arrival. CheckArrival deletes it when
                 // the player comes within 20 units.
                 c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
@@ -115,7 +115,7 @@ namespace fire
                         // The pause is roughly the length of the tone, so the speech starts after
                         // it rather than over it.
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + ce86b248ebd1a3943fa2293a677138237);
+                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
                         TTS_call.Rate = -3;
                     }
                     else
@@ -143,7 +143,7 @@ namespace fire
                             cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                         }
                         Wait(1080);
-                        Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                        Prompt prompt = TTS_call.SpeakAsync(locationText);
                         TTS_call.Rate = -3;
                     }
                 }
@@ -153,20 +153,20 @@ namespace fire
                     // the spoken prefix.
                     ce6b1e8bd16f7439043d517188b3457ac.Play();
                     Wait(1005);
-                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + ce86b248ebd1a3943fa2293a677138237);
+                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                     TTS_call.Rate = -3;
                 }
             }
             // A 10 ms interval makes CheckArrival run about every 10 ms once it is attached.
             base.Interval = 10;
-            base.Tick += new EventHandler(CheckArrival);
+            base.Tick += new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
         }
         /// <summary>
         /// Runs on each tick. On the first tick with the player within 20 units of the call point,
         /// it announces arrival and tries to spawn the patient. If no ped appears, it cancels the
         /// call.
         /// </summary>
-        private void CheckArrival(object sender, EventArgs e)
+        private void c4fd77dcac66dee8e1d452ce6736b297b(object sender, EventArgs e)
         {
             int i;
             // The flag makes this a one-shot. It is set before any Wait inside the block, so ticks
@@ -296,15 +296,15 @@ namespace fire
         /// repeats the audio. It then places a new blip on the stored coordinates and switches the
         /// tick handler to a different method than DispatchCallout uses.
         /// </summary>
-        private void RedispatchCallout()
+        private void c6794aae33d6120f0ae2a35b9e60dfe34()
         {
             // This checks the same two flags as DispatchCallout, nested instead of combined with
             // &&. When either is false, only the interval and handler at the end run.
-            if (c987da8b0646d52f66e52b4654acbb750)
+            if (onMission)
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
-                    base.KeyDown += new KeyEventHandler(ce03619a9eb481ba0593eb83132c59851);
+                    base.KeyDown += new KeyEventHandler(OnCallKeyDown);
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
@@ -355,11 +355,11 @@ namespace fire
                     // method with a different second text.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        cecfc12e9612535a58a011b7ebe5ab7ff(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
+                        параметры2(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
                     }
                     // The first call text is appended to, not replaced. Each redispatch adds the
                     // suffix again.
-                    c2dba3c4ac5b2d2b3ecc469d6f801a3c5 += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
+                    calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
                     // The radius test and the audio are the same as in DispatchCallout, so both
                     // announcements sound alike.
                     if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
@@ -368,7 +368,7 @@ namespace fire
                         {
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + ce86b248ebd1a3943fa2293a677138237);
+                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
                             TTS_call.Rate = -3;
                         }
                         else
@@ -392,7 +392,7 @@ namespace fire
                                 cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                             }
                             Wait(1080);
-                            Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            Prompt prompt = TTS_call.SpeakAsync(locationText);
                             TTS_call.Rate = -3;
                         }
                     }
@@ -400,12 +400,12 @@ namespace fire
                     {
                         ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + ce86b248ebd1a3943fa2293a677138237);
+                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                         TTS_call.Rate = -3;
                     }
                     // The blip is built from the stored coordinates, which DispatchCallout set to
                     // the snapped street point. No new street lookup happens here.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
                     // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
                     // different name.

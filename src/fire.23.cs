@@ -10,13 +10,13 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        void tick(object sender, EventArgs e)
+        void ce7204854fd4a519f49d1573500ac0606(object sender, EventArgs e)
         {
             int index;
             var position = this.Player.Character.Position;
             // Arrival at the call location: this block runs only once per call, because the flag
             // set below stays true until the failure path clears it.
-            if (position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15)
+            if (position.DistanceTo(new Vector3(x, y, z)) < 15)
             {
                 if (!cc10f56ee0239f5d276fc7efa771c927c)
                 {
@@ -89,7 +89,7 @@ namespace fire
                     string function = Strings.Get(167);
                     Function.Call(function, Strings.Get(240), Strings.Get(57640), 4000, 1);
                     // The ped is placed on the ground at the stored victim coordinates.
-                    c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(c38b15234b27f6f26f71171c9e42824c8, c273ef95edf8dc40eb6b96b059410d6e9, c72054fb3cdede4ac1941a0b57112291d).ToGround());
+                    c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ).ToGround());
                     // Marking the ped as required for the mission keeps the game from removing it
                     // while the call is running.
                     c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
@@ -157,15 +157,15 @@ namespace fire
         /// the call-location blip and starts per-frame drawing. The tick handler is always
         /// attached, even when no call is started.
         /// </summary>
-        void Fire_Main()
+        void c59b66c267b49b6ac39349f75af2f84f0()
         {
-            if (c987da8b0646d52f66e52b4654acbb750)
+            if (onMission)
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
                     // The key handler is added on every call that starts, so it can end up
                     // subscribed more than once.
-                    KeyDown += Fire_KeyDown;
+                    KeyDown += c0955840f35281faa8bee67e0e538e91b;
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
 
@@ -220,7 +220,7 @@ namespace fire
                     // blip is created and cleared again by the failure reset in tick.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        ShowCallout(c1a2301d5d267d95f12d85729a87a4bf9, Strings.Get(58484));
+                        ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, Strings.Get(58484));
                     }
 
                     var playerPosition = Player.Character.Position;
@@ -235,7 +235,7 @@ namespace fire
                         {
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            var dispatchPrompt = TTS_call.SpeakAsync(Strings.Get(15676) + ce86b248ebd1a3943fa2293a677138237);
+                            var dispatchPrompt = TTS_call.SpeakAsync(Strings.Get(15676) + locationText);
                             TTS_call.Rate = -3;
                         }
                         else
@@ -261,7 +261,7 @@ namespace fire
                                 cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                             }
                             Wait(1080);
-                            var stationPrompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            var stationPrompt = TTS_call.SpeakAsync(locationText);
                             TTS_call.Rate = -3;
                         }
                     }
@@ -270,26 +270,26 @@ namespace fire
                     {
                         ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        var radioPrompt = TTS_call.SpeakAsync(Strings.Get(54443) + ce86b248ebd1a3943fa2293a677138237);
+                        var radioPrompt = TTS_call.SpeakAsync(Strings.Get(54443) + locationText);
                         TTS_call.Rate = -3;
                     }
                     // The call-location blip is placed at the same coordinates that tick checks
                     // with its 15-unit arrival radius.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a));
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
                     c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(58484);
                     c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
                     c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                     c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    PerFrameDrawing += onPerFrameDraw;
+                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
                     ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                 }
             }
 
             // The tick interval is set to 10 ms here, each time this method runs.
             Interval = 10;
-            Tick += Fire_Tick;
+            Tick += c37cbb564bb170210b8b034f6836f19ae;
         }
     }
 }

@@ -16,14 +16,14 @@ namespace fire
 		private void kremson(object sender, EventArgs e)
 		{
 			Vector3 position;
-			if (!blocker)
+			if (!cc76842652505d017b2325055878cc22f)
 			{
 				position = Player.Character.Position;
-				if (position.DistanceTo(new GTA.Vector3(targetX, targetY, targetZ)) < 50.0f)
+				if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 50.0f)
 				{
 					// Set before igniting so the ignition runs only once per subscription, even
 					// while the player stays within 50 units on later ticks.
-					blocker = true;
+					cc76842652505d017b2325055878cc22f = true;
 					// Scans every object in the world, so the cost of this one tick grows with the
 					// object count; only objects within 15 units of the fire point are lit.
 					foreach (GTA.Object obj in World.GetAllObjects())
@@ -137,67 +137,67 @@ namespace fire
 			position = Player.Character.Position;
 			// The call flag keeps this block from repeating on the same tick sequence if the
 			// handler is not removed in time.
-			if (position.DistanceTo(new GTA.Vector3(targetX, targetY, targetZ)) < 15.0f && !call)
+			if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 15.0f && !cc10f56ee0239f5d276fc7efa771c927c)
 			{
 				// The route marker is removed on arrival; the blip must still exist here, so this
 				// assumes it was created earlier and not deleted elsewhere.
-				blip.Delete();
-				call = true;
-				son55.Play();
+				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+				cc10f56ee0239f5d276fc7efa771c927c = true;
+				ce6b1e8bd16f7439043d517188b3457ac.Play();
 				// Pause of about one second lets the radio sound start before the speech begins.
 				Wait(1005);
 				// The same sex/fpr selection as in LFtick; fpr 5 yields the same text for every
 				// sex value, and any sex other than 0 or 1 has only the fpr 5 case and a default.
-				if (sex == 0)
+				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 				{
-					if (fpr == 1)
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						ml = LangArray.lang(780);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(780);
 					}
-					else if (fpr == 2)
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						ml = LangArray.lang(805);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(805);
 					}
-					else if (fpr == 5)
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						ml = LangArray.lang(824);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 					}
 					else
 					{
-						ml = LangArray.lang(841);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(841);
 					}
 				}
-				else if (sex == 1)
+				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 				{
-					if (fpr == 1)
+					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						ml = LangArray.lang(858);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(858);
 					}
-					else if (fpr == 2)
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						ml = LangArray.lang(881);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(881);
 					}
-					else if (fpr == 5)
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						ml = LangArray.lang(824);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 					}
 					else
 					{
-						ml = LangArray.lang(900);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(900);
 					}
 				}
 				else
 				{
-					if (fpr == 5)
+					if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						ml = LangArray.lang(824);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 					}
 					else
 					{
-						ml = LangArray.lang(919);
+						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(919);
 					}
 				}
-				TTS_call.SpeakAsync(ml + LangArray.lang(58537));
+				TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + LangArray.lang(58537));
 				// The rate is set after SpeakAsync has been called, so it governs the speech that
 				// follows rather than necessarily this one.
 				TTS_call.Rate = -3;
@@ -218,69 +218,69 @@ namespace fire
 		/// Announces an active call: picks the spoken text, plays the radio sequence, puts a routed
 		/// orange blip on the target and then hands over to missionTick.
 		/// </summary>
-		private void LFtick()
+		private void c2794cea5e662755b005fb78541756535()
 		{
-			if (callActive)
+			if (onMission)
 			{
-				if (ped_onet)
+				if (c3a2698c260db1ea667ab3440bfa27027)
 				{
 					// Adds the key handler on every run where ped_onet holds, so repeated runs
 					// would register it more than once.
-					KeyDown += onekey;
-					if (sex == 0)
+					KeyDown += c0955840f35281faa8bee67e0e538e91b;
+					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
-						if (fpr == 1)
+						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							ml = LangArray.lang(780);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(780);
 						}
-						else if (fpr == 2)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							ml = LangArray.lang(805);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(805);
 						}
-						else if (fpr == 5)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							ml = LangArray.lang(824);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 						}
 						else
 						{
-							ml = LangArray.lang(841);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(841);
 						}
 					}
-					else if (sex == 1)
+					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 					{
-						if (fpr == 1)
+						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							ml = LangArray.lang(858);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(858);
 						}
-						else if (fpr == 2)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							ml = LangArray.lang(881);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(881);
 						}
-						else if (fpr == 5)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							ml = LangArray.lang(824);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 						}
 						else
 						{
-							ml = LangArray.lang(900);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(900);
 						}
 					}
 					else
 					{
-						if (fpr == 5)
+						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							ml = LangArray.lang(824);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
 						}
 						else
 						{
-							ml = LangArray.lang(919);
+							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(919);
 						}
 					}
 					// The call text is printed only for the first announcement; talk is set true
 					// below.
-					if (!talk)
+					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
-						printCall(ml, LangArray.lang(58926));
+						ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, LangArray.lang(58926));
 					}
 					Vector3 position = Player.Character.Position;
 					// Within 45 units of any of these three points, the radio sequence with the
@@ -291,72 +291,72 @@ namespace fire
 					position = Player.Character.Position;
 					if (!(flag1 || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
 					{
-						son55.Play();
+						ce6b1e8bd16f7439043d517188b3457ac.Play();
 						Wait(1005);
-						TTS_call.SpeakAsync(LangArray.lang(54443) + callAddress);
+						TTS_call.SpeakAsync(LangArray.lang(54443) + locationText);
 						TTS_call.Rate = -3;
 					}
-					else if (fpr == 5)
+					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						son55.Play();
+						ce6b1e8bd16f7439043d517188b3457ac.Play();
 						Wait(1005);
-						TTS_call.SpeakAsync(LangArray.lang(15676) + callAddress);
+						TTS_call.SpeakAsync(LangArray.lang(15676) + locationText);
 						TTS_call.Rate = -3;
 					}
 					else
 					{
-						son111.Play();
+						c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
 						// Waits are spaced so that each sound ends before the next starts; the
 						// address is spoken last.
 						Wait(2020);
-						if (fpr == 1)
+						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							son56w.Play();
+							cc7f92d15df51fda53df04f55aa5273f7.Play();
 						}
-						else if (fpr == 2)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							son110.Play();
+							ceee5606292eb7cb5cba057ca86016c43.Play();
 						}
-						else if (fpr == 3)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
 						{
-							son56.Play();
+							c06fd0098300d1a579f8cc22f2659b5e0.Play();
 						}
 						else
 						{
-							son57.Play();
+							cb011bff493f1fdfc0275d4aa0e8686e0.Play();
 						}
 						Wait(1080);
-						TTS_call.SpeakAsync(callAddress);
+						TTS_call.SpeakAsync(locationText);
 						TTS_call.Rate = -3;
 					}
 					// The blip, route and name mark the same target coordinates that the scene
 					// handler later tests against.
-					blip = GTA.Blip.AddBlip(new GTA.Vector3(targetX, targetY, targetZ));
-					blip.Icon = BlipIcon.Misc_Objective;
-					blip.Color = GTA.BlipColor.Orange;
-					blip.Name = LangArray.lang(58926);
-					blip.Friendly = true;
-					blip.RouteActive = true;
-					talk = true;
-					PerFrameDrawing += kappa;
-					talkblocker = true;
+					c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
+					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
+					c1e69ca3fcb1068a8215eccc2293765f6.Color = GTA.BlipColor.Orange;
+					c1e69ca3fcb1068a8215eccc2293765f6.Name = LangArray.lang(58926);
+					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+					PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 				}
 			}
 			// This part runs whether or not a call is active; the returned handle is passed
 			// straight into the following call with the target coordinates.
-			lpv89 = Function.Call<int>(LangArray.lang(5084), new Parameter[0]);
+			c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(LangArray.lang(5084), new Parameter[0]);
 			Function.Call(LangArray.lang(15760), new Parameter[]
 			{
-				lpv89,
+				c6b004b6a3d0117e782aa819fe269489b,
 				LangArray.lang(15809),
-				targetX,
-				targetY,
-				targetZ
+				x,
+				y,
+				z
 			});
 			// A 10 ms interval makes missionTick and the other tick handlers run nearly every
 			// frame.
 			Interval = 10;
-			Tick += new System.EventHandler(this.missionTick);
+			Tick += new System.EventHandler(this.kremson);
 		}
 	}
 }

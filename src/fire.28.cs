@@ -8,12 +8,12 @@ namespace fire
 {
     public partial class Fire : GTA.Script
     {
-        private void StartVehicleFireCall()
+        private void c9da15c20b1be95c113bc6d2e164801d8()
         {
             // Runs only when both flags are set. Each branch below picks the unit phrase from two
             // selectors: the outer one is cd4ffc..., the inner one is cc2466.... Selector value 5
             // always maps to the same phrase (824), whatever the outer value is.
-            if(this.c987da8b0646d52f66e52b4654acbb750 && this.c3a2698c260db1ea667ab3440bfa27027)
+            if(this.onMission && this.c3a2698c260db1ea667ab3440bfa27027)
             {
                 this.KeyDown += new GTA.KeyEventHandler(this.c0955840f35281faa8bee67e0e538e91b);
                 if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
@@ -71,32 +71,32 @@ namespace fire
                 {
                     if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
-                        this.cc962de8a1805493f59123aa2f2d9ab27 = 106.538f;
-                        this.cbade3445cc0f9f0871ab8f666c016366 = 1142.18f;
-                        this.cb45f30ab50b280827627aac3b9957f8a = 14.3066f;
-                        this.ce897d6f0d4fcfe4a58d2a6f6036b92e5 = 184.15f;
-                        this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59129);
-                        this.ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59328);
+                        this.x = 106.538f;
+                        this.y = 1142.18f;
+                        this.z = 14.3066f;
+                        this.calloutHeading = 184.15f;
+                        this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59129);
+                        this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59328);
                     }
                     else
                     {
                         if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
-                            this.cc962de8a1805493f59123aa2f2d9ab27 = -478.079f;
-                            this.cbade3445cc0f9f0871ab8f666c016366 = -211.991f;
-                            this.cb45f30ab50b280827627aac3b9957f8a = 7.5021f;
-                            this.ce897d6f0d4fcfe4a58d2a6f6036b92e5 = 359.3f;
-                            this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59468);
-                            this.ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59648);
+                            this.x = -478.079f;
+                            this.y = -211.991f;
+                            this.z = 7.5021f;
+                            this.calloutHeading = 359.3f;
+                            this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59468);
+                            this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59648);
                         }
                         else if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
                         {
-                            this.cc962de8a1805493f59123aa2f2d9ab27 = -434.243f;
-                            this.cbade3445cc0f9f0871ab8f666c016366 = -23.2606f;
-                            this.cb45f30ab50b280827627aac3b9957f8a = 9.61618f;
-                            this.ce897d6f0d4fcfe4a58d2a6f6036b92e5 = 359.17f;
-                            this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59798);
-                            this.ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59978);
+                            this.x = -434.243f;
+                            this.y = -23.2606f;
+                            this.z = 9.61618f;
+                            this.calloutHeading = 359.17f;
+                            this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59798);
+                            this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59978);
                         }
                     }
                 }
@@ -113,7 +113,7 @@ namespace fire
                         // Gives the tone about one second before speech starts. SpeakAsync returns
                         // at once, so the speech itself does not block the script.
                         Wait(1005);
-                        Prompt prompt1 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.ce86b248ebd1a3943fa2293a677138237);
+                        Prompt prompt1 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.locationText);
                         TTS_call.Rate = -3;
 
                     }else{
@@ -138,7 +138,7 @@ namespace fire
                             this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                         }
                         Wait(1080);
-                        this.TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                        this.TTS_call.SpeakAsync(locationText);
                         this.TTS_call.Rate = -3;
 
                     }
@@ -149,13 +149,13 @@ namespace fire
                     // with a different phrase (54443).
                     this.ce6b1e8bd16f7439043d517188b3457ac.Play();
                     Wait(1005);
-                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  this.ce86b248ebd1a3943fa2293a677138237);
+                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  this.locationText);
                     TTS_call.Rate = -3;
                 }
 
                 // The blip marks the stored scene coordinates and turns on a route to them. The
                 // blip is deleted again on arrival in OnVehicleFireSceneTick.
-                this.c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new Vector3(this.cc962de8a1805493f59123aa2f2d9ab27, this.cbade3445cc0f9f0871ab8f666c016366, this.cb45f30ab50b280827627aac3b9957f8a));
+                this.c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new Vector3(this.x, this.y, this.z));
                 this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                 this.c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
                 this.c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60128);
@@ -165,7 +165,7 @@ namespace fire
                 // only if the vehicle never appears.
                 this.c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
                 int attempt;
-                this.c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(this.cc962de8a1805493f59123aa2f2d9ab27, this.cbade3445cc0f9f0871ab8f666c016366, this.cb45f30ab50b280827627aac3b9957f8a));
+                this.c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(this.x, this.y, this.z));
                 // Polls up to 600 times with a 5 ms wait, about 3 seconds at most plus frame time.
                 // The loop stops early as soon as the vehicle exists.
                 for (attempt = 0; attempt < 600; attempt++)
@@ -193,7 +193,7 @@ namespace fire
                     // Marks the vehicle as required for the mission, so that the game keeps it
                     // while the call runs.
                     this.c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
-                    this.c859df27690e3cc552240a5421d8aa1eb.Heading = this.ce897d6f0d4fcfe4a58d2a6f6036b92e5;
+                    this.c859df27690e3cc552240a5421d8aa1eb.Heading = this.calloutHeading;
                     // Settles the vehicle before the fires are placed, so that every fire position
                     // uses the grounded position.
                     this.c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
@@ -243,7 +243,7 @@ namespace fire
             {
                 Vector3 playerpos = Player.Character.Position;
                 // The distance is measured to the stored scene coordinates, not to the vehicle.
-                if(playerpos.DistanceTo(new Vector3(this.cc962de8a1805493f59123aa2f2d9ab27, this.cbade3445cc0f9f0871ab8f666c016366, this.cb45f30ab50b280827627aac3b9957f8a)) < 30)
+                if(playerpos.DistanceTo(new Vector3(this.x, this.y, this.z)) < 30)
                 {
                     // The flag is set before the explosions, so they happen only once per call.
                     this.cc76842652505d017b2325055878cc22f = true;
@@ -258,7 +258,7 @@ namespace fire
             }
             // Confirms arrival once, within 15 units of the scene. The flag stops the step from
             // repeating if another tick runs before the handler is removed.
-            if(Player.Character.Position.DistanceTo(new Vector3(this.cc962de8a1805493f59123aa2f2d9ab27, this.cbade3445cc0f9f0871ab8f666c016366, this.cb45f30ab50b280827627aac3b9957f8a)) < 15 && this.cc10f56ee0239f5d276fc7efa771c927c == false)
+            if(Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 15 && this.cc10f56ee0239f5d276fc7efa771c927c == false)
             {
                 this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
                 this.cc10f56ee0239f5d276fc7efa771c927c = true;
@@ -327,9 +327,9 @@ namespace fire
         /// Street variant of the call. The location is the next street position found from the
         /// currently stored coordinates, so it depends on whatever the last call left there.
         /// </summary>
-        private void StartStreetFireCall()
+        private void c5060910df699503cecd766e6d583e236()
         {
-            if(this.c987da8b0646d52f66e52b4654acbb750)
+            if(this.onMission)
             {
                 if(this.c3a2698c260db1ea667ab3440bfa27027)
                 {
@@ -390,14 +390,14 @@ namespace fire
                     }
                     // Snaps the stored coordinates to a street position. The short wait follows
                     // before the result's components are copied back into the coordinate fields.
-                    this.c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(this.cc962de8a1805493f59123aa2f2d9ab27, this.cbade3445cc0f9f0871ab8f666c016366, this.cb45f30ab50b280827627aac3b9957f8a));
+                    this.c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(this.x, this.y, this.z));
                     Wait(100);
-                    this.cc962de8a1805493f59123aa2f2d9ab27 = this.c86a4479f32ff6dbff10b73add21994b0.X;
-                    this.cbade3445cc0f9f0871ab8f666c016366 = this.c86a4479f32ff6dbff10b73add21994b0.Y;
-                    this.cb45f30ab50b280827627aac3b9957f8a = this.c86a4479f32ff6dbff10b73add21994b0.Z;
+                    this.x = this.c86a4479f32ff6dbff10b73add21994b0.X;
+                    this.y = this.c86a4479f32ff6dbff10b73add21994b0.Y;
+                    this.z = this.c86a4479f32ff6dbff10b73add21994b0.Z;
                     // The street name of the snapped position is built into both texts.
-                    this.c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60176) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                    this.ce86b248ebd1a3943fa2293a677138237 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60352) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
+                    this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60176) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+                    this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60352) +  c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
                     this.c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
                     this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                     this.c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
@@ -417,7 +417,7 @@ namespace fire
                         {
                             this.ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            Prompt YACHT = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.ce86b248ebd1a3943fa2293a677138237);
+                            Prompt YACHT = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.locationText);
                             TTS_call.Rate = -3;
 
                         }else{
@@ -440,7 +440,7 @@ namespace fire
                                 this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                             }
                             Wait(1080);
-                            Prompt Prometheus = this.TTS_call.SpeakAsync(this.ce86b248ebd1a3943fa2293a677138237);
+                            Prompt Prometheus = this.TTS_call.SpeakAsync(this.locationText);
                             this.TTS_call.Rate = -3;
 
                         }
@@ -449,7 +449,7 @@ namespace fire
                     {
                         this.ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        Prompt firestation = this.TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  ce86b248ebd1a3943fa2293a677138237);
+                        Prompt firestation = this.TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  locationText);
                         this.TTS_call.Rate = -3;
                     }
                     this.Interval = 10;

@@ -21,10 +21,10 @@ namespace fire
                 Vector3 loc = Player.Character.Position;
                 // The 26-unit spawn radius is wider than the 15-unit arrival radius below, so the
                 // object and fire normally exist before arrival is announced.
-                if (loc.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 26) {
+                if (loc.DistanceTo(new Vector3(x, y, z)) < 26) {
                     // The object is placed on the pavement nearest the ground-snapped point, so it
                     // can sit a little away from the stored coordinates.
-                    cf0381fb7ebe163038802f37fb5dadc3c = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a).ToGround()));
+                    cf0381fb7ebe163038802f37fb5dadc3c = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(x, y, z).ToGround()));
                     // Polls for the spawn for at most 600 × 5 ms, about 3 s, blocking this script
                     // while it waits.
                     for (i = 0; i < 600; i++) {
@@ -74,7 +74,7 @@ namespace fire
 
             // The arrival check uses the fixed point, not the object, so it works even when the
             // object failed to spawn. The second flag makes it fire only once.
-            if (Player.Character.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 15f && cc10f56ee0239f5d276fc7efa771c927c == false) {
+            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f && cc10f56ee0239f5d276fc7efa771c927c == false) {
 			   // The blip must have been created before this runs. Deleting it here removes the
 			   // route once the player has arrived.
 			   c1e69ca3fcb1068a8215eccc2293765f6.Delete();
@@ -130,9 +130,9 @@ namespace fire
         /// </summary>
         private void cd25c1b545cb30e57e48eab2f2d3abcb7()
         {
-			if (c987da8b0646d52f66e52b4654acbb750) {
+			if (onMission) {
                 if (c3a2698c260db1ea667ab3440bfa27027) {
-                    KeyDown += new KeyEventHandler(cce679587f442740a9b714f985e71ea1f);
+                    KeyDown += new KeyEventHandler(onKeyDown);
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
                             c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
@@ -166,7 +166,7 @@ namespace fire
                     if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false) {
 				        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
                     }
-                    Vector3 loc = new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a);
+                    Vector3 loc = new Vector3(x, y, z);
                     // The vehicle spawns at a random point within 100 units of the stored
                     // location. It is moved onto a street afterwards.
                     c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
@@ -206,11 +206,11 @@ namespace fire
 					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Trunk).Angle = trunkAngle;
                     // The ped is created at the vehicle's position and then warped into the driver
                     // seat. It spawns outside the car first.
-                    c1be197864db6293ed88a676b533b73b0 = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
-                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (c1be197864db6293ed88a676b533b73b0.Exists()) { break; } Wait(5);}
+                    ped_target = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
+                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (ped_target.Exists()) { break; } Wait(5);}
                     // Same failure handling as for the vehicle. The vehicle already created is
                     // left in place.
-                    if (!c1be197864db6293ed88a676b533b73b0.Exists()) {
+                    if (!ped_target.Exists()) {
                         Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                         c3a2698c260db1ea667ab3440bfa27027 = false;
                         cc76842652505d017b2325055878cc22f = false;
@@ -221,12 +221,12 @@ namespace fire
                         TTS_call.Rate = (-2);
                         return;
                     }
-                    c1be197864db6293ed88a676b533b73b0.isRequiredForMission = true;
-                    c1be197864db6293ed88a676b533b73b0.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
+                    ped_target.isRequiredForMission = true;
+                    ped_target.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
                     // The street name is read after placement, so both messages name the street
                     // where the vehicle finally sits.
-                    c2dba3c4ac5b2d2b3ecc469d6f801a3c5 = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
-                    ce86b248ebd1a3943fa2293a677138237 = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
+                    calloutDescription = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                    locationText = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
                     c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
@@ -248,7 +248,7 @@ namespace fire
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + ce86b248ebd1a3943fa2293a677138237);
+                            TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
                             TTS_call.Rate = (-3);
                         } else {
                             c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
@@ -263,7 +263,7 @@ namespace fire
                                 cb011bff493f1fdfc0275d4aa0e8686e0.Play();
                             }
                             Wait(1080);
-                            Prompt prompt = TTS_call.SpeakAsync(ce86b248ebd1a3943fa2293a677138237);
+                            Prompt prompt = TTS_call.SpeakAsync(locationText);
                             TTS_call.Rate = (-3);
                         }
                     } else {
@@ -271,7 +271,7 @@ namespace fire
                         // spoken prefix.
                         ce6b1e8bd16f7439043d517188b3457ac.Play();
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + ce86b248ebd1a3943fa2293a677138237);
+                        Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
                         TTS_call.Rate = (-3);
                     }
                     // A 10 ms interval makes the arrival check below run often.

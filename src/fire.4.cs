@@ -8,11 +8,11 @@ namespace fire
 {
     public partial class Fire : GTA.Script
     {
-        private void KeyUp(object sender, GTA.KeyEventArgs e)
+        private void OnKeyUp(object sender, GTA.KeyEventArgs e)
         {
             // Key-up only clears the "held" flags that the tick handlers poll. A part keeps moving
             // every tick while its key is down and stops on release.
-            if (c4163b3374e1f1bb351d7984ecde5b14b)
+            if (AntiRageFallActive)
             {
                 // 37, 38, 39 and 40 are the Left, Up, Right and Down arrow key codes.
                 if (37 == (int)e.Key)
@@ -46,7 +46,7 @@ namespace fire
             }
 
             // These flags only stop turning or lifting. No sound is tied to this group.
-            if (cb43a06190992998a64aeb0ec15a86acb)
+            if (StrangePullMenuActive)
             {
                 if (37 == (int)e.Key)
                 {
@@ -67,7 +67,7 @@ namespace fire
             }
             // Only Left and Right matter in this mode. They map to the two front doors moved in
             // Close.
-            if (c5a4cbe02f31815164e832451eaab6eca)
+            if (SpeedTrapMenuActive)
             {
                 if (37 == (int)e.Key)
                 {
@@ -88,7 +88,7 @@ namespace fire
         /// Tick handler for the front doors. It runs every tick and changes a door only while its
         /// flag is set.
         /// </summary>
-        private void Close(object sender, EventArgs a)
+        private void InteractionSTVeh(object sender, EventArgs a)
         {
             Vehicle vehicle;
             // When the flag is set, the stored vehicle is used. Otherwise it uses whatever vehicle
@@ -121,7 +121,7 @@ namespace fire
         /// Tick handler for the ladder. It only acts on a vehicle of the given model within 11
         /// units of the player.
         /// </summary>
-        private void close_c(object sender, EventArgs a)
+        private void AntiRageFall(object sender, EventArgs a)
         {
             Vehicle vehicle = World.GetClosestVehicle(Player.Character.Position, 11f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
             if (vehicle != null)
@@ -156,7 +156,7 @@ namespace fire
         /// Tick handler for turning or lifting a person. The flag cb2e64d1288180bb0132908a5026d1d71
         /// picks the player instead of the other ped.
         /// </summary>
-        private void SendSpeed(object sender, EventArgs a)
+        private void StrangePull(object sender, EventArgs a)
         {
             if (c83451f4b1f57f8380eddbd25bc738037)
             {
@@ -304,7 +304,7 @@ namespace fire
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
                     // Drives at speed 12 to the target.
-                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a), 12f, false, true);
+                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(x, y, z), 12f, false, true);
                 }
                 else
                 {
@@ -340,7 +340,7 @@ namespace fire
                 {
                     if (c3a2698c260db1ea667ab3440bfa27027)
                     {
-                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(new Vector3(cc962de8a1805493f59123aa2f2d9ab27, cbade3445cc0f9f0871ab8f666c016366, cb45f30ab50b280827627aac3b9957f8a)) < 18f)
+                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(new Vector3(x, y, z)) < 18f)
                         {
                             // Unsubscribing first keeps later ticks from issuing the leave and
                             // go-to tasks again.
@@ -351,10 +351,10 @@ namespace fire
                             // instead of reacting to the world.
                             cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
                             c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c1be197864db6293ed88a676b533b73b0, 3f, 3f);
+                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(ped_target, 3f, 3f);
                             // The two crew get different GoTo offsets, so they do not end on the
                             // same spot.
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
                             Tick += new EventHandler(Low);
                         }
@@ -368,8 +368,8 @@ namespace fire
                             c0065b1f91176147aa229085b943d8ef8.Task.LeaveVehicle();
                             cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
                             c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c1be197864db6293ed88a676b533b73b0, 3f, 3f);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(ped_target, 3f, 3f);
+                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
                             Tick += new EventHandler(Low);
                         }
@@ -383,7 +383,7 @@ namespace fire
         /// </summary>
         private void Low(object sender, EventArgs a)
         {
-            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.5f)
+            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(ped_target.Position) < 2.5f)
             {
                 Tick -= new EventHandler(Low);
                 LowingWalk();
@@ -391,11 +391,11 @@ namespace fire
         }
         private void LowingWalk()
         {
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c1be197864db6293ed88a676b533b73b0, -0.3f, 0f);
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
             // These short waits give the game time to take the go-to before the turn, and the turn
             // before the animations.
             Wait(10);
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.TurnTo(c1be197864db6293ed88a676b533b73b0);
+            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.TurnTo(ped_target);
             Wait(20);
             cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1230), 2f);
             // The second animation is queued with different flags, so it follows on from the
@@ -410,11 +410,11 @@ namespace fire
         /// </summary>
         private void FaceToFace(object sender, EventArgs a)
         {
-            if (cd48a58a9151d5333e7d095df7fe6e384)
+            if (attached_FL)
             {
-                if (Game.Exists(c19311944d99de70550783dd4cd9ccff5))
+                if (Game.Exists(fl))
                 {
-                    if (c19311944d99de70550783dd4cd9ccff5.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.5f && !cfd295100c0c936524bcaf52c1d53576d)
+                    if (fl.Position.DistanceTo(ped_target.Position) < 2.5f && !cfd295100c0c936524bcaf52c1d53576d)
                     {
                         cfd295100c0c936524bcaf52c1d53576d = true;
                         Tick -= new EventHandler(FaceToFace);
@@ -435,11 +435,11 @@ namespace fire
             }
             else
             {
-                if (c9703fd8411e16ddb23130f7890ec6416)
+                if (LadderMode)
                 {
-                    if (Game.Exists(c208c5b4ec3ecc16af44f31863b0c4b8d))
+                    if (Game.Exists(FD_Ladder))
                     {
-                        if (c208c5b4ec3ecc16af44f31863b0c4b8d.Position.DistanceTo(c1be197864db6293ed88a676b533b73b0.Position) < 2.1f && !cfd295100c0c936524bcaf52c1d53576d)
+                        if (FD_Ladder.Position.DistanceTo(ped_target.Position) < 2.1f && !cfd295100c0c936524bcaf52c1d53576d)
                         {
                             cfd295100c0c936524bcaf52c1d53576d = true;
                             Tick -= new EventHandler(FaceToFace);
@@ -482,7 +482,7 @@ namespace fire
             }
             // The engine leaves only once all three, including c1be197864db6293ed88a676b533b73b0,
             // are inside this vehicle.
-            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c0065b1f91176147aa229085b943d8ef8.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c1be197864db6293ed88a676b533b73b0.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b))
+            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c0065b1f91176147aa229085b943d8ef8.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && ped_target.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b))
             {
                 Tick -= new EventHandler(RunToFire);
                 cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(-430.397f, 1311.98f, 17.4243f), 18f, false);

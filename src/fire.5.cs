@@ -1,7 +1,6 @@
 using System;
 using System.CodeDom;
 using System.Drawing;
-using System.Speech.Recognition;
 using System.Windows.Forms;
 using GTA;
 using GTA.Native;
@@ -10,7 +9,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        private void Render(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingLadder(object sender, GTA.GraphicsEventArgs e)
         {
             // The panel size scales with resolution, but its position and the label positions are
             // fixed pixels. The layout therefore lines up only near the resolution it was laid out
@@ -21,13 +20,13 @@ namespace fire
             e.Graphics.DrawText("Выберите режим игры", 77, 118, Color.FromArgb(255, 255, 255, 255));
             // Only 0 and 1 are matched. Every other value highlights the third row, so
             // out-of-range selections never leave the menu without a highlight.
-            if (c1b3a7e6f72fdbe911d641ba855008e8f == 0)
+            if (LMenuSelection == 0)
             {
                 // Highlight rows are 30 pixels apart (175, 205, 235), matching the labels at 164,
                 // 194 and 223.
                 e.Graphics.DrawRectangle(220, 175, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
             }
-            else if (c1b3a7e6f72fdbe911d641ba855008e8f == 1)
+            else if (LMenuSelection == 1)
             {
                 e.Graphics.DrawRectangle(220, 205, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
             }
@@ -40,18 +39,18 @@ namespace fire
             e.Graphics.DrawText("Квест", 150, 223, Color.FromArgb(255, 255, 255, 255));
         }
 
-        private void Render1(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingLadderAttach(object sender, GTA.GraphicsEventArgs e)
         {
             e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             // The first two thresholds pick the colour block: below 35 red, below 70 orange,
             // otherwise light green. The branches are tested in order, so each band relies on the
             // earlier test failing.
-            if (c1be197864db6293ed88a676b533b73b0.Health < 35)
+            if (ped_target.Health < 35)
             {
                 e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            else if (ped_target.Health < 70)
             {
                 e.Graphics.DrawText("Состояние: средне.", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 165, 0));
@@ -63,7 +62,7 @@ namespace fire
             }
             // Below 10 the evacuation percentage is replaced by a dying warning, even while
             // evacuation is still counting up.
-            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            if (ped_target.Health < 10)
             {
                 e.Graphics.DrawText("ПОМИРАЕТ", Game.Resolution.Width / 8F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
             }
@@ -73,15 +72,15 @@ namespace fire
             }
             // This ladder uses its own cut points (10, 50, 70), separate from the colour bands
             // above. Health 40, for example, shows the red block with the "bad" label.
-            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            if (ped_target.Health < 10)
             {
                 e.Graphics.DrawText("Срочно", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 50)
+            else if (ped_target.Health < 50)
             {
                 e.Graphics.DrawText("Плохо", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            else if (ped_target.Health < 70)
             {
                 e.Graphics.DrawText("Средненько", Game.Resolution.Width / 8F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
@@ -92,24 +91,24 @@ namespace fire
             // The white line is the track and the thinner red line is the fill drawn on top of it.
             // The red start at 177 and its width of 17 against 21 leave a white border.
             e.Graphics.DrawLine(175, 235, 400, 235, 21, Color.White);
-            e.Graphics.DrawLine(177, 235, ce9d6dea20ab5e1240ebf74b50dcc68f9, 235, 17, Color.Red);
+            e.Graphics.DrawLine(177, 235, patientReading, 235, 17, Color.Red);
             // The HP figure is drawn last so it sits over both bars.
-            e.Graphics.DrawText(c1be197864db6293ed88a676b533b73b0.Health + " HP", 270, 224, Color.DimGray);
+            e.Graphics.DrawText(ped_target.Health + " HP", 270, 224, Color.DimGray);
         }
 
         /// <summary>
         /// Same panel as Render1 with slightly different divisors for the text positions. Health
         /// thresholds must be kept in step between the two.
         /// </summary>
-        private void Render2(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingLadderHatch(object sender, GTA.GraphicsEventArgs e)
         {
             e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
-            if (c1be197864db6293ed88a676b533b73b0.Health < 35)
+            if (ped_target.Health < 35)
             {
                 e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            else if (ped_target.Health < 70)
             {
                 e.Graphics.DrawText("Состояние: средне.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 165, 0));
@@ -119,7 +118,7 @@ namespace fire
                 e.Graphics.DrawText("Состояние: хорошо.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 144, 238, 144));
             }
-            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            if (ped_target.Health < 10)
             {
                 e.Graphics.DrawText("ПОМИРАЕТ", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
             }
@@ -127,15 +126,15 @@ namespace fire
             {
                 e.Graphics.DrawText("Эвакуация: " + c34895ef9c37d0dd2badfaa11a837c06e + "%", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
             }
-            if (c1be197864db6293ed88a676b533b73b0.Health < 10)
+            if (ped_target.Health < 10)
             {
                 e.Graphics.DrawText("Срочно", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 50)
+            else if (ped_target.Health < 50)
             {
                 e.Graphics.DrawText("Плохо", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
-            else if (c1be197864db6293ed88a676b533b73b0.Health < 70)
+            else if (ped_target.Health < 70)
             {
                 e.Graphics.DrawText("Средненько", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
@@ -144,36 +143,36 @@ namespace fire
                 e.Graphics.DrawText("Хорошо", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 5.28F, Color.FromArgb(255, 255, 255, 255));
             }
             e.Graphics.DrawLine(175, 235, 400, 235, 21, Color.White);
-            e.Graphics.DrawLine(177, 235, ce9d6dea20ab5e1240ebf74b50dcc68f9, 235, 17, Color.Red);
-            e.Graphics.DrawText(c1be197864db6293ed88a676b533b73b0.Health + " HP", 270, 224, Color.DimGray);
+            e.Graphics.DrawLine(177, 235, patientReading, 235, 17, Color.Red);
+            e.Graphics.DrawText(ped_target.Health + " HP", 270, 224, Color.DimGray);
         }
-        private void Tick(object sender, EventArgs e)
+        private void LadderAttach(object sender, EventArgs e)
         {
             // All three counters advance first and are clamped below. Any reordering must keep
             // each clamp after its increment.
-            ce9d6dea20ab5e1240ebf74b50dcc68f9 += 2;
-            c1be197864db6293ed88a676b533b73b0.Health++;
+            patientReading += 2;
+            ped_target.Health++;
             c34895ef9c37d0dd2badfaa11a837c06e++;
             // Clamping after the increment keeps the red bar's right end at or below 398, inside
             // the white track that ends at 400. With a step of 2 the bar fills in about 110 ticks
             // from its start near 177.
-            ce9d6dea20ab5e1240ebf74b50dcc68f9 = ce9d6dea20ab5e1240ebf74b50dcc68f9 <= 398 ? ce9d6dea20ab5e1240ebf74b50dcc68f9 : 398;
+            patientReading = patientReading <= 398 ? patientReading : 398;
             // Health rises by one per tick and is capped at 100. It only climbs here, so the
             // status panels move towards the "good" bands over time.
-            c1be197864db6293ed88a676b533b73b0.Health = c1be197864db6293ed88a676b533b73b0.Health > 100 ? 100 : c1be197864db6293ed88a676b533b73b0.Health;
+            ped_target.Health = ped_target.Health > 100 ? 100 : ped_target.Health;
             // Evacuation progress stops at 80, so the panels never show more than "80%".
             c34895ef9c37d0dd2badfaa11a837c06e = c34895ef9c37d0dd2badfaa11a837c06e > 80 ? 80 : c34895ef9c37d0dd2badfaa11a837c06e;
         }
-        private void Tick2(object sender, EventArgs e)
+        private void OnSprayTick(object sender, EventArgs e)
         {
-            if (c59083176f868e36f2f5bbe4f04c693b5)
+            if (spraying)
             {
                 // Fire within 3 units of the player is put out on every tick while the flag is
                 // set, so the player clears fire just by walking through it.
                 World.ExtinguishFire(Player.Character.Position, 3F);
             }
         }
-        private void Render3(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingMRSMenu(object sender, GTA.GraphicsEventArgs e)
         {
             // The first slot uses "!= 0" rather than "== 0", so it shows its alternate image
             // whenever any slot is selected. Slots 1 to 6 each switch only for their own index.
@@ -234,14 +233,14 @@ namespace fire
             else
                 e.Graphics.DrawText("Вам нужно выбрать, в какую из комнат спасательной миссии заложена жертва!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
         }
-        private void Render4(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingStretcherMenu(object sender, GTA.GraphicsEventArgs e)
         {
             // As in Render3, the left image switches on any non-zero selection and the right one
             // only on 1.
-            e.Graphics.DrawSprite(cbfa5374a3c9a2fd086477f815aa90a51 != 0 ? c417b9ed8977adab5689c3328afa426f2 : ce3fd6ab47bdf1e10bb69cf847c09500e, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
-            e.Graphics.DrawSprite(cbfa5374a3c9a2fd086477f815aa90a51 == 1 ? c4f65b60edaf2baca68ae1adf697de5d3 : cbbb97317f50c85b34c05ba5923bbf90d, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            e.Graphics.DrawSprite(stretcherMenuIndex != 0 ? c417b9ed8977adab5689c3328afa426f2 : ce3fd6ab47bdf1e10bb69cf847c09500e, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            e.Graphics.DrawSprite(stretcherMenuIndex == 1 ? c4f65b60edaf2baca68ae1adf697de5d3 : cbbb97317f50c85b34c05ba5923bbf90d, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
             // Only 0 gives the "press E" hint. Every other value shows the victim text.
-            if (cbfa5374a3c9a2fd086477f815aa90a51 == 0)
+            if (stretcherMenuIndex == 0)
             {
                 e.Graphics.DrawText("Нажмите E чтобы увидеть жертвы", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
@@ -250,24 +249,24 @@ namespace fire
                 e.Graphics.DrawText("В этой комнате есть жертва.Спасите ее.Нажмите L чтобы вернуть в одну из этих комнат", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
         }
-        private void Tick3(object sender, EventArgs e)
+        private void FlashlightTick(object sender, EventArgs e)
         {
             for (int i = 0; i < 1; i++)
             {
                 // The loop runs once with i = 0, so the direction term adds nothing. The light
                 // sits 1 unit ahead of and 1 unit above the character. It is moved and re-enabled
                 // on every tick so it follows the player.
-                this.c43d79270f463e162d49157fa6dc0c5df.Position = Player.Character.GetOffsetPosition(new Vector3(0F, 1F, 1F)) + Helper.RotationToDirection(Player.Character.Direction) * (i * 1F);
-                c43d79270f463e162d49157fa6dc0c5df.Enabled = true;
+                this.flashlight.Position = Player.Character.GetOffsetPosition(new Vector3(0F, 1F, 1F)) + Helper.RotationToDirection(Player.Character.Direction) * (i * 1F);
+                flashlight.Enabled = true;
             }
         }
-        private void Render5(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingOverlay(object sender, GTA.GraphicsEventArgs e)
         {
             // Fixed pixel size of 417 by 898 at the screen centre. It does not scale with
             // resolution.
             e.Graphics.DrawSprite(c3b04a1b3235013c3c03bd1033cc5cd8e, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, 417, 898, 0F);
         }
-        private void Render6(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingSpawns(object sender, GTA.GraphicsEventArgs e)
         {
             // The sprite is given the full resolution as its size, with the screen centre as its
             // position.

@@ -18,49 +18,49 @@ namespace fire
                 // The handler unsubscribes itself before the first Wait so that it cannot run
                 // again during the pauses below and repeat the arrival sequence.
                 this.Tick -= new System.EventHandler(this.Event_Tick1);
-                blip_low.Delete();
-                soundsPlayer.Play();
+                c3b815e081a55c659a5bcc437028ef433.Delete();
+                ce6b1e8bd16f7439043d517188b3457ac.Play();
                 Wait(1005);
                 
                 Prompt promptik = TTS_call.SpeakAsync("Привет, если кто - то меня слышит, срочно приезжай!");
                 TTS_call.Rate = -3;
 
-                ped_helper = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1215.04f, 184.585f, 33.5534f)).ToGround());
+                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1215.04f, 184.585f, 33.5534f)).ToGround());
                 // Polls up to 600 times at 5 ms each, so the ped gets about 3 seconds to appear
                 // before it counts as a failed spawn.
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(ped_helper)) break;
+                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58)) break;
                     Wait(5);
                 }
                 // On a failed spawn the mission stops here. The flags are reset to the same values
                 // as at the end of Event_Tick4, so Eventer_Tick can start random calls again.
-                if (!Game.Exists(ped_helper))
+                if (!Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
                     Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                     TTS_call.Rate = -3;
-                    flag_animationOnce = false;
-                    flag_line = false;
-                    flag_otvet = false;
-                    flag_go = true;
-                    if (Game.Exists(ped_ivan))  ped_ivan.NoLongerNeeded();
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                    cc10f56ee0239f5d276fc7efa771c927c = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    if (Game.Exists(ped_target))  ped_target.NoLongerNeeded();
                     
                     // The phone is detached before it is deleted, and the animation flags are
                     // cleared only when a phone actually existed.
-                    if (Game.Exists(obj_phone))
+                    if (Game.Exists(fl))
                     {
-                        obj_phone.Detach();
-                        obj_phone.Delete();
-                        flag_animation = false;
-                        flag_animcell = false; 
+                        fl.Detach();
+                        fl.Delete();
+                        attached_FL = false;
+                        ladderPlaced = false; 
                     }
                 }
                 else
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_STEP_1", 4000, 1);
-                    ped_helper.isRequiredForMission = true;
-                    ped_helper.Heading = 355.0f;
+                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
+                    c5d56faf7741891ac361f02fe01dabb58.Heading = 355.0f;
                     Interval = 10;
                     // Event_Tick2 is subscribed only when the spawn succeeded, because it uses
                     // ped_helper without checking it first.
@@ -74,7 +74,7 @@ namespace fire
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1215.45f, 186.544f, 32.0f, -2, 0.8, 255, 0, 0, 0);
             // This runs every tick so the helper keeps the player's current room and stays visible
             // while the player moves through the interior.
-            ped_helper.CurrentRoom = Player.Character.CurrentRoom;
+            c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
 
 
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1215.45f, 186.544f, 33.5f)) < 0.8f) 
@@ -82,24 +82,24 @@ namespace fire
                 // Unsubscribing comes before the Waits, for the same reason as in Event_Tick1. If
                 // ped_helper is gone here, no later step is subscribed and the chain ends.
                 this.Tick -= new System.EventHandler(this.Event_Tick2);
-                if (Game.Exists(ped_helper))
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
-                    Player.Character.Task.TurnTo(ped_helper);
+                    Player.Character.Task.TurnTo(c5d56faf7741891ac361f02fe01dabb58);
                     Wait(50);
                     Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                     Wait(3050);
-                    ped_helper.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
                     Wait(3050);
                     // ClearAllImmediately cuts off the looping intro animations. The 40 ms pause
                     // lets the clear take effect before the outro is queued.
                     Player.Character.Task.ClearAllImmediately();
-                    ped_helper.Task.ClearAllImmediately();
+                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAllImmediately();
                     Wait(40);
-                    ped_helper.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_outro_male", 1);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_outro_male", 1);
                     Wait(600);
-                    ped_helper.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_idle_male", 1);
+                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_idle_male", 1);
                     Wait(200);
-                    ped_helper.Task.ClearAll();
+                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAll();
                 
                     Interval = 10;
                     this.Tick += new System.EventHandler(this.Event_Tick3);
@@ -114,11 +114,11 @@ namespace fire
             GTA.Vector3 Player_pos = Player.Character.Position;
             if (Player_pos.DistanceTo(new GTA.Vector3(1246.49f, 187.742f, 33.5f)) < 1.1f)
             {
-                if (Game.Exists(ped_helper))
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
                     // The old helper is removed so a new one can be spawned at the cut-scene spot
                     // below.
-                    ped_helper.NoLongerNeeded(); ped_helper.Delete();
+                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded(); c5d56faf7741891ac361f02fe01dabb58.Delete();
                 }
                 this.Tick -= new System.EventHandler(this.Event_Tick3);
                 Game.FadeScreenIn(450, true);
@@ -126,70 +126,70 @@ namespace fire
                 Wait(50);
                 // The phone is only detached here, not deleted, so the object still exists after
                 // this step.
-                if (Game.Exists(obj_phone))
+                if (Game.Exists(fl))
                 {
-                    obj_phone.Detach(); Wait(10);
+                    fl.Detach(); Wait(10);
                 } Wait(50);
                 // This is the same 3-second spawn poll as in Event_Tick1. A failure here only
                 // shows a message and the scene carries on.
-                ped_helper = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1243.31f, 188.076f, 33.2f)).ToGround());
+                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1243.31f, 188.076f, 33.2f)).ToGround());
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(ped_helper)) break;
+                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58)) break;
                     Wait(5);
                 }
-                if (!Game.Exists(ped_helper))
+                if (!Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
                 }
                 else
                 {
-                    ped_helper.isRequiredForMission = true;
-                    ped_helper.Heading = 281.0f;
-                    ped_helper.CurrentRoom = Player.Character.CurrentRoom;
+                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
+                    c5d56faf7741891ac361f02fe01dabb58.Heading = 281.0f;
+                    c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
                 }
-                ped_rocki = World.CreatePed(new Model("Car3Guy2"), (new Vector3(1243.66f, 185.464f, 33.5533f)).ToGround());
+                c6655054ed590d29cb122d7fede0f433b = World.CreatePed(new Model("Car3Guy2"), (new Vector3(1243.66f, 185.464f, 33.5533f)).ToGround());
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(ped_rocki)) break;
+                    if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) break;
                     Wait(5);
                 }
-                if (!Game.Exists(ped_rocki))
+                if (!Game.Exists(c6655054ed590d29cb122d7fede0f433b))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_HELPER_FAILED", 3000, 1);
                 }
                 else
                 {
-                    ped_rocki.isRequiredForMission = true;
-                    ped_rocki.Heading = 270.0f;
-                    ped_rocki.CurrentRoom = Player.Character.CurrentRoom;
-                    ped_rocki.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
+                    c6655054ed590d29cb122d7fede0f433b.isRequiredForMission = true;
+                    c6655054ed590d29cb122d7fede0f433b.Heading = 270.0f;
+                    c6655054ed590d29cb122d7fede0f433b.CurrentRoom = Player.Character.CurrentRoom;
+                    c6655054ed590d29cb122d7fede0f433b.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
                 }
                 // Ivan is detached and his tasks are cleared before he is moved, so the new
                 // position and seated animation are not overridden by an attachment or an old
                 // task.
-                if (Game.Exists(ped_ivan))
+                if (Game.Exists(ped_target))
                 {
-                    ped_ivan.Detach();
-                    ped_ivan.Task.ClearAll(); Wait(10);
-                    ped_ivan.Position = (new Vector3(1244.48f, 187.867f, 33.478f));
+                    ped_target.Detach();
+                    ped_target.Task.ClearAll(); Wait(10);
+                    ped_target.Position = (new Vector3(1244.48f, 187.867f, 33.478f));
                     Wait(5);
-                    ped_ivan.Heading = 356.0f;
+                    ped_target.Heading = 356.0f;
                     Wait(5);
-                    ped_ivan.Task.PlayAnimation(new AnimationSet("amb@prop_human_seat_bus@male@elbows_on_knees@idle_a"), "idle_a", 5, AnimationFlags.Unknown05);
-                    ped_ivan.CurrentRoom = Player.Character.CurrentRoom;
+                    ped_target.Task.PlayAnimation(new AnimationSet("amb@prop_human_seat_bus@male@elbows_on_knees@idle_a"), "idle_a", 5, AnimationFlags.Unknown05);
+                    ped_target.CurrentRoom = Player.Character.CurrentRoom;
                 }
                 // The player is detached before being moved, so the position set on the next line
                 // takes effect.
                 Player.Character.Detach();
                 Player.Character.Position = (new Vector3(1244.78f, 185.433f, 33.5534f)).ToGround();
-                Player.Character.Task.TurnTo(ped_rocki);
+                Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
                 Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                 Wait(250);
 
-                camera.Position = new Vector3(1247.23f, 184.566f, 35.0f);
-                camera.LookAt(Player.Character);
-                camera.Activate();
+                ced604cdf3b94f6efa72a2ef7914b589a.Position = new Vector3(1247.23f, 184.566f, 35.0f);
+                ced604cdf3b94f6efa72a2ef7914b589a.LookAt(Player.Character);
+                ced604cdf3b94f6efa72a2ef7914b589a.Activate();
                 // The camera holds for 2.5 s with the HUD shown, then the HUD is hidden for the
                 // remaining 10 s of the cut-scene.
                 Wait(2500);
@@ -200,8 +200,8 @@ namespace fire
                 Wait(50);
                 // ped_rocki is used here without an existence check, unlike the other peds in this
                 // method.
-                ped_rocki.Task.ClearAllImmediately();
-                camera.Deactivate();
+                c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
 
                 Interval = 10;
                 this.Tick += new System.EventHandler(this.Event_Tick4);
@@ -219,17 +219,17 @@ namespace fire
                 // Leaving this spot ends the chain. All three mission peds are deleted before the
                 // phone scene.
                 this.Tick -= new System.EventHandler(this.Event_Tick4); 
-                if (Game.Exists(ped_helper))
+                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
-                    ped_helper.NoLongerNeeded(); ped_helper.Delete();
+                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded(); c5d56faf7741891ac361f02fe01dabb58.Delete();
                 }
-                if (Game.Exists(ped_rocki))
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
                 {
-                    ped_rocki.NoLongerNeeded(); ped_rocki.Delete();
+                    c6655054ed590d29cb122d7fede0f433b.NoLongerNeeded(); c6655054ed590d29cb122d7fede0f433b.Delete();
                 }
-                if (Game.Exists(ped_ivan))
+                if (Game.Exists(ped_target))
                 {
-                    ped_ivan.NoLongerNeeded(); ped_ivan.Delete();
+                    ped_target.NoLongerNeeded(); ped_target.Delete();
                 }
 
                 Model Model_aggro = new Model("Cellphone");
@@ -262,26 +262,26 @@ namespace fire
                 Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                 TTS_call.Rate = -3;
                 // These flag values let Eventer_Tick roll for random calls again.
-                flag_animationOnce = false;
-                flag_line = false;
-                flag_otvet = false;
-                flag_go = true;
+                c3a2698c260db1ea667ab3440bfa27027 = false;
+                c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                cc10f56ee0239f5d276fc7efa771c927c = false;
+                cf3b38a6fdb8d0646422030ed042ba533 = true;
             }
         }
 
         private void Eventer_Tick(object sender, EventArgs e)
         {
-            if (flag_goto)
+            if (onMission)
             {
-                if (flag_go && (flag_animationOnce == false))
+                if (cf3b38a6fdb8d0646422030ed042ba533 && (c3a2698c260db1ea667ab3440bfa27027 == false))
                 {
                     // Next(20) returns 0–19, so values 0–5 pass: a 6 in 20 (30%) chance per tick.
                     // The roll only happens while flag_goto and flag_go are set and
                     // flag_animationOnce is false.
-                    int rnd = randomizer.Next(20);
+                    int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(20);
                     if (rnd < 6)
                     {
-                        PlayRandomCall();
+                        PickRandomEncounter();
                     }
                 }
             }
