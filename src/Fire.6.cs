@@ -160,7 +160,7 @@ namespace fire
 
      /// <summary>
      /// Character scene: changes the player model, teleports to the chosen spot and spawns one
-     /// vehicle of model 1332 there.
+     /// vehicle of the model behind id 1332 there.
      /// </summary>
      private void missionMods3()
      {
@@ -173,10 +173,10 @@ namespace fire
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -414.941f, 1319.78f, 17.1158f, 60f);
          Player.TeleportTo(new Vector3(-414.941f, 1319.78f, 17.1158f).ToGround());
-         _param1 = World.CreateVehicle(new Model(1332), new Vector3(-434.373f, 1322.44f, 17.191f));
+         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-434.373f, 1322.44f, 17.191f));
          int _i0;
          // This waits up to 600 tries of 5 ms each, so about 3 seconds, for the vehicle to appear.
-         // If it still does not exist after that, a waypoint is set and the scene goes on anyway.
+         // If it still does not exist after that, a notice is shown and the scene goes on anyway.
          for (_i0 = 0; _i0 < 600; _i0++)
            {
              if (Game.Exists(_param1))
@@ -187,7 +187,7 @@ namespace fire
            }
          if (!(Game.Exists(_param1)))
          {
-           Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+           Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
          }
 
        }
@@ -196,7 +196,7 @@ namespace fire
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -188.587f, -570.077f, 4.93811f, 60f);
          Player.TeleportTo(new Vector3(-188.587f, -570.077f, 4.93811f).ToGround());
-         _param1 = World.CreateVehicle(new Model(1332), new Vector3(-208.943f, -548.118f, 4.67131f));
+         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-208.943f, -548.118f, 4.67131f));
          int _i0;
          for (_i0 = 0; _i0 < 600; _i0++)
            {
@@ -208,7 +208,7 @@ namespace fire
            }
          if (!(Game.Exists(_param1)))
            {
-             Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+             Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
            }
        }
        else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
@@ -216,7 +216,7 @@ namespace fire
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", 59.3688f, 181.742f, 14.7552f, 60f);
          Player.TeleportTo(new Vector3(59.3688f, 181.742f, 14.7552f).ToGround());
-         _param1 = World.CreateVehicle(new Model(1332), new Vector3(55.2718f, 174.206f, 14.6356f));
+         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(55.2718f, 174.206f, 14.6356f));
          int _i0;
          for (_i0 = 0; _i0 < 600; _i0++)
            {
@@ -228,7 +228,7 @@ namespace fire
            }
            if (!(Game.Exists(_param1)))
            {
-             Function.Call("SET_NEW_WAYPOINT", 240, 5910, 3000, 1);
+             Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
            }
        }
 
