@@ -890,6 +890,7 @@ namespace fire
                     c6ccad1c3d0624a83fc9eff9c45573500.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= OnPhoneGraphicsTick;
+                    c01cb3720db9c0a76c939b1edf1cfa8f7 = false;
                     missionMods();
                 }
             }
@@ -914,6 +915,7 @@ namespace fire
                     c14d2d545f15a3b964bb8567e5c0d813b.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= finalCamera;
+                    c01cb3720db9c0a76c939b1edf1cfa8f7 = false;
                     Player.Character.Visible = true;
                     // Model 5 marks the paramedic unit. It locks unit changes at 118 and selects
                     // the oxygen path at 1167.
@@ -973,6 +975,7 @@ namespace fire
                         Player.Character.Skin.Template = Template;
                     }
                     PerFrameDrawing -= OnGraphicsTick;
+                    c398e58c30fed2f4d1e574770a1860186 = false;
                     onShift = true;
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {

@@ -427,8 +427,8 @@ namespace fire
          this.c14d2d545f15a3b964bb8567e5c0d813b.Activate();
        }
 
-       // This uses the same flag as nextPosCamera. Once either method has set it, the other one no
-       // longer adds its draw handler.
+       // This uses the same flag as nextPosCamera; Return in either menu removes the draw handler
+       // and clears the flag.
        if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
        {
          this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
