@@ -329,11 +329,14 @@ namespace fire
 
      /// <summary>
      /// Puts the camera 8 units along the vehicle's local Y axis and 1 unit up, facing the chosen
-     /// vehicle. The chosen index must point to a slot that is filled, and for spot 2 only slot 0
-     /// is filled.
+     /// vehicle. For spot 2 only slot 0 is filled, so the index is held at 0 there.
      /// </summary>
      private void nextPosCamera1()
      {
+       if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+       {
+         this.vehicleMenuIndex = 0;
+       }
        this.cdb1ddc6436eeb05fa56c430e12202bd9.Position = this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex].GetOffsetPosition(new Vector3(0f, 8f, 1f));
        this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex]);
        // The flag makes sure the draw handler is added only once. Without it, every call would add
