@@ -839,12 +839,24 @@ namespace GTA
     public class Light : HandleObject
     {
         private bool enabled;
+        private Vector3 position;
 
         public Light(Color color, float range, float intensity) : base("light")
         {
         }
 
-        public Vector3 Position { get; set; }
+        public Vector3 Position
+        {
+            get { return position; }
+            set
+            {
+                if (enabled && !value.Equals(position))
+                {
+                    Host.Print(this + " moved to " + value);
+                }
+                position = value;
+            }
+        }
 
         public bool Enabled
         {
