@@ -307,9 +307,8 @@ break;
 } 
 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 {
-// Next(6) returns only 0 to 5, so for i == 1 the pick is among the first six cases below. Each has
-// a chance of 1 in 6.
-int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(6); 
+// Next(21) returns 0 to 20, matching cases 0 to 20 below, so each has a chance of 1 in 21.
+int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(21); 
 int rnd3 = rnd; 
 switch (rnd3)
 {
