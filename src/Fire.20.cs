@@ -76,10 +76,10 @@ namespace fire
 					// fields keep whatever values they already had, and s stays empty.
 					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
-						// Next(27) returns 0 through 26 inclusive. Each case maps that index to
+						// Next(59) returns 0 through 58 inclusive. Each case maps that index to
 						// one fixed target point, with a map description, a spoken line and a
 						// spawn position and heading.
-						rand = cbbe60c28b18abd69942516b3cad67e9f.Next(27);
+						rand = cbbe60c28b18abd69942516b3cad67e9f.Next(59);
 						radarmap = rand;
 						switch (radarmap)
 						{
@@ -387,7 +387,6 @@ namespace fire
 								fireZ = 41.60538f;
 								calloutHeading = 201.1626f;
 								break;
-							// Case labels above 26 lie outside the range rnd.Next(27) produces.
 							case 27:
 								x = -115.8375f;
 								y = 1349.408f;
