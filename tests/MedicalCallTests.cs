@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using fire;
+using GTA;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// The medical and person calls (fire.18/Fire.19, fire.21/fire.22/fire.23, Fire.20) as the dispatcher starts them,
+    /// and the walk-throughs (Fire.7, fire.8) the paramedic's accept key starts.
+    /// </summary>
+    public class MedicalCallTests : ScriptTest
+    {
+        // Duty as a paramedic (unit 5, all medical calls) at hospital 0, 1 or 2 (district).
+        private static void Paramedic(int hospital = 0)
+        {
+            Key(Keys.M, Keys.F8);
+            for (int i = 0; i < hospital; i++)
+            {
+                Key(Keys.Right);
+            }
+            Key(Keys.Return);
+        }
+
+        // The ped the script placed at this point (not the player's).
+        private static Ped VictimAt(float x, float y, float z)
+        {
+            Ped ped = World.GetClosestPed(new Vector3(x, y, z), 0.1f);
+            Assert.NotNull(ped);
+            return ped;
+        }
+
+        // Where the first blip since the mark was added.
+        private static float[] BlipAt(int mark)
+        {
+            Match m = Since(mark).Select(l => Regex.Match(l, @"blip \d+ added at \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)")).First(x => x.Success);
+            return new[] { 1, 2, 3 }.Select(i => float.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        // Like Roll, but once the numbers are used up every draw is the highest the bound allows, so a draw shows
+        // whether the top case of a table is in range.
+        private void RollTop(params int[] numbers)
+        {
+            typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(script, new TopRolls(numbers));
+        }
+
+        private sealed class TopRolls : Random
+        {
+            private readonly Queue<int> numbers;
+
+            public TopRolls(int[] numbers)
+            {
+                this.numbers = new Queue<int>(numbers);
+            }
+
+            public override int Next(int maxValue)
+            {
+                return numbers.Count > 0 ? numbers.Dequeue() : maxValue - 1;
+            }
+
+            public override int Next(int minValue, int maxValue)
+            {
+                return numbers.Count > 0 ? numbers.Dequeue() : maxValue - 1;
+            }
+        }
+
+        [Fact]
+        public void InjuredPersonCallRunsToItsVictimAndF5DropsIt()
+        {
+            Paramedic();
+            Roll(1, 0); // pool case 1: fire.18 start; Fire.15 site 0
+            Key(Keys.C);
+            Assert.True(Saw("added at (-422.1, 1492.2, 18.2)") && Saw("name \"Something Happened Here\"") && Saw("route on"));
+            Host.Frame();
+            Assert.True(Saw("There is a 911 call from \" at"));
+
+            Host.Goto(-422.1335f, 1492.223f, 18.17426f);
+            Tick();
+            Assert.True(Saw("#55333") && Saw("added on ped") && Saw("plays #1588/#1603"));
+            Ped victim = VictimAt(-423.5143f, 1474.742f, 18.1656f); // the second point, 2 lower
+            Assert.Equal(25, victim.Health);
+            Game.LocalPlayer.Character.CurrentRoom = 7;
+            Host.Goto(-423.5f, 1470f, 18.17f);
+            Tick();
+            Assert.Equal(7, victim.CurrentRoom);
+
+            int mark = Mark;
+            Key(Keys.F5);
+            Host.Frame();
+            Assert.True(Saw("you are now unassigned", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Roll(3);
+            Key(Keys.C);
+            Assert.True(Saw("name \"#54323\"", mark));
+        }
+
+        [Fact]
+        public void VictimInBuildingCallsReachTheirVictimAndF6EndsThem()
+        {
+            Paramedic();
+            Roll(2, 0); // fire.21 start; fire.17 site 0
+            Key(Keys.C);
+            Assert.True(Saw("added at (-343.7, 1432.5, 12.3)") && Saw("name \"#57905\"") && Saw("route on"));
+            Host.Frame();
+            Assert.True(Saw("#57804\" at"));
+            Host.Goto(-343.694f, 1432.541f, 12.27693f);
+            Tick();
+            Assert.True(Saw("#57640") && Saw("icon Medical_Hospital") && Saw("StayInEndFrame"));
+            Ped victim = VictimAt(-346.9279f, 1451.611f, 21.28218f);
+            Assert.Equal(25, victim.Health);
+            Game.LocalPlayer.Character.CurrentRoom = 3;
+            Host.Goto(-346.9f, 1448f, 21.28f);
+            Tick();
+            Assert.Equal(3, victim.CurrentRoom);
+
+            int mark = Mark;
+            Key(Keys.F6);
+            Assert.True(Saw("still assigned", mark) && Saw("removed", mark));
+            Roll(4, 1); // fire.22 redispatch start; fire.17 site 1
+            Key(Keys.C);
+            Assert.True(Saw("added at (-344.2, 1434.4, 12.3)", mark) && Saw("name \"#58393\"", mark));
+            Host.Goto(-344.152f, 1434.416f, 12.29755f);
+            Tick();
+            Assert.True(Saw("icon Health_Heart_Box", mark) && Saw("plays #1588/#1603 Loop", mark));
+            Assert.Equal(25, VictimAt(-362.612f, 1449.835f, 21.28234f).Health);
+            mark = Mark;
+            Key(Keys.F6);
+            Host.Frame();
+            Assert.True(Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+        }
+
+        [Fact]
+        public void PatientOnTheStreetCallAtAFireUnitEndsWithControlKey()
+        {
+            Key(Keys.M);
+            Host.Goto(-271.885f, 1542.18f, 20.42f);
+            Tick();
+            Key(Keys.Return); // station 0, unit 1
+            int mark = Mark;
+            Roll(4, 0); // unit 1 pool case 4: fire.22 dispatch; Fire.16 point 0
+            Key(Keys.C);
+            Assert.True(Saw("name \"#54323\"", mark) && Saw("route on", mark) && Saw("#58237street", mark));
+            float[] at = BlipAt(mark);
+            Host.Goto(at[0], at[1], at[2]);
+            Tick();
+            Assert.True(Saw("#57640", mark) && Saw("added on ped", mark) && Saw("plays #1588/#1603", mark));
+            Assert.Equal(25, VictimAt(at[0], at[1], at[2]).Health);
+
+            mark = Mark;
+            Key(Keys.ControlKey);
+            Host.Frame();
+            Assert.True(Saw("speech \"A fire has been caused by .\"", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Roll(2);
+            Key(Keys.C);
+            Assert.True(Saw("name \"Something Happened Here\"", mark));
+        }
+
+        [Fact]
+        public void NavigationPointCallReachesItsLastSiteAndF6EndsIt()
+        {
+            Paramedic();
+            RollTop(); // pool case 5: Fire.20 start; its last site, 58
+            Key(Keys.C);
+            Assert.True(Saw("added at (67.6, -843.2, 4.4)") && Saw("name \"Навигационная точка\"") && Saw("route on"));
+            Host.Frame();
+            Assert.True(Saw("дальше назад!... \" at"));
+            Host.Goto(67.64849f, -843.1655f, 4.374829f);
+            Tick();
+            Assert.True(Saw("#57640") && Saw("added on ped") && Saw("StayInEndFrame"));
+            Assert.Equal(25, VictimAt(106.6951f, -895.0616f, 54.00926f).Health);
+
+            int mark = Mark;
+            Key(Keys.F6);
+            Host.Frame();
+            Assert.True(Saw("still assigned", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+        }
+
+        [Fact]
+        public void VictimInBuildingCallInTheSecondDistrictReachesItsLastSite()
+        {
+            Paramedic(1);
+            RollTop(2); // fire.21 start; fire.17 district 1, last site (20)
+            Key(Keys.C);
+            Assert.True(Saw("added at (68.3, -727.3, 5)") && Saw("#15260"));
+        }
+
+        [Fact]
+        public void ParamedicAcceptLeadsThroughTheStationWalkThrough()
+        {
+            Paramedic();
+            Roll(2, 0);
+            Key(Keys.C);
+            int mark = Mark;
+            Key(Keys.ControlKey); // nearer the first follow-up point
+            Assert.True(Saw("Transmiting back to you", mark) && Saw("added at (-1304.9, 1260, 22.3)", mark) && Saw("name \"TEST ZONE\"", mark));
+            Tick();
+            Assert.True(Saw("native #8623(-1313.15, 1281.06, 19", mark));
+
+            Host.Goto(-1313.15f, 1281.06f, 22.2507f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("speech \"#8654\"", mark) && Saw("created #8747", mark) && Saw("#8922", mark) && Saw("#7461(-1338, 1274.08", mark));
+            Host.Goto(-1338.0f, 1274.08f, 23.3752f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("plays #9056/#9083", mark) && Saw("#9214", mark) && Saw("#7461(-1361.05, 1253.16", mark));
+            Host.Goto(-1361.05f, 1253.16f, 23.3751f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("created #9273", mark) && Saw("activated", mark) && Saw("deactivated", mark) && Saw("#9355", mark));
+            mark = Mark;
+            Roll(0, 3); // the dispatcher's timer rolls at the end of this tick: a call, the street one
+            Host.Goto(-1327.07f, 1264.95f, 23.3752f);
+            Tick();
+            Assert.True(Saw("attached to ped 1", mark) && Saw("speech \"#8819\"", mark) && Saw("name \"#54323\"", mark));
+        }
+
+        [Fact]
+        public void ParamedicAcceptLeadsThroughTheGarageWalkThrough()
+        {
+            Paramedic(1);
+            Roll(3);
+            Key(Keys.C);
+            int mark = Mark;
+            Key(Keys.ControlKey); // nearer the second follow-up point
+            Assert.True(Saw("added at (1187.7, 191.1, 29)", mark) && Saw("name \"TEST ZONE\"", mark));
+            Tick();
+            Assert.True(Saw("SET_EXTRA_CROORD_TEST_LOCATION(1187.7, 191.096", mark));
+
+            Host.Goto(1187.7f, 191.096f, 31.0f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("created Car3Guy1", mark) && Saw("MSG_STEP_1", mark) && Saw("LOCATION(1215.45, 186.544", mark));
+            Host.Goto(1215.45f, 186.544f, 33.5f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("tv_watch_massage_intro_male", mark) && Saw("MSG_STEP_2", mark) && Saw("LOCATION(1246.49, 187.742", mark));
+            Host.Goto(1246.49f, 187.742f, 33.5f);
+            Tick(2); // the stage, then the next stage's marker
+            Assert.True(Saw("created Car3Guy2", mark) && Saw("activated", mark) && Saw("MSG_STEP_3", mark) && Saw("LOCATION(1212.86, 200.482", mark));
+            mark = Mark;
+            Roll(0, 2); // the dispatcher's timer: a call, the building victim
+            Host.Goto(1212.86f, 200.482f, 33.5f);
+            Tick();
+            Assert.True(Saw("created Cellphone", mark) && Saw("никто не слышит", mark) && Saw("name \"#57905\"", mark));
+        }
+    }
+}
