@@ -26,15 +26,14 @@ namespace fire
                 // Next must stay one above the highest case, or the top case can never be chosen.
                 if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                 {
-                    // Next(0, 10) returns 0 to 9. A draw of 0 matches no case, so about one call
-                    // in ten starts nothing but still uses up the trigger.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 10);
+                    // Next(1, 10) returns 1 to 9, so every draw matches a case.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
                     if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
                     {
                         // The second draw is not compared again, so the same value can still come
                         // up twice in a row. It is also not stored as the last pick, so the next
                         // call compares against the earlier value.
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 10);
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
                     }
                     else
                     {
@@ -44,9 +43,8 @@ namespace fire
                     }
                     switch (c65e2cdf70ab261f479c3e3243955acd1)
                     {
-                        // Cases 1, 7, 8 and 9 call the same method, so it runs on 4 of the 10
-                        // possible draws, or 40 percent. The other five methods get 10 percent
-                        // each.
+                        // Cases 1, 7, 8 and 9 call the same method, so it runs on 4 of the 9
+                        // possible draws. The other five methods get 1 in 9 each.
                         case 1:
                             c1f41804c9786158cff11cc6f830eae02();
                             break;
@@ -78,12 +76,12 @@ namespace fire
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                 {
-                    // Next(0, 19) gives 0 to 18. Cases 1 to 18 cover every value except 0, and
-                    // several methods appear twice, which doubles their chance.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 19);
+                    // Next(1, 19) gives 1 to 18. Cases 1 to 18 cover every value, and several
+                    // methods appear twice, which doubles their chance.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
                     if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 19);
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
                     }
                     else
                     {
@@ -149,11 +147,11 @@ namespace fire
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
                 {
-                    // Next(0, 8) gives 0 to 7. Cases 1 to 7 are covered, and 0 starts nothing.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    // Next(1, 8) gives 1 to 7, and cases 1 to 7 are covered.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     }
                     else
                     {
@@ -187,11 +185,11 @@ namespace fire
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 4)
                 {
                     // The range is the same as the level above, but with a different pool. Two
-                    // methods appear twice here, so each has 2 chances in 8.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                    // methods appear twice here, so each has 2 chances in 7.
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 8);
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     }
                     else
                     {
@@ -224,12 +222,12 @@ namespace fire
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    // Next(0, 6) gives 0 to 5. Cases 1 to 5 are the same five methods the first
+                    // Next(1, 6) gives 1 to 5. Cases 1 to 5 are the same five methods the first
                     // level uses for its cases 2 to 6, each with equal odds.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 6);
+                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
                     if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(0, 6);
+                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
                     }
                     else
                     {
