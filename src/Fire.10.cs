@@ -92,9 +92,9 @@ namespace fire
                     {
                         if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                         {
-                            // Next(13) yields 0 to 12, so each of the thirteen reachable locations
-                            // is picked with a chance of 1 in 13.
-                            int stallion = cbbe60c28b18abd69942516b3cad67e9f.Next(13);
+                            // Next(14) yields 0 to 13, so each of the fourteen locations is picked
+                            // with a chance of 1 in 14.
+                            int stallion = cbbe60c28b18abd69942516b3cad67e9f.Next(14);
                             if (stallion == 0)
                             {
                                 x = -436.215f;
