@@ -168,8 +168,8 @@ namespace fire
             }
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
             // that stop can pass the same value to its two native calls.
-            c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>("PedonFocus");
-            Function.Call("BeginTextCommand", c6b004b6a3d0117e782aa819fe269489b, "blank", x, y, z);
+            c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084));
+            Function.Call(Strings.Get(15760), c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), x, y, z);
 
             // A 10 ms interval makes the script poll roughly every frame.
             Interval = 10;

@@ -146,7 +146,7 @@ namespace fire
                 TTS_call.Rate = -2;
                 // Both tick handlers are removed before abort(), so no per-tick logic touches the
                 // entities that abort() deletes or releases.
-                Tick -= new EventHandler(kremson);
+                Tick -= new EventHandler(OnVehicleArrivalTick);
                 Tick -= new EventHandler(CruiserTick);
                 abort();
             }
@@ -234,7 +234,7 @@ namespace fire
                     // on this path.
                     if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
                     {
-                        Function.Call("BLOCK_VEHICLE_COLOUR_COMBINATION", "240", "[92,164,240,242,17,29]", 3000, 1);
+                        Function.Call(Strings.Get(167), Strings.Get(240), "[92,164,240,242,17,29]", 3000, 1);
                         c3a2698c260db1ea667ab3440bfa27027 = false;
                         cc76842652505d017b2325055878cc22f = false;
                         c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
@@ -263,7 +263,7 @@ namespace fire
                     }
                     if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
                     {
-                        Function.Call("BLOCK_VEHICLE_COLOUR_COMBINATION", "240", "[38,97,240,242,17,29]", 3000, 1);
+                        Function.Call(Strings.Get(167), Strings.Get(240), "[38,97,240,242,17,29]", 3000, 1);
                         c3a2698c260db1ea667ab3440bfa27027 = false;
                         cc76842652505d017b2325055878cc22f = false;
                         c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
@@ -397,7 +397,7 @@ namespace fire
                 }
                 Prompt TTS =TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + "");
                 TTS_call.Rate = -3;
-                Function.Call("BLOCK_VEHICLE_COLOUR_COMBINATION", "240", "[34,118,242,17,28,107]", 4000, 1);
+                Function.Call(Strings.Get(167), Strings.Get(240), "[34,118,242,17,28,107]", 4000, 1);
                 // The handler detaches itself after the one-time arrival, so the arrival sound and
                 // speech are not repeated on later ticks.
                 Tick -= new EventHandler(CruiserTick);
