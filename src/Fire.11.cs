@@ -377,6 +377,7 @@ namespace fire
             PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
             KeyDown -= keyup_handler;
+            cc76842652505d017b2325055878cc22f = false;
             c3a2698c260db1ea667ab3440bfa27027 = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
             cc10f56ee0239f5d276fc7efa771c927c = false;
