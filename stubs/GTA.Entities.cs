@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 
 namespace GTA
 {
@@ -571,12 +572,13 @@ namespace GTA
     }
 
     /// <summary>
-    /// One door (or the hood or trunk) of a vehicle; its Angle is 0 when shut and only kept.
+    /// One door (or the hood or trunk) of a vehicle; its Angle is 0 when shut, and a new angle is printed.
     /// </summary>
     public class VehicleDoorPart
     {
         private readonly Vehicle vehicle;
         private readonly VehicleDoor door;
+        private float angle;
 
         internal VehicleDoorPart(Vehicle vehicle, VehicleDoor door)
         {
@@ -584,7 +586,18 @@ namespace GTA
             this.door = door;
         }
 
-        public float Angle { get; set; }
+        public float Angle
+        {
+            get { return angle; }
+            set
+            {
+                if (angle != value)
+                {
+                    angle = value;
+                    Host.Print(vehicle + " door " + door + " angle " + value.ToString("0.##", CultureInfo.InvariantCulture));
+                }
+            }
+        }
 
         public void Open()
         {
