@@ -234,7 +234,6 @@ namespace fire
             // is cleared again by the cancel paths and at 491.
             if (e.Key == assessKey && !LadderSafeMode)
             {
-                LadderSafeMode = true;
                 // The info panel is hidden first so it does not overlap the assessment menu.
                 if (ca40ae7eaa8ee858f8bfc965b9413ccce)
                 {
@@ -318,6 +317,7 @@ namespace fire
                                 patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(360, 395);
                             }
                         }
+                        LadderSafeMode = true;
                         // Setting this flag makes the LadderMenuActive branch at 867 handle the
                         // arrow and Return keys from the next press.
                         LadderMenuActive = true;
