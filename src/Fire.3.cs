@@ -647,6 +647,7 @@ namespace fire
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.FallbackCamActive, 3000, 1);
                     Player.CanControlCharacter = false;
                     AntiRageFallActive = true;
+                    if (!Game.Exists(c1fef18d5d2e845727b0e08b3f1dacb16)) c1fef18d5d2e845727b0e08b3f1dacb16 = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), closestVeh.Position);
                     // KeyUp is subscribed only while a held-key mode is active. Each exit path
                     // unsubscribes it again.
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
