@@ -1963,6 +1963,8 @@ namespace fire
                 if (SpeedTrapMenuActive)
                 {
                     SpeedTrapMenuActive = false;
+                    KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
+                    Tick -= new EventHandler(InteractionSTVeh);
                     Player.Character.Task.ClearAll();
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
