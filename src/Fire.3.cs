@@ -373,7 +373,7 @@ namespace fire
                 {
                     // Only the ladder truck model within 10 units counts; any other vehicle leaves
                     // this key with no effect.
-                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(Strings.LadderTruckModel));
+                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
                     if (Game.Exists(veh))
                     {
                         // LadderMode makes this key a toggle: the first press takes the case out,
@@ -513,7 +513,7 @@ namespace fire
                     {
                         if (!Player.Character.isInVehicle())
                         {
-                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(Strings.LadderTruckModel));
+                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
                             if (veh != null)
                             {
                                 if (Game.Exists(veh))
@@ -1375,7 +1375,7 @@ namespace fire
                     {
                         // The ladder truck branch loads the patient if a stretcher is carried, or
                         // otherwise toggles the case the same way as the stretcher key.
-                        if (lastVeh.Model == new Model(Strings.LadderTruckModel))
+                        if (lastVeh.Model == new Model(cb7ea325572d04deb6ba9ed128d71f807))
                         {
                             if (attached_FL)
                             {
