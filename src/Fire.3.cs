@@ -432,7 +432,7 @@ namespace fire
                             {
                                 if (ped_target.isInVehicle())
                                 {
-                                    ped_target.Task.LeaveVehicleImmediately(veh);
+                                    ped_target.Task.LeaveVehicleImmediately(ped_target.CurrentVehicle);
                                     while (ped_target.isInVehicle()) Wait(5);
                                     ped_target.Task.PlayAnimation(new AnimationSet("creatures@rottweiler@tricks@"), "petting_franklin", 5f, AnimationFlags.Unknown05);
                                     ped_target.Task.AlwaysKeepTask = true;
