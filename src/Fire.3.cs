@@ -234,7 +234,6 @@ namespace fire
             // is cleared again by the cancel paths and at 491.
             if (e.Key == assessKey && !LadderSafeMode)
             {
-                LadderSafeMode = true;
                 // The info panel is hidden first so it does not overlap the assessment menu.
                 if (ca40ae7eaa8ee858f8bfc965b9413ccce)
                 {
@@ -318,6 +317,7 @@ namespace fire
                                 patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(360, 395);
                             }
                         }
+                        LadderSafeMode = true;
                         // Setting this flag makes the LadderMenuActive branch at 867 handle the
                         // arrow and Return keys from the next press.
                         LadderMenuActive = true;
@@ -373,7 +373,7 @@ namespace fire
                 {
                     // Only the ladder truck model within 10 units counts; any other vehicle leaves
                     // this key with no effect.
-                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(Strings.LadderTruckModel));
+                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
                     if (Game.Exists(veh))
                     {
                         // LadderMode makes this key a toggle: the first press takes the case out,
@@ -432,7 +432,7 @@ namespace fire
                             {
                                 if (ped_target.isInVehicle())
                                 {
-                                    ped_target.Task.LeaveVehicleImmediately(veh);
+                                    ped_target.Task.LeaveVehicleImmediately(ped_target.CurrentVehicle);
                                     while (ped_target.isInVehicle()) Wait(5);
                                     ped_target.Task.PlayAnimation(new AnimationSet("creatures@rottweiler@tricks@"), "petting_franklin", 5f, AnimationFlags.Unknown05);
                                     ped_target.Task.AlwaysKeepTask = true;
@@ -513,7 +513,7 @@ namespace fire
                     {
                         if (!Player.Character.isInVehicle())
                         {
-                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(Strings.LadderTruckModel));
+                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
                             if (veh != null)
                             {
                                 if (Game.Exists(veh))
@@ -647,6 +647,7 @@ namespace fire
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.FallbackCamActive, 3000, 1);
                     Player.CanControlCharacter = false;
                     AntiRageFallActive = true;
+                    if (!Game.Exists(c1fef18d5d2e845727b0e08b3f1dacb16)) c1fef18d5d2e845727b0e08b3f1dacb16 = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), closestVeh.Position);
                     // KeyUp is subscribed only while a held-key mode is active. Each exit path
                     // unsubscribes it again.
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
@@ -1377,7 +1378,7 @@ namespace fire
                     {
                         // The ladder truck branch loads the patient if a stretcher is carried, or
                         // otherwise toggles the case the same way as the stretcher key.
-                        if (lastVeh.Model == new Model(Strings.LadderTruckModel))
+                        if (lastVeh.Model == new Model(cb7ea325572d04deb6ba9ed128d71f807))
                         {
                             if (attached_FL)
                             {
@@ -1965,6 +1966,8 @@ namespace fire
                 if (SpeedTrapMenuActive)
                 {
                     SpeedTrapMenuActive = false;
+                    KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
+                    Tick -= new EventHandler(InteractionSTVeh);
                     Player.Character.Task.ClearAll();
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
