@@ -116,8 +116,12 @@ namespace GTA
             }
         }
 
+        /// <summary>
+        /// The script gives the entity back to the world: it is no longer kept for the mission.
+        /// </summary>
         public void NoLongerNeeded()
         {
+            isRequiredForMission = false;
         }
 
         /// <summary>

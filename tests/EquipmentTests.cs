@@ -180,7 +180,7 @@ namespace tests
         }
 
         [Fact]
-        public void TheHoodOpensAndClearingSparesMissionPeds()
+        public void TheHoodOpensAndClearingSendsAwayOnlyBystanders()
         {
             OnShift();
             Breakdown();
@@ -188,6 +188,9 @@ namespace tests
             Key(Keys.H, Keys.Divide);
             Assert.True(Saw("door Hood opened", mark));
             Assert.False(Saw("runs to", mark));
+
+            Key(Keys.ControlKey, Keys.Divide);
+            Assert.True(Saw("runs to", mark));
         }
     }
 }
