@@ -268,59 +268,36 @@ namespace GTA
 
         internal void RaisePerFrameDrawing()
         {
-            if (PerFrameDrawing == null)
-            {
-                return;
-            }
             GraphicsEventArgs args = new GraphicsEventArgs(graphics);
-            foreach (GraphicsEventHandler handler in PerFrameDrawing.GetInvocationList())
-            {
-                try
-                {
-                    handler(this, args);
-                }
-                catch (Exception e)
-                {
-                    Host.ReportError(e);
-                }
-            }
+            Run(PerFrameDrawing, handler => ((GraphicsEventHandler)handler)(this, args));
+        }
+
+        internal static void Raise(EventHandler handlers, object sender)
+        {
+            Run(handlers, handler => ((EventHandler)handler)(sender, EventArgs.Empty));
+        }
+
+        private void RaiseKey(KeyEventHandler handlers, Keys key)
+        {
+            KeyEventArgs args = new KeyEventArgs(key);
+            Run(handlers, handler => ((KeyEventHandler)handler)(this, args));
         }
 
         /// <summary>
         /// Runs each handler of the list as it was when raising began; one that throws is reported and the rest
         /// still run.
         /// </summary>
-        internal static void Raise(EventHandler handlers, object sender)
+        private static void Run(Delegate handlers, Action<Delegate> call)
         {
             if (handlers == null)
             {
                 return;
             }
-            foreach (EventHandler handler in handlers.GetInvocationList())
+            foreach (Delegate handler in handlers.GetInvocationList())
             {
                 try
                 {
-                    handler(sender, EventArgs.Empty);
-                }
-                catch (Exception e)
-                {
-                    Host.ReportError(e);
-                }
-            }
-        }
-
-        private void RaiseKey(KeyEventHandler handlers, Keys key)
-        {
-            if (handlers == null)
-            {
-                return;
-            }
-            KeyEventArgs args = new KeyEventArgs(key);
-            foreach (KeyEventHandler handler in handlers.GetInvocationList())
-            {
-                try
-                {
-                    handler(this, args);
+                    call(handler);
                 }
                 catch (Exception e)
                 {

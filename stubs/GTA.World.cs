@@ -251,19 +251,7 @@ namespace GTA
         /// </summary>
         public static Ped GetClosestPed(Vector3 position, float radius)
         {
-            Ped closest = null;
-            foreach (Ped ped in GetPeds(position, radius))
-            {
-                if (ped == Host.Player.Character)
-                {
-                    continue;
-                }
-                if (closest == null || ped.Position.DistanceTo(position) < closest.Position.DistanceTo(position))
-                {
-                    closest = ped;
-                }
-            }
-            return closest;
+            return Closest(Array.FindAll(GetPeds(position, radius), ped => ped != Host.Player.Character), position);
         }
 
         /// <summary>
@@ -276,29 +264,22 @@ namespace GTA
 
         public static Vehicle GetClosestVehicle(Vector3 position, float radius)
         {
-            Vehicle closest = null;
-            foreach (Vehicle vehicle in GetVehicles(position, radius))
-            {
-                if (closest == null || vehicle.Position.DistanceTo(position) < closest.Position.DistanceTo(position))
-                {
-                    closest = vehicle;
-                }
-            }
-            return closest;
+            return Closest(GetVehicles(position, radius), position);
         }
 
         public static Vehicle GetClosestVehicle(Vector3 position, float radius, Model model)
         {
-            Vehicle closest = null;
-            foreach (Vehicle vehicle in GetVehicles(position, radius))
+            return Closest(Array.FindAll(GetVehicles(position, radius), vehicle => vehicle.Model == model), position);
+        }
+
+        private static T Closest<T>(T[] candidates, Vector3 position) where T : Entity
+        {
+            T closest = null;
+            foreach (T candidate in candidates)
             {
-                if (vehicle.Model != model)
+                if (closest == null || candidate.Position.DistanceTo(position) < closest.Position.DistanceTo(position))
                 {
-                    continue;
-                }
-                if (closest == null || vehicle.Position.DistanceTo(position) < closest.Position.DistanceTo(position))
-                {
-                    closest = vehicle;
+                    closest = candidate;
                 }
             }
             return closest;
