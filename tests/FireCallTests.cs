@@ -1,9 +1,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using fire;
 using GTA;
 using Xunit;
 
@@ -53,8 +51,7 @@ namespace tests
         public void ThePoolsLowestDrawStartsACall(int rights)
         {
             OnShift(rights);
-            typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(script, new Lowest());
+            RollLowest();
             int mark = Mark;
             Key(Keys.C);
             Assert.True(Saw("route on", mark));
@@ -241,22 +238,6 @@ namespace tests
                 .Select(number => float.Parse(number, CultureInfo.InvariantCulture)).ToArray();
             Host.Goto(at[0] + dx, at[1], at[2]);
             Tick();
-        }
-
-        /// <summary>
-        /// A random source that always gives the lowest value asked for.
-        /// </summary>
-        private sealed class Lowest : Random
-        {
-            public override int Next(int maxValue)
-            {
-                return 0;
-            }
-
-            public override int Next(int minValue, int maxValue)
-            {
-                return minValue;
-            }
         }
     }
 }

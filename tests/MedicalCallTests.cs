@@ -1,11 +1,8 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using fire;
 using GTA;
 using Xunit;
 
@@ -41,34 +38,6 @@ namespace tests
         {
             Match m = Since(mark).Select(l => Regex.Match(l, @"blip \d+ added at \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)")).First(x => x.Success);
             return new[] { 1, 2, 3 }.Select(i => float.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
-        }
-
-        // Like Roll, but once the numbers are used up every draw is the highest the bound allows, so a draw shows
-        // whether the top case of a table is in range.
-        private void RollTop(params int[] numbers)
-        {
-            typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(script, new TopRolls(numbers));
-        }
-
-        private sealed class TopRolls : Random
-        {
-            private readonly Queue<int> numbers;
-
-            public TopRolls(int[] numbers)
-            {
-                this.numbers = new Queue<int>(numbers);
-            }
-
-            public override int Next(int maxValue)
-            {
-                return numbers.Count > 0 ? numbers.Dequeue() : maxValue - 1;
-            }
-
-            public override int Next(int minValue, int maxValue)
-            {
-                return numbers.Count > 0 ? numbers.Dequeue() : maxValue - 1;
-            }
         }
 
         [Fact]

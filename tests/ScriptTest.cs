@@ -85,27 +85,55 @@ namespace tests
         /// </summary>
         protected void Roll(params int[] numbers)
         {
+            Use(new Rolls(numbers, null));
+        }
+
+        /// <summary>
+        /// Like Roll, but once the numbers are used up every draw is the highest the bound allows, so a draw shows
+        /// whether the top case of a table is in range.
+        /// </summary>
+        protected void RollTop(params int[] numbers)
+        {
+            Use(new Rolls(numbers, (min, max) => max - 1));
+        }
+
+        /// <summary>
+        /// Every draw is the lowest value asked for.
+        /// </summary>
+        protected void RollLowest()
+        {
+            Use(new Rolls(new int[0], (min, max) => min));
+        }
+
+        private void Use(Random random)
+        {
             FieldInfo field = typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic);
-            field.SetValue(script, new Rolls(numbers));
+            field.SetValue(script, random);
         }
 
         private sealed class Rolls : Random
         {
             private readonly Queue<int> numbers;
+            private readonly Func<int, int, int> afterwards;
 
-            public Rolls(int[] numbers) : base(0)
+            public Rolls(int[] numbers, Func<int, int, int> afterwards) : base(0)
             {
                 this.numbers = new Queue<int>(numbers);
+                this.afterwards = afterwards;
             }
 
             public override int Next(int maxValue)
             {
-                return numbers.Count > 0 ? numbers.Dequeue() : base.Next(maxValue);
+                return Next(0, maxValue);
             }
 
             public override int Next(int minValue, int maxValue)
             {
-                return numbers.Count > 0 ? numbers.Dequeue() : base.Next(minValue, maxValue);
+                if (numbers.Count > 0)
+                {
+                    return numbers.Dequeue();
+                }
+                return afterwards == null ? base.Next(minValue, maxValue) : afterwards(minValue, maxValue);
             }
         }
     }
