@@ -24,6 +24,18 @@ namespace GTA
 
         internal int Handle { get; }
 
+        /// <summary>
+        /// Sets an on/off state a player would see, printing it when it changes.
+        /// </summary>
+        protected void Switch(ref bool state, bool value, string on, string off)
+        {
+            if (state != value)
+            {
+                state = value;
+                Host.Print(this + " " + (value ? on : off));
+            }
+        }
+
         internal virtual string DeletedText
         {
             get { return "deleted"; }
@@ -106,14 +118,7 @@ namespace GTA
         public bool isOnFire
         {
             get { return onFire; }
-            set
-            {
-                if (onFire != value)
-                {
-                    onFire = value;
-                    Host.Print(this + (value ? " on fire" : " fire out"));
-                }
-            }
+            set { Switch(ref onFire, value, "on fire", "fire out"); }
         }
 
         /// <summary>
@@ -188,14 +193,7 @@ namespace GTA
         public bool Visible
         {
             get { return visible; }
-            set
-            {
-                if (visible != value)
-                {
-                    visible = value;
-                    Host.Print(this + (value ? " shown" : " hidden"));
-                }
-            }
+            set { Switch(ref visible, value, "shown", "hidden"); }
         }
 
         public bool isInVehicle()
@@ -498,27 +496,13 @@ namespace GTA
         public bool SirenActive
         {
             get { return siren; }
-            set
-            {
-                if (siren != value)
-                {
-                    siren = value;
-                    Host.Print(this + (value ? " siren on" : " siren off"));
-                }
-            }
+            set { Switch(ref siren, value, "siren on", "siren off"); }
         }
 
         public bool HazardLightsOn
         {
             get { return hazardLights; }
-            set
-            {
-                if (hazardLights != value)
-                {
-                    hazardLights = value;
-                    Host.Print(this + (value ? " hazard lights on" : " hazard lights off"));
-                }
-            }
+            set { Switch(ref hazardLights, value, "hazard lights on", "hazard lights off"); }
         }
 
         public VehicleDoorPart Door(VehicleDoor door)
@@ -767,27 +751,13 @@ namespace GTA
         public bool Friendly
         {
             get { return friendly; }
-            set
-            {
-                if (friendly != value)
-                {
-                    friendly = value;
-                    Host.Print(this + (value ? " friendly" : " not friendly"));
-                }
-            }
+            set { Switch(ref friendly, value, "friendly", "not friendly"); }
         }
 
         public bool RouteActive
         {
             get { return routeActive; }
-            set
-            {
-                if (routeActive != value)
-                {
-                    routeActive = value;
-                    Host.Print(this + (value ? " route on" : " route off"));
-                }
-            }
+            set { Switch(ref routeActive, value, "route on", "route off"); }
         }
     }
 
