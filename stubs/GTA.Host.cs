@@ -41,6 +41,12 @@ namespace GTA
         /// </summary>
         public static Random Random { get; private set; } = new Random(0);
 
+        /// <summary>
+        /// How many more peds the world has room for; at 0 the pool is full and World.CreatePed gives null, as the
+        /// game does. -1 (after Reset) for no limit.
+        /// </summary>
+        public static int PedRoom { get; set; } = -1;
+
         internal static Script Script { get; private set; }
 
         internal static Player Player { get; private set; }
@@ -57,7 +63,8 @@ namespace GTA
 
         /// <summary>
         /// A fresh world: no entities, no script, no timers, empty log and errors, time 0, the random source back at
-        /// seed 0 (call Seed after Reset for another one), and the player's ped at (0, 0, 0). Output is kept.
+        /// seed 0 (call Seed after Reset for another one), room for any number of peds, and the player's ped at
+        /// (0, 0, 0). Output is kept.
         /// </summary>
         public static void Reset()
         {
@@ -68,6 +75,7 @@ namespace GTA
             Time = 0;
             nextHandle = 1;
             Random = new Random(0);
+            PedRoom = -1;
             Script = null;
             Ped character = new Ped(new Model("player"), new Vector3(0f, 0f, 0f));
             Player = new Player(character);

@@ -222,6 +222,15 @@ namespace GTA
 
         public static Ped CreatePed(Model model, Vector3 position)
         {
+            if (Host.PedRoom == 0)
+            {
+                Host.Print("no room for ped " + model + " at " + position);
+                return null;
+            }
+            if (Host.PedRoom > 0)
+            {
+                Host.PedRoom--;
+            }
             Ped ped = new Ped(model, position);
             Host.Print(ped + " created " + model + " at " + position);
             return ped;
