@@ -88,7 +88,9 @@ namespace fire
                 TTS_call.Rate = -2;
 
                 // statistic removes the key handler, so once a key has been handled no later key
-                // press is seen until the handler is added again.
+                // press is seen until the handler is added again. OnTick is removed first, as the
+                // cancel key does, so nothing more happens at the site.
+                this.Tick -= new EventHandler(this.OnTick);
                 statistic();
             }
 

@@ -25,7 +25,9 @@ namespace fire
 
   
                     // This handler is attached before the calloutActive check. Key handling is
-                    // therefore wired up even when a callout is already running.
+                    // therefore wired up even when a callout is already running; removing it first
+                    // keeps one copy, so a key press is handled once.
+                    KeyDown -= new GTA.KeyEventHandler(OnCalloutKeyDown);
                     KeyDown += new GTA.KeyEventHandler(OnCalloutKeyDown);
                     // text5 is the sentence spoken by speech synthesis. It stays empty unless one
                     // of the site cases below assigns it.
@@ -1816,8 +1818,10 @@ namespace fire
                         ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     }
                     // The script ticks every 10 ms. This and the Tick subscription run whenever
-                    // both checks passed, even if a callout was already active.
+                    // both checks passed, even if a callout was already active; as with the key
+                    // handler, one copy is kept.
                     Interval = 10;
+                    Tick -= new EventHandler(onTick);
                     Tick += new EventHandler(onTick);
                 }
             }

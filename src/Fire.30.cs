@@ -105,7 +105,10 @@ namespace fire
                     Prompt TTS =TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + " was not needed.");
                     TTS_call.Rate = -2;
                     // abort() also detaches onKeyDown, so a second press of either key does
-                    // nothing until setup attaches the handler again.
+                    // nothing until setup attaches the handler again. The arrival ticks go first,
+                    // as on the activate path.
+                    Tick -= new EventHandler(OnVehicleArrivalTick);
+                    Tick -= new EventHandler(CruiserTick);
                     abort();
                 }
             }
@@ -361,7 +364,7 @@ namespace fire
             if ((Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position) < 15) && !cc10f56ee0239f5d276fc7efa771c927c)
             {
                 // The blip is deleted without a Game.Exists check, so it must still exist here;
-                // abort() removes this handler only on the activate path.
+                // both call keys remove this handler before abort() deletes it.
                 c1e69ca3fcb1068a8215eccc2293765f6.Delete();
                 cc10f56ee0239f5d276fc7efa771c927c = true;
                 ce6b1e8bd16f7439043d517188b3457ac.Play();

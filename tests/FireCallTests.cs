@@ -65,6 +65,12 @@ namespace tests
             Key(Keys.E, Keys.Return); // the axe in hand: an object the fire can catch
             Host.Goto(-271.885f, 1542.18f, 20.42f);
             Start("speech \"#9872#805#9939\"", "#15719", "#9526#805#9714", 13, 0);
+            // A call ended with the repeat key before arrival does nothing more at its site.
+            End(Keys.ControlKey, "#$misn_OK_02_list_0");
+            int ended = Mark;
+            GotoBlip(0f);
+            Assert.False(Saw("#$misn_OK_05", ended));
+            Start("speech \"#15676#9872#805#9939\"", "#15719", "#9526", 13, 13, 0);
             // Whether a site really burns is the call's own roll; the next call of a lit one must light its scene.
             bool lit = false;
             for (int i = 0; i < 40 && !lit; i++)
@@ -95,7 +101,13 @@ namespace tests
             Assert.True(Saw("speech \"#805#40551\"", mark) && Saw("#167(#240, #40614, 4000, 1)", mark));
             End(Keys.ControlKey, "speech \"#805#40383\"");
             Start("#16858\"", "#40295", "#16700", 1, 1, 1);
+            // Made available during the call, the call key draws the same call again: its keys still act once.
+            Key(Keys.B);
+            Roll(1, 1);
+            Key(Keys.C);
+            mark = Mark;
             End(Keys.F6, "speech \"#805#16190\"");
+            Assert.Single(Since(mark), line => line.Contains("#805#16190"));
             NextCallStarts();
         }
 
@@ -174,6 +186,12 @@ namespace tests
             End(Keys.ControlKey, "speech \"for probable car fire in  was not needed.\"");
             Start("The fire is on street", "Reporting Person", "The residents house", 1, 1, 0);
             End(Keys.F6, "speech \"for probable car fire in \"");
+            // Aborted before arrival, the reporting person's call does nothing more at its blip.
+            Start("The fire is on street", "Reporting Person", "The residents house", 1, 1, 0);
+            End(Keys.ControlKey, "speech \"for probable car fire in  was not needed.\"");
+            mark = Mark;
+            GotoBlip(0f);
+            Assert.False(Saw("[34,118,242,17,28,107]", mark));
             NextCallStarts();
         }
 
