@@ -172,12 +172,12 @@ namespace fire
                     c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
                     int i;
                     for (i = 0; i < 600; i++) {
-                        if (c859df27690e3cc552240a5421d8aa1eb.Exists()) { break; }
+                        if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) { break; }
                         Wait(5);
                     }
                     // On a failed spawn, the state flags are reset so a new call can start. The
                     // method returns before any blip, drawing handler or tick is attached.
-                    if (!c859df27690e3cc552240a5421d8aa1eb.Exists()) {
+                    if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) {
                         Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                         c3a2698c260db1ea667ab3440bfa27027 = false;
                         cc76842652505d017b2325055878cc22f = false;
@@ -207,10 +207,10 @@ namespace fire
                     // The ped is created at the vehicle's position and then warped into the driver
                     // seat. It spawns outside the car first.
                     ped_target = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
-                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (ped_target.Exists()) { break; } Wait(5);}
+                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (Game.Exists(ped_target)) { break; } Wait(5);}
                     // Same failure handling as for the vehicle. The vehicle already created is
                     // left in place.
-                    if (!ped_target.Exists()) {
+                    if (!Game.Exists(ped_target)) {
                         Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                         c3a2698c260db1ea667ab3440bfa27027 = false;
                         cc76842652505d017b2325055878cc22f = false;

@@ -192,6 +192,12 @@ namespace tests
             mark = Mark;
             GotoBlip(0f);
             Assert.False(Saw("[34,118,242,17,28,107]", mark));
+            // A driver the world has no room for calls the breakdown off at once.
+            Roll(2, 0);
+            Host.PedRoom = 0;
+            Key(Keys.C);
+            Assert.True(Saw("NAS_MIS0", mark));
+            Host.PedRoom = -1;
             NextCallStarts();
         }
 
