@@ -96,9 +96,6 @@ namespace fire
 
                         Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55333), 4000, 1);
                         c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ));
-                        // Moves the ped 2 units down along its own up axis from where it was
-                        // created.
-                        c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.GetOffsetPosition(new Vector3(0, 0, -2));
 
                         // Polls up to 600 times with a 5 ms wait, roughly 3 seconds at minimum,
                         // and stops early once the ped exists. Each Wait adds at least one game
@@ -110,8 +107,8 @@ namespace fire
                             Wait(5);}
 
                         // The ped never appeared, so the call is called off. The flags are reset
-                        // as in EndCallout, but the tick handlers stay attached and no blip or ped
-                        // is cleaned up here.
+                        // and EndCallout detaches this tick handler, so the arrival does not run
+                        // again.
                         if(!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
 
                             Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), 3000,1);
@@ -124,10 +121,14 @@ namespace fire
                             // string.
                             TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
                             TTS_call.Rate = -2;
+                            cd34e9453665926feca1de22f006c6684();
 
 
                         }else{
 
+                            // Moves the ped 2 units down along its own up axis from where it was
+                            // created.
+                            c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.GetOffsetPosition(new Vector3(0, 0, -2));
                             // Marked as needed for the mission so the game keeps the ped until
                             // EndCallout releases it with NoLongerNeeded.
                             c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;

@@ -262,6 +262,9 @@ namespace fire
                     cf3b38a6fdb8d0646422030ed042ba533 = true;
                     Prompt cancelPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
                     TTS_call.Rate = -2;
+                    // EndCallout detaches this tick handler, so the arrival does not run again
+                    // while the player stays near the call point.
+                    cd34e9453665926feca1de22f006c6684();
                 }
                 else
                 {

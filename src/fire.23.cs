@@ -90,9 +90,6 @@ namespace fire
                     Function.Call(function, Strings.Get(240), Strings.Get(57640), 4000, 1);
                     // The ped is placed on the ground at the stored victim coordinates.
                     c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ).ToGround());
-                    // Marking the ped as required for the mission keeps the game from removing it
-                    // while the call is running.
-                    c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
                     // This polls up to 600 times with a 5 ms wait each, so it waits at least about
                     // 3 seconds for the ped to exist before giving up.
                     for (index = 0; index < 600; index++)
@@ -104,8 +101,8 @@ namespace fire
                     }
 
                     // If the ped never appears, the call is reset. Several state flags are cleared
-                    // and another is set, the failure is shown and spoken, and the method returns
-                    // before any blip is attached.
+                    // and another is set, the failure is shown and spoken, EndCallout detaches this
+                    // tick handler, and the method returns before any blip is attached.
                     if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
                     {
                         string errorFunction = Strings.Get(167);
@@ -119,9 +116,13 @@ namespace fire
                         cf3b38a6fdb8d0646422030ed042ba533 = true;
                         var failPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + Strings.Get(54967));
                         TTS_call.Rate = -2;
+                        cd34e9453665926feca1de22f006c6684();
                         return;
                     }
 
+                    // Marking the ped as required for the mission keeps the game from removing it
+                    // while the call is running.
+                    c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
                     c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
                     // The blip follows the ped, so the route leads to the victim rather than to
                     // the fixed call point.

@@ -69,6 +69,27 @@ namespace tests
             Assert.True(Saw("name \"#54323\"", mark));
         }
 
+        [Theory]
+        [InlineData(1, 0)] // fire.18 start, Fire.19 arrival
+        [InlineData(3, 0)] // fire.22 dispatch and arrival
+        [InlineData(4, 1)] // fire.22 redispatch, fire.23 arrival
+        public void AVictimTheWorldHasNoRoomForCallsTheCallOffOnce(int pick, int site)
+        {
+            Paramedic();
+            Roll(pick, site);
+            int mark = Mark;
+            Key(Keys.C);
+            float[] at = BlipAt(mark);
+            Host.PedRoom = 0;
+            Host.Goto(at[0], at[1], at[2]);
+            Tick(3);
+            Assert.Single(Since(mark), line => line.Contains("#55392"));
+            Host.PedRoom = -1;
+            Roll(2, 0);
+            Key(Keys.C);
+            Assert.True(Saw("name \"#57905\"", mark));
+        }
+
         [Fact]
         public void VictimInBuildingCallsReachTheirVictimAndF6EndsThem()
         {
