@@ -1314,7 +1314,7 @@ namespace fire
                     ladderPlaced = false;
                     Player.Character.Task.ClearAllImmediately();
                 }
-                else if (oxygen_mask)
+                else if (oxygen_mask | attached_oxyg)
                 {
                     // The non-short-circuit OR here just tests model 1 or 2. Those units use the
                     // bat weapon in place of the oxygen prop.
@@ -1586,9 +1586,9 @@ namespace fire
                         if (Function.Call<bool>(Strings.IsAttachedNative, FD_Ladder))
                         {
                             Player.Character.Task.ClearAll();
+                            FD_Ladder.Detach();
                             if (UILMRS)
                             {
-                                FD_Ladder.Detach();
                                 ls_electro.Deactivate();
                             }
                             ladderPlaced = false;

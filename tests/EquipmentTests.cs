@@ -85,6 +85,11 @@ namespace tests
             Assert.True(Saw("#StartPtfxNative(#SprayPtfxName, object", mark) && Saw("fires out within 3", mark) && Saw("#StopPtfxNative", mark));
             Key(Keys.X);
             Assert.True(Saw("deleted", mark) && Saw("#EquipmentDropped", mark));
+            // This unit's oxygen is a prop in hand: the drop key deletes it too.
+            Key(Keys.E, Keys.Right, Keys.Right, Keys.Right, Keys.Return);
+            string oxygen = Host.Log.Last(line => line.Contains(" created 365130266"));
+            Key(Keys.X);
+            Assert.True(Saw(oxygen.Substring(0, oxygen.IndexOf(" created")) + " deleted", mark));
             Host.Goto(0f, 0f, 0f);
             Key(Keys.E);
             Assert.True(Saw("#NothingToPickUp", mark));
