@@ -287,8 +287,8 @@ namespace fire
                     c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
                 }
 
-                // The second ped uses the same 600-step poll; on failure the Task calls later in
-                // this method are still made on it, so they run even when the spawn failed.
+                // The second ped uses the same 600-step poll; on failure the scene goes on
+                // without it, and the Task calls later in this method skip it.
                 c6655054ed590d29cb122d7fede0f433b = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
 
                 int loopFor1 = 0;
@@ -342,7 +342,10 @@ namespace fire
                 Player.Character.Detach();
 
                 Player.Character.Position = new Vector3(-1361.35f, 1255.35f, 23.3751f).ToGround();
-                Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                {
+                    Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+                }
 
                 Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
                 Wait(250);
@@ -365,7 +368,10 @@ namespace fire
                 Wait(10000);
                 Player.Character.Task.ClearAllImmediately();
                 Wait(50);
-                c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                {
+                    c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                }
                 ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
 
                 Interval = 10;

@@ -80,7 +80,8 @@ namespace fire
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1215.45f, 186.544f, 33.5f)) < 0.8f) 
             {
                 // Unsubscribing comes before the Waits, for the same reason as in Event_Tick1. If
-                // ped_helper is gone here, no later step is subscribed and the chain ends.
+                // ped_helper is gone here, no later step is subscribed and the chain ends with the
+                // flags reset, so random calls are rolled again.
                 this.Tick -= new System.EventHandler(this.Event_Tick2);
                 if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
                 {
@@ -104,6 +105,14 @@ namespace fire
                     Interval = 10;
                     this.Tick += new System.EventHandler(this.Event_Tick3);
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_STEP_2", 4000, 1);
+                }
+                else
+                {
+                    // The chain ends here, so the flags are reset as at the end of Event_Tick4.
+                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                    cc10f56ee0239f5d276fc7efa771c927c = false;
+                    cf3b38a6fdb8d0646422030ed042ba533 = true;
                 }
             }
         }
@@ -183,7 +192,7 @@ namespace fire
                 // takes effect.
                 Player.Character.Detach();
                 Player.Character.Position = (new Vector3(1244.78f, 185.433f, 33.5534f)).ToGround();
-                Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
                 Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                 Wait(250);
 
@@ -191,17 +200,18 @@ namespace fire
                 ced604cdf3b94f6efa72a2ef7914b589a.LookAt(Player.Character);
                 ced604cdf3b94f6efa72a2ef7914b589a.Activate();
                 // The camera holds for 2.5 s with the HUD shown, then the HUD is hidden for the
-                // remaining 10 s of the cut-scene.
+                // remaining 10 s of the cut-scene and shown again after it.
                 Wait(2500);
 
                 Function.Call("_SET_HUD_COMPONENT_VISIBLE", false);
                 Wait(10000);
                 Player.Character.Task.ClearAllImmediately();
                 Wait(50);
-                // ped_rocki is used here without an existence check, unlike the other peds in this
-                // method.
-                c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                // ped_rocki is checked here as the other peds in this method are, since its spawn
+                // may have failed; the HUD comes back once the camera is off.
+                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
                 ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
+                Function.Call("_SET_HUD_COMPONENT_VISIBLE", true);
 
                 Interval = 10;
                 this.Tick += new System.EventHandler(this.Event_Tick4);

@@ -180,8 +180,11 @@ namespace tests
             Assert.True(Saw("added at (68.3, -727.3, 5)") && Saw("#15260"));
         }
 
-        [Fact]
-        public void ParamedicAcceptLeadsThroughTheStationWalkThrough()
+        // Room -1: every helper comes; room 1: the third stage's second helper does not, and the scene still ends.
+        [Theory]
+        [InlineData(-1)]
+        [InlineData(1)]
+        public void ParamedicAcceptLeadsThroughTheStationWalkThrough(int room)
         {
             Paramedic();
             Roll(2, 0);
@@ -198,9 +201,11 @@ namespace tests
             Host.Goto(-1338.0f, 1274.08f, 23.3752f);
             Tick(2); // the stage, then the next stage's marker
             Assert.True(Saw("plays #9056/#9083", mark) && Saw("#9214", mark) && Saw("#7461(-1361.05, 1253.16", mark));
+            Host.PedRoom = room;
             Host.Goto(-1361.05f, 1253.16f, 23.3751f);
             Tick(2); // the stage, then the next stage's marker
-            Assert.True(Saw("created #9273", mark) && Saw("activated", mark) && Saw("deactivated", mark) && Saw("#9355", mark));
+            Assert.True(Saw(room < 0 ? "created #9273" : "#9300", mark) && Saw("activated", mark) && Saw("deactivated", mark) && Saw("#9355", mark));
+            Host.PedRoom = -1;
             mark = Mark;
             Roll(0, 3); // the dispatcher's timer rolls at the end of this tick: a call, the street one
             Host.Goto(-1327.07f, 1264.95f, 23.3752f);
@@ -208,8 +213,10 @@ namespace tests
             Assert.True(Saw("attached to ped 1", mark) && Saw("speech \"#8819\"", mark) && Saw("name \"#54323\"", mark));
         }
 
-        [Fact]
-        public void ParamedicAcceptLeadsThroughTheGarageWalkThrough()
+        [Theory]
+        [InlineData(-1)]
+        [InlineData(1)]
+        public void ParamedicAcceptLeadsThroughTheGarageWalkThrough(int room)
         {
             Paramedic(1);
             Roll(3);
@@ -226,14 +233,34 @@ namespace tests
             Host.Goto(1215.45f, 186.544f, 33.5f);
             Tick(2); // the stage, then the next stage's marker
             Assert.True(Saw("tv_watch_massage_intro_male", mark) && Saw("MSG_STEP_2", mark) && Saw("LOCATION(1246.49, 187.742", mark));
+            Host.PedRoom = room;
             Host.Goto(1246.49f, 187.742f, 33.5f);
             Tick(2); // the stage, then the next stage's marker
-            Assert.True(Saw("created Car3Guy2", mark) && Saw("activated", mark) && Saw("MSG_STEP_3", mark) && Saw("LOCATION(1212.86, 200.482", mark));
+            Assert.True(Saw(room < 0 ? "created Car3Guy2" : "MSG_HELPER_FAILED", mark) && Saw("activated", mark) && Saw("MSG_STEP_3", mark) && Saw("LOCATION(1212.86, 200.482", mark));
+            Assert.EndsWith("(true)", Host.Log.Last(line => line.Contains("_SET_HUD_COMPONENT_VISIBLE")));
+            Host.PedRoom = -1;
             mark = Mark;
             Roll(0, 2); // the dispatcher's timer: a call, the building victim
             Host.Goto(1212.86f, 200.482f, 33.5f);
             Tick();
             Assert.True(Saw("created Cellphone", mark) && Saw("никто не слышит", mark) && Saw("name \"#57905\"", mark));
+        }
+
+        [Fact]
+        public void TheGarageWalkThroughEndsWhenItsHelperIsGoneAndCallsComeAgain()
+        {
+            Paramedic(1);
+            Roll(3);
+            Key(Keys.C, Keys.ControlKey);
+            Host.Goto(1187.7f, 191.096f, 31.0f);
+            Tick(2);
+            VictimAt(1215.04f, 184.585f, 33.5534f).Delete(); // the game removed the helper
+            Host.Goto(1215.45f, 186.544f, 33.5f);
+            Tick();
+            int mark = Mark;
+            Roll(2);
+            Key(Keys.C);
+            Assert.True(Saw("name \"#57905\"", mark));
         }
     }
 }
