@@ -25,8 +25,9 @@ namespace fire
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
-                    // This subscription sits outside the one-incident guard, so it is added on
-                    // every call that passes both outer checks.
+                    // This subscription sits outside the one-incident guard, so it runs on every
+                    // call that passes both outer checks; removing it first keeps one copy.
+                    KeyDown -= new GTA.KeyEventHandler(keyup_handler);
                     KeyDown += new GTA.KeyEventHandler(keyup_handler);
 
                     // Start empty so the later concatenations still work if no location branch
@@ -453,7 +454,9 @@ namespace fire
                     // subscribed.
                     base.Interval = 10;
                     // The tick handler is hooked last, after the coordinates and the native state
-                    // above exist, so its first run sees a complete incident.
+                    // above exist, so its first run sees a complete incident. As with the key
+                    // handler, one copy is kept.
+                    base.Tick -= new EventHandler(OnTick);
                     base.Tick += new EventHandler(OnTick);
                 }
             }

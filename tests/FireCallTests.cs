@@ -65,8 +65,14 @@ namespace tests
             Key(Keys.E, Keys.Return); // the axe in hand: an object the fire can catch
             Host.Goto(-271.885f, 1542.18f, 20.42f);
             Start("speech \"#9872#805#9939\"", "#15719", "#9526#805#9714", 13, 0);
+            // Made available during the call, the call key draws the same call again: its keys still act once.
+            Key(Keys.B);
+            Roll(13, 13);
+            Key(Keys.C);
+            int again = Mark;
             // A call ended with the repeat key before arrival does nothing more at its site.
             End(Keys.ControlKey, "#$misn_OK_02_list_0");
+            Assert.Single(Since(again), line => line.Contains("#$misn_OK_02_list_0"));
             int ended = Mark;
             GotoBlip(0f);
             Assert.False(Saw("#$misn_OK_05", ended));
