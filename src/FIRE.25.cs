@@ -39,6 +39,7 @@ namespace fire
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
+                    KeyDown -= c0955840f35281faa8bee67e0e538e91b;
                     KeyDown += c0955840f35281faa8bee67e0e538e91b;
                     // The station name depends on two values. A value of 5 in
                     // cc2466cce5a5dab554c6848e7da8a599a always gives Abbot Street, whatever
@@ -91,79 +92,79 @@ namespace fire
                         c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Grapeseed";
                     }
 
-                    // This flag is set true further down once the marker is placed, so
-                    // PlayerControlsCall runs only on the first pass of a call until stop clears
-                    // the flag.
+                    // This flag is set true further down once the marker is placed, so the
+                    // location, announcement, marker and drawing run only on the first pass of a
+                    // call until stop clears the flag.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
                         ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, "Ziel");
-                    }
-                    var vect75 = Player.Character.Position;
-                    // These are three fixed points, each with a 45-unit radius. Inside any of them
-                    // the station-specific tone sequence plays; elsewhere the shorter sequence
-                    // plays.
-                    if (vect75.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
-                        || vect75.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
-                        || vect75.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
-                    {
-
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        var vect75 = Player.Character.Position;
+                        // These are three fixed points, each with a 45-unit radius. Inside any of them
+                        // the station-specific tone sequence plays; elsewhere the shorter sequence
+                        // plays.
+                        if (vect75.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
+                            || vect75.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
+                            || vect75.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
-                            // The blocking wait lets the tone play out before the speech starts
-                            // over it.
-                            Wait(1005);
-                            TTS_call.SpeakAsync("ENNUL " + locationText);
-                            TTS_call.Rate = -3;
+
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            {
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                // The blocking wait lets the tone play out before the speech starts
+                                // over it.
+                                Wait(1005);
+                                TTS_call.SpeakAsync("ENNUL " + locationText);
+                                TTS_call.Rate = -3;
+                            }
+                            else
+                            {
+                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                // The first tone needs 2020 ms before the station tone chosen below;
+                                // 1080 ms more pass before speaking.
+                                Wait(2020);
+                                // Values 1 to 3 each have their own sound; every other value,
+                                // including 0, uses the default.
+                                switch (cc2466cce5a5dab554c6848e7da8a599a)
+                                {
+                                    case 1:
+                                        cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                        break;
+                                    case 2:
+                                        ceee5606292eb7cb5cba057ca86016c43.Play();
+                                        break;
+                                    case 3:
+                                        c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                        break;
+                                    default:
+                                        cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                        break;
+                                }
+                                Wait(1080);
+                                TTS_call.SpeakAsync(locationText);
+                                TTS_call.Rate = -3;
+                            }
+
                         }
                         else
                         {
-                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-                            // The first tone needs 2020 ms before the station tone chosen below;
-                            // 1080 ms more pass before speaking.
-                            Wait(2020);
-                            // Values 1 to 3 each have their own sound; every other value,
-                            // including 0, uses the default.
-                            switch (cc2466cce5a5dab554c6848e7da8a599a)
-                            {
-                                case 1:
-                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
-                                    break;
-                                case 2:
-                                    ceee5606292eb7cb5cba057ca86016c43.Play();
-                                    break;
-                                case 3:
-                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
-                                    break;
-                                default:
-                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
-                                    break;
-                            }
-                            Wait(1080);
-                            TTS_call.SpeakAsync(locationText);
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            TTS_call.SpeakAsync("OPPfff" + locationText);
                             TTS_call.Rate = -3;
                         }
 
+                        // The marker is placed at the stored call coordinates, and the route to it is
+                        // switched on. stop deletes it through this same field.
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
+                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = "Ziel";
+                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     }
-                    else
-                    {
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
-                        Wait(1005);
-                        TTS_call.SpeakAsync("OPPfff" + locationText);
-                        TTS_call.Rate = -3;
-                    }
-
-                    // The marker is placed at the stored call coordinates, and the route to it is
-                    // switched on. stop deletes it through this same field.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = "Ziel";
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                 }
             }
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
@@ -171,8 +172,10 @@ namespace fire
             c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084));
             Function.Call(Strings.Get(15760), c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), x, y, z);
 
-            // A 10 ms interval makes the script poll roughly every frame.
+            // A 10 ms interval makes the script poll roughly every frame. Removing the tick
+            // handler first keeps one copy, as with the key handler above.
             Interval = 10;
+            Tick -= ontickActorIgnore;
             Tick += ontickActorIgnore;
         }
     }

@@ -164,8 +164,9 @@ namespace fire
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
-                    // The key handler is added on every call that starts, so it can end up
-                    // subscribed more than once.
+                    // The key handler is added on every call that starts; removing it first
+                    // keeps one copy.
+                    KeyDown -= c0955840f35281faa8bee67e0e538e91b;
                     KeyDown += c0955840f35281faa8bee67e0e538e91b;
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
@@ -217,79 +218,82 @@ namespace fire
                             c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(919);
                         }
                     }
-                    // The callout box is shown only once per call. The flag is set true after the
-                    // blip is created and cleared again by the failure reset in tick.
+                    // The callout box, announcement and blip come only once per call. The flag is
+                    // set true after the blip is created and cleared again by the failure reset in
+                    // tick.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
                         ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, Strings.Get(58484));
-                    }
 
-                    var playerPosition = Player.Character.Position;
-                    // Being within 45 units of any of these three fixed points selects a different
-                    // announcement path from the generic radio prompt. The non-short-circuit |
-                    // evaluates all three distance checks.
-                    if (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45)
-                    {
-                        // Inner value 5 always uses the short tone followed by a spoken prompt,
-                        // even near these points.
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        var playerPosition = Player.Character.Position;
+                        // Being within 45 units of any of these three fixed points selects a different
+                        // announcement path from the generic radio prompt. The non-short-circuit |
+                        // evaluates all three distance checks.
+                        if (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45)
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
-                            Wait(1005);
-                            var dispatchPrompt = TTS_call.SpeakAsync(Strings.Get(15676) + locationText);
-                            TTS_call.Rate = -3;
-                        }
-                        else
-                        {
-                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-                            // The Wait calls space the sound clips so they play one after another
-                            // before the speech starts.
-                            Wait(2020);
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            // Inner value 5 always uses the short tone followed by a spoken prompt,
+                            // even near these points.
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
-                                cc7f92d15df51fda53df04f55aa5273f7.Play();
-                            }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            {
-                                ceee5606292eb7cb5cba057ca86016c43.Play();
-                            }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
-                            {
-                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                Wait(1005);
+                                var dispatchPrompt = TTS_call.SpeakAsync(Strings.Get(15676) + locationText);
+                                TTS_call.Rate = -3;
                             }
                             else
                             {
-                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                // The Wait calls space the sound clips so they play one after another
+                                // before the speech starts.
+                                Wait(2020);
+                                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                {
+                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                {
+                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                {
+                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                }
+                                else
+                                {
+                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                }
+                                Wait(1080);
+                                var stationPrompt = TTS_call.SpeakAsync(locationText);
+                                TTS_call.Rate = -3;
                             }
-                            Wait(1080);
-                            var stationPrompt = TTS_call.SpeakAsync(locationText);
+                        }
+
+                        else
+                        {
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            var radioPrompt = TTS_call.SpeakAsync(Strings.Get(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
+                        // The call-location blip is placed at the same coordinates that tick checks
+                        // with its 15-unit arrival radius.
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
+                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(58484);
+                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     }
-
-                    else
-                    {
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
-                        Wait(1005);
-                        var radioPrompt = TTS_call.SpeakAsync(Strings.Get(54443) + locationText);
-                        TTS_call.Rate = -3;
-                    }
-                    // The call-location blip is placed at the same coordinates that tick checks
-                    // with its 15-unit arrival radius.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(58484);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                 }
             }
 
-            // The tick interval is set to 10 ms here, each time this method runs.
+            // The tick interval is set to 10 ms here, each time this method runs; one copy of
+            // the tick handler is kept.
             Interval = 10;
+            Tick -= c37cbb564bb170210b8b034f6836f19ae;
             Tick += c37cbb564bb170210b8b034f6836f19ae;
         }
     }

@@ -224,8 +224,9 @@ namespace fire
 			{
 				if (c3a2698c260db1ea667ab3440bfa27027)
 				{
-					// Adds the key handler on every run where ped_onet holds, so repeated runs
-					// would register it more than once.
+					// Adds the key handler on every run where ped_onet holds; removing it first
+					// keeps one copy.
+					KeyDown -= c0955840f35281faa8bee67e0e538e91b;
 					KeyDown += c0955840f35281faa8bee67e0e538e91b;
 					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
@@ -276,70 +277,70 @@ namespace fire
 							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(919);
 						}
 					}
-					// The call text is printed only for the first announcement; talk is set true
-					// below.
+					// The call text, announcement and blip come only the first time; talk is set
+					// true below.
 					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
 						ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, LangArray.lang(58926));
-					}
-					Vector3 position = Player.Character.Position;
-					// Within 45 units of any of these three points, the radio sequence with the
-					// extra sounds is used instead of the plain prefix speech.
-					bool flag = position.DistanceTo(new GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f;
-					position = Player.Character.Position;
-					bool flag1 = flag || position.DistanceTo(new GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45.0f;
-					position = Player.Character.Position;
-					if (!(flag1 || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
-					{
-						ce6b1e8bd16f7439043d517188b3457ac.Play();
-						Wait(1005);
-						TTS_call.SpeakAsync(LangArray.lang(54443) + locationText);
-						TTS_call.Rate = -3;
-					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-					{
-						ce6b1e8bd16f7439043d517188b3457ac.Play();
-						Wait(1005);
-						TTS_call.SpeakAsync(LangArray.lang(15676) + locationText);
-						TTS_call.Rate = -3;
-					}
-					else
-					{
-						c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-						// Waits are spaced so that each sound ends before the next starts; the
-						// address is spoken last.
-						Wait(2020);
-						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						Vector3 position = Player.Character.Position;
+						// Within 45 units of any of these three points, the radio sequence with the
+						// extra sounds is used instead of the plain prefix speech.
+						bool flag = position.DistanceTo(new GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f;
+						position = Player.Character.Position;
+						bool flag1 = flag || position.DistanceTo(new GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45.0f;
+						position = Player.Character.Position;
+						if (!(flag1 || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
 						{
-							cc7f92d15df51fda53df04f55aa5273f7.Play();
+							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							Wait(1005);
+							TTS_call.SpeakAsync(LangArray.lang(54443) + locationText);
+							TTS_call.Rate = -3;
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							ceee5606292eb7cb5cba057ca86016c43.Play();
-						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
-						{
-							c06fd0098300d1a579f8cc22f2659b5e0.Play();
+							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							Wait(1005);
+							TTS_call.SpeakAsync(LangArray.lang(15676) + locationText);
+							TTS_call.Rate = -3;
 						}
 						else
 						{
-							cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+							c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+							// Waits are spaced so that each sound ends before the next starts; the
+							// address is spoken last.
+							Wait(2020);
+							if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+							{
+								cc7f92d15df51fda53df04f55aa5273f7.Play();
+							}
+							else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+							{
+								ceee5606292eb7cb5cba057ca86016c43.Play();
+							}
+							else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+							{
+								c06fd0098300d1a579f8cc22f2659b5e0.Play();
+							}
+							else
+							{
+								cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+							}
+							Wait(1080);
+							TTS_call.SpeakAsync(locationText);
+							TTS_call.Rate = -3;
 						}
-						Wait(1080);
-						TTS_call.SpeakAsync(locationText);
-						TTS_call.Rate = -3;
+						// The blip, route and name mark the same target coordinates that the scene
+						// handler later tests against.
+						c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
+						c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
+						c1e69ca3fcb1068a8215eccc2293765f6.Color = GTA.BlipColor.Orange;
+						c1e69ca3fcb1068a8215eccc2293765f6.Name = LangArray.lang(58926);
+						c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+						c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+						c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+						PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+						ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 					}
-					// The blip, route and name mark the same target coordinates that the scene
-					// handler later tests against.
-					c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
-					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-					c1e69ca3fcb1068a8215eccc2293765f6.Color = GTA.BlipColor.Orange;
-					c1e69ca3fcb1068a8215eccc2293765f6.Name = LangArray.lang(58926);
-					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-					PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 				}
 			}
 			// This part runs whether or not a call is active; the returned handle is passed
@@ -354,8 +355,9 @@ namespace fire
 				z
 			});
 			// A 10 ms interval makes missionTick and the other tick handlers run nearly every
-			// frame.
+			// frame. One copy of missionTick is kept.
 			Interval = 10;
+			Tick -= new System.EventHandler(this.kremson);
 			Tick += new System.EventHandler(this.kremson);
 		}
 	}

@@ -142,12 +142,23 @@ namespace tests
             OnShift(2);
             Start("speech \"" + speech + "\"", blip, "#40653" + blip + "#40712", pick, 0);
             Assert.Equal(room, Saw("native #15760(0, #15809, -346.7289, 1391.621, 12.54323)"));
+            // Made available during the call, the call key draws the same call again: it is announced, marked, run and
+            // ended once.
+            Key(Keys.B);
+            Roll(pick, pick);
             int mark = Mark;
+            Key(Keys.C);
+            Assert.False(Saw(speech, mark) || Saw("added at", mark));
             GotoBlip(20f);
             Assert.True(Saw("fire started at (-33", mark)); // around the fire centre (-335.9, 1393.4)
             GotoBlip(0f);
-            Assert.True(Saw("speech \"#805#58537\"", mark) && Saw("#167(#240, #58600, 4000, 1)", mark));
+            Assert.Single(Since(mark), line => line.Contains("speech \"#805#58537\""));
+            Assert.True(Saw("#167(#240, #58600, 4000, 1)", mark));
             End(Keys.ControlKey, "speech \"#805#58709\"");
+            Assert.Single(Since(mark), line => line.Contains("#805#58709"));
+            mark = Mark;
+            Tick(); // still at the site: its arrival does not come again
+            Assert.False(Saw("#805#58537", mark));
             Start(speech + "\"", blip, "#40653", pick, pick, 0);
             End(Keys.F6, "speech \"#805#55088\"");
             NextCallStarts();
