@@ -21,9 +21,9 @@ namespace fire
                 if (this.c3a2698c260db1ea667ab3440bfa27027)
                 {
                     // The key handler is attached on every pass through this branch. Each exit
-                    // path detaches it once with -=, so a second StartCall while the call is
-                    // active would leave one subscription behind and key presses would be handled
-                    // twice.
+                    // path detaches it once with -=, so it is removed first: a second StartCall
+                    // while the call is active keeps one subscription.
+                    this.KeyDown -= this.OnCallKeyDown;
                     this.KeyDown += this.OnCallKeyDown;
 
                     // Builds the spoken prefix from two selectors. The outer value chooses the
@@ -107,7 +107,7 @@ namespace fire
                                 // would overlap.
                                 this.Wait(1005);
 
-                                this.TTS_call.SpeakAsync("There is a 10 100 in the areas at" + this.locationText);
+                                this.TTS_call.SpeakAsync("There is a 10 100 in the areas at " + this.locationText);
                                 // Rate is set after SpeakAsync has queued the text. The new rate
                                 // therefore applies to the rate in force for speech that follows,
                                 // not necessarily to the sentence just queued.
@@ -185,8 +185,9 @@ namespace fire
 
                     this.Interval = 10;
                     // The tick handler is attached with += here, and the accept and drop paths
-                    // detach it. Interval 10 is the tick period the script is switched to for the
-                    // duration of the call.
+                    // detach it; as with the key handler, one copy is kept. Interval 10 is the
+                    // tick period the script is switched to for the duration of the call.
+                    this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
                     this.Tick += this.c39b8a066ac47ca293c89757d443edbfe;
                 }
             }

@@ -66,9 +66,7 @@ namespace tests
             Host.Goto(-271.885f, 1542.18f, 20.42f);
             Start("speech \"#9872#805#9939\"", "#15719", "#9526#805#9714", 13, 0);
             // Made available during the call, the call key draws the same call again: its keys still act once.
-            Key(Keys.B);
-            Roll(13, 13);
-            Key(Keys.C);
+            DrawnAgain(13, 13);
             int again = Mark;
             // A call ended with the repeat key before arrival does nothing more at its site.
             End(Keys.ControlKey, "#$misn_OK_02_list_0");
@@ -108,9 +106,7 @@ namespace tests
             End(Keys.ControlKey, "speech \"#805#40383\"");
             Start("#16858\"", "#40295", "#16700", 1, 1, 1);
             // Made available during the call, the call key draws the same call again: its keys still act once.
-            Key(Keys.B);
-            Roll(1, 1);
-            Key(Keys.C);
+            DrawnAgain(1, 1);
             mark = Mark;
             End(Keys.F6, "speech \"#805#16190\"");
             Assert.Single(Since(mark), line => line.Contains("#805#16190"));
@@ -142,13 +138,9 @@ namespace tests
             OnShift(2);
             Start("speech \"" + speech + "\"", blip, "#40653" + blip + "#40712", pick, 0);
             Assert.Equal(room, Saw("native #15760(0, #15809, -346.7289, 1391.621, 12.54323)"));
-            // Made available during the call, the call key draws the same call again: it is announced, marked, run and
-            // ended once.
-            Key(Keys.B);
-            Roll(pick, pick);
+            // Made available during the call, the call key draws the same call again: it is run and ended once.
+            DrawnAgain(pick, pick);
             int mark = Mark;
-            Key(Keys.C);
-            Assert.False(Saw(speech, mark) || Saw("added at", mark));
             GotoBlip(20f);
             Assert.True(Saw("fire started at (-33", mark)); // around the fire centre (-335.9, 1393.4)
             GotoBlip(0f);

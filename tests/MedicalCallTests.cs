@@ -49,6 +49,7 @@ namespace tests
             Assert.True(Saw("added at (-422.1, 1492.2, 18.2)") && Saw("name \"Something Happened Here\"") && Saw("route on"));
             Host.Frame();
             Assert.True(Saw("There is a 911 call from \" at"));
+            DrawnAgain(1, 1);
 
             Host.Goto(-422.1335f, 1492.223f, 18.17426f);
             Tick();
@@ -64,6 +65,10 @@ namespace tests
             Key(Keys.F5);
             Host.Frame();
             Assert.True(Saw("you are now unassigned", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Assert.Single(Since(mark), line => line.Contains("you are now unassigned"));
+            Host.Goto(-422.1335f, 1492.223f, 18.17426f);
+            Tick(); // back at the dropped call's site: nothing of it comes again
+            Assert.False(Saw("#55333", mark));
             Roll(3);
             Key(Keys.C);
             Assert.True(Saw("name \"#54323\"", mark));

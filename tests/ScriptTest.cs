@@ -105,6 +105,19 @@ namespace tests
             Use(new Rolls(new int[0], (min, max) => min));
         }
 
+        /// <summary>
+        /// Made available during a call, the call key draws the same call again (the dispatcher's rolls); nothing
+        /// new is announced or marked.
+        /// </summary>
+        protected void DrawnAgain(params int[] rolls)
+        {
+            Key(Keys.B);
+            Roll(rolls);
+            int mark = Mark;
+            Key(Keys.C);
+            Assert.False(Saw("speech", mark) || Saw("added at", mark));
+        }
+
         private void Use(Random random)
         {
             FieldInfo field = typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic);
