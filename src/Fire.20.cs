@@ -9,14 +9,15 @@ namespace fire
     {   
 		/// <summary>
 		/// Runs only when navigation is both enabled and ready. The handler subscriptions below are
-		/// added again on every call that gets past this check, and nothing here removes them.
+		/// renewed on every call that gets past this check, one copy each.
 		/// </summary>
 		private void c85addf8a914f75b543e6e360f1491910() {
 			if (onMission && c3a2698c260db1ea667ab3440bfa27027)
 			{
 				// Subscribing here, and not once at startup, ties key handling to a started
-				// navigation. Calling this method again adds the same handler a second time, so it
-				// would then run twice per key press.
+				// navigation. Calling this method again would add the same handler a second time,
+				// so it is removed first.
+				KeyDown -= OnCallKeyDown;
 				KeyDown += OnCallKeyDown;
 				string s = "";
 				string m = "";
@@ -72,9 +73,8 @@ namespace fire
 				{
 					// rand and radarmap always hold the same value. The switch reads radarmap.
 					int rand, radarmap;
-					// For any radarMapMode other than 0, no case runs. The target, spawn and text
-					// fields keep whatever values they already had, and s stays empty.
-					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+					// The one table of points serves every radarMapMode; its points lie in the north,
+					// the centre and the south of the map.
 					{
 						// Next(59) returns 0 through 58 inclusive. Each case maps that index to
 						// one fixed target point, with a map description, a spoken line and a
@@ -741,8 +741,7 @@ namespace fire
 								break;
 						}
 					}
-					// The trailing "... " is appended after the switch, so it also lands on a
-					// description left over from an earlier call when no case ran.
+					// The trailing "... " is appended after the switch.
 					calloutDescription += "... ";
 					// Three fixed spots pick the announcement style. The player counts as near one
 					// of them within 45 units. Otherwise the shorter radio announcement further
@@ -833,10 +832,11 @@ namespace fire
 					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 				}
 				// Interval and the tick handler are set on every call that passes the enable
-				// check, even when a point was already set. Each such call adds another
-				// NavigationTick subscription.
+				// check, even when a point was already set; one NavigationTick subscription is
+				// kept.
 				Interval = 10;
 				// A 10 ms interval makes NavigationTick run close to every frame.
+				Tick -= c4cf565645783409e7b561b2737e8f4bd;
 				Tick += c4cf565645783409e7b561b2737e8f4bd;
 			}
 		}

@@ -159,12 +159,14 @@ namespace tests
         [Fact]
         public void NavigationPointCallReachesItsLastSiteAndF6EndsIt()
         {
-            Paramedic();
+            Paramedic(1); // the second district uses the same points
             RollTop(); // pool case 5: Fire.20 start; its last site, 58
             Key(Keys.C);
             Assert.True(Saw("added at (67.6, -843.2, 4.4)") && Saw("name \"Навигационная точка\"") && Saw("route on"));
             Host.Frame();
             Assert.True(Saw("дальше назад!... \" at"));
+            DrawnAgain(5, 5);
+            RollTop();
             Host.Goto(67.64849f, -843.1655f, 4.374829f);
             Tick();
             Assert.True(Saw("#57640") && Saw("added on ped") && Saw("StayInEndFrame"));
@@ -174,6 +176,9 @@ namespace tests
             Key(Keys.F6);
             Host.Frame();
             Assert.True(Saw("still assigned", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Assert.Single(Since(mark), line => line.Contains("still assigned"));
+            Tick(); // still at the ended call's site: nothing of it comes again
+            Assert.False(Saw("#57640", mark));
         }
 
         [Fact]
