@@ -47,6 +47,11 @@ namespace GTA
         /// </summary>
         public static int PedRoom { get; set; } = -1;
 
+        /// <summary>
+        /// The same for vehicles: at 0 World.CreateVehicle gives null.
+        /// </summary>
+        public static int VehicleRoom { get; set; } = -1;
+
         internal static Script Script { get; private set; }
 
         internal static Player Player { get; private set; }
@@ -76,6 +81,7 @@ namespace GTA
             nextHandle = 1;
             Random = new Random(0);
             PedRoom = -1;
+            VehicleRoom = -1;
             Script = null;
             Ped character = new Ped(new Model("player"), new Vector3(0f, 0f, 0f));
             Player = new Player(character);

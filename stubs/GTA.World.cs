@@ -243,6 +243,15 @@ namespace GTA
 
         public static Vehicle CreateVehicle(Model model, Vector3 position)
         {
+            if (Host.VehicleRoom == 0)
+            {
+                Host.Print("no room for vehicle " + model + " at " + position);
+                return null;
+            }
+            if (Host.VehicleRoom > 0)
+            {
+                Host.VehicleRoom--;
+            }
             Vehicle vehicle = new Vehicle(model, position);
             Host.Print(vehicle + " created " + model + " at " + position);
             return vehicle;

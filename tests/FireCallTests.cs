@@ -118,14 +118,27 @@ namespace tests
         {
             OnShift(2);
             Start("speech \"#59299#805#59328\"", "#60128", "#58957#805#59129", 9);
+            DrawnAgain(9, 9);
             int mark = Mark;
             GotoBlip(20f);
             Assert.Equal(4, Since(mark).Count(line => line.StartsWith("explosion")));
             GotoBlip(0f);
             Assert.True(Saw("speech \"#805#58537\"", mark) && Saw("#167(#240, #58600, 4000, 1)", mark));
             End(Keys.ControlKey, "speech \"#805#58709\"");
+            Assert.Single(Since(mark), line => line.Contains("#805#58709"));
+            mark = Mark;
+            GotoBlip(20f); // near the ended call's site: nothing of it comes again
+            Assert.False(Saw("explosion", mark));
             Start("#59328\"", "#60128", "#59129", 9, 9);
             End(Keys.F6, "speech \"#805#55088\"");
+            // A vehicle the world has no room for calls the call off at once: its blip goes, nothing happens at its site.
+            Host.VehicleRoom = 0;
+            Roll(9, 9);
+            mark = Mark;
+            Key(Keys.C);
+            Assert.True(Saw("#167(#240, #40326, 3000, 1)", mark) && Saw("removed", mark));
+            GotoBlip(20f);
+            Host.VehicleRoom = -1;
             NextCallStarts();
         }
 
@@ -161,12 +174,14 @@ namespace tests
         {
             OnShift(2);
             Start("speech \"#60352#805#58237street (-373, 1509)\"", "#60151", "#60176#805#58169street (-373, 1509)#58232", 15, 0);
+            DrawnAgain(15, 15);
             int mark = Mark;
             GotoBlip(20f);
             Assert.True(Saw("created 2703142519 at (-372.6, 1509.3", mark) && Saw("explosion", mark) && Saw("fire started", mark));
             GotoBlip(0f);
             Assert.True(Saw("speech \"#805#58537\"", mark) && Saw("PRINT_BIG(#240, NAS_MIS1, 4000, 1)", mark));
             End(Keys.ControlKey, "speech \"#805#58709\"");
+            Assert.Single(Since(mark), line => line.Contains("#805#58709"));
             Start("#58237street", "#60151", "#60176", 15, 15, 0);
             End(Keys.F6, "speech \"#805#55088\"");
             NextCallStarts();

@@ -107,7 +107,7 @@ namespace tests
 
         /// <summary>
         /// Made available during a call, the call key draws the same call again (the dispatcher's rolls); nothing
-        /// new is announced or marked.
+        /// new is announced, marked or created.
         /// </summary>
         protected void DrawnAgain(params int[] rolls)
         {
@@ -115,7 +115,7 @@ namespace tests
             Roll(rolls);
             int mark = Mark;
             Key(Keys.C);
-            Assert.False(Saw("speech", mark) || Saw("added at", mark));
+            Assert.False(Saw("speech", mark) || Saw("added at", mark) || Saw(" created ", mark));
         }
 
         private void Use(Random random)
