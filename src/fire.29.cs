@@ -132,6 +132,8 @@ namespace fire
         {
 			if (onMission) {
                 if (c3a2698c260db1ea667ab3440bfa27027) {
+                    // Removing the key handler first keeps one copy when the call is drawn again.
+                    KeyDown -= new KeyEventHandler(onKeyDown);
                     KeyDown += new KeyEventHandler(onKeyDown);
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
@@ -161,124 +163,126 @@ namespace fire
                         }
                     }
                     
-                    // The helper runs only while this flag is false. The flag is set true further
-                    // down, once the call is fully set up.
+                    // The helper, the spawns, the blip, the announcement and the arrival handler run
+                    // only while this flag is false. The flag is set true further down, once the
+                    // call is fully set up.
                     if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false) {
 				        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
-                    }
-                    Vector3 loc = new Vector3(x, y, z);
-                    // The vehicle spawns at a random point within 100 units of the stored
-                    // location. It is moved onto a street afterwards.
-                    c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
-                    int i;
-                    for (i = 0; i < 600; i++) {
-                        if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) { break; }
-                        Wait(5);
-                    }
-                    // On a failed spawn, the state flags are reset so a new call can start. The
-                    // method returns before any blip, drawing handler or tick is attached.
-                    if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) {
-                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
-                        c3a2698c260db1ea667ab3440bfa27027 = false;
-                        cc76842652505d017b2325055878cc22f = false;
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                        cc10f56ee0239f5d276fc7efa771c927c = false;
-                        cf3b38a6fdb8d0646422030ed042ba533 = true;
-                        Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_76dbc692e5f72394d7177cc0037abfb29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
-                        TTS_call.Rate = (-2);
-                        return;
-                    }
-                    // Marking the vehicle and driver as mission-required keeps the world from
-                    // cleaning them up while the call is active.
-                    c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
-                    c859df27690e3cc552240a5421d8aa1eb.HazardLightsOn = true;
-                    c859df27690e3cc552240a5421d8aa1eb.BurstTire(VehicleWheel.FrontLeft);
-                    // A health of 18 leaves the vehicle badly damaged but still present.
-                    c859df27690e3cc552240a5421d8aa1eb.Health = 18;
-                    // Order matters: first move the vehicle onto the nearest street, then settle
-                    // its wheels on the ground there.
-                    c859df27690e3cc552240a5421d8aa1eb.PlaceOnNextStreetProperly();
-                    c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
-                    // Next(100) returns 0 to 99, so the hood and trunk open by a random amount.
-                    int hoodAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
-					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Hood).Angle = hoodAngle;
-                    int trunkAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
-					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Trunk).Angle = trunkAngle;
-                    // The ped is created at the vehicle's position and then warped into the driver
-                    // seat. It spawns outside the car first.
-                    ped_target = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
-                    int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (Game.Exists(ped_target)) { break; } Wait(5);}
-                    // Same failure handling as for the vehicle. The vehicle already created is
-                    // left in place.
-                    if (!Game.Exists(ped_target)) {
-                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
-                        c3a2698c260db1ea667ab3440bfa27027 = false;
-                        cc76842652505d017b2325055878cc22f = false;
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                        cc10f56ee0239f5d276fc7efa771c927c = false;
-                        cf3b38a6fdb8d0646422030ed042ba533 = true;
-                        TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d2edd906f6c26c6f6a8e3d75e88ea9969671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
-                        TTS_call.Rate = (-2);
-                        return;
-                    }
-                    ped_target.isRequiredForMission = true;
-                    ped_target.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
-                    // The street name is read after placement, so both messages name the street
-                    // where the vehicle finally sits.
-                    calloutDescription = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
-                    locationText = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = c_2c7ec651080e2486f5986ce845b22a959671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    // The drawing handler is added once per successful call. Nothing shown here
-                    // removes it.
-                    PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
-                    Vector3 loc2 = Player.Character.Position;
-                    // Three fixed points, each checked with a 45-unit radius. The
-                    // non-short-circuit | computes all three distances even after one matches.
-                    if (loc2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f) {
-                        // When the second field is 5, the short sound and 1005 ms wait are used.
-                        // Other values play a longer sound, wait 2020 ms, then play one of four
-                        // clips, with 1080 ms before speech.
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                        Vector3 loc = new Vector3(x, y, z);
+                        // The vehicle spawns at a random point within 100 units of the stored
+                        // location. It is moved onto a street afterwards.
+                        c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
+                        int i;
+                        for (i = 0; i < 600; i++) {
+                            if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) { break; }
+                            Wait(5);
+                        }
+                        // On a failed spawn, the state flags are reset so a new call can start. The
+                        // method returns before any blip, drawing handler or tick is attached.
+                        if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) {
+                            Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            cc76842652505d017b2325055878cc22f = false;
+                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                            cc10f56ee0239f5d276fc7efa771c927c = false;
+                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_76dbc692e5f72394d7177cc0037abfb29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                            TTS_call.Rate = (-2);
+                            return;
+                        }
+                        // Marking the vehicle and driver as mission-required keeps the world from
+                        // cleaning them up while the call is active.
+                        c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
+                        c859df27690e3cc552240a5421d8aa1eb.HazardLightsOn = true;
+                        c859df27690e3cc552240a5421d8aa1eb.BurstTire(VehicleWheel.FrontLeft);
+                        // A health of 18 leaves the vehicle badly damaged but still present.
+                        c859df27690e3cc552240a5421d8aa1eb.Health = 18;
+                        // Order matters: first move the vehicle onto the nearest street, then settle
+                        // its wheels on the ground there.
+                        c859df27690e3cc552240a5421d8aa1eb.PlaceOnNextStreetProperly();
+                        c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
+                        // Next(100) returns 0 to 99, so the hood and trunk open by a random amount.
+                        int hoodAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
+    					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Hood).Angle = hoodAngle;
+                        int trunkAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
+    					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Trunk).Angle = trunkAngle;
+                        // The ped is created at the vehicle's position and then warped into the driver
+                        // seat. It spawns outside the car first.
+                        ped_target = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
+                        int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (Game.Exists(ped_target)) { break; } Wait(5);}
+                        // Same failure handling as for the vehicle. The vehicle already created is
+                        // deleted, as nothing else would release it.
+                        if (!Game.Exists(ped_target)) {
+                            Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                            c859df27690e3cc552240a5421d8aa1eb.Delete();
+                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            cc76842652505d017b2325055878cc22f = false;
+                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                            cc10f56ee0239f5d276fc7efa771c927c = false;
+                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d2edd906f6c26c6f6a8e3d75e88ea9969671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                            TTS_call.Rate = (-2);
+                            return;
+                        }
+                        ped_target.isRequiredForMission = true;
+                        ped_target.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
+                        // The street name is read after placement, so both messages name the street
+                        // where the vehicle finally sits.
+                        calloutDescription = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        locationText = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
+                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = c_2c7ec651080e2486f5986ce845b22a959671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        // The drawing handler is added once per successful call. Nothing shown here
+                        // removes it.
+                        PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        Vector3 loc2 = Player.Character.Position;
+                        // Three fixed points, each checked with a 45-unit radius. The
+                        // non-short-circuit | computes all three distances even after one matches.
+                        if (loc2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f) {
+                            // When the second field is 5, the short sound and 1005 ms wait are used.
+                            // Other values play a longer sound, wait 2020 ms, then play one of four
+                            // clips, with 1080 ms before speech.
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                Wait(1005);
+                                TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
+                                TTS_call.Rate = (-3);
+                            } else {
+                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                Wait(2020);
+                                if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                } else if (cc2466cce5a5dab554c6848e7da8a599a == 3) {
+                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                } else {
+                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                }
+                                Wait(1080);
+                                Prompt prompt = TTS_call.SpeakAsync(locationText);
+                                TTS_call.Rate = (-3);
+                            }
+                        } else {
+                            // Outside all three radii, the same short sound is used with a different
+                            // spoken prefix.
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
-                            TTS_call.Rate = (-3);
-                        } else {
-                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-                            Wait(2020);
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                                cc7f92d15df51fda53df04f55aa5273f7.Play();
-                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                                ceee5606292eb7cb5cba057ca86016c43.Play();
-                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 3) {
-                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
-                            } else {
-                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
-                            }
-                            Wait(1080);
-                            Prompt prompt = TTS_call.SpeakAsync(locationText);
+                            Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
                             TTS_call.Rate = (-3);
                         }
-                    } else {
-                        // Outside all three radii, the same short sound is used with a different
-                        // spoken prefix.
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
-                        Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
-                        TTS_call.Rate = (-3);
+                        // A 10 ms interval makes the arrival check below run often.
+                        Interval = 10;
+                        // The arrival handler is attached last, only after every spawn step has
+                        // succeeded, so it always has a vehicle and blip to work with.
+                        Tick += new EventHandler(OnVehicleArrivalTick);
                     }
-                    // A 10 ms interval makes the arrival check below run often.
-                    Interval = 10;
-                    // The arrival handler is attached last, only after every spawn step has
-                    // succeeded, so it always has a vehicle and blip to work with.
-                    Tick += new EventHandler(OnVehicleArrivalTick);
                 }
             }
 

@@ -193,21 +193,25 @@ namespace tests
             OnShift(1);
             Start("#841#58237street", "#c_2c7ec651", "#c_1c256171", 2, 0);
             Assert.True(Saw("tyre FrontLeft burst") && Saw("warped into"));
+            DrawnAgain(2, 2);
             int mark = Mark;
             GotoBlip(0f);
             Assert.True(Saw("speech \"#841#c_d175ed", mark) && Saw("NAS_MIS1", mark));
             End(Keys.ControlKey, "speech \"for probable car fire in  was not needed.\"");
+            Assert.Single(Since(mark), line => line.Contains("was not needed"));
             Start("#841#58237street", "#c_2c7ec651", "#c_1c256171", 2, 2, 0);
             End(Keys.F6, "speech \"for probable car fire in \"");
             // The reporting person, after a breakdown ended with F6: its arrival is its own.
             Start("respond to Dispatch sent to for probable car fire in . The fire is on street", "Reporting Person",
                 "The residents house is on fire.", 1, 0);
             Assert.True(Saw("plays cover@jaywalking@crash@male/head_nod"));
+            DrawnAgain(1, 1);
             mark = Mark;
             GotoBlip(0f);
             Assert.True(Saw("#167(#240, [34,118,242,17,28,107], 4000, 1)", mark));
             Assert.False(Saw("c_d175ed", mark));
             End(Keys.ControlKey, "speech \"for probable car fire in  was not needed.\"");
+            Assert.Single(Since(mark), line => line.Contains("was not needed"));
             Start("The fire is on street", "Reporting Person", "The residents house", 1, 1, 0);
             End(Keys.F6, "speech \"for probable car fire in \"");
             // Aborted before arrival, the reporting person's call does nothing more at its blip.
