@@ -53,6 +53,7 @@ namespace fire
                     blip_SBHos.Name = Strings.SBFDSpawnName;
                     blip_SBHos.Friendly = true;
                     blip_SBHos.RouteActive = false;
+                    dutyBlips = new Blip[] { blip_FD, blip_LSFD, blip_SBFD, blip_FDHos, blip_LSHos, blip_SBHos };
                     PerFrameDrawing += OnPerFrameDrawingSpawns;
                     // The spawn overlay stays on screen for 6.5 seconds. No other key is handled
                     // during that time, because Wait blocks this handler.
@@ -79,11 +80,15 @@ namespace fire
                     onShift = false;
                     cad_mode = false;
                     c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                    // Only the three station vehicles in veh_FD are removed. Blips created when
-                    // the mission started are not touched here.
+                    // The three station vehicles in veh_FD are removed, and with them what the
+                    // start added: the mission overlay, the off-shift tick and the six blips, so a
+                    // new start adds each of them once.
                     if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[0])) c5ae78c6b34c66608387fe62cd5c404b1[0].Delete();
                     if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[1])) c5ae78c6b34c66608387fe62cd5c404b1[1].Delete();
                     if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[2])) c5ae78c6b34c66608387fe62cd5c404b1[2].Delete();
+                    PerFrameDrawing -= Render7;
+                    Tick -= new EventHandler(NotOnShift);
+                    foreach (Blip blip in dutyBlips) if (Game.Exists(blip)) blip.Delete();
                 }
             }
             #endregion

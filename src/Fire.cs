@@ -49,6 +49,11 @@ namespace fire
 
      private Blip blip2;
 
+     /// <summary>
+     /// The six station and hospital blips of the running mission; leaving it deletes them.
+     /// </summary>
+     private Blip[] dutyBlips;
+
      private float x;
 
      private float y;

@@ -27,8 +27,17 @@ namespace tests
             Key(Keys.M);
             Assert.True(Saw("#FormDisabled", mark));
             Assert.Equal(3, Since(mark).Count(line => line.StartsWith("vehicle") && line.EndsWith(" deleted")));
+            Assert.Equal(6, Since(mark).Count(line => line.StartsWith("blip") && line.EndsWith(" removed")));
             Key(Keys.F7, Keys.C);
             Assert.True(Saw("#NotOnMission", mark) && Saw("#CalloutNotOnMission", mark));
+
+            // On, off before a shift is taken, and on again: one overlay and one markers' tick, as the first time.
+            Key(Keys.M, Keys.M, Keys.M);
+            mark = Mark;
+            Tick();
+            Host.Frame();
+            Assert.Equal(6, Since(mark).Count(line => line.Contains("_CREATE_LIGHT")));
+            Assert.Single(Since(mark), line => line.StartsWith("text \"Presents"));
         }
 
         [Fact]
