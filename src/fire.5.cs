@@ -47,7 +47,7 @@ namespace fire
             // earlier test failing.
             if (ped_target.Health < 35)
             {
-                e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawText("Состояние: плохо.", Game.Resolution.Width / 24.87F, Game.Resolution.Height / 8F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
             }
             else if (ped_target.Health < 70)
@@ -105,7 +105,7 @@ namespace fire
             e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             if (ped_target.Health < 35)
             {
-                e.Graphics.DrawText("Жертв: ", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawText("Состояние: плохо.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
                 e.Graphics.DrawRectangle(98, 210, 90, 85, Color.FromArgb(255, 255, 0, 0));
             }
             else if (ped_target.Health < 70)
