@@ -154,8 +154,8 @@ namespace fire
 
 		/// <summary>
 		/// Announces the callout, places a route blip on the scene, and hooks the drawing and tick
-		/// handlers. The handlers are attached on every call, so calling this twice attaches them
-		/// twice.
+		/// handlers. Calling it again during the call keeps one copy of its key and tick handlers
+		/// and announces nothing more.
 		/// </summary>
 		private void c098f47b557e181612fe51567d809e8a8()
 		{
@@ -163,6 +163,8 @@ namespace fire
 			{
 				if (c3a2698c260db1ea667ab3440bfa27027)
 				{
+					// Removing the key handler first keeps one copy when the call is drawn again.
+					base.KeyDown -= OnCallKeyDown;
 					base.KeyDown += OnCallKeyDown;
 					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
 					{
@@ -210,78 +212,78 @@ namespace fire
 					{
 						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(919);
 					}
-					// The message is shown only while this flag is false. The flag is set below,
-					// so a repeated start does not show the message again.
+					// The message, text, announcement, blip and drawing come only while this flag
+					// is false. The flag is set below, so a repeated start does not show them again.
 					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
 						параметры2(c1a2301d5d267d95f12d85729a87a4bf9, StringTable.Get(54323));
-					}
-					// Appends to the field rather than replacing it, so repeated starts make the
-					// text grow.
-					calloutDescription += StringTable.Get(57804);
-					global::GTA.Vector3 position = base.Player.Character.Position;
-					// Near any of these three fixed points, a different audio sequence plays than
-					// for all other positions.
-					if (position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
-					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						// Appends to the field rather than replacing it.
+						calloutDescription += StringTable.Get(57804);
+						global::GTA.Vector3 position = base.Player.Character.Position;
+						// Near any of these three fixed points, a different audio sequence plays than
+						// for all other positions.
+						if (position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
 						{
-							ce6b1e8bd16f7439043d517188b3457ac.Play();
-							Wait(1005);
-							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + locationText);
-							TTS_call.Rate = -3;
-						}
-						else
-						{
-							c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-							// The waits are tuned to the length of each sound, so the clips and
-							// the speech that follows don't overlap.
-							Wait(2020);
-							if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+							if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 							{
-								cc7f92d15df51fda53df04f55aa5273f7.Play();
-							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-							{
-								ceee5606292eb7cb5cba057ca86016c43.Play();
-							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
-							{
-								c06fd0098300d1a579f8cc22f2659b5e0.Play();
+								ce6b1e8bd16f7439043d517188b3457ac.Play();
+								Wait(1005);
+								Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + locationText);
+								TTS_call.Rate = -3;
 							}
 							else
 							{
-								cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+								c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+								// The waits are tuned to the length of each sound, so the clips and
+								// the speech that follows don't overlap.
+								Wait(2020);
+								if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+								{
+									cc7f92d15df51fda53df04f55aa5273f7.Play();
+								}
+								else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+								{
+									ceee5606292eb7cb5cba057ca86016c43.Play();
+								}
+								else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+								{
+									c06fd0098300d1a579f8cc22f2659b5e0.Play();
+								}
+								else
+								{
+									cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+								}
+								Wait(1080);
+								TTS_call.SpeakAsync(locationText);
+								TTS_call.Rate = -3;
 							}
-							Wait(1080);
-							TTS_call.SpeakAsync(locationText);
+						}
+						else
+						{
+							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							Wait(1005);
+							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + locationText);
 							TTS_call.Rate = -3;
 						}
+						// The first blip marks the scene coordinates. It is replaced with a blip on
+						// the person once the player arrives.
+						c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
+						c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
+						c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
+						c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(57905);
+						c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+						c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+						c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+						base.PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+						ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 					}
-					else
-					{
-						ce6b1e8bd16f7439043d517188b3457ac.Play();
-						Wait(1005);
-						Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + locationText);
-						TTS_call.Rate = -3;
-					}
-					// The first blip marks the scene coordinates. It is replaced with a blip on
-					// the person once the player arrives.
-					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
-					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
-					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(57905);
-					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-					base.PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
 				}
 			}
 
 			// The interval and the tick hook sit outside both flag checks, so the tick handler is
-			// always attached when this method runs.
+			// always attached when this method runs, one copy.
 			base.Interval = 10;
+			base.Tick -= c5f12136f533a49544971e532a0a892c1;
 			base.Tick += c5f12136f533a49544971e532a0a892c1;
 		}
 

@@ -19,6 +19,8 @@ namespace fire
             // interval and the arrival handler are set up.
             if (onMission && c3a2698c260db1ea667ab3440bfa27027)
             {
+                // Removing the key handler first keeps one copy when the call is drawn again.
+                base.KeyDown -= new KeyEventHandler(OnCallKeyDown);
                 base.KeyDown += new KeyEventHandler(OnCallKeyDown);
                 // This chooses the spoken unit text from two fields. When the second field is 5,
                 // the same text is used whatever the first field holds, so that branch is repeated
@@ -69,96 +71,97 @@ namespace fire
                 {
                     c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
-                // This call runs only while the flag is false. The flag is set true further down,
-                // so later dispatches skip it until the flag is cleared, as the no-show path in
-                // CheckArrival does.
+                // This call, and the street, texts, blip, drawing and announcement below, run only
+                // while the flag is false. The flag is set true further down, so later dispatches
+                // skip them until the flag is cleared, as the no-show path in CheckArrival does.
                 if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                 {
                     cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
-                }
-                // Around(60f) moves the stored point by up to 60 units before it is snapped to the
-                // next street position. The same base point can therefore give a different street
-                // on each dispatch.
-                c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
-                Wait(100);
-                // The snapped position is written back into the three stored floats.
-                // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
-                x = c86a4479f32ff6dbff10b73add21994b0.X;
-                y = c86a4479f32ff6dbff10b73add21994b0.Y;
-                z = c86a4479f32ff6dbff10b73add21994b0.Z;
-                // Both texts are built from the unit text chosen above and the street name at the
-                // snapped point. The first text is extended later by RedispatchCallout.
-                calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
-                // This blip marks the call location until arrival. CheckArrival deletes it when
-                // the player comes within 20 units.
-                c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
-                c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
-                c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
-                c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
-                c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                // The drawing handler is attached here and the flag beside it is set.
-                // RedispatchCallout does the same, so each call adds another subscription.
-                base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                ca40ae7eaa8ee858f8bfc965b9413ccce = true;
-                // Being within 45 units of any of these three fixed points selects the full radio
-                // sequence. Anywhere else, only the short tone and the speech play.
-                if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
-                {
-                    // A value of 5 uses the short tone and a spoken prefix instead of the longer
-                    // sound sequence.
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    // Around(60f) moves the stored point by up to 60 units before it is snapped to the
+                    // next street position. The same base point can therefore give a different street
+                    // on each dispatch.
+                    c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
+                    Wait(100);
+                    // The snapped position is written back into the three stored floats.
+                    // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
+                    x = c86a4479f32ff6dbff10b73add21994b0.X;
+                    y = c86a4479f32ff6dbff10b73add21994b0.Y;
+                    z = c86a4479f32ff6dbff10b73add21994b0.Z;
+                    // Both texts are built from the unit text chosen above and the street name at the
+                    // snapped point. The first text is extended later by RedispatchCallout.
+                    calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+                    locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
+                    // This blip marks the call location until arrival. CheckArrival deletes it when
+                    // the player comes within 20 units.
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
+                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
+                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                    // The drawing handler is attached here and the flag beside it is set.
+                    // RedispatchCallout does the same, each once per call.
+                    base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    // Being within 45 units of any of these three fixed points selects the full radio
+                    // sequence. Anywhere else, only the short tone and the speech play.
+                    if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                     {
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
-                        // The pause is roughly the length of the tone, so the speech starts after
-                        // it rather than over it.
-                        Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
-                        TTS_call.Rate = -3;
-                    }
-                    else
-                    {
-                        c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-                        // This waits 2020 ms for the first clip before the clip for this value
-                        // starts. Each Wait suspends this script, but not the game.
-                        Wait(2020);
-                        // Values 1, 2 and 3 each have their own clip. Any other value, except 5
-                        // which is handled above, falls through to the last clip.
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        // A value of 5 uses the short tone and a spoken prefix instead of the longer
+                        // sound sequence.
+                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            cc7f92d15df51fda53df04f55aa5273f7.Play();
-                        }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                        {
-                            ceee5606292eb7cb5cba057ca86016c43.Play();
-                        }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
-                        {
-                            c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            // The pause is roughly the length of the tone, so the speech starts after
+                            // it rather than over it.
+                            Wait(1005);
+                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
+                            TTS_call.Rate = -3;
                         }
                         else
                         {
-                            cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                            // This waits 2020 ms for the first clip before the clip for this value
+                            // starts. Each Wait suspends this script, but not the game.
+                            Wait(2020);
+                            // Values 1, 2 and 3 each have their own clip. Any other value, except 5
+                            // which is handled above, falls through to the last clip.
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            {
+                                cc7f92d15df51fda53df04f55aa5273f7.Play();
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            {
+                                ceee5606292eb7cb5cba057ca86016c43.Play();
+                            }
+                            else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                            {
+                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                            }
+                            else
+                            {
+                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                            }
+                            Wait(1080);
+                            Prompt prompt = TTS_call.SpeakAsync(locationText);
+                            TTS_call.Rate = -3;
                         }
-                        Wait(1080);
-                        Prompt prompt = TTS_call.SpeakAsync(locationText);
+                    }
+                    else
+                    {
+                        // Away from the three points every value, including 5, gets the short tone and
+                        // the spoken prefix.
+                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        Wait(1005);
+                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                         TTS_call.Rate = -3;
                     }
-                }
-                else
-                {
-                    // Away from the three points every value, including 5, gets the short tone and
-                    // the spoken prefix.
-                    ce6b1e8bd16f7439043d517188b3457ac.Play();
-                    Wait(1005);
-                    Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
-                    TTS_call.Rate = -3;
                 }
             }
             // A 10 ms interval makes CheckArrival run about every 10 ms once it is attached.
             base.Interval = 10;
+            base.Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
             base.Tick += new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
         }
         /// <summary>
@@ -295,9 +298,10 @@ namespace fire
             }
         }
         /// <summary>
-        /// Re-announces the active call. It rebuilds the unit text, extends the first call text and
-        /// repeats the audio. It then places a new blip on the stored coordinates and switches the
-        /// tick handler to a different method than DispatchCallout uses.
+        /// Announces the call. It rebuilds the unit text, extends the first call text and plays the
+        /// audio. It then places a blip on the stored coordinates and hooks a different tick
+        /// handler than DispatchCallout uses. Drawn again during its call, it only renews its key
+        /// and tick handlers.
         /// </summary>
         private void c6794aae33d6120f0ae2a35b9e60dfe34()
         {
@@ -307,6 +311,8 @@ namespace fire
             {
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
+                    // Removing the key handler first keeps one copy when the call is drawn again.
+                    base.KeyDown -= new KeyEventHandler(OnCallKeyDown);
                     base.KeyDown += new KeyEventHandler(OnCallKeyDown);
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
@@ -355,75 +361,76 @@ namespace fire
                         c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                     }
                     // This uses the same one-time flag as DispatchCallout, but calls a different
-                    // method with a different second text.
+                    // method with a different second text. The text, announcement, blip and
+                    // drawing below come only while the flag is false too.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
                         параметры2(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
-                    }
-                    // The first call text is appended to, not replaced. Each redispatch adds the
-                    // suffix again.
-                    calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
-                    // The radius test and the audio are the same as in DispatchCallout, so both
-                    // announcements sound alike.
-                    if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
-                    {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        // The first call text is appended to, not replaced.
+                        calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
+                        // The radius test and the audio are the same as in DispatchCallout, so both
+                        // announcements sound alike.
+                        if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
-                            Wait(1005);
-                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
-                            TTS_call.Rate = -3;
-                        }
-                        else
-                        {
-                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
-                            Wait(2020);
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
-                                cc7f92d15df51fda53df04f55aa5273f7.Play();
-                            }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            {
-                                ceee5606292eb7cb5cba057ca86016c43.Play();
-                            }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
-                            {
-                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                Wait(1005);
+                                Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
+                                TTS_call.Rate = -3;
                             }
                             else
                             {
-                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                Wait(2020);
+                                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                {
+                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                {
+                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                }
+                                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                {
+                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                }
+                                else
+                                {
+                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                }
+                                Wait(1080);
+                                Prompt prompt = TTS_call.SpeakAsync(locationText);
+                                TTS_call.Rate = -3;
                             }
-                            Wait(1080);
-                            Prompt prompt = TTS_call.SpeakAsync(locationText);
+                        }
+                        else
+                        {
+                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            Wait(1005);
+                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
+                        // The blip is built from the stored coordinates, which DispatchCallout set to
+                        // the snapped street point. No new street lookup happens here.
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
+                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                        // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
+                        // different name.
+                        c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
+                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                     }
-                    else
-                    {
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
-                        Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
-                        TTS_call.Rate = -3;
-                    }
-                    // The blip is built from the stored coordinates, which DispatchCallout set to
-                    // the snapped street point. No new street lookup happens here.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
-                    // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
-                    // different name.
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                    base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
                 }
             }
             base.Interval = 10;
             // This attaches a handler other than CheckArrival. The 20-unit arrival check is not
             // hooked up by this method.
+            base.Tick -= new EventHandler(ce7204854fd4a519f49d1573500ac0606);
             base.Tick += new EventHandler(ce7204854fd4a519f49d1573500ac0606);
         }
     }

@@ -104,6 +104,7 @@ namespace tests
             Assert.True(Saw("added at (-343.7, 1432.5, 12.3)") && Saw("name \"#57905\"") && Saw("route on"));
             Host.Frame();
             Assert.True(Saw("#57804\" at"));
+            DrawnAgain(2, 2);
             Host.Goto(-343.694f, 1432.541f, 12.27693f);
             Tick();
             Assert.True(Saw("#57640") && Saw("icon Medical_Hospital") && Saw("StayInEndFrame"));
@@ -117,9 +118,14 @@ namespace tests
             int mark = Mark;
             Key(Keys.F6);
             Assert.True(Saw("still assigned", mark) && Saw("removed", mark));
+            Assert.Single(Since(mark), line => line.Contains("still assigned"));
+            Host.Goto(-343.694f, 1432.541f, 12.27693f);
+            Tick(); // back at the ended call's site: nothing of it comes again
+            Assert.False(Saw("#57640", mark));
             Roll(4, 1); // fire.22 redispatch start; fire.17 site 1
             Key(Keys.C);
             Assert.True(Saw("added at (-344.2, 1434.4, 12.3)", mark) && Saw("name \"#58393\"", mark));
+            DrawnAgain(4, 4);
             Host.Goto(-344.152f, 1434.416f, 12.29755f);
             Tick();
             Assert.True(Saw("icon Health_Heart_Box", mark) && Saw("plays #1588/#1603 Loop", mark));
@@ -128,6 +134,9 @@ namespace tests
             Key(Keys.F6);
             Host.Frame();
             Assert.True(Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Assert.Single(Since(mark), line => line.Contains("still assigned"));
+            Tick(); // still at the ended call's site: nothing of it comes again
+            Assert.False(Saw("icon Health_Heart_Box", mark));
         }
 
         [Fact]
@@ -142,6 +151,7 @@ namespace tests
             Key(Keys.C);
             Assert.True(Saw("name \"#54323\"", mark) && Saw("route on", mark) && Saw("#58237street", mark));
             float[] at = BlipAt(mark);
+            DrawnAgain(4, 4);
             Host.Goto(at[0], at[1], at[2]);
             Tick();
             Assert.True(Saw("#57640", mark) && Saw("added on ped", mark) && Saw("plays #1588/#1603", mark));
@@ -151,6 +161,9 @@ namespace tests
             Key(Keys.ControlKey);
             Host.Frame();
             Assert.True(Saw("speech \"A fire has been caused by .\"", mark) && Saw("removed", mark) && !Saw("DRAW_RECT", mark));
+            Assert.Single(Since(mark), line => line.Contains("A fire has been caused by"));
+            Tick(); // still at the ended call's site: nothing of it comes again
+            Assert.False(Saw("#57640", mark));
             Roll(2);
             Key(Keys.C);
             Assert.True(Saw("name \"Something Happened Here\"", mark));
