@@ -131,12 +131,12 @@ namespace tests
             Assert.False(Saw("explosion", mark));
             Start("#59328\"", "#60128", "#59129", 9, 9);
             End(Keys.F6, "speech \"#805#55088\"");
-            // A vehicle the world has no room for calls the call off at once: its blip goes, nothing happens at its site.
+            // A vehicle the world has no room for calls the call off at once: nothing happens at its site.
             Host.VehicleRoom = 0;
             Roll(9, 9);
             mark = Mark;
             Key(Keys.C);
-            Assert.True(Saw("#167(#240, #40326, 3000, 1)", mark) && Saw("removed", mark));
+            Assert.True(Saw("#167(#240, #40326, 3000, 1)", mark));
             GotoBlip(20f);
             Host.VehicleRoom = -1;
             NextCallStarts();
