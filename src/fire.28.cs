@@ -184,10 +184,9 @@ namespace fire
                     if(!Game.Exists(this.c859df27690e3cc552240a5421d8aa1eb))
                     {
                         // If the vehicle did not appear, a message shows for 3000 ms and the call is
-                        // called off through stop, which removes its blip and key handler. No
-                        // drawing or tick handler is set up for it.
+                        // called off through stop, which clears its flags and removes its blip and
+                        // key handler. No drawing or tick handler is set up for it.
                         Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40326), 3000, 1);
-                        this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                         this.c202ef00ae8ef1d5e5dd3c831277175e2();
                         return;
                     }
