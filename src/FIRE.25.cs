@@ -19,11 +19,11 @@ namespace fire
 
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
             KeyDown -= c0955840f35281faa8bee67e0e538e91b;
-            cc76842652505d017b2325055878cc22f = false;
+            sceneFireStarted = false;
 
-            Function.Call("LEARN_TO_READ", c6b004b6a3d0117e782aa819fe269489b);
+            Function.Call("LEARN_TO_READ", roomHandle);
 
-            Function.Call("Ponyisfine", c6b004b6a3d0117e782aa819fe269489b);
+            Function.Call("Ponyisfine", roomHandle);
 
             c3a2698c260db1ea667ab3440bfa27027 = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
@@ -49,47 +49,47 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Bellintegrate";
+                            unitPhrase = "BZNRD Bellintegrate";
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Gromholzweg";
+                            unitPhrase = "BZNRD Gromholzweg";
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Abbot Street";
+                            unitPhrase = "BZNRD Abbot Street";
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "FD Sandy B";
+                            unitPhrase = "FD Sandy B";
                         }
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Bellintegrate Altdamm";
+                            unitPhrase = "BZNRD Bellintegrate Altdamm";
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Gromholzweg West";
+                            unitPhrase = "BZNRD Gromholzweg West";
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Abbot Street";
+                            unitPhrase = "BZNRD Abbot Street";
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "FD Sandy B";
+                            unitPhrase = "FD Sandy B";
                         }
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Abbot Street";
+                        unitPhrase = "BZNRD Abbot Street";
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "BZNRD Grapeseed";
+                        unitPhrase = "BZNRD Grapeseed";
                     }
 
                     // This flag is set true further down once the marker is placed, so the
@@ -97,7 +97,7 @@ namespace fire
                     // call until stop clears the flag.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, "Ziel");
+                        ChooseFireLocation(unitPhrase, "Ziel");
                         var vect75 = Player.Character.Position;
                         // These are three fixed points, each with a 45-unit radius. Inside any of them
                         // the station-specific tone sequence plays; elsewhere the shorter sequence
@@ -169,8 +169,8 @@ namespace fire
             }
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
             // that stop can pass the same value to its two native calls.
-            c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084));
-            Function.Call(Strings.Get(15760), c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), x, y, z);
+            roomHandle = Function.Call<int>(Strings.Get(5084));
+            Function.Call(Strings.Get(15760), roomHandle, Strings.Get(15809), x, y, z);
 
             // A 10 ms interval makes the script poll roughly every frame. Removing the tick
             // handler first keeps one copy, as with the key handler above.

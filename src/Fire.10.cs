@@ -435,11 +435,11 @@ namespace fire
                         int x_flashers = rand.Next(5, 100);
                         if (x_flashers < 50)
                         {
-                            ca55da40b7ab41a22c27936cc309b55d9 = true;
+                            incidentHasFire = true;
                         }
                         else
                         {
-                            ca55da40b7ab41a22c27936cc309b55d9 = false;
+                            incidentHasFire = false;
                         }
                     }
 
@@ -447,8 +447,8 @@ namespace fire
                     // first argument of the next call, together with the incident coordinates.
                     // This runs on every call that passes the two outer checks, not only when a
                     // new incident is created.
-                    c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
-                    Function.Call(Strings.Get(15760), new Parameter[] { c6b004b6a3d0117e782aa819fe269489b, Strings.Get(15809), (float)x, (float)y, (float)z });
+                    roomHandle = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
+                    Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), (float)x, (float)y, (float)z });
 
                     // A 10 ms interval makes TickHandler run close to every frame once it is
                     // subscribed.

@@ -18,7 +18,7 @@ namespace fire
 
             // This key repeats the call: it rebuilds the same text chosen on arrival and speaks it
             // again, then ends the mission through statistic.
-            if (c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            if (firstCallKey == e.Key)
             {
 
                 string text_ogg = "";
@@ -76,7 +76,7 @@ namespace fire
 
                 // Which ending is added depends on whether the fire stage is active, the same flag
                 // that gates fire lighting in OnTick.
-                if (ca55da40b7ab41a22c27936cc309b55d9 == false)
+                if (incidentHasFire == false)
                 {
                     Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_01"));
                 }
@@ -97,7 +97,7 @@ namespace fire
 
             // This key cancels the call: besides speaking, it stops OnTick so no fires are lit and
             // no arrival step runs.
-            if (c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            if (secondCallKey == e.Key)
             {
      
                 string text_fire = "";
@@ -168,9 +168,9 @@ namespace fire
         {
             Vector3 player_pos;
 
-            if (ca55da40b7ab41a22c27936cc309b55d9 == true)
+            if (incidentHasFire == true)
             {
-                if (cc76842652505d017b2325055878cc22f != true)
+                if (sceneFireStarted != true)
                 {
 
                     // Checking for player reaching target select fire blip
@@ -182,7 +182,7 @@ namespace fire
                     // again.
                     if (player_pos.DistanceTo(new Vector3(x, y, z)) < 40)
                     {
-                        cc76842652505d017b2325055878cc22f = true;
+                        sceneFireStarted = true;
                         // Every object in the world is checked, so this one pass costs time in
                         // proportion to how many objects are loaded; only those within 30 units of
                         // the target are set alight.
@@ -196,7 +196,7 @@ namespace fire
                                 obj.isOnFire = true;
                                 // Only the handle from the last object in range is kept, because
                                 // each object in range overwrites this field.
-                                c2410dcbd1c5762b429402d6c2e312af5 = Function.Call<int>(A._("START_ENTITY_FIRE"), A._("$fire_01"), obj, 0f, 0.02f, 0.03f, 10f, 40f, 5f);
+                                entityFireHandle = Function.Call<int>(A._("START_ENTITY_FIRE"), A._("$fire_01"), obj, 0f, 0.02f, 0.03f, 10f, 40f, 5f);
                                 // Each object in range gets eighteen fires at shrinking radii,
                                 // from 10.5 down to 0.1, so flames cover it from its edge to its
                                 // middle.
@@ -302,19 +302,19 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_s");
+                            unitPhrase = A._("$misn_OK_02_s");
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_f");
+                            unitPhrase = A._("$misn_OK_02_f");
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                            unitPhrase = A._("$misn_OK_02_d");
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_m");
+                            unitPhrase = A._("$misn_OK_02_m");
 
                         }
                     }
@@ -322,36 +322,36 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_s");
+                            unitPhrase = A._("$misn_OK_01_s");
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_f");
+                            unitPhrase = A._("$misn_OK_01_f");
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                            unitPhrase = A._("$misn_OK_02_d");
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_01_m");
+                            unitPhrase = A._("$misn_OK_01_m");
 
                         }
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_d");
+                        unitPhrase = A._("$misn_OK_02_d");
                     }
                     else
                     {
 
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A._("$misn_OK_02_n");
+                        unitPhrase = A._("$misn_OK_02_n");
 
                     }
                             // SpeakAsync returns at once and the speech runs in the background, so
                             // the sound call and tick unsubscribe below happen while it is still
                             // speaking.
-                            Prompt s = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A._("$misn_OK_05"));
+                            Prompt s = TTS_call.SpeakAsync(unitPhrase + A._("$misn_OK_05"));
                     // The rate is set after the prompt is queued, so it may not apply to the
                     // prompt just queued, only to speech queued later.
                     TTS_call.Rate = -3;
@@ -374,12 +374,12 @@ namespace fire
         private void statistic()
         {
             // The same room handle is deleted twice in a row.
-            Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
-            Function.Call(A._("DELETE_ROOM"), c6b004b6a3d0117e782aa819fe269489b);
+            Function.Call(A._("DELETE_ROOM"), roomHandle);
+            Function.Call(A._("DELETE_ROOM"), roomHandle);
             PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
             ca40ae7eaa8ee858f8bfc965b9413ccce = false;
             KeyDown -= keyup_handler;
-            cc76842652505d017b2325055878cc22f = false;
+            sceneFireStarted = false;
             c3a2698c260db1ea667ab3440bfa27027 = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
             cc10f56ee0239f5d276fc7efa771c927c = false;

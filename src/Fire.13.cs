@@ -40,7 +40,7 @@ namespace fire
 		/// </summary>
 		private void OnCalloutKeyDown(object sender, GTA.KeyEventArgs e)
 		{
-			if (this.c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+			if (this.firstCallKey == e.Key)
 			{
 				string text = "";
 				// The spoken prefix depends on fire (0, 1 or anything else) and sound_thread;
@@ -100,7 +100,7 @@ namespace fire
 				base.Tick -= new EventHandler(this.onTick);
 				this.finish();
 			}
-			if (this.c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+			if (this.secondCallKey == e.Key)
 			{
 				string text = "";
 				if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)

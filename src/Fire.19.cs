@@ -45,63 +45,63 @@ namespace fire
                         {
                             if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                             }
                             else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                             }
                             else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                             }
                             else
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                             }
                         }
                         else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                         {
                             if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                             }
                             else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                             }
                             else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                             }
                             else
                             {
-                                c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                             }
                         }else if(cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
 
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
 
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                         }
 
-                        TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                        TTS_call.SpeakAsync(unitPhrase+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
                         // Rate is assigned after SpeakAsync has already been called, so it may not
                         // apply to the sentence just queued.
                         TTS_call.Rate = -3;
 
                         Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55333), 4000, 1);
-                        c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ));
+                        victimPed = World.CreatePed(new Vector3(fireX, fireY, fireZ));
 
                         // Polls up to 600 times with a 5 ms wait, roughly 3 seconds at minimum,
                         // and stops early once the ped exists. Each Wait adds at least one game
                         // frame, so the real time can be longer.
                         for(counter = 0; counter < 600; counter++){
-                            if(Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+                            if(Game.Exists(victimPed)){
                                 break;
                             }
                             Wait(5);}
@@ -109,17 +109,17 @@ namespace fire
                         // The ped never appeared, so the call is called off. The flags are reset
                         // and EndCallout detaches this tick handler, so the arrival does not run
                         // again.
-                        if(!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+                        if(!Game.Exists(victimPed)){
 
                             Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), 3000,1);
                             c3a2698c260db1ea667ab3440bfa27027 = false;
-                            cc76842652505d017b2325055878cc22f = false;
+                            sceneFireStarted = false;
                             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                             cc10f56ee0239f5d276fc7efa771c927c = false;
                             cf3b38a6fdb8d0646422030ed042ba533 = true;
                             // The same location text is reused, followed by a different suffix
                             // string.
-                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                            TTS_call.SpeakAsync(unitPhrase+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
                             TTS_call.Rate = -2;
                             cd34e9453665926feca1de22f006c6684();
 
@@ -128,26 +128,26 @@ namespace fire
 
                             // Moves the ped 2 units down along its own up axis from where it was
                             // created.
-                            c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.GetOffsetPosition(new Vector3(0, 0, -2));
+                            victimPed.Position = victimPed.GetOffsetPosition(new Vector3(0, 0, -2));
                             // Marked as needed for the mission so the game keeps the ped until
                             // EndCallout releases it with NoLongerNeeded.
-                            c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
-                            c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
+                            victimPed.isRequiredForMission = true;
+                            victimPed.Visible = true;
                             // This replaces the blip that was deleted on arrival. That reference
                             // is the one EndCallout deletes.
-                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
                             c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
                             c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
                             c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
                             c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
                             c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                             // A low health value keeps the ped in an injured state for the rescue.
-                            c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-                            c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5, (AnimationFlags)16);
+                            victimPed.Health = 25;
+                            victimPed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5, (AnimationFlags)16);
                             // AlwaysKeepTask and FreezePosition together keep the animation
                             // playing and the ped in place until release.
-                            c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-                            c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+                            victimPed.Task.AlwaysKeepTask = true;
+                            victimPed.FreezePosition = true;
 
 
                         }
@@ -156,10 +156,10 @@ namespace fire
                     }
                 }
 
-            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)){
+            if (Game.Exists(victimPed)){
     			// Copies the player's room to the ped when within 10 units, so it is treated as
     			// being in the same interior as the player.
-    			if(base.Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position) < 10){c69dda65c0f23b017ac5893dde93ac3c0.CurrentRoom = Game.LocalPlayer.Character.CurrentRoom;}
+    			if(base.Player.Character.Position.DistanceTo(victimPed.Position) < 10){victimPed.CurrentRoom = Game.LocalPlayer.Character.CurrentRoom;}
     		}
         }
 
@@ -182,7 +182,7 @@ namespace fire
             Tick -= new EventHandler(c4cf565645783409e7b561b2737e8f4bd);
             KeyDown -= new GTA.KeyEventHandler(OnCallKeyDown);
             c3a2698c260db1ea667ab3440bfa27027 = false;
-            cc76842652505d017b2325055878cc22f = false;
+            sceneFireStarted = false;
             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
             cc10f56ee0239f5d276fc7efa771c927c = false;
             cf3b38a6fdb8d0646422030ed042ba533 = true;
@@ -190,11 +190,11 @@ namespace fire
             {
                 c1e69ca3fcb1068a8215eccc2293765f6.Delete();
             }
-            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+            if (Game.Exists(victimPed))
             {
                 // NoLongerNeeded hands the ped back to the game to clean up, rather than deleting
                 // it at once.
-                c69dda65c0f23b017ac5893dde93ac3c0.NoLongerNeeded();
+                victimPed.NoLongerNeeded();
             }
             if (Game.Exists(ped_target))
             {

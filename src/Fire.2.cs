@@ -65,49 +65,49 @@ namespace fire
             this.Settings.Load();
             // Images are fetched from the script's embedded resources, not from the settings file,
             // so editing the settings cannot change them.
-            this.c2e192442bc2db77f8c3f222fa8e2bf00 = base.Resources.GetTexture(StringDecryptor.Decrypt(61624));
-            this.c22f0c9951bf81559c93a15cbef1982b3 = base.Resources.GetTexture(StringDecryptor.Decrypt(61651));
-            this.cf003c1302380da6c52bf5b1a9bf9d60a = base.Resources.GetTexture(StringDecryptor.Decrypt(61672));
-            this.c586bd3414861549cdf335fbdd691414f = base.Resources.GetTexture(StringDecryptor.Decrypt(61693));
-            this.c3b04a1b3235013c3c03bd1033cc5cd8e = base.Resources.GetTexture(StringDecryptor.Decrypt(61714));
+            this.unit1VehiclePicture = base.Resources.GetTexture(StringDecryptor.Decrypt(61624));
+            this.unit2VehiclePicture = base.Resources.GetTexture(StringDecryptor.Decrypt(61651));
+            this.unit4VehiclePicture = base.Resources.GetTexture(StringDecryptor.Decrypt(61672));
+            this.ladderTruckPicture = base.Resources.GetTexture(StringDecryptor.Decrypt(61693));
+            this.overlayPicture = base.Resources.GetTexture(StringDecryptor.Decrypt(61714));
             this.cea1e3810cc098818076f9219a6c4fdbe = base.Resources.GetTexture(StringDecryptor.Decrypt(61729));
-            this.c58e481e4f96b5d9d64b29fb99f33cade = base.Resources.GetTexture(StringDecryptor.Decrypt(61752));
-            this.c1e7cc9804a91479644e51e2045bcc165 = base.Resources.GetTexture(StringDecryptor.Decrypt(61777));
-            this.cf05dbcf5530ea72837e55d23e5f12684 = base.Resources.GetTexture(StringDecryptor.Decrypt(61808));
-            this.c4112b239a7784c458015811afd01ed67 = base.Resources.GetTexture(StringDecryptor.Decrypt(61837));
-            this.c143e3ff701f00a75ce22b2e6a548b15c = base.Resources.GetTexture(StringDecryptor.Decrypt(61854));
-            this.c7c8862a12f0fad10737fddfd9a779046 = base.Resources.GetTexture(StringDecryptor.Decrypt(61871));
-            this.c6e3b7e8545a1f1cfc34a501b617962e7 = base.Resources.GetTexture(StringDecryptor.Decrypt(61886));
-            this.ce798def3cbab75a240fe90cb157f0ea7 = base.Resources.GetTexture(StringDecryptor.Decrypt(61911));
-            this.c258921d230c4c0f7885036c50163ebb6 = base.Resources.GetTexture(StringDecryptor.Decrypt(61928));
-            this.cdd4f7229f68c7773dda5f7b0ba46ad15 = base.Resources.GetTexture(StringDecryptor.Decrypt(61963));
-            this.c5666b2b7a429d05fe02b18b40f46810d = base.Resources.GetTexture(StringDecryptor.Decrypt(62004));
-            this.c9be43f46d0a11770c96741ce45e139ad = base.Resources.GetTexture(StringDecryptor.Decrypt(62043));
-            this.c092e381b8380f082365f306a2843c938 = base.Resources.GetTexture(StringDecryptor.Decrypt(62070));
-            this.ccfb6d6ccd6d72142015fec69e918062f = base.Resources.GetTexture(StringDecryptor.Decrypt(62097));
-            this.cf426d11ee978bdb75c15fdcfc539bf69 = base.Resources.GetTexture(StringDecryptor.Decrypt(62122));
-            this.cca3fd3add140b66fe410ad8d61ff8da2 = base.Resources.GetTexture(StringDecryptor.Decrypt(62157));
+            this.axeIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61752));
+            this.stretcherIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61777));
+            this.extinguisherIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61808));
+            this.hoseIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61837));
+            this.helmetIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61854));
+            this.oxygenMaskIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61871));
+            this.oxygenIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61886));
+            this.axehazIcon = base.Resources.GetTexture(StringDecryptor.Decrypt(61911));
+            this.axeIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(61928));
+            this.stretcherIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(61963));
+            this.extinguisherIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62004));
+            this.hoseIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62043));
+            this.helmetIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62070));
+            this.oxygenMaskIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62097));
+            this.oxygenIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62122));
+            this.axehazIconSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62157));
             this.cf44764a98f285ecd7b96440aaeb3ef36 = base.Resources.GetTexture(StringDecryptor.Decrypt(62184));
             this.c2f88eb738d1dd534942976712b28b6f6 = base.Resources.GetTexture(StringDecryptor.Decrypt(62205));
-            this.cbbb97317f50c85b34c05ba5923bbf90d = base.Resources.GetTexture(StringDecryptor.Decrypt(62242));
-            this.c4f65b60edaf2baca68ae1adf697de5d3 = base.Resources.GetTexture(StringDecryptor.Decrypt(62263));
-            this.c417b9ed8977adab5689c3328afa426f2 = base.Resources.GetTexture(StringDecryptor.Decrypt(62300));
-            this.ce3fd6ab47bdf1e10bb69cf847c09500e = base.Resources.GetTexture(StringDecryptor.Decrypt(62327));
-            this.c7c2522c27e734cf05797db508802352c = base.Resources.GetTexture(StringDecryptor.Decrypt(62370));
-            this.cea284f036ef5bc492c2f5856f423ae43 = base.Resources.GetTexture(StringDecryptor.Decrypt(62383));
+            this.stretcherPullPicture = base.Resources.GetTexture(StringDecryptor.Decrypt(62242));
+            this.stretcherPullPictureSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62263));
+            this.stretcherPushPicture = base.Resources.GetTexture(StringDecryptor.Decrypt(62300));
+            this.stretcherPushPictureSelected = base.Resources.GetTexture(StringDecryptor.Decrypt(62327));
+            this.patientPanelBackground = base.Resources.GetTexture(StringDecryptor.Decrypt(62370));
+            this.spawnOverlayPicture = base.Resources.GetTexture(StringDecryptor.Decrypt(62383));
             // These four string settings share one section. The third argument is the value used
             // when the entry is absent.
-            this.c78bdb877e5bae9ee42ceb3085a1ccabb = base.Settings.GetValueString(StringDecryptor.Decrypt(62402), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62434));
+            this.unit1VehicleModel = base.Settings.GetValueString(StringDecryptor.Decrypt(62402), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62434));
             // This line and the next share the same default value.
-            this.c35f3e74c34d9be15962e0fdc5c25a080 = base.Settings.GetValueString(StringDecryptor.Decrypt(62455), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
+            this.unit2VehicleModel = base.Settings.GetValueString(StringDecryptor.Decrypt(62455), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
             // This entry name is also used on the key-binding line further down. The two live in
             // different sections, so they do not overwrite each other.
-            this.cb7ea325572d04deb6ba9ed128d71f807 = base.Settings.GetValueString(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
-            this.c6ef38b504c112f6193ae17d05cc43986 = base.Settings.GetValueString(StringDecryptor.Decrypt(62498), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62511));
+            this.ladderTruckModel = base.Settings.GetValueString(StringDecryptor.Decrypt(62485), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62468));
+            this.unit4VehicleModel = base.Settings.GetValueString(StringDecryptor.Decrypt(62498), StringDecryptor.Decrypt(62421), StringDecryptor.Decrypt(62511));
             // Interval in milliseconds, 9000 by default, so a tick every 9 seconds. The value is
             // passed to the timer unchecked, so zero or a negative number in the file reaches the
             // timer as is.
-            this.c76188b437fc238e17c858165c21b13e9 = base.Settings.GetValueInteger(StringDecryptor.Decrypt(62530), StringDecryptor.Decrypt(62591), 9000);
+            this.encounterTimerInterval = base.Settings.GetValueInteger(StringDecryptor.Decrypt(62530), StringDecryptor.Decrypt(62591), 9000);
             // Defaults to true when the entry is missing, which matches the field's initial value.
             this.UILMRS = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
             // Every key binding is read from one shared section. Each default applies when its
@@ -131,10 +131,10 @@ namespace fire
             this.paramedicMenuKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62911), StringDecryptor.Decrypt(62669), Keys.F8);
             this.dropEquipmentKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62936), StringDecryptor.Decrypt(62669), Keys.X);
             this.assessKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62965), StringDecryptor.Decrypt(62669), Keys.T);
-            this.c45346b8a60cede71e16f5b4fd4a22bca = base.Settings.GetValueKey(StringDecryptor.Decrypt(62976), StringDecryptor.Decrypt(62669), Keys.F6);
+            this.secondCallKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62976), StringDecryptor.Decrypt(62669), Keys.F6);
             // ControlKey matches either Ctrl key but not the Control modifier flag. A handler that
             // compares KeyCode against it only fires for a bare Ctrl press.
-            this.c82f34651f4a3b8f3950094f9670e5b91 = base.Settings.GetValueKey(StringDecryptor.Decrypt(62997), StringDecryptor.Decrypt(62669), Keys.ControlKey);
+            this.firstCallKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62997), StringDecryptor.Decrypt(62669), Keys.ControlKey);
             this.missionKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63012), StringDecryptor.Decrypt(62669), Keys.M);
             this.overlayKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63037), StringDecryptor.Decrypt(62669), Keys.O);
             this.callEmsKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63070), StringDecryptor.Decrypt(62669), Keys.NumPad4);
@@ -150,7 +150,7 @@ namespace fire
             // life of the script.
             GTA.Timer timer = new GTA.Timer();
             // The interval has to be set before Start so the first tick uses the configured value.
-            timer.Interval = this.c76188b437fc238e17c858165c21b13e9;
+            timer.Interval = this.encounterTimerInterval;
             timer.Tick += this.Eventer_Tick;
             // Starting is the last step, so Eventer_Tick never runs before the settings, images and
             // bindings above are loaded.

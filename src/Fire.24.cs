@@ -15,12 +15,12 @@ namespace fire
             // skip the 40-unit distance check. The player is measured against one point, but the
             // fires are centred on a second point, so moving either coordinate set does not move
             // the other.
-            if (!cc76842652505d017b2325055878cc22f &&
+            if (!sceneFireStarted &&
                 Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 40f)
             {
                 // The flag is set before any fire is started. Every later tick then bypasses this
                 // block, even while the player stays within 40 units.
-                cc76842652505d017b2325055878cc22f = true;
+                sceneFireStarted = true;
                 // Find objects near the center and set on fire
                 foreach (GTA.Object obj in World.GetAllObjects())
                 {
@@ -157,27 +157,27 @@ namespace fire
                 // is repeated in both key branches below, so all of them must change together.
                 if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // SpeakAsync queues the speech and returns at once, so the tick goes on while the
                 // message plays. Each spoken message is the selected text plus a fixed suffix. The
                 // suffix is different for the intro, accept and decline.
-                Prompt ttsPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537));
+                Prompt ttsPrompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537));
                 TTS_call.Rate = -3;
                 // The native call gets the two strings, a 4000 value and a 1.
                 Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58600), 4000, 1);
@@ -194,64 +194,64 @@ namespace fire
         /// </summary>
         private void c0955840f35281faa8bee67e0e538e91b(object sender, GTA.KeyEventArgs e)
         {
-            if (c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            if (firstCallKey == e.Key)
             {
                 // The text is picked again on each press and not reused from the intro. Any change
                 // to the two selector fields since then is picked up here.
                 if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // Queued or playing speech is cancelled first, so the reply does not wait behind
                 // or overlap the dispatch message still being read.
                 TTS_call.SpeakAsyncCancelAll();
-                Prompt promptA = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58709));
+                Prompt promptA = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58709));
                 // The rate is set to -2 here, while the intro set -3. The two key paths use -2.
                 TTS_call.Rate = -2;
                 // The accept path leaves the tick handlers subscribed and only calls this method.
                 c202ef00ae8ef1d5e5dd3c831277175e2();
             }
             // This is checked with a separate if, not else-if. One press can match both branches.
-            if (c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            if (secondCallKey == e.Key)
             {
                 if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
                                                          (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // This has the same cancel-then-speak order as the accept branch, so the decline
                 // message replaces whatever is still being spoken.
                 TTS_call.SpeakAsyncCancelAll();
-                TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55088));
+                TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55088));
                 TTS_call.Rate = -2;
                 // Declining unsubscribes all five tick handlers before the final call. This ends
                 // the mission's per-tick work. Removing a handler that was already removed, such

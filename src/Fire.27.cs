@@ -16,14 +16,14 @@ namespace fire
         {
             // This flag makes the ignition block run only once. It is set before any fire starts,
             // so an exception partway through is not retried on a later tick.
-            if (!cc76842652505d017b2325055878cc22f)
+            if (!sceneFireStarted)
             {
                 // The trigger point checked here is built from different fields than the fire
                 // centre used below. The player's approach and the burning spot are therefore two
                 // separate coordinates.
                 if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 50f)
                 {
-                    cc76842652505d017b2325055878cc22f = true;
+                    sceneFireStarted = true;
                     // This scans every object in the world, but only objects near the fire centre
                     // are set alight.
                     foreach (GTA.Object o in World.GetAllObjects())
@@ -211,53 +211,53 @@ namespace fire
                     // branch.
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x30c);
+                        unitPhrase = StringTable.Instance.Get(0x30c);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x325);
+                        unitPhrase = StringTable.Instance.Get(0x325);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
                         // Whenever the inner value is 5, the same entry (0x338) is used, whatever
                         // the outer value is.
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x338);
+                        unitPhrase = StringTable.Instance.Get(0x338);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x349);
+                        unitPhrase = StringTable.Instance.Get(0x349);
                     }
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x35a);
+                        unitPhrase = StringTable.Instance.Get(0x35a);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x371);
+                        unitPhrase = StringTable.Instance.Get(0x371);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x338);
+                        unitPhrase = StringTable.Instance.Get(0x338);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x384);
+                        unitPhrase = StringTable.Instance.Get(0x384);
                     }
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x338);
+                    unitPhrase = StringTable.Instance.Get(0x338);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Instance.Get(0x397);
+                    unitPhrase = StringTable.Instance.Get(0x397);
                 }
                 // The chosen message and a fixed suffix are spoken together. SpeakAsync returns at
                 // once, so the notification below appears while the speech is still playing.
-                TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + StringTable.Instance.Get(0xe4a9));
+                TTS_call.SpeakAsync(unitPhrase + StringTable.Instance.Get(0xe4a9));
                 TTS_call.Rate = -3;
                 // The native function is called by a name taken from the string table, with four
                 // arguments. Two are strings, and the numeric ones are 4000 (0xfa0) and 1.

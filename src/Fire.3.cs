@@ -179,53 +179,53 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside1;
+                            unitPhrase = Strings.FDInside1;
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside2;
+                            unitPhrase = Strings.FDInside2;
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
+                            unitPhrase = Strings.HELIInside;
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.FDInside;
+                            unitPhrase = Strings.FDInside;
                         }
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside1;
+                            unitPhrase = Strings.LSFDInside1;
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside2;
+                            unitPhrase = Strings.LSFDInside2;
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
+                            unitPhrase = Strings.HELIInside;
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.LSFDInside;
+                            unitPhrase = Strings.LSFDInside;
                         }
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = Strings.HELIInside;
+                        unitPhrase = Strings.HELIInside;
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = Strings.SBFDInside;
+                        unitPhrase = Strings.SBFDInside;
                     }
                     // The non-short-circuit OR is false only when the model is 5 and the station
                     // is 2 at once; every other pair announces the unit.
                     if (!(cc2466cce5a5dab554c6848e7da8a599a == 5) | !(cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2))
                     {
-                        Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.UnitPrefix + c1a2301d5d267d95f12d85729a87a4bf9 + Strings.UnitSuffix, 3000, 1);
+                        Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.UnitPrefix + unitPhrase + Strings.UnitSuffix, 3000, 1);
                     }
                     else
                     {
@@ -246,9 +246,9 @@ namespace fire
                     ca40ae7eaa8ee858f8bfc965b9413ccce = false;
                 }
                 // A previously selected ped takes priority over the nearest ped within 5 units.
-                if (Game.Exists(c45591950a2e21f19b1ff08c29b4d5f75))
+                if (Game.Exists(selectedPed))
                 {
-                    ped_target = c45591950a2e21f19b1ff08c29b4d5f75;
+                    ped_target = selectedPed;
                 }
                 else
                 {
@@ -278,7 +278,7 @@ namespace fire
                             // pulse at 239 is 50 to 74.
                             int health = cbbe60c28b18abd69942516b3cad67e9f.Next(2, 80);
                             ped_target.Health = health;
-                            c34895ef9c37d0dd2badfaa11a837c06e = cbbe60c28b18abd69942516b3cad67e9f.Next(50, 75);
+                            evacuationPercent = cbbe60c28b18abd69942516b3cad67e9f.Next(50, 75);
                             // Reading bands follow health. For example, health 12 falls under the
                             // below-15 test and gives 210 to 229.
                             if (health < 5)
@@ -378,7 +378,7 @@ namespace fire
                 {
                     // Only the ladder truck model within 10 units counts; any other vehicle leaves
                     // this key with no effect.
-                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
+                    Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(ladderTruckModel));
                     if (Game.Exists(veh))
                     {
                         // LadderMode makes this key a toggle: the first press takes the case out,
@@ -467,20 +467,20 @@ namespace fire
                             }
                             // Any ambulance crew left outside are put back into their seats so the
                             // ambulance can leave with everyone aboard.
-                            if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                            if (Game.Exists(calledAmbulance))
                             {
-                                if (Game.Exists(c0065b1f91176147aa229085b943d8ef8))
+                                if (Game.Exists(ambulancePassenger))
                                 {
-                                    if (!c0065b1f91176147aa229085b943d8ef8.isInVehicle())
+                                    if (!ambulancePassenger.isInVehicle())
                                     {
-                                        c0065b1f91176147aa229085b943d8ef8.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightRear);
+                                        ambulancePassenger.WarpIntoVehicle(calledAmbulance, VehicleSeat.RightRear);
                                     }
                                 }
-                                if (Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
+                                if (Game.Exists(ambulanceDriver))
                                 {
-                                    if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle())
+                                    if (!ambulanceDriver.isInVehicle())
                                     {
-                                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
+                                        ambulanceDriver.WarpIntoVehicle(calledAmbulance, VehicleSeat.Driver);
                                     }
                                 }
                             }
@@ -518,7 +518,7 @@ namespace fire
                     {
                         if (!Player.Character.isInVehicle())
                         {
-                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
+                            Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 10f, new Model(ladderTruckModel));
                             if (veh != null)
                             {
                                 if (Game.Exists(veh))
@@ -646,13 +646,13 @@ namespace fire
             {
                 // The fallback camera works only near a vehicle of vehModel3 within 11 units.
                 Vehicle closestVeh = World.GetClosestVehicle(Player.Character.Position, 11f);
-                if (Game.Exists(closestVeh) && closestVeh.Model == cb7ea325572d04deb6ba9ed128d71f807)
+                if (Game.Exists(closestVeh) && closestVeh.Model == ladderTruckModel)
                 {
                     Player.Character.FreezePosition = true;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.FallbackCamActive, 3000, 1);
                     Player.CanControlCharacter = false;
                     AntiRageFallActive = true;
-                    if (!Game.Exists(c1fef18d5d2e845727b0e08b3f1dacb16)) c1fef18d5d2e845727b0e08b3f1dacb16 = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), closestVeh.Position);
+                    if (!Game.Exists(ladderProp)) ladderProp = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), closestVeh.Position);
                     // KeyUp is subscribed only while a held-key mode is active. Each exit path
                     // unsubscribes it again.
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
@@ -670,12 +670,12 @@ namespace fire
             {
                 if (e.Key == Keys.Left)
                 {
-                    c76f9074674ecbf499c608928969893a8 = true;
+                    leftFrontDoorKeyHeld = true;
                     c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
                 }
                 if (e.Key == Keys.Right)
                 {
-                    cffaa54a57685cb761163073942d78f38 = true;
+                    rightFrontDoorKeyHeld = true;
                     c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
                 }
                 // Return ends the oxygen session. The nearest vehicle's driver becomes the target
@@ -723,22 +723,22 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    c81f41ad8342a46d24a5f63c0d1f06015 = true;
+                    ladderLeftKeyHeld = true;
                     c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Right == e.Key)
                 {
-                    ca1d57105f3647fae3e72801a3fbf02ea = true;
+                    ladderRightKeyHeld = true;
                     c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Up == e.Key)
                 {
-                    ce257181209a07e3a919e8824f04bbb1c = true;
+                    ladderUpKeyHeld = true;
                     c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 if (Keys.Down == e.Key)
                 {
-                    cbd181aefae31052e0dccd9d5c3900b7a = true;
+                    ladderDownKeyHeld = true;
                     c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
                 }
                 // Return undoes everything 549 to 557 set up, in reverse, and gives control back.
@@ -757,19 +757,19 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    c83451f4b1f57f8380eddbd25bc738037 = true;
+                    pullLeftKeyHeld = true;
                 }
                 if (Keys.Right == e.Key)
                 {
-                    c93e5839f9d96bdb6eb00f957014acdd8 = true;
+                    pullRightKeyHeld = true;
                 }
                 if (Keys.Up == e.Key)
                 {
-                    c46b59ceb3b2f5c22ab9565eba1fa80f0 = true;
+                    pullUpKeyHeld = true;
                 }
                 if (Keys.Down == e.Key)
                 {
-                    cd5277206fa096d41160c5b9f7ffb3f21 = true;
+                    pullDownKeyHeld = true;
                 }
                 if (Keys.Return == e.Key)
                 {
@@ -805,7 +805,7 @@ namespace fire
             {
                 if (Game.Exists(ped_target))
                 {
-                    if (!Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                    if (!Game.Exists(calledAmbulance))
                     {
                         Idea_DNF_Command();
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.EMSCalled, 3000, 1);
@@ -896,7 +896,7 @@ namespace fire
                     c6ccad1c3d0624a83fc9eff9c45573500.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= OnPhoneGraphicsTick;
-                    c01cb3720db9c0a76c939b1edf1cfa8f7 = false;
+                    stationOrParamedicCaptionVisible = false;
                     missionMods();
                 }
             }
@@ -904,24 +904,24 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    ccc3cd6ea5255acf1090b790a767e1510--;
-                    ccc3cd6ea5255acf1090b790a767e1510 = ccc3cd6ea5255acf1090b790a767e1510 < 0 ? 2 : ccc3cd6ea5255acf1090b790a767e1510;
+                    paramedicMenuIndex--;
+                    paramedicMenuIndex = paramedicMenuIndex < 0 ? 2 : paramedicMenuIndex;
                     UpdateParamedicMenu();
                 }
                 if (Keys.Right == e.Key)
                 {
-                    ccc3cd6ea5255acf1090b790a767e1510++;
-                    ccc3cd6ea5255acf1090b790a767e1510 = ccc3cd6ea5255acf1090b790a767e1510 > 2 ? 0 : ccc3cd6ea5255acf1090b790a767e1510;
+                    paramedicMenuIndex++;
+                    paramedicMenuIndex = paramedicMenuIndex > 2 ? 0 : paramedicMenuIndex;
                     UpdateParamedicMenu();
                 }
                 if (Keys.Return == e.Key)
                 {
-                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = ccc3cd6ea5255acf1090b790a767e1510;
+                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = paramedicMenuIndex;
                     onShift = true;
                     c14d2d545f15a3b964bb8567e5c0d813b.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= finalCamera;
-                    c01cb3720db9c0a76c939b1edf1cfa8f7 = false;
+                    stationOrParamedicCaptionVisible = false;
                     Player.Character.Visible = true;
                     // Model 5 marks the paramedic unit. It locks unit changes at 118 and selects
                     // the oxygen path at 1167.
@@ -948,12 +948,12 @@ namespace fire
                 {
                     // The chosen vehicle's model decides the unit number and outfit. vehModel1
                     // gives the paramedic model without the jacket template.
-                    if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
+                    if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit1VehicleModel)
                     {
                         cc2466cce5a5dab554c6848e7da8a599a = 1;
                         Player.Model = new Model(Strings.ParamedicModel);
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c35f3e74c34d9be15962e0fdc5c25a080)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit2VehicleModel)
                     {
                         cc2466cce5a5dab554c6848e7da8a599a = 2;
                         Player.Model = new Model(Strings.FirefighterModel);
@@ -962,7 +962,7 @@ namespace fire
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == cb7ea325572d04deb6ba9ed128d71f807)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == ladderTruckModel)
                     {
                         cc2466cce5a5dab554c6848e7da8a599a = 3;
                         Player.Model = new Model(Strings.FirefighterModel);
@@ -971,7 +971,7 @@ namespace fire
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c6ef38b504c112f6193ae17d05cc43986)
+                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit4VehicleModel)
                     {
                         cc2466cce5a5dab554c6848e7da8a599a = 4;
                         Player.Model = new Model(Strings.FirefighterModel);
@@ -981,7 +981,7 @@ namespace fire
                         Player.Character.Skin.Template = Template;
                     }
                     PerFrameDrawing -= OnGraphicsTick;
-                    c398e58c30fed2f4d1e574770a1860186 = false;
+                    vehicleMenuCaptionVisible = false;
                     onShift = true;
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
@@ -1116,7 +1116,7 @@ namespace fire
                         }
                         // The pulse is the value rolled during assessment, so it stays the same
                         // across repeated reports.
-                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + c34895ef9c37d0dd2badfaa11a837c06e);
+                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + evacuationPercent);
                         // Rate is set after SpeakAsync has been called. The value set here is what
                         // the next report starts with.
                         TTS_call.Rate = -3;
@@ -1206,7 +1206,7 @@ namespace fire
                             condition = Strings.StableCondition;
                             conditionDetail = Strings.StableDetail;
                         }
-                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + c34895ef9c37d0dd2badfaa11a837c06e);
+                        TTS_call.SpeakAsync(unitText + Strings.ReportPart1 + condition + Strings.ReportPart2 + conditionDetail + Strings.ReportPart3 + evacuationPercent);
                         TTS_call.Rate = -3;
                     }
                     else if (e.Key == actionKey)
@@ -1361,19 +1361,19 @@ namespace fire
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
+                            else if (nearVeh.Model == unit1VehicleModel)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == c35f3e74c34d9be15962e0fdc5c25a080)
+                            else if (nearVeh.Model == unit2VehicleModel)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == cb7ea325572d04deb6ba9ed128d71f807)
+                            else if (nearVeh.Model == ladderTruckModel)
                             {
                                 lastVeh = nearVeh;
                             }
-                            else if (nearVeh.Model == c6ef38b504c112f6193ae17d05cc43986)
+                            else if (nearVeh.Model == unit4VehicleModel)
                             {
                                 lastVeh = nearVeh;
                             }
@@ -1383,7 +1383,7 @@ namespace fire
                     {
                         // The ladder truck branch loads the patient if a stretcher is carried, or
                         // otherwise toggles the case the same way as the stretcher key.
-                        if (lastVeh.Model == new Model(cb7ea325572d04deb6ba9ed128d71f807))
+                        if (lastVeh.Model == new Model(ladderTruckModel))
                         {
                             if (attached_FL)
                             {
@@ -1447,12 +1447,12 @@ namespace fire
                                 {
                                     // With an ambulance present, the patient goes into the
                                     // ambulance rather than the truck.
-                                    if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                                    if (Game.Exists(calledAmbulance))
                                     {
                                         ped_target.Detach();
                                         Wait(10);
-                                        ped_target.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.LeftRear);
-                                        c90d839e4e26a5bb79b67de332aa6bb3b.CloseAllDoors();
+                                        ped_target.WarpIntoVehicle(calledAmbulance, VehicleSeat.LeftRear);
+                                        calledAmbulance.CloseAllDoors();
                                     }
                                     else
                                     {
@@ -1481,7 +1481,7 @@ namespace fire
                                 lastVeh.CloseAllDoors();
                             }
                         }
-                        else if (lastVeh.Model == c78bdb877e5bae9ee42ceb3085a1ccabb | lastVeh.Model == c35f3e74c34d9be15962e0fdc5c25a080 | lastVeh.Model == cb7ea325572d04deb6ba9ed128d71f807 | lastVeh.Model == c6ef38b504c112f6193ae17d05cc43986)
+                        else if (lastVeh.Model == unit1VehicleModel | lastVeh.Model == unit2VehicleModel | lastVeh.Model == ladderTruckModel | lastVeh.Model == unit4VehicleModel)
                         {
                             // With nothing in hand the key opens or closes the equipment menu;
                             // with something in hand it stores that item.
@@ -1727,15 +1727,15 @@ namespace fire
             {
                 if (Keys.Left == e.Key)
                 {
-                    c76fc1fd668288b18d4e52f5e8f9c28c0--;
+                    equipmentMenuIndex--;
                     // The equipment menu wraps through 0 to 6: axe, stretcher, extinguisher, hose,
                     // helmet, oxygen, axehaz.
-                    c76fc1fd668288b18d4e52f5e8f9c28c0 = c76fc1fd668288b18d4e52f5e8f9c28c0 < 0 ? 6 : c76fc1fd668288b18d4e52f5e8f9c28c0;
+                    equipmentMenuIndex = equipmentMenuIndex < 0 ? 6 : equipmentMenuIndex;
                 }
                 if (Keys.Right == e.Key)
                 {
-                    c76fc1fd668288b18d4e52f5e8f9c28c0++;
-                    c76fc1fd668288b18d4e52f5e8f9c28c0 = c76fc1fd668288b18d4e52f5e8f9c28c0 > 6 ? 0 : c76fc1fd668288b18d4e52f5e8f9c28c0;
+                    equipmentMenuIndex++;
+                    equipmentMenuIndex = equipmentMenuIndex > 6 ? 0 : equipmentMenuIndex;
                 }
                 if (Keys.Return == e.Key)
                 {
@@ -1746,7 +1746,7 @@ namespace fire
                     MRSMenuOpen = false;
                     PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
                     Function.Call(Strings.MenuNative, false);
-                    if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 0)
+                    if (equipmentMenuIndex == 0)
                     {
                         axe = World.CreateObject(new Model(Strings.FireAxeModel), Player.Character.Position);
                         for (int i = 0; i < 600; i++)
@@ -1770,7 +1770,7 @@ namespace fire
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 1)
+                    else if (equipmentMenuIndex == 1)
                     {
                         fl = World.CreateObject(new Model(492625572), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1795,7 +1795,7 @@ namespace fire
                             Player.Character.BlockGestures = true;
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 2)
+                    else if (equipmentMenuIndex == 2)
                     {
                         extinguisher = World.CreateObject(new Model(341672853), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1824,7 +1824,7 @@ namespace fire
                             soundId = Function.Call<int>(Strings.GetSoundIdNative);
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 3)
+                    else if (equipmentMenuIndex == 3)
                     {
                         hose = World.CreateObject(new Model(3864413947u), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -1852,7 +1852,7 @@ namespace fire
                             soundId = Function.Call<int>(Strings.GetSoundIdNative);
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 4)
+                    else if (equipmentMenuIndex == 4)
                     {
                         if (!helmetOn)
                         {
@@ -1874,7 +1874,7 @@ namespace fire
                             Player.Character.Skin.Template = Template;
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 5)
+                    else if (equipmentMenuIndex == 5)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
@@ -1910,7 +1910,7 @@ namespace fire
                             }
                         }
                     }
-                    else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 6)
+                    else if (equipmentMenuIndex == 6)
                     {
                         axehaz = World.CreateObject(new Model(2986666124u), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
@@ -2091,7 +2091,7 @@ namespace fire
                         }
                         Player.Character.Position = Player.Character.GetOffsetPosition(new Vector3(2f, 0f, 0f));
                         StrangePullMenuActive = true;
-                        cb2e64d1288180bb0132908a5026d1d71 = true;
+                        pullMovesPlayer = true;
                         KeyUp += new GTA.KeyEventHandler(OnKeyUp);
                         Tick += new EventHandler(StrangePull);
                     }

@@ -17,7 +17,7 @@ namespace fire
 // ------------------ OPTION TO CANCEL ------------------
 
 
-            if (c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            if (firstCallKey == e.Key)
             {
                 // Selector value 5 is the engine-fire call (the phrase tables map 5 to "engine
                 // fire"). For it the abort key does not drop the call; it switches to the
@@ -38,12 +38,12 @@ namespace fire
                         c1e69ca3fcb1068a8215eccc2293765f6.Delete();
                     // A new blip is created with its route switched on, so the player gets a GPS
                     // route to this fixed point while ReturnTick runs.
-                    c3b815e081a55c659a5bcc437028ef433 = Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
-                    c3b815e081a55c659a5bcc437028ef433.Icon = BlipIcon.Building_Hospital;
-                    c3b815e081a55c659a5bcc437028ef433.Color = BlipColor.White;
-                    c3b815e081a55c659a5bcc437028ef433.Name = "Fly back to a fireport";
-                    c3b815e081a55c659a5bcc437028ef433.Friendly = true;
-                    c3b815e081a55c659a5bcc437028ef433.RouteActive = true;
+                    followUpDestinationBlip = Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
+                    followUpDestinationBlip.Icon = BlipIcon.Building_Hospital;
+                    followUpDestinationBlip.Color = BlipColor.White;
+                    followUpDestinationBlip.Name = "Fly back to a fireport";
+                    followUpDestinationBlip.Friendly = true;
+                    followUpDestinationBlip.RouteActive = true;
                     // Interval 10 makes the script tick about every 10 ms, so ReturnTick notices
                     // arrival quickly.
                     Interval = 10;
@@ -72,37 +72,37 @@ namespace fire
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                            unitPhrase = "for probable house fire in ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                            unitPhrase = "for probable house fire in ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable car fire in ";
+                            unitPhrase = "for probable car fire in ";
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The closest heli pad to ";
+                            unitPhrase = "The closest heli pad to ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The closest boat dock to ";
+                            unitPhrase = "The closest boat dock to ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The heli pad in ";
+                            unitPhrase = "The heli pad in ";
                     }
                     else
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                     }
 
                     // The spoken text is the selected phrase plus " was not needed.", for example
                     // "for probable car fire in  was not needed." when the first selector is 0 and
                     // the call type is 4.
-                    Prompt TTS =TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + " was not needed.");
+                    Prompt TTS =TTS_call.SpeakAsync(unitPhrase + " was not needed.");
                     TTS_call.Rate = -2;
                     // abort() also detaches onKeyDown, so a second press of either key does
                     // nothing until setup attaches the handler again. The arrival ticks go first,
@@ -113,39 +113,39 @@ namespace fire
                 }
             }
 // ------------------ OPTION TO ACTIVATE ------------------
-            if (c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            if (secondCallKey == e.Key)
             {
                 if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                        unitPhrase = "for probable house fire in ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                        unitPhrase = "for probable house fire in ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable car fire in ";
+                        unitPhrase = "for probable car fire in ";
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The closest heli pad to ";
+                        unitPhrase = "The closest heli pad to ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The closest boat dock to ";
+                        unitPhrase = "The closest boat dock to ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The heli pad in ";
+                        unitPhrase = "The heli pad in ";
                 }
                 else
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                 }
 
-                Prompt TTS =TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + "");
+                Prompt TTS =TTS_call.SpeakAsync(unitPhrase + "");
                 TTS_call.Rate = -2;
                 // Both tick handlers are removed before abort(), so no per-tick logic touches the
                 // entities that abort() deletes or releases.
@@ -190,38 +190,38 @@ namespace fire
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                            unitPhrase = "for probable house fire in ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                            unitPhrase = "for probable house fire in ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable car fire in ";
+                            unitPhrase = "for probable car fire in ";
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The closest heli pad to ";
+                            unitPhrase = "The closest heli pad to ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The closest boat dock to ";
+                            unitPhrase = "The closest boat dock to ";
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "The heli pad in ";
+                            unitPhrase = "The heli pad in ";
                     }
                     else
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                         else
-                            c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                            unitPhrase = "for probable engine fire at ";
                     }
                     // The notification, the spawns, the blip, the announcement and CruiserTick come
                     // only when this flag is false. The flag becomes true once the caller's blip is
                     // placed, so a repeat setup call does not show them again.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, "Activate: F8, Abort: F7");
+                        cb649414ea1d4afae299b4175663f7dfc(unitPhrase, "Activate: F8, Abort: F7");
                         // The vehicle is spawned at a random point within 80 units of the stored
                         // coordinates. The game may create it a few frames later, so it is polled
                         // below.
@@ -242,11 +242,11 @@ namespace fire
                         {
                             Function.Call(Strings.Get(167), Strings.Get(240), "[92,164,240,242,17,29]", 3000, 1);
                             c3a2698c260db1ea667ab3440bfa27027 = false;
-                            cc76842652505d017b2325055878cc22f = false;
+                            sceneFireStarted = false;
                             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                             cc10f56ee0239f5d276fc7efa771c927c = false;
                             cf3b38a6fdb8d0646422030ed042ba533 = true;
-                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + " was not needed.");
+                            TTS_call.SpeakAsync(unitPhrase + " was not needed.");
                             TTS_call.Rate = -2;
                             return;
                         }
@@ -261,39 +261,39 @@ namespace fire
                         c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.LeftFront).Angle = 80f;
                         // The ped is spawned at ground level under the vehicle and moved to a 5-unit
                         // offset from it once it exists.
-                        c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position.ToGround());
+                        victimPed = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position.ToGround());
                         for (int i = 0; i < 600; i++)
                         {
-                            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0)) break;
+                            if (Game.Exists(victimPed)) break;
                             Wait(5);
                         }
                         if (!c3a2698c260db1ea667ab3440bfa27027) return;
                         // If the ped never appears, the frozen vehicle is deleted too, as nothing else
                         // would release it.
-                        if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                        if (!Game.Exists(victimPed))
                         {
                             Function.Call(Strings.Get(167), Strings.Get(240), "[38,97,240,242,17,29]", 3000, 1);
                             c859df27690e3cc552240a5421d8aa1eb.Delete();
                             c3a2698c260db1ea667ab3440bfa27027 = false;
-                            cc76842652505d017b2325055878cc22f = false;
+                            sceneFireStarted = false;
                             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                             cc10f56ee0239f5d276fc7efa771c927c = false;
                             cf3b38a6fdb8d0646422030ed042ba533 = true;
-                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + " was not needed.");
+                            TTS_call.SpeakAsync(unitPhrase + " was not needed.");
                             TTS_call.Rate = -2;
                             return;
                         }
-                        c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
-                        c69dda65c0f23b017ac5893dde93ac3c0.Position = c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 5f, 0f)).ToGround();
+                        victimPed.isRequiredForMission = true;
+                        victimPed.Position = c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 5f, 0f)).ToGround();
                         Wait(5);
                         // Health 25 together with the kept animation task makes the caller look
                         // injured and stay in place until the player arrives.
-                        c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-                        c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet("cover@jaywalking@crash@male"), "head_nod", 5f, AnimationFlags.Unknown05);
-                        c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-                        calloutDescription = "The residents house is on fire. The fire is behind a gate in front of the reporting party, in " + c1a2301d5d267d95f12d85729a87a4bf9 + "" + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + "";
-                        locationText = "Dispatch sent to " + c1a2301d5d267d95f12d85729a87a4bf9 + ". The fire is on " + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0.Position);
+                        victimPed.Health = 25;
+                        victimPed.Task.PlayAnimation(new AnimationSet("cover@jaywalking@crash@male"), "head_nod", 5f, AnimationFlags.Unknown05);
+                        victimPed.Task.AlwaysKeepTask = true;
+                        calloutDescription = "The residents house is on fire. The fire is behind a gate in front of the reporting party, in " + unitPhrase + "" + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + "";
+                        locationText = "Dispatch sent to " + unitPhrase + ". The fire is on " + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);
+                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed.Position);
                         c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
                         c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
                         c1e69ca3fcb1068a8215eccc2293765f6.Name = "Reporting Person";
@@ -369,7 +369,7 @@ namespace fire
         {
             // A 15-unit radius counts as arrival. The flag ensures the arrival block runs once
             // even if the handler fires again before it is detached.
-            if ((Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position) < 15) && !cc10f56ee0239f5d276fc7efa771c927c)
+            if ((Player.Character.Position.DistanceTo(victimPed.Position) < 15) && !cc10f56ee0239f5d276fc7efa771c927c)
             {
                 // The blip is deleted without a Game.Exists check, so it must still exist here;
                 // both call keys remove this handler before abort() deletes it.
@@ -380,33 +380,33 @@ namespace fire
                 if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                        unitPhrase = "for probable house fire in ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable house fire in ";
+                        unitPhrase = "for probable house fire in ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable car fire in ";
+                        unitPhrase = "for probable car fire in ";
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The closest heli pad to ";
+                        unitPhrase = "The closest heli pad to ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The closest boat dock to ";
+                        unitPhrase = "The closest boat dock to ";
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "The heli pad in ";
+                        unitPhrase = "The heli pad in ";
                 }
                 else
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 5)
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                     else
-                        c1a2301d5d267d95f12d85729a87a4bf9 = "for probable engine fire at ";
+                        unitPhrase = "for probable engine fire at ";
                 }
-                Prompt TTS =TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + "");
+                Prompt TTS =TTS_call.SpeakAsync(unitPhrase + "");
                 TTS_call.Rate = -3;
                 Function.Call(Strings.Get(167), Strings.Get(240), "[34,118,242,17,28,107]", 4000, 1);
                 // The handler detaches itself after the one-time arrival, so the arrival sound and

@@ -90,7 +90,7 @@ namespace fire
            // Both indexes are set here. The second one picks the teleport and car branch in
            // missionMods3, the camera spot in nextPosCamera2 and the caption in finalCamera, and
            // it is used as an array index, so it must stay 0 to 2.
-           this.ccc3cd6ea5255acf1090b790a767e1510 = 0;
+           this.paramedicMenuIndex = 0;
            this.missionMods3();
            return;
        }
@@ -100,7 +100,7 @@ namespace fire
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
-           this.ccc3cd6ea5255acf1090b790a767e1510 = 1;
+           this.paramedicMenuIndex = 1;
            this.missionMods3();
            return;
        }
@@ -112,7 +112,7 @@ namespace fire
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
            this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
-           this.ccc3cd6ea5255acf1090b790a767e1510 = 2;
+           this.paramedicMenuIndex = 2;
            this.missionMods3();
        }
      }
@@ -168,7 +168,7 @@ namespace fire
        Player.Model = new Model("s_m_y_dealer_01");
        this.cc2466cce5a5dab554c6848e7da8a599a = 5;
        this.onShift = true;
-       if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+       if (this.paramedicMenuIndex == 0)
        {
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -414.941f, 1319.78f, 17.1158f, 60f);
@@ -191,7 +191,7 @@ namespace fire
          }
 
        }
-       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+       else if (this.paramedicMenuIndex == 1)
        {
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -188.587f, -570.077f, 4.93811f, 60f);
@@ -211,7 +211,7 @@ namespace fire
              Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
            }
        }
-       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+       else if (this.paramedicMenuIndex == 2)
        {
          Vehicle _param1;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", 59.3688f, 181.742f, 14.7552f, 60f);
@@ -253,7 +253,7 @@ namespace fire
            case 0:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", -270.715f, 1529.32f, 20.5746f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c78bdb877e5bae9ee42ceb3085a1ccabb), new Vector3(-272.554f, 1523.8f, 19.8603f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(-272.554f, 1523.8f, 19.8603f));
            // These loops have no limit. If a model never loads, the script waits here for good.
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
            {
@@ -264,7 +264,7 @@ namespace fire
            this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 271.66f;
            this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.c6ef38b504c112f6193ae17d05cc43986), new Vector3(-270.715f, 1529.32f, 20.5746f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.unit4VehicleModel), new Vector3(-270.715f, 1529.32f, 20.5746f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
            {
              Wait(5);
@@ -272,7 +272,7 @@ namespace fire
            this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 271.66f;
            this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(-271.55f, 1534.66f, 20.192f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-271.55f, 1534.66f, 20.192f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
            {
              Wait(5);
@@ -285,7 +285,7 @@ namespace fire
            case 1:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", 286.831f, -335.313f, 4.95749f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c78bdb877e5bae9ee42ceb3085a1ccabb), new Vector3(288.974f, -366.338f, 4.39146f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(288.974f, -366.338f, 4.39146f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
            {
              Wait(5);
@@ -293,7 +293,7 @@ namespace fire
            this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 269.94f;
            this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(290.868f, -359.181f, 4.73826f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(290.868f, -359.181f, 4.73826f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
            {
              Wait(5);
@@ -301,7 +301,7 @@ namespace fire
            this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 180.01f;
            this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.cb7ea325572d04deb6ba9ed128d71f807), new Vector3(290.842f, -349.488f, 4.94522f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.ladderTruckModel), new Vector3(290.842f, -349.488f, 4.94522f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
            {
              Wait(5);
@@ -314,7 +314,7 @@ namespace fire
            case 2:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", -377.597f, 221.721f, 14.6007f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.c35f3e74c34d9be15962e0fdc5c25a080), new Vector3(-377.597f, 221.721f, 14.6007f));
+           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-377.597f, 221.721f, 14.6007f));
            while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
            {
              Wait(5);
@@ -341,9 +341,9 @@ namespace fire
        this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex]);
        // The flag makes sure the draw handler is added only once. Without it, every call would add
        // another handler and the drawing would repeat.
-       if (!this.c398e58c30fed2f4d1e574770a1860186)
+       if (!this.vehicleMenuCaptionVisible)
        {
-         this.c398e58c30fed2f4d1e574770a1860186 = true;
+         this.vehicleMenuCaptionVisible = true;
          this.PerFrameDrawing += this.OnGraphicsTick;
        }
      }
@@ -388,9 +388,9 @@ namespace fire
          this.c6ccad1c3d0624a83fc9eff9c45573500.Activate();
        }
 
-       if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
+       if (!this.stationOrParamedicCaptionVisible)
        {
-         this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
+         this.stationOrParamedicCaptionVisible = true;
          this.PerFrameDrawing += this.OnPhoneGraphicsTick;
        }
      }
@@ -405,25 +405,25 @@ namespace fire
        this.c3e53051a984c9eb9f52e54fce96b4598[2] = new Vector3(44.6092f, 174.755f, 18f);
        float camheading = (float)0f;
 
-       if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+       if (this.paramedicMenuIndex == 0)
          {
            camheading = (float)190f;
            Player.TeleportTo(new Vector3(-433.492f, 1336.22f, 19.5423f));
          }
-       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+       else if (this.paramedicMenuIndex == 1)
          {
            camheading = (float)300f;
            Player.TeleportTo(new Vector3(-219.668f, -567.883f, 7.18819f));
          }
-       else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+       else if (this.paramedicMenuIndex == 2)
          {
            camheading = (float)291.41f;
            Player.TeleportTo(new Vector3(44.6092f, 174.755f, 14.593f));
          }
 
-       this.c14d2d545f15a3b964bb8567e5c0d813b.Position = this.c3e53051a984c9eb9f52e54fce96b4598[this.ccc3cd6ea5255acf1090b790a767e1510];
+       this.c14d2d545f15a3b964bb8567e5c0d813b.Position = this.c3e53051a984c9eb9f52e54fce96b4598[this.paramedicMenuIndex];
        this.c14d2d545f15a3b964bb8567e5c0d813b.Heading = camheading;
-       this.c14d2d545f15a3b964bb8567e5c0d813b.LookAt(this.c3e53051a984c9eb9f52e54fce96b4598[this.ccc3cd6ea5255acf1090b790a767e1510]);
+       this.c14d2d545f15a3b964bb8567e5c0d813b.LookAt(this.c3e53051a984c9eb9f52e54fce96b4598[this.paramedicMenuIndex]);
 
        if (!this.c14d2d545f15a3b964bb8567e5c0d813b.isActive)
        {
@@ -432,9 +432,9 @@ namespace fire
 
        // This uses the same flag as nextPosCamera; Return in either menu removes the draw handler
        // and clears the flag.
-       if (!this.c01cb3720db9c0a76c939b1edf1cfa8f7)
+       if (!this.stationOrParamedicCaptionVisible)
        {
-         this.c01cb3720db9c0a76c939b1edf1cfa8f7 = true;
+         this.stationOrParamedicCaptionVisible = true;
          this.PerFrameDrawing += this.finalCamera;
        }
      }
@@ -447,15 +447,15 @@ namespace fire
      private void finalCamera(object sender, GraphicsEventArgs eventArgs)
      {
       String missiontextmsg = "";
-      	if (this.ccc3cd6ea5255acf1090b790a767e1510 == 0)
+      	if (this.paramedicMenuIndex == 0)
          {
             missiontextmsg = "Esse Blista IIxEx\nHmm... Qual cor de blista é essa mesmo? Azul?\nDefinitivamente, sabemos que Tadeu é essencial para o grupo,\npara melhor mencionar Tadeu, deixo o vídeo do Trace Bot Fórmula 1\nRenato Alves.";
          }
-         else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 1)
+         else if (this.paramedicMenuIndex == 1)
          {
             missiontextmsg = "Esse Clãzinho\nHoje em dia a comunidade de Roleplay não é mais a mesma,\na não ser que o clãzinho tenha mudado - também - por nome Low leveis que\npensam em dinheiro, trocam o FiveM por USA 2.33,\nfalam mais em Bankroll do pai do que roleplay na VIPcity, de fato,\nalgo bem ridículo, que não poderia jogar GTA em primeiro lugar.";
          }
-         else if (this.ccc3cd6ea5255acf1090b790a767e1510 == 2)
+         else if (this.paramedicMenuIndex == 2)
          {
             missiontextmsg = "E esse carro aqui na rodoviária antiga?\nAlguém guardou um Infernus na Rodoviária Antiga de Napoli?\nPorquê? Dinheiro? Transando de Cavalinho?";
          }

@@ -14,19 +14,19 @@ namespace fire
         {
             string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
 
-            if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c78bdb877e5bae9ee42ceb3085a1ccabb)
+            if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit1VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7736);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c35f3e74c34d9be15962e0fdc5c25a080)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit2VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7767);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == cb7ea325572d04deb6ba9ed128d71f807)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == ladderTruckModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7796);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == c6ef38b504c112f6193ae17d05cc43986)
+            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit4VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7825);
             }
@@ -44,21 +44,21 @@ namespace fire
             if (stationMenuIndex == 0)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7895);
-                e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
-                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
-                e.Graphics.DrawSprite(cf003c1302380da6c52bf5b1a9bf9d60a, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit4VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 1)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8177);
-                e.Graphics.DrawSprite(c2e192442bc2db77f8c3f222fa8e2bf00, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
-                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
-                e.Graphics.DrawSprite(c586bd3414861549cdf335fbdd691414f, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(ladderTruckPicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 2)
             {
                 phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8459);
-                e.Graphics.DrawSprite(c22f0c9951bf81559c93a15cbef1982b3, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
+                e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
             }
 
             e.Graphics.DrawRectangle(0.0f, Game.Resolution.Height / 2.01f, Game.Resolution.Width / 2f, Game.Resolution.Height, Color.FromArgb(100, 0, 0, 0));
@@ -82,7 +82,7 @@ namespace fire
                 // Unsubscribe before any Wait call; the Wait calls below span many ticks, and
                 // leaving the handler attached would let the trigger fire again.
                 Tick -= new EventHandler(OnInteriorTickCode01);
-                c3b815e081a55c659a5bcc437028ef433.Delete();
+                followUpDestinationBlip.Delete();
                 ce6b1e8bd16f7439043d517188b3457ac.Play();
                 // About a one-second pause so the sound just started is heard before the spoken
                 // prompt begins.
@@ -94,14 +94,14 @@ namespace fire
                 TTS_call.Rate = -3;
                 string dispatcherServiceModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747);
                 // The ped may not exist at once after creation, so the loop below polls for it.
-                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model(dispatcherServiceModel), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
+                cutscenePed = World.CreatePed(new Model(dispatcherServiceModel), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
 
                 // Polls at most 600 times with Wait(5), roughly 3 seconds plus per-tick overhead,
                 // then gives up so a failed spawn cannot hang the script.
                 int loopFor0 = 0;
                 while (true)
                 {
-                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                    if (Game.Exists(cutscenePed))
                     {
                         break;
                     }
@@ -118,7 +118,7 @@ namespace fire
                 // Spawn failed: show a message, speak a prompt and reset the four mission flags;
                 // that ends the sequence here, because no further tick handler is attached on this
                 // path.
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58) == false)
+                if (Game.Exists(cutscenePed) == false)
                 {
                     string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
                     Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
@@ -154,8 +154,8 @@ namespace fire
 
                     // Marks the dispatcher as needed for the mission so it is kept while the later
                     // stages use it.
-                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
-                    c5d56faf7741891ac361f02fe01dabb58.Heading = 221.0f;
+                    cutscenePed.isRequiredForMission = true;
+                    cutscenePed.Heading = 221.0f;
 
                     // Interval 10 makes the next stage's proximity check run often enough to catch
                     // the 0.4 unit radius.
@@ -178,32 +178,32 @@ namespace fire
 
             // Keeps the dispatcher in the player's room each tick; a ped in another room may not
             // be drawn inside the interior.
-            c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+            cutscenePed.CurrentRoom = Player.Character.CurrentRoom;
             Vector3 playerPosition = Player.Character.Position;
             if (playerPosition.DistanceTo(new Vector3(-1338.0f, 1274.08f, 23.3752f)) < 0.4f)
             {
                 Tick -= new EventHandler(OnInteriorTickCode02);
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
-                    Player.Character.Task.TurnTo(c5d56faf7741891ac361f02fe01dabb58);
+                    Player.Character.Task.TurnTo(cutscenePed);
                     // A short wait lets the turn start before the animation replaces the task.
                     Wait(50);
                     Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
                     // Each Wait(3050) lets the animation before it play out before the next
                     // begins.
                     Wait(3050);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
                     Wait(3050);
                     // Both peds are cleared at once so neither stays frozen in the looping pose;
                     // the 40 ms wait gives the clear time to apply before new animations start.
                     Player.Character.Task.ClearAllImmediately();
-                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAllImmediately();
+                    cutscenePed.Task.ClearAllImmediately();
                     Wait(40);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9158), 1.0f);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9158), 1.0f);
                     Wait(600);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9185), 1.0f);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9185), 1.0f);
                     Wait(200);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAll();
+                    cutscenePed.Task.ClearAll();
                 }
 
                 // The next stage is attached after the animation block whether or not the
@@ -231,10 +231,10 @@ namespace fire
             {
                 // The earlier dispatcher is removed because a new one is created at the cutscene
                 // position below.
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
-                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded();
-                    c5d56faf7741891ac361f02fe01dabb58.Delete();
+                    cutscenePed.NoLongerNeeded();
+                    cutscenePed.Delete();
                 }
 
                 Tick -= new EventHandler(OnInteriorTickCode03);
@@ -254,12 +254,12 @@ namespace fire
 
                 Wait(50);
 
-                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
+                cutscenePed = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
 
                 int loopFor0 = 0;
                 while (true)
                 {
-                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                    if (Game.Exists(cutscenePed))
                     {
                         break;
                     }
@@ -275,26 +275,26 @@ namespace fire
 
                 #region Animations
                 // A failed spawn here only shows a message; the cutscene goes on without this ped.
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58) == false)
+                if (Game.Exists(cutscenePed) == false)
                 {
                     string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
                     Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
                 }
                 else
                 {
-                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
-                    c5d56faf7741891ac361f02fe01dabb58.Heading = 140.0f;
-                    c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+                    cutscenePed.isRequiredForMission = true;
+                    cutscenePed.Heading = 140.0f;
+                    cutscenePed.CurrentRoom = Player.Character.CurrentRoom;
                 }
 
                 // The second ped uses the same 600-step poll; on failure the scene goes on
                 // without it, and the Task calls later in this method skip it.
-                c6655054ed590d29cb122d7fede0f433b = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
+                secondCutscenePed = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
 
                 int loopFor1 = 0;
                 while (true)
                 {
-                    if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                    if (Game.Exists(secondCutscenePed))
                     {
                         break;
                     }
@@ -308,18 +308,18 @@ namespace fire
                     loopFor1 = loopFor1 + 1;
                 }
 
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b) == false)
+                if (Game.Exists(secondCutscenePed) == false)
                 {
                     string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
                     Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9300), 3000, 1 });
                 }
                 else
                 {
-                    c6655054ed590d29cb122d7fede0f433b.isRequiredForMission = true;
-                    c6655054ed590d29cb122d7fede0f433b.Heading = 140.0f;
-                    c6655054ed590d29cb122d7fede0f433b.CurrentRoom = Player.Character.CurrentRoom;
+                    secondCutscenePed.isRequiredForMission = true;
+                    secondCutscenePed.Heading = 140.0f;
+                    secondCutscenePed.CurrentRoom = Player.Character.CurrentRoom;
 
-                    c6655054ed590d29cb122d7fede0f433b.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                    secondCutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
                 }
 
                 if (Game.Exists(ped_target))
@@ -342,9 +342,9 @@ namespace fire
                 Player.Character.Detach();
 
                 Player.Character.Position = new Vector3(-1361.35f, 1255.35f, 23.3751f).ToGround();
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                if (Game.Exists(secondCutscenePed))
                 {
-                    Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+                    Player.Character.Task.TurnTo(secondCutscenePed);
                 }
 
                 Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
@@ -368,9 +368,9 @@ namespace fire
                 Wait(10000);
                 Player.Character.Task.ClearAllImmediately();
                 Wait(50);
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                if (Game.Exists(secondCutscenePed))
                 {
-                    c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                    secondCutscenePed.Task.ClearAllImmediately();
                 }
                 ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
 
@@ -398,16 +398,16 @@ namespace fire
                 Tick -= new EventHandler(OnInteriorTickCode04);
                 // The helper peds are removed here because the scene no longer needs them; each is
                 // checked first since any spawn may have failed.
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
-                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded();
-                    c5d56faf7741891ac361f02fe01dabb58.Delete();
+                    cutscenePed.NoLongerNeeded();
+                    cutscenePed.Delete();
                 }
 
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                if (Game.Exists(secondCutscenePed))
                 {
-                    c6655054ed590d29cb122d7fede0f433b.NoLongerNeeded();
-                    c6655054ed590d29cb122d7fede0f433b.Delete();
+                    secondCutscenePed.NoLongerNeeded();
+                    secondCutscenePed.Delete();
                 }
 
                 if (Game.Exists(ped_target))

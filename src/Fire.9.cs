@@ -27,21 +27,21 @@ namespace fire
                 if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                 {
                     // Next(1, 10) returns 1 to 9, so every draw matches a case.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
-                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
+                    if (encounterPick == lastEncounterPick)
                     {
                         // The second draw is not compared again, so the same value can still come
                         // up twice in a row. It is also not stored as the last pick, so the next
                         // call compares against the earlier value.
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
+                        encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 10);
                     }
                     else
                     {
                         // The last pick is recorded only when the first draw differs from it. A
                         // rerolled value never replaces it.
-                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                        lastEncounterPick = encounterPick;
                     }
-                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    switch (encounterPick)
                     {
                         // Cases 1, 7, 8 and 9 call the same method, so it runs on 4 of the 9
                         // possible draws. The other five methods get 1 in 9 each.
@@ -78,16 +78,16 @@ namespace fire
                 {
                     // Next(1, 19) gives 1 to 18. Cases 1 to 18 cover every value, and several
                     // methods appear twice, which doubles their chance.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
-                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
+                    if (encounterPick == lastEncounterPick)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
+                        encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 19);
                     }
                     else
                     {
-                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                        lastEncounterPick = encounterPick;
                     }
-                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    switch (encounterPick)
                     {
                         case 1:
                             cc43fb0d2805d8fe8f00df950559abb20();
@@ -148,16 +148,16 @@ namespace fire
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
                 {
                     // Next(1, 8) gives 1 to 7, and cases 1 to 7 are covered.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
-                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
+                    if (encounterPick == lastEncounterPick)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
+                        encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     }
                     else
                     {
-                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                        lastEncounterPick = encounterPick;
                     }
-                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    switch (encounterPick)
                     {
                         case 1:
                             cc43fb0d2805d8fe8f00df950559abb20();
@@ -186,16 +186,16 @@ namespace fire
                 {
                     // The range is the same as the level above, but with a different pool. Two
                     // methods appear twice here, so each has 2 chances in 7.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
-                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
+                    if (encounterPick == lastEncounterPick)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
+                        encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 8);
                     }
                     else
                     {
-                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                        lastEncounterPick = encounterPick;
                     }
-                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    switch (encounterPick)
                     {
                         case 1:
                             c481974d6bacc525134f3bb7e9a6ac639();
@@ -224,16 +224,16 @@ namespace fire
                 {
                     // Next(1, 6) gives 1 to 5. Cases 1 to 5 are the same five methods the first
                     // level uses for its cases 2 to 6, each with equal odds.
-                    c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
-                    if (c65e2cdf70ab261f479c3e3243955acd1 == c093f11231ce36943a7c2385fd30ac048)
+                    encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
+                    if (encounterPick == lastEncounterPick)
                     {
-                        c65e2cdf70ab261f479c3e3243955acd1 = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
+                        encounterPick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 6);
                     }
                     else
                     {
-                        c093f11231ce36943a7c2385fd30ac048 = c65e2cdf70ab261f479c3e3243955acd1;
+                        lastEncounterPick = encounterPick;
                     }
-                    switch (c65e2cdf70ab261f479c3e3243955acd1)
+                    switch (encounterPick)
                     {
                         case 1:
                             c992218ae68d704529c9ad20aa9e313e3();

@@ -36,47 +36,47 @@ namespace fire
                     {
                         if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                            this.unitPhrase = "A fire has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
                         else
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                            this.unitPhrase = "There is an incident that has been caused by ";
                         }
                     }
                     else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                            this.unitPhrase = "A fire has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                            this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
                         else
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                            this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                         }
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                        this.unitPhrase = "There is an suspect on foot, with weapons engaging ";
                     }
 
                     // This flag is set below once the marker exists, so the intro, sounds and
@@ -85,7 +85,7 @@ namespace fire
                     {
                         // The prefix is handed over together with the location lead-in before
                         // anything is spoken.
-                        PickFireLocation(this.c1a2301d5d267d95f12d85729a87a4bf9, "You are located in ");
+                        PickFireLocation(this.unitPhrase, "You are located in ");
                         this.calloutDescription += "There is a 911 call from ";
                         Vector3 pos = this.Player.Character.Position;
 
@@ -197,7 +197,7 @@ namespace fire
         {
             // This is the accept key. Police calls end the dispatch here and start a follow-up
             // task, while other services only repeat the description and keep the call active.
-            if (this.c82f34651f4a3b8f3950094f9670e5b91 == e.Key)
+            if (this.firstCallKey == e.Key)
             {
                 if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
@@ -207,7 +207,7 @@ namespace fire
                     this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
                     this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
 
-                    this.cc76842652505d017b2325055878cc22f = false;
+                    this.sceneFireStarted = false;
                     this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
                     this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
                     this.Tick -= this.c5f12136f533a49544971e532a0a892c1;
@@ -239,13 +239,13 @@ namespace fire
 
                     if (pos.DistanceTo(music_coords) < this.Player.Character.Position.DistanceTo(lists_coords))
                     {
-                        this.c3b815e081a55c659a5bcc437028ef433 =
+                        this.followUpDestinationBlip =
                             Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
-                        this.c3b815e081a55c659a5bcc437028ef433.Icon = (BlipIcon)62;
-                        this.c3b815e081a55c659a5bcc437028ef433.Color = (BlipColor)0;
-                        this.c3b815e081a55c659a5bcc437028ef433.Name = "TEST ZONE";
-                        this.c3b815e081a55c659a5bcc437028ef433.Friendly = true;
-                        this.c3b815e081a55c659a5bcc437028ef433.RouteActive = true;
+                        this.followUpDestinationBlip.Icon = (BlipIcon)62;
+                        this.followUpDestinationBlip.Color = (BlipColor)0;
+                        this.followUpDestinationBlip.Name = "TEST ZONE";
+                        this.followUpDestinationBlip.Friendly = true;
+                        this.followUpDestinationBlip.RouteActive = true;
                         // The pause lets the first radio message and the route settle before the
                         // next instruction is read out.
                         this.Wait(4800);
@@ -260,13 +260,13 @@ namespace fire
                     }
                     else
                     {
-                        this.c3b815e081a55c659a5bcc437028ef433 =
+                        this.followUpDestinationBlip =
                             Blip.AddBlip(new Vector3(1187.7f, 191.096f, 29f));
-                        this.c3b815e081a55c659a5bcc437028ef433.Icon = (BlipIcon)62;
-                        this.c3b815e081a55c659a5bcc437028ef433.Color = (BlipColor)0;
-                        this.c3b815e081a55c659a5bcc437028ef433.Name = "TEST ZONE";
-                        this.c3b815e081a55c659a5bcc437028ef433.Friendly = true;
-                        this.c3b815e081a55c659a5bcc437028ef433.RouteActive = true;
+                        this.followUpDestinationBlip.Icon = (BlipIcon)62;
+                        this.followUpDestinationBlip.Color = (BlipColor)0;
+                        this.followUpDestinationBlip.Name = "TEST ZONE";
+                        this.followUpDestinationBlip.Friendly = true;
+                        this.followUpDestinationBlip.RouteActive = true;
                         this.Wait(4800);
                         this.ce6b1e8bd16f7439043d517188b3457ac.Play();
                         this.Wait(1005);
@@ -282,50 +282,50 @@ namespace fire
                     {
                         if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                            this.unitPhrase = "A fire has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
                         else
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                            this.unitPhrase = "There is an incident that has been caused by ";
                         }
                     }
                     else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                            this.unitPhrase = "A fire has been caused by ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                            this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                         }
                         else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                            this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
                         else
                         {
-                            this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                            this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                         }
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                        this.unitPhrase = "There is an suspect on foot, with weapons engaging ";
                     }
 
-                    this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 + ".");
+                    this.TTS_call.SpeakAsync(this.unitPhrase + ".");
                     this.TTS_call.Rate = -2;
                     // A non-police accept repeats the description and then calls a follow-up
                     // method. The call stays assigned, and no handler is removed.
@@ -335,59 +335,59 @@ namespace fire
             
             // This is the repeat key. It uses a separate if rather than else, so one key mapped to
             // both actions would trigger both.
-            if (this.c45346b8a60cede71e16f5b4fd4a22bca == e.Key)
+            if (this.secondCallKey == e.Key)
             {
                 if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
                 {
                     if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        this.unitPhrase = "A fire has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                        this.unitPhrase = "There is an incident that has been caused by ";
                     }
                 }
                 else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        this.unitPhrase = "A fire has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                        this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                        this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                     }
                 }
                 else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    this.unitPhrase = "There is police needed for an incident that has been caused by ";
                 }
                 else
                 {
-                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                    this.unitPhrase = "There is an suspect on foot, with weapons engaging ";
                 }
 
                 // Pending speech is cancelled first, so repeated presses do not queue up several
                 // copies of the description.
                 this.TTS_call.SpeakAsyncCancelAll();
-                this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 + ". You are still assigned to this call.");
+                this.TTS_call.SpeakAsync(this.unitPhrase + ". You are still assigned to this call.");
                 this.TTS_call.Rate = -2;
                 this.cd34e9453665926feca1de22f006c6684();
             }
@@ -400,47 +400,47 @@ namespace fire
                 {
                     if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        this.unitPhrase = "A fire has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by ";
+                        this.unitPhrase = "There is an incident that has been caused by ";
                     }
                 }
                 else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "A fire has been caused by ";
+                        this.unitPhrase = "A fire has been caused by ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
+                        this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                     }
                     else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                        this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
                     else
                     {
-                        this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an incident that has been caused by an armed person driving a ";
+                        this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                     }
                 }
                 else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is police needed for an incident that has been caused by ";
+                    this.unitPhrase = "There is police needed for an incident that has been caused by ";
                 }
                 else
                 {
-                    this.c1a2301d5d267d95f12d85729a87a4bf9 = "There is an suspect on foot, with weapons engaging ";
+                    this.unitPhrase = "There is an suspect on foot, with weapons engaging ";
                 }
 
                 this.ce6b1e8bd16f7439043d517188b3457ac.Play();
@@ -448,7 +448,7 @@ namespace fire
                 this.Wait(1005);
                 // The drop message is spoken before teardown, so it still plays even though the
                 // handlers are removed right after.
-                this.TTS_call.SpeakAsync(this.c1a2301d5d267d95f12d85729a87a4bf9 +
+                this.TTS_call.SpeakAsync(this.unitPhrase +
                                     ", you are now unassigned to this call.");
                 this.TTS_call.Rate = -2;
                 this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
@@ -464,7 +464,7 @@ namespace fire
                 // Clearing these flags resets the call so that StartCall can announce a new one.
                 // Setting the last flag true marks the call as abandoned for code that checks it.
                 this.c3a2698c260db1ea667ab3440bfa27027 = false;
-                this.cc76842652505d017b2325055878cc22f = false;
+                this.sceneFireStarted = false;
                 this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                 this.cc10f56ee0239f5d276fc7efa771c927c = false;
                 this.cf3b38a6fdb8d0646422030ed042ba533 = true;

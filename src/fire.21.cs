@@ -99,18 +99,18 @@ namespace fire
 				global::GTA.Native.Function.Call(nativeName, nativeArgs);
 				// ToGround moves the spawn point down to ground level, so the person doesn't
 				// appear in mid-air.
-				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
+				victimPed = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
 				// Polls for the spawned person for at most 600 × 5 ms, about 3 seconds of waiting,
 				// before treating the spawn as failed.
 				for (i = 0; i < 600; i++)
 				{
-					if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+					if (global::GTA.Game.Exists(victimPed))
 					{
 						break;
 					}
 					Wait(5);
 				}
-				if (!global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+				if (!global::GTA.Game.Exists(victimPed))
 				{
 					string failNativeName = StringTable.Get(167);
 					global::GTA.Native.Parameter[] failNativeArgs = new global::GTA.Native.Parameter[4]
@@ -125,7 +125,7 @@ namespace fire
 					// Clearing the arrival flag means this block can run again while the player is
 					// still inside the radius.
 					c3a2698c260db1ea667ab3440bfa27027 = false;
-					cc76842652505d017b2325055878cc22f = false;
+					sceneFireStarted = false;
 					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
 					cc10f56ee0239f5d276fc7efa771c927c = false;
 					cf3b38a6fdb8d0646422030ed042ba533 = true;
@@ -135,9 +135,9 @@ namespace fire
 				}
 				// Marking the person as required for the mission keeps the game from removing it
 				// while the callout is running.
-				c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
-				c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
-				c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+				victimPed.isRequiredForMission = true;
+				victimPed.Visible = true;
+				c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
 				c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
 				c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
 				c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
@@ -145,10 +145,10 @@ namespace fire
 				c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
 				// Low health, an animation that holds its end frame, a task that is always kept,
 				// and a frozen position together keep the person lying in place at the scene.
-				c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-				c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
-				c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-				c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+				victimPed.Health = 25;
+				victimPed.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
+				victimPed.Task.AlwaysKeepTask = true;
+				victimPed.FreezePosition = true;
 			}
 		}
 
@@ -170,53 +170,53 @@ namespace fire
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+							unitPhrase = StringTable.Get(54282);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(805);
+							unitPhrase = StringTable.Get(805);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+							unitPhrase = StringTable.Get(824);
 						}
 						else
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(841);
+							unitPhrase = StringTable.Get(841);
 						}
 					}
 					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+							unitPhrase = StringTable.Get(54282);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(881);
+							unitPhrase = StringTable.Get(881);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+							unitPhrase = StringTable.Get(824);
 						}
 						else
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(900);
+							unitPhrase = StringTable.Get(900);
 						}
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+						unitPhrase = StringTable.Get(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(919);
+						unitPhrase = StringTable.Get(919);
 					}
 					// The message, text, announcement, blip and drawing come only while this flag
 					// is false. The flag is set below, so a repeated start does not show them again.
 					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
-						параметры2(c1a2301d5d267d95f12d85729a87a4bf9, StringTable.Get(54323));
+						параметры2(unitPhrase, StringTable.Get(54323));
 						// Appends to the field rather than replacing it.
 						calloutDescription += StringTable.Get(57804);
 						global::GTA.Vector3 position = base.Player.Character.Position;
@@ -307,49 +307,49 @@ namespace fire
 				{
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+						unitPhrase = StringTable.Get(54282);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(805);
+						unitPhrase = StringTable.Get(805);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+						unitPhrase = StringTable.Get(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(841);
+						unitPhrase = StringTable.Get(841);
 					}
 				}
 				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 				{
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(54282);
+						unitPhrase = StringTable.Get(54282);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(881);
+						unitPhrase = StringTable.Get(881);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+						unitPhrase = StringTable.Get(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(900);
+						unitPhrase = StringTable.Get(900);
 					}
 				}
 				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 				{
-					c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(824);
+					unitPhrase = StringTable.Get(824);
 				}
 				else
 				{
-					c1a2301d5d267d95f12d85729a87a4bf9 = StringTable.Get(919);
+					unitPhrase = StringTable.Get(919);
 				}
-				Prompt arrivalPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + StringTable.Get(40551));
+				Prompt arrivalPrompt = TTS_call.SpeakAsync(unitPhrase + StringTable.Get(40551));
 				TTS_call.Rate = -3;
 				string nativeName = StringTable.Get(167);
 				global::GTA.Native.Parameter[] nativeArgs = new global::GTA.Native.Parameter[4]
@@ -360,17 +360,17 @@ namespace fire
 					1
 				};
 				global::GTA.Native.Function.Call(nativeName, nativeArgs);
-				c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
+				victimPed = World.CreatePed(new global::GTA.Vector3(fireX, fireY, fireZ).ToGround());
 				// Waits up to about 3 seconds, 600 × 5 ms, for the spawned person to exist.
 				for (i = 0; i < 600; i++)
 				{
-					if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+					if (global::GTA.Game.Exists(victimPed))
 					{
 						break;
 					}
 					Wait(5);
 				}
-				if (!global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+				if (!global::GTA.Game.Exists(victimPed))
 				{
 					string failNativeName = StringTable.Get(167);
 					global::GTA.Native.Parameter[] failNativeArgs = new global::GTA.Native.Parameter[4]
@@ -382,38 +382,38 @@ namespace fire
 					};
 					global::GTA.Native.Function.Call(failNativeName, failNativeArgs);
 					c3a2698c260db1ea667ab3440bfa27027 = false;
-					cc76842652505d017b2325055878cc22f = false;
+					sceneFireStarted = false;
 					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
 					cc10f56ee0239f5d276fc7efa771c927c = false;
 					cf3b38a6fdb8d0646422030ed042ba533 = true;
-					Prompt failPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + StringTable.Get(54967));
+					Prompt failPrompt = TTS_call.SpeakAsync(unitPhrase + StringTable.Get(54967));
 					TTS_call.Rate = -2;
 				}
 				else
 				{
-					c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
-					c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
-					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+					victimPed.isRequiredForMission = true;
+					victimPed.Visible = true;
+					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
 					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
 					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
 					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
 					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
 					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-					c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-					c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
-					c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-					c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+					victimPed.Health = 25;
+					victimPed.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
+					victimPed.Task.AlwaysKeepTask = true;
+					victimPed.FreezePosition = true;
 				}
 			}
 			// This check runs on every tick, whether or not the arrival block has run.
-			if (global::GTA.Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+			if (global::GTA.Game.Exists(victimPed))
 			{
-				float distanceToVictim = base.Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position);
+				float distanceToVictim = base.Player.Character.Position.DistanceTo(victimPed.Position);
 				// Within 6.5 units, the person is given the player's current room, so both are
 				// treated as being in the same interior.
 				if (distanceToVictim < 6.5f)
 				{
-					c69dda65c0f23b017ac5893dde93ac3c0.CurrentRoom = global::GTA.Game.LocalPlayer.Character.CurrentRoom;
+					victimPed.CurrentRoom = global::GTA.Game.LocalPlayer.Character.CurrentRoom;
 				}
 			}
 		}

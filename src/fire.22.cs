@@ -29,71 +29,71 @@ namespace fire
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // This call, and the street, texts, blip, drawing and announcement below, run only
                 // while the flag is false. The flag is set true further down, so later dispatches
                 // skip them until the flag is cleared, as the no-show path in CheckArrival does.
                 if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                 {
-                    cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
+                    cb649414ea1d4afae299b4175663f7dfc(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
                     // Around(60f) moves the stored point by up to 60 units before it is snapped to the
                     // next street position. The same base point can therefore give a different street
                     // on each dispatch.
-                    c86a4479f32ff6dbff10b73add21994b0 = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
+                    calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
                     Wait(100);
                     // The snapped position is written back into the three stored floats.
                     // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
-                    x = c86a4479f32ff6dbff10b73add21994b0.X;
-                    y = c86a4479f32ff6dbff10b73add21994b0.Y;
-                    z = c86a4479f32ff6dbff10b73add21994b0.Z;
+                    x = calloutStreetPosition.X;
+                    y = calloutStreetPosition.Y;
+                    z = calloutStreetPosition.Z;
                     // Both texts are built from the unit text chosen above and the street name at the
                     // snapped point. The first text is extended later by RedispatchCallout.
-                    calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                    locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(c86a4479f32ff6dbff10b73add21994b0);
+                    calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+                    locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);
                     // This blip marks the call location until arrival. CheckArrival deletes it when
                     // the player comes within 20 units.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c86a4479f32ff6dbff10b73add21994b0);
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(calloutStreetPosition);
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
                     c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
@@ -174,7 +174,7 @@ namespace fire
             int i;
             // The flag makes this a one-shot. It is set before any Wait inside the block, so ticks
             // that run during those waits do not enter the block again.
-            if (Player.Character.Position.DistanceTo(c86a4479f32ff6dbff10b73add21994b0) < 20f && !cc10f56ee0239f5d276fc7efa771c927c)
+            if (Player.Character.Position.DistanceTo(calloutStreetPosition) < 20f && !cc10f56ee0239f5d276fc7efa771c927c)
             {
                 // The location blip is removed here. On success a new blip is later placed on the
                 // ped, and on failure the call ends with no blip.
@@ -189,60 +189,60 @@ namespace fire
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
                 else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                 {
                     if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
                 else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
                 else
                 {
-                    c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
-                Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                Prompt prompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
                 TTS_call.Rate = -3;
                 Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
                 , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57640), (Parameter)4000, (Parameter)1});
                 // The ped is placed on the pavement nearest the call point rather than on the
                 // street point itself.
-                c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(World.GetNextPositionOnPavement(c86a4479f32ff6dbff10b73add21994b0));
+                victimPed = World.CreatePed(World.GetNextPositionOnPavement(calloutStreetPosition));
                 // This polls for up to 600 × 5 ms, about 3 s plus scheduling delay, until the ped
                 // exists. It stops early as soon as the ped does.
                 for (i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                    if (Game.Exists(victimPed))
                     {
                         break;
                     }
@@ -251,19 +251,19 @@ namespace fire
                 // If no ped exists after the wait, the call is cancelled. The flags below are
                 // cleared so a new dispatch can run its one-time setup again and pass the arrival
                 // check again.
-                if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                if (!Game.Exists(victimPed))
                 {
                     Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
                     , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), (Parameter)3000, (Parameter)1});
                     // Clearing this flag makes the guard in DispatchCallout and RedispatchCallout
                     // fail until something sets it again.
                     c3a2698c260db1ea667ab3440bfa27027 = false;
-                    cc76842652505d017b2325055878cc22f = false;
+                    sceneFireStarted = false;
                     c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                     cc10f56ee0239f5d276fc7efa771c927c = false;
                     // This is the only flag set true on cancel. Code outside this method reads it.
                     cf3b38a6fdb8d0646422030ed042ba533 = true;
-                    Prompt cancelPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                    Prompt cancelPrompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
                     TTS_call.Rate = -2;
                     // EndCallout detaches this tick handler, so the arrival does not run again
                     // while the player stays near the call point.
@@ -273,22 +273,22 @@ namespace fire
                 {
                     // Marking the ped as required for the mission keeps it from being removed
                     // while the call is active.
-                    c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
+                    victimPed.isRequiredForMission = true;
                     // The ped is snapped to the ground so the animation below does not start while
                     // it is floating or below the surface.
-                    c69dda65c0f23b017ac5893dde93ac3c0.Position = c69dda65c0f23b017ac5893dde93ac3c0.Position.ToGround();
+                    victimPed.Position = victimPed.Position.ToGround();
                     // Health is set to 25 so the ped starts out injured.
-                    c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-                    c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5f, (AnimationFlags)16);
+                    victimPed.Health = 25;
+                    victimPed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5f, (AnimationFlags)16);
                     // AlwaysKeepTask stops the ped from dropping the animation task when other
                     // events happen around it.
-                    c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
+                    victimPed.Task.AlwaysKeepTask = true;
                     // This Delete targets the same blip object already deleted above, before the
                     // field is reassigned. The short Wait follows it before the new blip is added.
                     c1e69ca3fcb1068a8215eccc2293765f6.Delete();
                     Wait(5);
                     // From here on, the routed blip follows the ped instead of a fixed point.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
                     c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
@@ -318,54 +318,54 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                         }
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                         }
                     }
                     else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
                     else
                     {
-                        c1a2301d5d267d95f12d85729a87a4bf9 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                     }
                     // This uses the same one-time flag as DispatchCallout, but calls a different
                     // method with a different second text. The text, announcement, blip and
                     // drawing below come only while the flag is false too.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        параметры2(c1a2301d5d267d95f12d85729a87a4bf9, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
+                        параметры2(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
                         // The first call text is appended to, not replaced.
                         calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
                         // The radius test and the audio are the same as in DispatchCallout, so both

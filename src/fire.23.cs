@@ -35,19 +35,19 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(54282);
+                            unitPhrase = Strings.Get(54282);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(805);
+                            unitPhrase = Strings.Get(805);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(841);
+                            unitPhrase = Strings.Get(841);
                         }
 
                     }
@@ -55,46 +55,46 @@ namespace fire
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(54282);
+                            unitPhrase = Strings.Get(54282);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(881);
+                            unitPhrase = Strings.Get(881);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(900);
+                            unitPhrase = Strings.Get(900);
                         }
                     }
                     else
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(919);
+                            unitPhrase = Strings.Get(919);
                         }
                     }
 
                     // The speech is queued asynchronously, so the Rate set on the next line
                     // applies to later prompts, not necessarily to this one.
-                    var arrivalPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + Strings.Get(40551));
+                    var arrivalPrompt = TTS_call.SpeakAsync(unitPhrase + Strings.Get(40551));
                     TTS_call.Rate = -3;
                     string function = Strings.Get(167);
                     Function.Call(function, Strings.Get(240), Strings.Get(57640), 4000, 1);
                     // The ped is placed on the ground at the stored victim coordinates.
-                    c69dda65c0f23b017ac5893dde93ac3c0 = World.CreatePed(new Vector3(fireX, fireY, fireZ).ToGround());
+                    victimPed = World.CreatePed(new Vector3(fireX, fireY, fireZ).ToGround());
                     // This polls up to 600 times with a 5 ms wait each, so it waits at least about
                     // 3 seconds for the ped to exist before giving up.
                     for (index = 0; index < 600; index++)
                     {
-                        if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                        if (Game.Exists(victimPed))
                             break;
 
                         Wait(5);
@@ -103,18 +103,18 @@ namespace fire
                     // If the ped never appears, the call is reset. Several state flags are cleared
                     // and another is set, the failure is shown and spoken, EndCallout detaches this
                     // tick handler, and the method returns before any blip is attached.
-                    if (!Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+                    if (!Game.Exists(victimPed))
                     {
                         string errorFunction = Strings.Get(167);
                         Function.Call(errorFunction, Strings.Get(240), Strings.Get(55392), 3000, 1);
                         c3a2698c260db1ea667ab3440bfa27027 = false;
-                        cc76842652505d017b2325055878cc22f = false;
+                        sceneFireStarted = false;
                         c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                         // Clearing the arrival flag allows this block to run again on the next
                         // call.
                         cc10f56ee0239f5d276fc7efa771c927c = false;
                         cf3b38a6fdb8d0646422030ed042ba533 = true;
-                        var failPrompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + Strings.Get(54967));
+                        var failPrompt = TTS_call.SpeakAsync(unitPhrase + Strings.Get(54967));
                         TTS_call.Rate = -2;
                         cd34e9453665926feca1de22f006c6684();
                         return;
@@ -122,11 +122,11 @@ namespace fire
 
                     // Marking the ped as required for the mission keeps the game from removing it
                     // while the call is running.
-                    c69dda65c0f23b017ac5893dde93ac3c0.isRequiredForMission = true;
-                    c69dda65c0f23b017ac5893dde93ac3c0.Visible = true;
+                    victimPed.isRequiredForMission = true;
+                    victimPed.Visible = true;
                     // The blip follows the ped, so the route leads to the victim rather than to
                     // the fixed call point.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c69dda65c0f23b017ac5893dde93ac3c0);
+                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
                     c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Health_Heart_Box;
                     c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
                     c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(55447);
@@ -134,22 +134,22 @@ namespace fire
                     c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                     // A low health value makes the victim read as injured. The ped is frozen and
                     // kept on its looping animation so it stays where it was placed.
-                    c69dda65c0f23b017ac5893dde93ac3c0.Health = 25;
-                    c69dda65c0f23b017ac5893dde93ac3c0.Task.PlayAnimation(new AnimationSet(Strings.Get(1588)), Strings.Get(1603), 5.0f, AnimationFlags.Loop);
-                    c69dda65c0f23b017ac5893dde93ac3c0.Task.AlwaysKeepTask = true;
-                    c69dda65c0f23b017ac5893dde93ac3c0.FreezePosition = true;
+                    victimPed.Health = 25;
+                    victimPed.Task.PlayAnimation(new AnimationSet(Strings.Get(1588)), Strings.Get(1603), 5.0f, AnimationFlags.Loop);
+                    victimPed.Task.AlwaysKeepTask = true;
+                    victimPed.FreezePosition = true;
 
                 }
             }
 
             // This runs every tick, whether or not the player has just arrived.
-            if (Game.Exists(c69dda65c0f23b017ac5893dde93ac3c0))
+            if (Game.Exists(victimPed))
             {
-                if (Player.Character.Position.DistanceTo(c69dda65c0f23b017ac5893dde93ac3c0.Position) < 6.5f)
+                if (Player.Character.Position.DistanceTo(victimPed.Position) < 6.5f)
                 {
                     // Within 6.5 units the ped is moved into the player's current room, so it
                     // stays visible and reachable when the scene is indoors.
-                    c69dda65c0f23b017ac5893dde93ac3c0.CurrentRoom = Game.LocalPlayer.Character.CurrentRoom;
+                    victimPed.CurrentRoom = Game.LocalPlayer.Character.CurrentRoom;
                 }
             }
         }
@@ -173,49 +173,49 @@ namespace fire
 
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(780);
+                            unitPhrase = Strings.Get(780);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(805);
+                            unitPhrase = Strings.Get(805);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(841);
+                            unitPhrase = Strings.Get(841);
                         }
                     }
                     else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(858);
+                            unitPhrase = Strings.Get(858);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(881);
+                            unitPhrase = Strings.Get(881);
                         }
                         else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(900);
+                            unitPhrase = Strings.Get(900);
                         }
                     }
                     else
                     {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5)
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(824);
+                            unitPhrase = Strings.Get(824);
                         }
                         else
                         {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = Strings.Get(919);
+                            unitPhrase = Strings.Get(919);
                         }
                     }
                     // The callout box, announcement and blip come only once per call. The flag is
@@ -223,7 +223,7 @@ namespace fire
                     // tick.
                     if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
                     {
-                        ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, Strings.Get(58484));
+                        ChooseFireLocation(unitPhrase, Strings.Get(58484));
 
                         var playerPosition = Player.Character.Position;
                         // Being within 45 units of any of these three fixed points selects a different

@@ -16,14 +16,14 @@ namespace fire
 		private void kremson(object sender, EventArgs e)
 		{
 			Vector3 position;
-			if (!cc76842652505d017b2325055878cc22f)
+			if (!sceneFireStarted)
 			{
 				position = Player.Character.Position;
 				if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 50.0f)
 				{
 					// Set before igniting so the ignition runs only once per subscription, even
 					// while the player stays within 50 units on later ticks.
-					cc76842652505d017b2325055878cc22f = true;
+					sceneFireStarted = true;
 					// Scans every object in the world, so the cost of this one tick grows with the
 					// object count; only objects within 15 units of the fire point are lit.
 					foreach (GTA.Object obj in World.GetAllObjects())
@@ -152,52 +152,52 @@ namespace fire
 				{
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(780);
+						unitPhrase = LangArray.lang(780);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(805);
+						unitPhrase = LangArray.lang(805);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+						unitPhrase = LangArray.lang(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(841);
+						unitPhrase = LangArray.lang(841);
 					}
 				}
 				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 				{
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(858);
+						unitPhrase = LangArray.lang(858);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(881);
+						unitPhrase = LangArray.lang(881);
 					}
 					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+						unitPhrase = LangArray.lang(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(900);
+						unitPhrase = LangArray.lang(900);
 					}
 				}
 				else
 				{
 					if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+						unitPhrase = LangArray.lang(824);
 					}
 					else
 					{
-						c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(919);
+						unitPhrase = LangArray.lang(919);
 					}
 				}
-				TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + LangArray.lang(58537));
+				TTS_call.SpeakAsync(unitPhrase + LangArray.lang(58537));
 				// The rate is set after SpeakAsync has been called, so it governs the speech that
 				// follows rather than necessarily this one.
 				TTS_call.Rate = -3;
@@ -232,56 +232,56 @@ namespace fire
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(780);
+							unitPhrase = LangArray.lang(780);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(805);
+							unitPhrase = LangArray.lang(805);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+							unitPhrase = LangArray.lang(824);
 						}
 						else
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(841);
+							unitPhrase = LangArray.lang(841);
 						}
 					}
 					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(858);
+							unitPhrase = LangArray.lang(858);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(881);
+							unitPhrase = LangArray.lang(881);
 						}
 						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+							unitPhrase = LangArray.lang(824);
 						}
 						else
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(900);
+							unitPhrase = LangArray.lang(900);
 						}
 					}
 					else
 					{
 						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(824);
+							unitPhrase = LangArray.lang(824);
 						}
 						else
 						{
-							c1a2301d5d267d95f12d85729a87a4bf9 = LangArray.lang(919);
+							unitPhrase = LangArray.lang(919);
 						}
 					}
 					// The call text, announcement and blip come only the first time; talk is set
 					// true below.
 					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
 					{
-						ChooseFireLocation(c1a2301d5d267d95f12d85729a87a4bf9, LangArray.lang(58926));
+						ChooseFireLocation(unitPhrase, LangArray.lang(58926));
 						Vector3 position = Player.Character.Position;
 						// Within 45 units of any of these three points, the radio sequence with the
 						// extra sounds is used instead of the plain prefix speech.
@@ -345,10 +345,10 @@ namespace fire
 			}
 			// This part runs whether or not a call is active; the returned handle is passed
 			// straight into the following call with the target coordinates.
-			c6b004b6a3d0117e782aa819fe269489b = Function.Call<int>(LangArray.lang(5084), new Parameter[0]);
+			roomHandle = Function.Call<int>(LangArray.lang(5084), new Parameter[0]);
 			Function.Call(LangArray.lang(15760), new Parameter[]
 			{
-				c6b004b6a3d0117e782aa819fe269489b,
+				roomHandle,
 				LangArray.lang(15809),
 				x,
 				y,

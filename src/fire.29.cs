@@ -16,7 +16,7 @@ namespace fire
         /// </summary>
         private void c7ccf6617942459c6e9fc58f0e3300281(System.Object sender, System.EventArgs e)
         {
-            if (cc76842652505d017b2325055878cc22f == false) {
+            if (sceneFireStarted == false) {
                 int i;
                 Vector3 loc = Player.Character.Position;
                 // The 26-unit spawn radius is wider than the 15-unit arrival radius below, so the
@@ -24,49 +24,49 @@ namespace fire
                 if (loc.DistanceTo(new Vector3(x, y, z)) < 26) {
                     // The object is placed on the pavement nearest the ground-snapped point, so it
                     // can sit a little away from the stored coordinates.
-                    cf0381fb7ebe163038802f37fb5dadc3c = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(x, y, z).ToGround()));
+                    streetFireProp = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(x, y, z).ToGround()));
                     // Polls for the spawn for at most 600 × 5 ms, about 3 s, blocking this script
                     // while it waits.
                     for (i = 0; i < 600; i++) {
-                        if (cf0381fb7ebe163038802f37fb5dadc3c.Exists()) { break; }
+                        if (streetFireProp.Exists()) { break; }
                         Wait(5);
                     }
                     // If the spawn fails, the flag stays false, so the next tick within range
                     // tries again after the on-screen notice.
-                    if (!cf0381fb7ebe163038802f37fb5dadc3c.Exists()) {
+                    if (!streetFireProp.Exists()) {
                         Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                     } else {
-                        World.AddExplosion(cf0381fb7ebe163038802f37fb5dadc3c.Position, ExplosionType.Default, 10f);
-                        cf0381fb7ebe163038802f37fb5dadc3c.Collision = true;
+                        World.AddExplosion(streetFireProp.Position, ExplosionType.Default, 10f);
+                        streetFireProp.Collision = true;
                         // The flag is set only once the object exists, so the explosion and fires
                         // are created at most once per successful spawn.
-                        cc76842652505d017b2325055878cc22f = true;
-                        ScriptedFire scri = World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position);
+                        sceneFireStarted = true;
+                        ScriptedFire scri = World.StartFire(streetFireProp.Position);
                         // These small Around radii scatter many fires within 0.6 units of the
                         // object to make a dense blaze. The two 0.03 calls each pick a separate
                         // random point.
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.01f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.02f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.03f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.08f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.03f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.04f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.05f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.06f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.07f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.1f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.2f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.25f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.5f), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.Position.Around(0.6f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.01f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.02f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.03f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.08f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.03f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.04f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.05f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.06f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.07f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.1f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.2f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.25f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.5f), 20, 25);
+                        World.StartFire(streetFireProp.Position.Around(0.6f), 20, 25);
                         // These offsets are relative to the object's own orientation, so this
                         // column of fires rises up its local Y/Z axes and turns with it.
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.2f, 0.2f)), 20, 25);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.3f, 0.3f)), 35, 35);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.1f, 0.5f)), 35, 35);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0, 0.1f, 0.9f)), 35, 35);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0.1f, 0.2f, 0.8f)), 35, 35);
-                        World.StartFire(cf0381fb7ebe163038802f37fb5dadc3c.GetOffsetPosition(new Vector3(0.1f, 0.1f, 0.7f)), 35, 35);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0, 0.2f, 0.2f)), 20, 25);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0, 0.3f, 0.3f)), 35, 35);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0, 0.1f, 0.5f)), 35, 35);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0, 0.1f, 0.9f)), 35, 35);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0.1f, 0.2f, 0.8f)), 35, 35);
+                        World.StartFire(streetFireProp.GetOffsetPosition(new Vector3(0.1f, 0.1f, 0.7f)), 35, 35);
                     }
                 }
             }
@@ -86,33 +86,33 @@ namespace fire
                // string is used whatever the first field holds.
                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station0Unit1Phrase;
 					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station0Unit2Phrase;
                     } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = paramedicUnitPhrase;
                     }else {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station0OtherUnitPhrase;
                     }
 		   } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
 					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station1Unit1Phrase;
 					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station1Unit2Phrase;
                     } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = paramedicUnitPhrase;
                     } else {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station1OtherUnitPhrase;
                     }
 			   } else {
 				    if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = paramedicUnitPhrase;
                     }else {
-                         c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                         unitPhrase = station2UnitPhrase;
                     }
 			   }
 
-			  Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_e6cc5d30406e8de1ac73d2eaf5179f364671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+			  Prompt prompt = TTS_call.SpeakAsync(unitPhrase + streetFireArrivalText);
 
 			  // The rate is assigned only after this prompt has been queued.
 			  TTS_call.Rate = (-3);
@@ -137,29 +137,29 @@ namespace fire
                     KeyDown += new KeyEventHandler(onKeyDown);
                     if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station0Unit1Phrase;
                         } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station0Unit2Phrase;
                         } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = paramedicUnitPhrase;
                         } else {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station0OtherUnitPhrase;
                         }
                     } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station1Unit1Phrase;
                         } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station1Unit2Phrase;
                         } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = paramedicUnitPhrase;
                         } else {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station1OtherUnitPhrase;
                         }
                     } else {
                         if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = paramedicUnitPhrase;
                         } else {
-                            c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                            unitPhrase = station2UnitPhrase;
                         }
                     }
                     
@@ -167,7 +167,7 @@ namespace fire
                     // only while this flag is false. The flag is set true further down, once the
                     // call is fully set up.
                     if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false) {
-				        cb649414ea1d4afae299b4175663f7dfc(c1a2301d5d267d95f12d85729a87a4bf9, c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+				        cb649414ea1d4afae299b4175663f7dfc(unitPhrase, breakdownDescriptionPrefix);
                         Vector3 loc = new Vector3(x, y, z);
                         // The vehicle spawns at a random point within 100 units of the stored
                         // location. It is moved onto a street afterwards.
@@ -182,11 +182,11 @@ namespace fire
                         if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) {
                             Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                             c3a2698c260db1ea667ab3440bfa27027 = false;
-                            cc76842652505d017b2325055878cc22f = false;
+                            sceneFireStarted = false;
                             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                             cc10f56ee0239f5d276fc7efa771c927c = false;
                             cf3b38a6fdb8d0646422030ed042ba533 = true;
-                            Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_76dbc692e5f72394d7177cc0037abfb29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                            Prompt prompt = TTS_call.SpeakAsync(unitPhrase + breakdownVehicleSpawnFailedText);
                             TTS_call.Rate = (-2);
                             return;
                         }
@@ -216,11 +216,11 @@ namespace fire
                             Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
                             c859df27690e3cc552240a5421d8aa1eb.Delete();
                             c3a2698c260db1ea667ab3440bfa27027 = false;
-                            cc76842652505d017b2325055878cc22f = false;
+                            sceneFireStarted = false;
                             c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
                             cc10f56ee0239f5d276fc7efa771c927c = false;
                             cf3b38a6fdb8d0646422030ed042ba533 = true;
-                            TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d2edd906f6c26c6f6a8e3d75e88ea9969671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+                            TTS_call.SpeakAsync(unitPhrase + breakdownDriverSpawnFailedText);
                             TTS_call.Rate = (-2);
                             return;
                         }
@@ -228,12 +228,12 @@ namespace fire
                         ped_target.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
                         // The street name is read after placement, so both messages name the street
                         // where the vehicle finally sits.
-                        calloutDescription = c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_d32140efdd03c5c0b021c082fa5c31939671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + c_98fc11f7f07e63d787a8ab6c95c956209671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
-                        locationText = c_fe8f2fe95c4d4ee9728fe7ee5a94e0889671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + c1a2301d5d267d95f12d85729a87a4bf9 + c_1de29e2201be3662ce78185d7be8279d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
+                        calloutDescription = breakdownDescriptionPrefix + unitPhrase + breakdownDescriptionBeforeStreet + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + breakdownDescriptionAfterStreet;
+                        locationText = breakdownLocationPrefix + unitPhrase + breakdownLocationBeforeStreet + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
                         c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
                         c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
                         c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Name = c_2c7ec651080e2486f5986ce845b22a959671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                        c1e69ca3fcb1068a8215eccc2293765f6.Name = breakdownBlipName;
                         c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
                         c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
                         c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
@@ -251,7 +251,7 @@ namespace fire
                             if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
                                 ce6b1e8bd16f7439043d517188b3457ac.Play();
                                 Wait(1005);
-                                TTS_call.SpeakAsync(c_424c1af16c6520f9c227761a020225699671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
+                                TTS_call.SpeakAsync(nearStationParamedicDispatchPrefix + locationText);
                                 TTS_call.Rate = (-3);
                             } else {
                                 c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
@@ -274,7 +274,7 @@ namespace fire
                             // spoken prefix.
                             ce6b1e8bd16f7439043d517188b3457ac.Play();
                             Wait(1005);
-                            Prompt prompt = TTS_call.SpeakAsync(c_2b9497b98ddc28ed72be67525fa3e2a49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949 + locationText);
+                            Prompt prompt = TTS_call.SpeakAsync(awayFromStationDispatchPrefix + locationText);
                             TTS_call.Rate = (-3);
                         }
                         // A 10 ms interval makes the arrival check below run often.
@@ -305,35 +305,35 @@ namespace fire
                        Wait(1005);
                         if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
 					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_bb5f36b315cdaef9466d6e44e0f15d1b9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station0Unit1Phrase;
 					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_bb07fdc2df06f6d9c9bf49a859331cb49671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station0Unit2Phrase;
                             } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = paramedicUnitPhrase;
                             }else {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_35b8ddf31ebb1f2a3ba786cfc7c8a22f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station0OtherUnitPhrase;
                             }
 		                } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
 					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_f073bc8abe53a8434fb639053cfbb8909671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station1Unit1Phrase;
 					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_60c7b908f36f06f1a3fca65f2e19a3e69671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station1Unit2Phrase;
                             } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = paramedicUnitPhrase;
                             }else {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_e892a081b2d48edab266ec31c6ea7ac29671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station1OtherUnitPhrase;
                             }
 		                } else {
 			                 if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_cf91a06175f09c027c6489b6bf5e7dbe9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = paramedicUnitPhrase;
                              }else {
-                                 c1a2301d5d267d95f12d85729a87a4bf9 = c_ecf2affef719436cfa942eb06c0e264d9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949;
+                                 unitPhrase = station2UnitPhrase;
                              }
 		                }
 
 			          // Same prefix selection as in the fire handler, followed by a different
 			          // closing string.
-			          Prompt prompt = TTS_call.SpeakAsync(c1a2301d5d267d95f12d85729a87a4bf9 + c_d175edb77392958fae9bf9c2cb30b88f9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949);
+			          Prompt prompt = TTS_call.SpeakAsync(unitPhrase + breakdownArrivalText);
 
 			          TTS_call.Rate = (-3);
 

@@ -17,7 +17,7 @@ namespace fire
                 // 37, 38, 39 and 40 are the Left, Up, Right and Down arrow key codes.
                 if (37 == (int)e.Key)
                 {
-                    c81f41ad8342a46d24a5f63c0d1f06015 = false;
+                    ladderLeftKeyHeld = false;
                     // Stops the sound that plays while the part moves, then plays the one-shot
                     // sound for releasing the key.
                     c0e36caef4540e4cc434e3d188b25ed7c.Stop();
@@ -25,21 +25,21 @@ namespace fire
                 }
                 if (39 == (int)e.Key)
                 {
-                    ca1d57105f3647fae3e72801a3fbf02ea = false;
+                    ladderRightKeyHeld = false;
                     c0e36caef4540e4cc434e3d188b25ed7c.Stop();
                     c60cfd1159e7582e7877ead448753ecd6.Play();
                 }
 
                 if (38 == (int)e.Key)
                 {
-                    ce257181209a07e3a919e8824f04bbb1c = false;
+                    ladderUpKeyHeld = false;
                     c0e36caef4540e4cc434e3d188b25ed7c.Stop();
                     c60cfd1159e7582e7877ead448753ecd6.Play();
                 }
 
                 if (40 == (int)e.Key)
                 {
-                    cbd181aefae31052e0dccd9d5c3900b7a = false;
+                    ladderDownKeyHeld = false;
                     c0e36caef4540e4cc434e3d188b25ed7c.Stop();
                     c60cfd1159e7582e7877ead448753ecd6.Play();
                 }
@@ -50,19 +50,19 @@ namespace fire
             {
                 if (37 == (int)e.Key)
                 {
-                    c83451f4b1f57f8380eddbd25bc738037 = false;
+                    pullLeftKeyHeld = false;
                 }
                 if (39 == (int)e.Key)
                 {
-                    c93e5839f9d96bdb6eb00f957014acdd8 = false;
+                    pullRightKeyHeld = false;
                 }
                 if (38 == (int)e.Key)
                 {
-                    c46b59ceb3b2f5c22ab9565eba1fa80f0 = false;
+                    pullUpKeyHeld = false;
                 }
                 if (40 == (int)e.Key)
                 {
-                    cd5277206fa096d41160c5b9f7ffb3f21 = false;
+                    pullDownKeyHeld = false;
                 }
             }
             // Only Left and Right matter in this mode. They map to the two front doors moved in
@@ -71,13 +71,13 @@ namespace fire
             {
                 if (37 == (int)e.Key)
                 {
-                    c76f9074674ecbf499c608928969893a8 = false;
+                    leftFrontDoorKeyHeld = false;
                     c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
                     c351d197b75624eb8f8a9daea47884043.Play();
                 }
                 if (39 == (int)e.Key)
                 {
-                    cffaa54a57685cb761163073942d78f38 = false;
+                    rightFrontDoorKeyHeld = false;
                     c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
                     c351d197b75624eb8f8a9daea47884043.Play();
                 }
@@ -105,13 +105,13 @@ namespace fire
 
             if (vehicle != null)
             {
-                if (c76f9074674ecbf499c608928969893a8)
+                if (leftFrontDoorKeyHeld)
                 {
                     // Adds 0.01 to the angle per tick, with no limit checked here. 100 ticks add
                     // 1.0.
                     vehicle.Door(VehicleDoor.LeftFront).Angle = vehicle.Door(VehicleDoor.LeftFront).Angle + 0.01f;
                 }
-                if (cffaa54a57685cb761163073942d78f38)
+                if (rightFrontDoorKeyHeld)
                 {
                     vehicle.Door(VehicleDoor.RightFront).Angle = vehicle.Door(VehicleDoor.RightFront).Angle + 0.01f;
                 }
@@ -123,82 +123,82 @@ namespace fire
         /// </summary>
         private void AntiRageFall(object sender, EventArgs a)
         {
-            Vehicle vehicle = World.GetClosestVehicle(Player.Character.Position, 11f, new Model(cb7ea325572d04deb6ba9ed128d71f807));
+            Vehicle vehicle = World.GetClosestVehicle(Player.Character.Position, 11f, new Model(ladderTruckModel));
             if (vehicle != null)
             {
-                if (c81f41ad8342a46d24a5f63c0d1f06015)
+                if (ladderLeftKeyHeld)
                 {
                     // The hood angle and the object's Z rotation change together, so the object
                     // turns in step with the part. 100 ticks add 1.0 to the angle and 30 to Z.
                     vehicle.Door(VehicleDoor.Hood).Angle = vehicle.Door(VehicleDoor.Hood).Angle + 0.01f;
-                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z + 0.3f);
+                    ladderProp.Rotation = new Vector3(ladderProp.Rotation.X, ladderProp.Rotation.Y, ladderProp.Rotation.Z + 0.3f);
                 }
-                if (ca1d57105f3647fae3e72801a3fbf02ea)
+                if (ladderRightKeyHeld)
                 {
                     vehicle.Door(VehicleDoor.Hood).Angle = vehicle.Door(VehicleDoor.Hood).Angle - 0.01f;
-                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z - 0.3f);
+                    ladderProp.Rotation = new Vector3(ladderProp.Rotation.X, ladderProp.Rotation.Y, ladderProp.Rotation.Z - 0.3f);
                 }
-                if (ce257181209a07e3a919e8824f04bbb1c)
+                if (ladderUpKeyHeld)
                 {
                     // The trunk angle and the object's X rotation change together, by 0.01 and
                     // 0.02 per tick. 50 ticks add 0.5 and 1.0.
                     vehicle.Door(VehicleDoor.Trunk).Angle = vehicle.Door(VehicleDoor.Trunk).Angle + 0.01f;
-                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X + 0.02f, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z);
+                    ladderProp.Rotation = new Vector3(ladderProp.Rotation.X + 0.02f, ladderProp.Rotation.Y, ladderProp.Rotation.Z);
                 }
-                if (cbd181aefae31052e0dccd9d5c3900b7a)
+                if (ladderDownKeyHeld)
                 {
                     vehicle.Door(VehicleDoor.Trunk).Angle = vehicle.Door(VehicleDoor.Trunk).Angle - 0.01f;
-                    c1fef18d5d2e845727b0e08b3f1dacb16.Rotation = new Vector3(c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.X - 0.02f, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Y, c1fef18d5d2e845727b0e08b3f1dacb16.Rotation.Z);
+                    ladderProp.Rotation = new Vector3(ladderProp.Rotation.X - 0.02f, ladderProp.Rotation.Y, ladderProp.Rotation.Z);
                 }
             }
         }
         /// <summary>
-        /// Tick handler for turning or lifting a person. The flag cb2e64d1288180bb0132908a5026d1d71
+        /// Tick handler for turning or lifting a person. The flag pullMovesPlayer
         /// picks the player instead of the other ped.
         /// </summary>
         private void StrangePull(object sender, EventArgs a)
         {
-            if (c83451f4b1f57f8380eddbd25bc738037)
+            if (pullLeftKeyHeld)
             {
-                if (!cb2e64d1288180bb0132908a5026d1d71)
+                if (!pullMovesPlayer)
                 {
                     // Heading changes by 0.6 per tick. 150 ticks make a 90-degree turn.
-                    c45591950a2e21f19b1ff08c29b4d5f75.Heading = c45591950a2e21f19b1ff08c29b4d5f75.Heading + 0.6f;
+                    selectedPed.Heading = selectedPed.Heading + 0.6f;
                 }
                 else
                 {
                     Player.Character.Heading = Player.Character.Heading + 0.6f;
                 }
             }
-            if (c93e5839f9d96bdb6eb00f957014acdd8)
+            if (pullRightKeyHeld)
             {
-                if (!cb2e64d1288180bb0132908a5026d1d71)
+                if (!pullMovesPlayer)
                 {
-                    c45591950a2e21f19b1ff08c29b4d5f75.Heading = c45591950a2e21f19b1ff08c29b4d5f75.Heading - 0.6f;
+                    selectedPed.Heading = selectedPed.Heading - 0.6f;
                 }
                 else
                 {
                     Player.Character.Heading = Player.Character.Heading - 0.6f;
                 }
             }
-            if (c46b59ceb3b2f5c22ab9565eba1fa80f0)
+            if (pullUpKeyHeld)
             {
-                if (!cb2e64d1288180bb0132908a5026d1d71)
+                if (!pullMovesPlayer)
                 {
                     // Height changes by 1.1 units per tick with no ground or limit check, so
                     // holding the key for 10 ticks moves 11 units.
-                    c45591950a2e21f19b1ff08c29b4d5f75.Position = new Vector3(c45591950a2e21f19b1ff08c29b4d5f75.Position.X, c45591950a2e21f19b1ff08c29b4d5f75.Position.Y, c45591950a2e21f19b1ff08c29b4d5f75.Position.Z + 1.1f);
+                    selectedPed.Position = new Vector3(selectedPed.Position.X, selectedPed.Position.Y, selectedPed.Position.Z + 1.1f);
                 }
                 else
                 {
                     Player.Character.Position = new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z + 1.1f);
                 }
             }
-            if (cd5277206fa096d41160c5b9f7ffb3f21)
+            if (pullDownKeyHeld)
             {
-                if (!cb2e64d1288180bb0132908a5026d1d71)
+                if (!pullMovesPlayer)
                 {
-                    c45591950a2e21f19b1ff08c29b4d5f75.Position = new Vector3(c45591950a2e21f19b1ff08c29b4d5f75.Position.X, c45591950a2e21f19b1ff08c29b4d5f75.Position.Y, c45591950a2e21f19b1ff08c29b4d5f75.Position.Z - 1.1f);
+                    selectedPed.Position = new Vector3(selectedPed.Position.X, selectedPed.Position.Y, selectedPed.Position.Z - 1.1f);
                 }
                 else
                 {
@@ -219,18 +219,18 @@ namespace fire
         {
             try
             {
-                c90d839e4e26a5bb79b67de332aa6bb3b = World.CreateVehicle(new Model(StringTable.Get(1332)), World.GetNextPositionOnStreet(Player.Character.Position.Around(65f)));
+                calledAmbulance = World.CreateVehicle(new Model(StringTable.Get(1332)), World.GetNextPositionOnStreet(Player.Character.Position.Around(65f)));
                 // Polls up to 600 times with a 5 ms wait, about 3 seconds in all, until the game
                 // reports the vehicle exists.
                 for (int num = 0; num < 600; num++)
                 {
-                    if (Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                    if (Game.Exists(calledAmbulance))
                     {
                         break;
                     }
                     Wait(5);
                 }
-                if (!Game.Exists(c90d839e4e26a5bb79b67de332aa6bb3b))
+                if (!Game.Exists(calledAmbulance))
                 {
                     // On failure this only shows a message for 3000 ms. The steps below still run.
                     Function.Call(StringTable.Get(167), new Parameter[]
@@ -245,22 +245,22 @@ namespace fire
                 {
                     // Marking the entity as required for the mission keeps the game from removing
                     // it while the scene plays out.
-                    c90d839e4e26a5bb79b67de332aa6bb3b.isRequiredForMission = true;
-                    c90d839e4e26a5bb79b67de332aa6bb3b.PlaceOnGroundProperly();
-                    c90d839e4e26a5bb79b67de332aa6bb3b.SirenActive = true;
+                    calledAmbulance.isRequiredForMission = true;
+                    calledAmbulance.PlaceOnGroundProperly();
+                    calledAmbulance.SirenActive = true;
                 }
                 // The crew are created at the vehicle's position and then warped into their seats.
                 // Driver comes first and the right front seat second.
-                cb73f8370fa27a4cae6aa3abb9bfaaf3a = World.CreatePed(new Model(StringTable.Get(5971)), c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                ambulanceDriver = World.CreatePed(new Model(StringTable.Get(5971)), calledAmbulance.Position);
                 for (int num2 = 0; num2 < 600; num2++)
                 {
-                    if (Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
+                    if (Game.Exists(ambulanceDriver))
                     {
                         break;
                     }
                     Wait(5);
                 }
-                if (!Game.Exists(cb73f8370fa27a4cae6aa3abb9bfaaf3a))
+                if (!Game.Exists(ambulanceDriver))
                 {
                     Function.Call(StringTable.Get(167), new Parameter[]
                     {
@@ -272,19 +272,19 @@ namespace fire
                 }
                 else
                 {
-                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.isRequiredForMission = true;
-                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
+                    ambulanceDriver.isRequiredForMission = true;
+                    ambulanceDriver.WarpIntoVehicle(calledAmbulance, VehicleSeat.Driver);
                 }
-                c0065b1f91176147aa229085b943d8ef8 = World.CreatePed(new Model(StringTable.Get(5971)), c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                ambulancePassenger = World.CreatePed(new Model(StringTable.Get(5971)), calledAmbulance.Position);
                 for (int num3 = 0; num3 < 600; num3++)
                 {
-                    if (Game.Exists(c0065b1f91176147aa229085b943d8ef8))
+                    if (Game.Exists(ambulancePassenger))
                     {
                         break;
                     }
                     Wait(5);
                 }
-                if (!Game.Exists(c0065b1f91176147aa229085b943d8ef8))
+                if (!Game.Exists(ambulancePassenger))
                 {
                     Function.Call(StringTable.Get(167), new Parameter[]
                     {
@@ -296,19 +296,19 @@ namespace fire
                 }
                 else
                 {
-                    c0065b1f91176147aa229085b943d8ef8.isRequiredForMission = true;
-                    c0065b1f91176147aa229085b943d8ef8.WarpIntoVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightFront);
+                    ambulancePassenger.isRequiredForMission = true;
+                    ambulancePassenger.WarpIntoVehicle(calledAmbulance, VehicleSeat.RightFront);
                 }
                 // The flag chooses between the stored scene coordinates and the street point
                 // nearest the player.
                 if (c3a2698c260db1ea667ab3440bfa27027)
                 {
                     // Drives at speed 12 to the target.
-                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(x, y, z), 12f, false, true);
+                    ambulanceDriver.Task.DriveTo(new Vector3(x, y, z), 12f, false, true);
                 }
                 else
                 {
-                    cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(World.GetNextPositionOnStreet(Player.Character.Position), 12f, false, true);
+                    ambulanceDriver.Task.DriveTo(World.GetNextPositionOnStreet(Player.Character.Position), 12f, false, true);
                 }
                 // Each stage runs on a 10 ms tick. It removes its own handler before adding the
                 // next one, so only one stage polls at a time.
@@ -334,42 +334,42 @@ namespace fire
         /// </summary>
         private void Driving(object sender, EventArgs a)
         {
-            if (c90d839e4e26a5bb79b67de332aa6bb3b.Exists())
+            if (calledAmbulance.Exists())
             {
-                if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Exists() && c0065b1f91176147aa229085b943d8ef8.Exists())
+                if (ambulanceDriver.Exists() && ambulancePassenger.Exists())
                 {
                     if (c3a2698c260db1ea667ab3440bfa27027)
                     {
-                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(new Vector3(x, y, z)) < 18f)
+                        if (calledAmbulance.Position.DistanceTo(new Vector3(x, y, z)) < 18f)
                         {
                             // Unsubscribing first keeps later ticks from issuing the leave and
                             // go-to tasks again.
                             Tick -= new EventHandler(Driving);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.LeaveVehicle();
-                            c0065b1f91176147aa229085b943d8ef8.Task.LeaveVehicle();
+                            ambulanceDriver.Task.LeaveVehicle();
+                            ambulancePassenger.Task.LeaveVehicle();
                             // Blocking permanent events keeps the crew on their scripted tasks
                             // instead of reacting to the world.
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(ped_target, 3f, 3f);
+                            ambulanceDriver.BlockPermanentEvents = true;
+                            ambulancePassenger.BlockPermanentEvents = true;
+                            ambulancePassenger.Task.GoTo(ped_target, 3f, 3f);
                             // The two crew get different GoTo offsets, so they do not end on the
                             // same spot.
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
+                            ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
                             Tick += new EventHandler(Low);
                         }
                     }
                     else
                     {
-                        if (c90d839e4e26a5bb79b67de332aa6bb3b.Position.DistanceTo(Player.Character.Position) < 18f)
+                        if (calledAmbulance.Position.DistanceTo(Player.Character.Position) < 18f)
                         {
                             Tick -= new EventHandler(Driving);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.LeaveVehicle();
-                            c0065b1f91176147aa229085b943d8ef8.Task.LeaveVehicle();
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.BlockPermanentEvents = true;
-                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(ped_target, 3f, 3f);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
+                            ambulanceDriver.Task.LeaveVehicle();
+                            ambulancePassenger.Task.LeaveVehicle();
+                            ambulanceDriver.BlockPermanentEvents = true;
+                            ambulancePassenger.BlockPermanentEvents = true;
+                            ambulancePassenger.Task.GoTo(ped_target, 3f, 3f);
+                            ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
                             Tick += new EventHandler(Low);
                         }
@@ -383,7 +383,7 @@ namespace fire
         /// </summary>
         private void Low(object sender, EventArgs a)
         {
-            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(ped_target.Position) < 2.5f)
+            if (ambulanceDriver.Position.DistanceTo(ped_target.Position) < 2.5f)
             {
                 Tick -= new EventHandler(Low);
                 LowingWalk();
@@ -391,16 +391,16 @@ namespace fire
         }
         private void LowingWalk()
         {
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(ped_target, -0.3f, 0f);
+            ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
             // These short waits give the game time to take the go-to before the turn, and the turn
             // before the animations.
             Wait(10);
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.TurnTo(ped_target);
+            ambulanceDriver.Task.TurnTo(ped_target);
             Wait(20);
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1230), 2f);
+            ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1230), 2f);
             // The second animation is queued with different flags, so it follows on from the
             // first.
-            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1255), 1f, AnimationFlags.Unknown05);
+            ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1255), 1f, AnimationFlags.Unknown05);
             Interval = 10;
             Tick += new EventHandler(FaceToFace);
         }
@@ -414,20 +414,20 @@ namespace fire
             {
                 if (Game.Exists(fl))
                 {
-                    if (fl.Position.DistanceTo(ped_target.Position) < 2.5f && !cfd295100c0c936524bcaf52c1d53576d)
+                    if (fl.Position.DistanceTo(ped_target.Position) < 2.5f && !ambulanceHandoverDone)
                     {
-                        cfd295100c0c936524bcaf52c1d53576d = true;
+                        ambulanceHandoverDone = true;
                         Tick -= new EventHandler(FaceToFace);
-                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
+                        ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
                         // Gives the gesture animation 3.5 seconds to play before the crew walk
                         // back to the engine.
                         Wait(3500);
-                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
+                        ambulanceDriver.Task.GoTo(calledAmbulance.Position);
                         // Keeping the task stops the walk back from being dropped before the crew
                         // reach the engine.
-                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.AlwaysKeepTask = true;
-                        c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
-                        c0065b1f91176147aa229085b943d8ef8.Task.AlwaysKeepTask = true;
+                        ambulanceDriver.Task.AlwaysKeepTask = true;
+                        ambulancePassenger.Task.GoTo(calledAmbulance.Position);
+                        ambulancePassenger.Task.AlwaysKeepTask = true;
                         Interval = 10;
                         Tick += new EventHandler(RunToFire);
                     }
@@ -439,16 +439,16 @@ namespace fire
                 {
                     if (Game.Exists(FD_Ladder))
                     {
-                        if (FD_Ladder.Position.DistanceTo(ped_target.Position) < 2.1f && !cfd295100c0c936524bcaf52c1d53576d)
+                        if (FD_Ladder.Position.DistanceTo(ped_target.Position) < 2.1f && !ambulanceHandoverDone)
                         {
-                            cfd295100c0c936524bcaf52c1d53576d = true;
+                            ambulanceHandoverDone = true;
                             Tick -= new EventHandler(FaceToFace);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
+                            ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
                             Wait(3500);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
-                            cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.AlwaysKeepTask = true;
-                            c0065b1f91176147aa229085b943d8ef8.Task.GoTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position);
-                            c0065b1f91176147aa229085b943d8ef8.Task.AlwaysKeepTask = true;
+                            ambulanceDriver.Task.GoTo(calledAmbulance.Position);
+                            ambulanceDriver.Task.AlwaysKeepTask = true;
+                            ambulancePassenger.Task.GoTo(calledAmbulance.Position);
+                            ambulancePassenger.Task.AlwaysKeepTask = true;
                             Interval = 10;
                             Tick += new EventHandler(RunToFire);
                         }
@@ -463,38 +463,38 @@ namespace fire
         /// </summary>
         private void RunToFire(object sender, EventArgs a)
         {
-            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.Position.DistanceTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position) < 4f)
+            if (ambulanceDriver.Position.DistanceTo(calledAmbulance.Position) < 4f)
             {
-                if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle())
+                if (!ambulanceDriver.isInVehicle())
                 {
-                    if (!cb73f8370fa27a4cae6aa3abb9bfaaf3a.isGettingIntoAVehicle)
+                    if (!ambulanceDriver.isGettingIntoAVehicle)
                     {
-                        cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.EnterVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.Driver);
+                        ambulanceDriver.Task.EnterVehicle(calledAmbulance, VehicleSeat.Driver);
                     }
                 }
             }
-            if (c0065b1f91176147aa229085b943d8ef8.Position.DistanceTo(c90d839e4e26a5bb79b67de332aa6bb3b.Position) < 4f)
+            if (ambulancePassenger.Position.DistanceTo(calledAmbulance.Position) < 4f)
             {
-                if (!c0065b1f91176147aa229085b943d8ef8.isInVehicle() && !c0065b1f91176147aa229085b943d8ef8.isGettingIntoAVehicle)
+                if (!ambulancePassenger.isInVehicle() && !ambulancePassenger.isGettingIntoAVehicle)
                 {
-                    c0065b1f91176147aa229085b943d8ef8.Task.EnterVehicle(c90d839e4e26a5bb79b67de332aa6bb3b, VehicleSeat.RightFront);
+                    ambulancePassenger.Task.EnterVehicle(calledAmbulance, VehicleSeat.RightFront);
                 }
             }
             // The engine leaves only once all three, including c1be197864db6293ed88a676b533b73b0,
             // are inside this vehicle.
-            if (cb73f8370fa27a4cae6aa3abb9bfaaf3a.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && c0065b1f91176147aa229085b943d8ef8.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b) && ped_target.isInVehicle(c90d839e4e26a5bb79b67de332aa6bb3b))
+            if (ambulanceDriver.isInVehicle(calledAmbulance) && ambulancePassenger.isInVehicle(calledAmbulance) && ped_target.isInVehicle(calledAmbulance))
             {
                 Tick -= new EventHandler(RunToFire);
-                cb73f8370fa27a4cae6aa3abb9bfaaf3a.Task.DriveTo(new Vector3(-430.397f, 1311.98f, 17.4243f), 18f, false);
-                c90d839e4e26a5bb79b67de332aa6bb3b.SirenActive = true;
+                ambulanceDriver.Task.DriveTo(new Vector3(-430.397f, 1311.98f, 17.4243f), 18f, false);
+                calledAmbulance.SirenActive = true;
                 // Lets the engine drive off for 19 seconds before the entities are released. The
                 // crew are deleted, and the vehicle is only handed back to the game.
                 Wait(19000);
-                c90d839e4e26a5bb79b67de332aa6bb3b.NoLongerNeeded();
-                cb73f8370fa27a4cae6aa3abb9bfaaf3a.NoLongerNeeded();
-                c0065b1f91176147aa229085b943d8ef8.NoLongerNeeded();
-                cb73f8370fa27a4cae6aa3abb9bfaaf3a.Delete();
-                c0065b1f91176147aa229085b943d8ef8.Delete();
+                calledAmbulance.NoLongerNeeded();
+                ambulanceDriver.NoLongerNeeded();
+                ambulancePassenger.NoLongerNeeded();
+                ambulanceDriver.Delete();
+                ambulancePassenger.Delete();
             }
         }
     }

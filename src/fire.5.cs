@@ -41,7 +41,7 @@ namespace fire
 
         private void OnPerFrameDrawingLadderAttach(object sender, GTA.GraphicsEventArgs e)
         {
-            e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
+            e.Graphics.DrawSprite(patientPanelBackground, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             // The first two thresholds pick the colour block: below 35 red, below 70 orange,
             // otherwise light green. The branches are tested in order, so each band relies on the
             // earlier test failing.
@@ -68,7 +68,7 @@ namespace fire
             }
             else
             {
-                e.Graphics.DrawText("Эвакуация: " + c34895ef9c37d0dd2badfaa11a837c06e + "%", Game.Resolution.Width / 8F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawText("Эвакуация: " + evacuationPercent + "%", Game.Resolution.Width / 8F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
             }
             // This ladder uses its own cut points (10, 50, 70), separate from the colour bands
             // above. Health 40, for example, shows the red block with the "bad" label.
@@ -102,7 +102,7 @@ namespace fire
         /// </summary>
         private void OnPerFrameDrawingLadderHatch(object sender, GTA.GraphicsEventArgs e)
         {
-            e.Graphics.DrawSprite(c7c2522c27e734cf05797db508802352c, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
+            e.Graphics.DrawSprite(patientPanelBackground, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             if (ped_target.Health < 35)
             {
                 e.Graphics.DrawText("Состояние: плохо.", Game.Resolution.Width / 24.91F, Game.Resolution.Height / 7.7F, Color.FromArgb(255, 255, 255, 255));
@@ -124,7 +124,7 @@ namespace fire
             }
             else
             {
-                e.Graphics.DrawText("Эвакуация: " + c34895ef9c37d0dd2badfaa11a837c06e + "%", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
+                e.Graphics.DrawText("Эвакуация: " + evacuationPercent + "%", Game.Resolution.Width / 8.5F, Game.Resolution.Height / 7.42F, Color.FromArgb(255, 255, 255, 255));
             }
             if (ped_target.Health < 10)
             {
@@ -152,7 +152,7 @@ namespace fire
             // each clamp after its increment.
             patientReading += 2;
             ped_target.Health++;
-            c34895ef9c37d0dd2badfaa11a837c06e++;
+            evacuationPercent++;
             // Clamping after the increment keeps the red bar's right end at or below 398, inside
             // the white track that ends at 400. With a step of 2 the bar fills in about 110 ticks
             // from its start near 177.
@@ -161,7 +161,7 @@ namespace fire
             // status panels move towards the "good" bands over time.
             ped_target.Health = ped_target.Health > 100 ? 100 : ped_target.Health;
             // Evacuation progress stops at 80, so the panels never show more than "80%".
-            c34895ef9c37d0dd2badfaa11a837c06e = c34895ef9c37d0dd2badfaa11a837c06e > 80 ? 80 : c34895ef9c37d0dd2badfaa11a837c06e;
+            evacuationPercent = evacuationPercent > 80 ? 80 : evacuationPercent;
         }
         private void OnSprayTick(object sender, EventArgs e)
         {
@@ -176,46 +176,46 @@ namespace fire
         {
             // The first slot uses "!= 0" rather than "== 0", so it shows its alternate image
             // whenever any slot is selected. Slots 1 to 6 each switch only for their own index.
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 != 0 ? c58e481e4f96b5d9d64b29fb99f33cade : c258921d230c4c0f7885036c50163ebb6, Game.Resolution.Width / 2F - 14, Game.Resolution.Height / 2F - 113, 70, 71, 0F);
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 1 ? cdd4f7229f68c7773dda5f7b0ba46ad15 : c1e7cc9804a91479644e51e2045bcc165, Game.Resolution.Width / 2F + 14, Game.Resolution.Height / 2F - 85, 70, 67, 0F);
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 2 ? c5666b2b7a429d05fe02b18b40f46810d : cf05dbcf5530ea72837e55d23e5f12684, Game.Resolution.Width / 2F + 16, Game.Resolution.Height / 2F - 15, 75, 71, 0F);
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 3 ? c9be43f46d0a11770c96741ce45e139ad : c4112b239a7784c458015811afd01ed67, Game.Resolution.Width / 2F - 17, Game.Resolution.Height / 2F + 15, 73, 71, 0F);
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 4 ? c092e381b8380f082365f306a2843c938 : c143e3ff701f00a75ce22b2e6a548b15c, Game.Resolution.Width / 2F - 102, Game.Resolution.Height / 2F + 1, 93, 92, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex != 0 ? axeIcon : axeIconSelected, Game.Resolution.Width / 2F - 14, Game.Resolution.Height / 2F - 113, 70, 71, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex == 1 ? stretcherIconSelected : stretcherIcon, Game.Resolution.Width / 2F + 14, Game.Resolution.Height / 2F - 85, 70, 67, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex == 2 ? extinguisherIconSelected : extinguisherIcon, Game.Resolution.Width / 2F + 16, Game.Resolution.Height / 2F - 15, 75, 71, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex == 3 ? hoseIconSelected : hoseIcon, Game.Resolution.Width / 2F - 17, Game.Resolution.Height / 2F + 15, 73, 71, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex == 4 ? helmetIconSelected : helmetIcon, Game.Resolution.Width / 2F - 102, Game.Resolution.Height / 2F + 1, 93, 92, 0F);
             // Slot 5 takes its pair of images from a second field: values 1 and 2 use one pair,
             // every other value uses the other. The hint text for slot 5 branches on the same
             // condition, so change both together.
             if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
             {
-                e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 5 ? ccfb6d6ccd6d72142015fec69e918062f : c7c8862a12f0fad10737fddfd9a779046, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
+                e.Graphics.DrawSprite(equipmentMenuIndex == 5 ? oxygenMaskIconSelected : oxygenMaskIcon, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
             }
             else
             {
-                e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 5 ? cf426d11ee978bdb75c15fdcfc539bf69 : c6e3b7e8545a1f1cfc34a501b617962e7, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
+                e.Graphics.DrawSprite(equipmentMenuIndex == 5 ? oxygenIconSelected : oxygenIcon, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
             }
-            e.Graphics.DrawSprite(c76fc1fd668288b18d4e52f5e8f9c28c0 == 6 ? cca3fd3add140b66fe410ad8d61ff8da2 : ce798def3cbab75a240fe90cb157f0ea7, Game.Resolution.Width / 2F - 84, Game.Resolution.Height / 2F - 113, 70, 74, 0F);
+            e.Graphics.DrawSprite(equipmentMenuIndex == 6 ? axehazIconSelected : axehazIcon, Game.Resolution.Width / 2F - 84, Game.Resolution.Height / 2F - 113, 70, 74, 0F);
             // Values 0 to 6 each have their own hint. Any other value falls through to the final
             // prompt.
-            if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 0)
+            if (equipmentMenuIndex == 0)
             {
                 e.Graphics.DrawText("Нажмите E чтобы увидеть жертвы", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 1)
+            else if (equipmentMenuIndex == 1)
             {
                 e.Graphics.DrawText("Жертв: 1!Вы их можете эвакуировать в фургон или скорую", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 2)
+            else if (equipmentMenuIndex == 2)
             {
                 e.Graphics.DrawText("В этой комнате есть ошибка, найдите ее. Это не фургон.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 3)
+            else if (equipmentMenuIndex == 3)
             {
                 e.Graphics.DrawText("Жертв: 1!. Нажмите L чтобы вернуть в одну из этих комнат", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 4)
+            else if (equipmentMenuIndex == 4)
             {
                 e.Graphics.DrawText("Жертв: 1!Вы их можете эвакуировать в фургон или скорую!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 5)
+            else if (equipmentMenuIndex == 5)
             {
                 if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
                 {
@@ -226,7 +226,7 @@ namespace fire
                     e.Graphics.DrawText("Обязательно используйте фургон, не ломая его.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
                 }
             }
-            else if (c76fc1fd668288b18d4e52f5e8f9c28c0 == 6)
+            else if (equipmentMenuIndex == 6)
             {
                 e.Graphics.DrawText("Ищите ошибку, если не находите выйдите и зайдите.", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
             }
@@ -237,8 +237,8 @@ namespace fire
         {
             // As in Render3, the left image switches on any non-zero selection and the right one
             // only on 1.
-            e.Graphics.DrawSprite(stretcherMenuIndex != 0 ? c417b9ed8977adab5689c3328afa426f2 : ce3fd6ab47bdf1e10bb69cf847c09500e, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
-            e.Graphics.DrawSprite(stretcherMenuIndex == 1 ? c4f65b60edaf2baca68ae1adf697de5d3 : cbbb97317f50c85b34c05ba5923bbf90d, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            e.Graphics.DrawSprite(stretcherMenuIndex != 0 ? stretcherPushPicture : stretcherPushPictureSelected, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
+            e.Graphics.DrawSprite(stretcherMenuIndex == 1 ? stretcherPullPictureSelected : stretcherPullPicture, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
             // Only 0 gives the "press E" hint. Every other value shows the victim text.
             if (stretcherMenuIndex == 0)
             {
@@ -264,13 +264,13 @@ namespace fire
         {
             // Fixed pixel size of 417 by 898 at the screen centre. It does not scale with
             // resolution.
-            e.Graphics.DrawSprite(c3b04a1b3235013c3c03bd1033cc5cd8e, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, 417, 898, 0F);
+            e.Graphics.DrawSprite(overlayPicture, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, 417, 898, 0F);
         }
         private void OnPerFrameDrawingSpawns(object sender, GTA.GraphicsEventArgs e)
         {
             // The sprite is given the full resolution as its size, with the screen centre as its
             // position.
-            e.Graphics.DrawSprite(cea284f036ef5bc492c2f5856f423ae43, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, Game.Resolution.Width, Game.Resolution.Height, 0F);
+            e.Graphics.DrawSprite(spawnOverlayPicture, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, Game.Resolution.Width, Game.Resolution.Height, 0F);
         }
         private void Render7(object sender, GTA.GraphicsEventArgs e)
         {

@@ -18,24 +18,24 @@ namespace fire
                 // The handler unsubscribes itself before the first Wait so that it cannot run
                 // again during the pauses below and repeat the arrival sequence.
                 this.Tick -= new System.EventHandler(this.Event_Tick1);
-                c3b815e081a55c659a5bcc437028ef433.Delete();
+                followUpDestinationBlip.Delete();
                 ce6b1e8bd16f7439043d517188b3457ac.Play();
                 Wait(1005);
                 
                 Prompt promptik = TTS_call.SpeakAsync("Привет, если кто - то меня слышит, срочно приезжай!");
                 TTS_call.Rate = -3;
 
-                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1215.04f, 184.585f, 33.5534f)).ToGround());
+                cutscenePed = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1215.04f, 184.585f, 33.5534f)).ToGround());
                 // Polls up to 600 times at 5 ms each, so the ped gets about 3 seconds to appear
                 // before it counts as a failed spawn.
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58)) break;
+                    if (Game.Exists(cutscenePed)) break;
                     Wait(5);
                 }
                 // On a failed spawn the mission stops here. The flags are reset to the same values
                 // as at the end of Event_Tick4, so Eventer_Tick can start random calls again.
-                if (!Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (!Game.Exists(cutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
                     Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
@@ -59,8 +59,8 @@ namespace fire
                 else
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_STEP_1", 4000, 1);
-                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
-                    c5d56faf7741891ac361f02fe01dabb58.Heading = 355.0f;
+                    cutscenePed.isRequiredForMission = true;
+                    cutscenePed.Heading = 355.0f;
                     Interval = 10;
                     // Event_Tick2 is subscribed only when the spawn succeeded, because it uses
                     // ped_helper without checking it first.
@@ -74,7 +74,7 @@ namespace fire
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1215.45f, 186.544f, 32.0f, -2, 0.8, 255, 0, 0, 0);
             // This runs every tick so the helper keeps the player's current room and stays visible
             // while the player moves through the interior.
-            c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+            cutscenePed.CurrentRoom = Player.Character.CurrentRoom;
 
 
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1215.45f, 186.544f, 33.5f)) < 0.8f) 
@@ -83,24 +83,24 @@ namespace fire
                 // ped_helper is gone here, no later step is subscribed and the chain ends with the
                 // flags reset, so random calls are rolled again.
                 this.Tick -= new System.EventHandler(this.Event_Tick2);
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
-                    Player.Character.Task.TurnTo(c5d56faf7741891ac361f02fe01dabb58);
+                    Player.Character.Task.TurnTo(cutscenePed);
                     Wait(50);
                     Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                     Wait(3050);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
                     Wait(3050);
                     // ClearAllImmediately cuts off the looping intro animations. The 40 ms pause
                     // lets the clear take effect before the outro is queued.
                     Player.Character.Task.ClearAllImmediately();
-                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAllImmediately();
+                    cutscenePed.Task.ClearAllImmediately();
                     Wait(40);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_outro_male", 1);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_outro_male", 1);
                     Wait(600);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_idle_male", 1);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_idle_male", 1);
                     Wait(200);
-                    c5d56faf7741891ac361f02fe01dabb58.Task.ClearAll();
+                    cutscenePed.Task.ClearAll();
                 
                     Interval = 10;
                     this.Tick += new System.EventHandler(this.Event_Tick3);
@@ -123,11 +123,11 @@ namespace fire
             GTA.Vector3 Player_pos = Player.Character.Position;
             if (Player_pos.DistanceTo(new GTA.Vector3(1246.49f, 187.742f, 33.5f)) < 1.1f)
             {
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
                     // The old helper is removed so a new one can be spawned at the cut-scene spot
                     // below.
-                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded(); c5d56faf7741891ac361f02fe01dabb58.Delete();
+                    cutscenePed.NoLongerNeeded(); cutscenePed.Delete();
                 }
                 this.Tick -= new System.EventHandler(this.Event_Tick3);
                 Game.FadeScreenIn(450, true);
@@ -141,38 +141,38 @@ namespace fire
                 } Wait(50);
                 // This is the same 3-second spawn poll as in Event_Tick1. A failure here only
                 // shows a message and the scene carries on.
-                c5d56faf7741891ac361f02fe01dabb58 = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1243.31f, 188.076f, 33.2f)).ToGround());
+                cutscenePed = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1243.31f, 188.076f, 33.2f)).ToGround());
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58)) break;
+                    if (Game.Exists(cutscenePed)) break;
                     Wait(5);
                 }
-                if (!Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (!Game.Exists(cutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
                 }
                 else
                 {
-                    c5d56faf7741891ac361f02fe01dabb58.isRequiredForMission = true;
-                    c5d56faf7741891ac361f02fe01dabb58.Heading = 281.0f;
-                    c5d56faf7741891ac361f02fe01dabb58.CurrentRoom = Player.Character.CurrentRoom;
+                    cutscenePed.isRequiredForMission = true;
+                    cutscenePed.Heading = 281.0f;
+                    cutscenePed.CurrentRoom = Player.Character.CurrentRoom;
                 }
-                c6655054ed590d29cb122d7fede0f433b = World.CreatePed(new Model("Car3Guy2"), (new Vector3(1243.66f, 185.464f, 33.5533f)).ToGround());
+                secondCutscenePed = World.CreatePed(new Model("Car3Guy2"), (new Vector3(1243.66f, 185.464f, 33.5533f)).ToGround());
                 for (int i = 0; i < 600; i++)
                 {
-                    if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) break;
+                    if (Game.Exists(secondCutscenePed)) break;
                     Wait(5);
                 }
-                if (!Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                if (!Game.Exists(secondCutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_HELPER_FAILED", 3000, 1);
                 }
                 else
                 {
-                    c6655054ed590d29cb122d7fede0f433b.isRequiredForMission = true;
-                    c6655054ed590d29cb122d7fede0f433b.Heading = 270.0f;
-                    c6655054ed590d29cb122d7fede0f433b.CurrentRoom = Player.Character.CurrentRoom;
-                    c6655054ed590d29cb122d7fede0f433b.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
+                    secondCutscenePed.isRequiredForMission = true;
+                    secondCutscenePed.Heading = 270.0f;
+                    secondCutscenePed.CurrentRoom = Player.Character.CurrentRoom;
+                    secondCutscenePed.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_male", 1, AnimationFlags.Unknown05);
                 }
                 // Ivan is detached and his tasks are cleared before he is moved, so the new
                 // position and seated animation are not overridden by an attachment or an old
@@ -192,7 +192,7 @@ namespace fire
                 // takes effect.
                 Player.Character.Detach();
                 Player.Character.Position = (new Vector3(1244.78f, 185.433f, 33.5534f)).ToGround();
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) Player.Character.Task.TurnTo(c6655054ed590d29cb122d7fede0f433b);
+                if (Game.Exists(secondCutscenePed)) Player.Character.Task.TurnTo(secondCutscenePed);
                 Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                 Wait(250);
 
@@ -209,7 +209,7 @@ namespace fire
                 Wait(50);
                 // ped_rocki is checked here as the other peds in this method are, since its spawn
                 // may have failed; the HUD comes back once the camera is off.
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b)) c6655054ed590d29cb122d7fede0f433b.Task.ClearAllImmediately();
+                if (Game.Exists(secondCutscenePed)) secondCutscenePed.Task.ClearAllImmediately();
                 ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
                 Function.Call("_SET_HUD_COMPONENT_VISIBLE", true);
 
@@ -229,13 +229,13 @@ namespace fire
                 // Leaving this spot ends the chain. All three mission peds are deleted before the
                 // phone scene.
                 this.Tick -= new System.EventHandler(this.Event_Tick4); 
-                if (Game.Exists(c5d56faf7741891ac361f02fe01dabb58))
+                if (Game.Exists(cutscenePed))
                 {
-                    c5d56faf7741891ac361f02fe01dabb58.NoLongerNeeded(); c5d56faf7741891ac361f02fe01dabb58.Delete();
+                    cutscenePed.NoLongerNeeded(); cutscenePed.Delete();
                 }
-                if (Game.Exists(c6655054ed590d29cb122d7fede0f433b))
+                if (Game.Exists(secondCutscenePed))
                 {
-                    c6655054ed590d29cb122d7fede0f433b.NoLongerNeeded(); c6655054ed590d29cb122d7fede0f433b.Delete();
+                    secondCutscenePed.NoLongerNeeded(); secondCutscenePed.Delete();
                 }
                 if (Game.Exists(ped_target))
                 {
