@@ -13,49 +13,49 @@ namespace fire
         /// the stored handle and the marker. The call flags are cleared here so the next call
         /// starts fresh.
         /// </summary>
-        void c202ef00ae8ef1d5e5dd3c831277175e2()
+        void EndFireCall()
         {
-            PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
+            PerFrameDrawing -= OnPerFrameDrawingCalloutInfo;
 
-            ca40ae7eaa8ee858f8bfc965b9413ccce = false;
-            KeyDown -= c0955840f35281faa8bee67e0e538e91b;
+            calloutInfoVisible = false;
+            KeyDown -= OnFireCallKeyDown;
             sceneFireStarted = false;
 
             Function.Call("LEARN_TO_READ", roomHandle);
 
             Function.Call("Ponyisfine", roomHandle);
 
-            c3a2698c260db1ea667ab3440bfa27027 = false;
-            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-            cc10f56ee0239f5d276fc7efa771c927c = false;
-            cf3b38a6fdb8d0646422030ed042ba533 = true;
+            calloutAssigned = false;
+            calloutActive = false;
+            arrivedOnScene = false;
+            unitAvailable = true;
             // The marker may never have been created, or may already be gone, so it is only
             // deleted when it still exists.
-            if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6)) c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+            if (Game.Exists(calloutBlip)) calloutBlip.Delete();
         }
         void c2d54aef3fead22802b1880ca5459e0f1()
         {
             if (onMission)
             {
-                if (c3a2698c260db1ea667ab3440bfa27027)
+                if (calloutAssigned)
                 {
-                    KeyDown -= c0955840f35281faa8bee67e0e538e91b;
-                    KeyDown += c0955840f35281faa8bee67e0e538e91b;
+                    KeyDown -= OnFireCallKeyDown;
+                    KeyDown += OnFireCallKeyDown;
                     // The station name depends on two values. A value of 5 in
-                    // cc2466cce5a5dab554c6848e7da8a599a always gives Abbot Street, whatever
-                    // cd4ffc3a00a5d8764348d0b6d127ee5b3 holds. Any combination not listed falls
+                    // unitType always gives Abbot Street, whatever
+                    // stationIndex holds. Any combination not listed falls
                     // back to the last name in its branch.
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = "BZNRD Bellintegrate";
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = "BZNRD Gromholzweg";
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = "BZNRD Abbot Street";
                         }
@@ -64,17 +64,17 @@ namespace fire
                             unitPhrase = "FD Sandy B";
                         }
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = "BZNRD Bellintegrate Altdamm";
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = "BZNRD Gromholzweg West";
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = "BZNRD Abbot Street";
                         }
@@ -83,7 +83,7 @@ namespace fire
                             unitPhrase = "FD Sandy B";
                         }
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = "BZNRD Abbot Street";
                     }
@@ -95,7 +95,7 @@ namespace fire
                     // This flag is set true further down once the marker is placed, so the
                     // location, announcement, marker and drawing run only on the first pass of a
                     // call until stop clears the flag.
-                    if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    if (!calloutActive)
                     {
                         ChooseFireLocation(unitPhrase, "Ziel");
                         var vect75 = Player.Character.Position;
@@ -107,9 +107,9 @@ namespace fire
                             || vect75.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
 
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            if (unitType == 5)
                             {
-                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                beepSound.Play();
                                 // The blocking wait lets the tone play out before the speech starts
                                 // over it.
                                 Wait(1005);
@@ -118,25 +118,25 @@ namespace fire
                             }
                             else
                             {
-                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                dispatchStartSound.Play();
                                 // The first tone needs 2020 ms before the station tone chosen below;
                                 // 1080 ms more pass before speaking.
                                 Wait(2020);
                                 // Values 1 to 3 each have their own sound; every other value,
                                 // including 0, uses the default.
-                                switch (cc2466cce5a5dab554c6848e7da8a599a)
+                                switch (unitType)
                                 {
                                     case 1:
-                                        cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                        batDispatchSound.Play();
                                         break;
                                     case 2:
-                                        ceee5606292eb7cb5cba057ca86016c43.Play();
+                                        engineDispatchSound.Play();
                                         break;
                                     case 3:
-                                        c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                        ladderDispatchSound.Play();
                                         break;
                                     default:
-                                        cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                        rescueDispatchSound.Play();
                                         break;
                                 }
                                 Wait(1080);
@@ -147,7 +147,7 @@ namespace fire
                         }
                         else
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            beepSound.Play();
                             Wait(1005);
                             TTS_call.SpeakAsync("OPPfff" + locationText);
                             TTS_call.Rate = -3;
@@ -155,15 +155,15 @@ namespace fire
 
                         // The marker is placed at the stored call coordinates, and the route to it is
                         // switched on. stop deletes it through this same field.
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Name = "Ziel";
-                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                        PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip.Icon = (BlipIcon)3;
+                        calloutBlip.Color = (BlipColor)9;
+                        calloutBlip.Name = "Ziel";
+                        calloutBlip.Friendly = true;
+                        calloutBlip.RouteActive = true;
+                        calloutActive = true;
+                        PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
+                        calloutInfoVisible = true;
                     }
                 }
             }

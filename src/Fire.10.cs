@@ -23,7 +23,7 @@ namespace fire
             // changes.
             if (onMission)
             {
-                if (c3a2698c260db1ea667ab3440bfa27027)
+                if (calloutAssigned)
                 {
                     // This subscription sits outside the one-incident guard, so it runs on every
                     // call that passes both outer checks; removing it first keeps one copy.
@@ -39,17 +39,17 @@ namespace fire
                     // Selector value 5 maps to the same entry in every district, so a call with
                     // that value sounds the same wherever it happens. District 2 and any other
                     // district only use the fallback entry unless the selector is 5.
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             sstreet = Strings.Get(780);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             sstreet = Strings.Get(805);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             sstreet = Strings.Get(9509);
                         }
@@ -58,17 +58,17 @@ namespace fire
                             sstreet = Strings.Get(841);
                         }
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             sstreet = Strings.Get(858);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             sstreet = Strings.Get(881);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             sstreet = Strings.Get(9509);
                         }
@@ -77,7 +77,7 @@ namespace fire
                             sstreet = Strings.Get(900);
                         }
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         sstreet = Strings.Get(9509);
                     }
@@ -89,13 +89,13 @@ namespace fire
                     // Only one incident is set up at a time. While this flag is set, a repeat call
                     // skips location choice, announcement, blip and drawing setup, and goes
                     // straight to the native calls below using the coordinates already stored.
-                    if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    if (!calloutActive)
                     {
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
                             // Next(14) yields 0 to 13, so each of the fourteen locations is picked
                             // with a chance of 1 in 14.
-                            int stallion = cbbe60c28b18abd69942516b3cad67e9f.Next(14);
+                            int stallion = randomSource.Next(14);
                             if (stallion == 0)
                             {
                                 x = -436.215f;
@@ -266,12 +266,12 @@ namespace fire
                                         + Strings.Get(14244);
                             }
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1 | cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                        else if (stationIndex == 1 | stationIndex == 2)
                         {
                             // Next(6) yields 0 to 5, one location each. Districts 1 and 2 share
                             // this pool. Any other district value leaves the coordinates and texts
                             // from the previous incident.
-                            int num = cbbe60c28b18abd69942516b3cad67e9f.Next(6);
+                            int num = randomSource.Next(6);
                             if (num == 0)
                             {
                                 x = -435.5181f;
@@ -361,9 +361,9 @@ namespace fire
                         {
                             // Selector 5 uses the same single-tone sequence as the
                             // away-from-station case, even when the player is at a station.
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            if (unitType == 5)
                             {
-                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                beepSound.Play();
                                 // Wait blocks this script for about the length of the tone, so
                                 // speech does not start over it. SpeakAsync returns at once, so
                                 // the rest of the setup runs while the text is still being spoken.
@@ -373,27 +373,27 @@ namespace fire
                             }
                             else
                             {
-                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                dispatchStartSound.Play();
                                 // Pause after the first tone before the selector-specific tone
                                 // starts.
                                 Wait(2020);
                                 // Selector values other than 1, 2, 3 and 5 all share the last
                                 // tone.
-                                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                if (unitType == 1)
                                 {
-                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                    batDispatchSound.Play();
                                 }
-                                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                else if (unitType == 2)
                                 {
-                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                    engineDispatchSound.Play();
                                 }
-                                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                else if (unitType == 3)
                                 {
-                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                    ladderDispatchSound.Play();
                                 }
                                 else
                                 {
-                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                    rescueDispatchSound.Play();
                                 }
                                 // Pause so the selector tone can play before speech begins.
                                 Wait(1080);
@@ -403,7 +403,7 @@ namespace fire
                         }
                         else
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            beepSound.Play();
                             Wait(1005);
                             // Unlike the station branch, this spoken text gets the extra prefix
                             // entry in front of the area name.
@@ -413,21 +413,21 @@ namespace fire
 
                         // The blip uses the coordinates just chosen. Its route is switched on so
                         // the map shows a path to the incident.
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Cyan;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(15719);
-                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip.Icon = BlipIcon.Misc_Objective;
+                        calloutBlip.Color = BlipColor.Cyan;
+                        calloutBlip.Name = Strings.Get(15719);
+                        calloutBlip.Friendly = true;
+                        calloutBlip.RouteActive = true;
                         // Mark the incident as active so later calls do not pick a new location or
                         // add a second blip.
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        calloutActive = true;
 
                         // Drawing is hooked only inside the one-incident guard, so each incident
                         // subscribes the handler once.
-                        base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
+                        base.PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
 
-                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        calloutInfoVisible = true;
 
                         // Next(5, 100) yields 5 to 99, which is 95 values. The 45 values from 5 to
                         // 49 set the flag, about a 47% chance rather than an even split.

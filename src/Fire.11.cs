@@ -23,17 +23,17 @@ namespace fire
 
                 string text_ogg = "";
                 
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         text_ogg = A._("$misn_OK_02_s");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         text_ogg = A._("$misn_OK_02_f");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         text_ogg = A._("$misn_OK_02_d");
                     }
@@ -43,17 +43,17 @@ namespace fire
 
                     }
                 }
-                else if(cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if(stationIndex == 1)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         text_ogg = A._("$misn_OK_01_s");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         text_ogg = A._("$misn_OK_01_f");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         text_ogg = A._("$misn_OK_02_d");
                     }
@@ -63,7 +63,7 @@ namespace fire
 
                     }
                 }
-                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (unitType == 5)
                 {
                     text_ogg = A._("$misn_OK_02_d");
                 }
@@ -102,17 +102,17 @@ namespace fire
      
                 string text_fire = "";
 
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         text_fire = A._("$misn_OK_02_s");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         text_fire = A._("$misn_OK_02_f");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         text_fire = A._("$misn_OK_02_d");
                     }
@@ -122,17 +122,17 @@ namespace fire
 
                     }
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         text_fire = A._("$misn_OK_01_s");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         text_fire = A._("$misn_OK_01_f");
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         text_fire = A._("$misn_OK_02_d");
                     }
@@ -142,7 +142,7 @@ namespace fire
 
                     }
                 }
-                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (unitType == 5)
                 {
                     text_fire = A._("$misn_OK_02_d");
                 }
@@ -284,13 +284,13 @@ namespace fire
             {
                 // The marker is deleted on every tick while the player is within 15 units, not
                 // just the first, and Game.Exists is not checked here as it is in statistic.
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                calloutBlip.Delete();
                 // This flag makes the arrival sound and speech play only once; statistic sets it
                 // back to false for the next call.
-                if (cc10f56ee0239f5d276fc7efa771c927c == false)
+                if (arrivedOnScene == false)
                 {
-                    cc10f56ee0239f5d276fc7efa771c927c = true;
-                    ce6b1e8bd16f7439043d517188b3457ac.Play();
+                    arrivedOnScene = true;
+                    beepSound.Play();
                     // Wait pauses this script for about a second so the sound plays before the
                     // voice starts.
                     Wait(1005);
@@ -298,17 +298,17 @@ namespace fire
                     // the 01 or 02 line, the inner picks s, f, d or m, and d always wins when the
                     // inner value is 5 whatever the outer value is. Any other outer value gives n.
                     // Changing one copy without the others makes the spoken text differ by path.
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = A._("$misn_OK_02_s");
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = A._("$misn_OK_02_f");
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = A._("$misn_OK_02_d");
                         }
@@ -318,17 +318,17 @@ namespace fire
 
                         }
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = A._("$misn_OK_01_s");
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = A._("$misn_OK_01_f");
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = A._("$misn_OK_02_d");
                         }
@@ -338,7 +338,7 @@ namespace fire
 
                         }
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A._("$misn_OK_02_d");
                     }
@@ -376,20 +376,20 @@ namespace fire
             // The same room handle is deleted twice in a row.
             Function.Call(A._("DELETE_ROOM"), roomHandle);
             Function.Call(A._("DELETE_ROOM"), roomHandle);
-            PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
-            ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+            PerFrameDrawing -= OnPerFrameDrawingCalloutInfo;
+            calloutInfoVisible = false;
             KeyDown -= keyup_handler;
             sceneFireStarted = false;
-            c3a2698c260db1ea667ab3440bfa27027 = false;
-            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-            cc10f56ee0239f5d276fc7efa771c927c = false;
-            cf3b38a6fdb8d0646422030ed042ba533 = true;
+            calloutAssigned = false;
+            calloutActive = false;
+            arrivedOnScene = false;
+            unitAvailable = true;
             // The marker may already be gone after OnTick deleted it on arrival, so Game.Exists
             // guards the second delete.
-            if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
+            if (Game.Exists(calloutBlip))
             {
                 
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                calloutBlip.Delete();
                 
             }
         }
@@ -399,7 +399,7 @@ namespace fire
         /// Runs every frame while subscribed; statistic removes it, which is what clears the
         /// overlay when the mission ends.
         /// </summary>
-        private void c5f3dffb5a29498c0ea5ddfa6a1993052(object sender, GraphicsEventArgs e)
+        private void OnPerFrameDrawingCalloutInfo(object sender, GraphicsEventArgs e)
         {
             // The native rect takes a centre, width and height in screen fractions and an alpha of
             // 210, so it is a partly see-through box near the top-left corner.

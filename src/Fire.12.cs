@@ -19,7 +19,7 @@ namespace fire
         {
             if (onMission)
             {
-                if (c3a2698c260db1ea667ab3440bfa27027)
+                if (calloutAssigned)
                 {
 
 
@@ -38,17 +38,17 @@ namespace fire
                     // Styles 1 and 2 have their own fragment for fire and accident callouts. Style
                     // 5 uses the same fragment for every callout type. Any other style falls back
                     // to the per-type default.
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             text6 = Strings.Get(780);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             text6 = Strings.Get(805);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -58,17 +58,17 @@ namespace fire
                         }
 
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             text6 = Strings.Get(858);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             text6 = Strings.Get(881);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -81,7 +81,7 @@ namespace fire
                     {
                         // For calloutType values other than 0 and 1, only style 5 differs. Styles
                         // 1 and 2 get the default fragment here.
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        if (unitType == 5)
                         {
                             text6 = Strings.Get(9509);
                         }
@@ -93,7 +93,7 @@ namespace fire
                     // Site selection, the announcement, the blip and the vehicle happen only when
                     // no callout is active. This stops a second call from overwriting the running
                     // callout's coordinates and blip.
-                    if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false)
+                    if (calloutActive == false)
                     {
 
 
@@ -101,13 +101,13 @@ namespace fire
                         // If calloutType is not 0, 1 or 2, none of the three regions match.
                         // calloutX, calloutY, calloutZ, calloutHeading and calloutDescription then
                         // keep whatever values they held before. text5 stays empty.
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
                             // Next(1, 50) returns 1 to 49, with the upper bound excluded. That
                             // range maps one-to-one onto cases 1 to 49 below, so this switch never
                             // falls through with no match.
                             int choice =
-                            cbbe60c28b18abd69942516b3cad67e9f.Next(1, 50);
+                            randomSource.Next(1, 50);
                             switch (choice)
                             {
                                 // Each case sets the site position, the vehicle heading in
@@ -650,12 +650,12 @@ namespace fire
                         }
                         #endregion
                         #region "Random Accidents"
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        if (stationIndex == 1)
                         {
                             // Next(47) returns 0 to 46, which matches cases 0 to 46 of this switch
                             // exactly. Adding a case means raising this bound by one.
                             int choice =
-                            cbbe60c28b18abd69942516b3cad67e9f.Next(47);
+                            randomSource.Next(47);
                             switch (choice)
                             {
                                 case 0:
@@ -1215,12 +1215,12 @@ namespace fire
                         }
                         #endregion
                         #region "Random Bank Robbery"
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                        if (stationIndex == 2)
                         {
                             // Next(36) returns 0 to 35, which matches cases 0 to 35 of this
                             // switch. Adding a case means raising this bound by one.
                             int choice =
-                            cbbe60c28b18abd69942516b3cad67e9f.Next(36);
+                            randomSource.Next(36);
                             switch (choice)
                             {
                                 case 0:
@@ -1672,9 +1672,9 @@ namespace fire
                                 // Near the fixed points, style 5 plays the same tone-then-speech
                                 // sequence as the far branch. Every other style plays an alert,
                                 // then a station sound, then the speech.
-                                if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                                if (unitType == 5)
                                 {
-                                    ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                    beepSound.Play();
                                     // Wait blocks this script for about 1 second so the tone plays
                                     // before speech starts. Without it, the voice would talk over
                                     // the tone.
@@ -1688,28 +1688,28 @@ namespace fire
                                 }
                                 else
                                 {
-                                    c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                    dispatchStartSound.Play();
                                     // The pause of about 2 seconds lets the alert finish before
                                     // the station sound starts.
                                     Wait(2020);
                                     // Styles 1, 2 and 3 each have their own station sound. Every
                                     // other value, including 5 (which is handled above), uses the
                                     // default.
-                                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                    if (unitType == 1)
                                     {
-                                        cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                        batDispatchSound.Play();
                                     }
-                                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                    else if (unitType == 2)
                                     {
-                                        ceee5606292eb7cb5cba057ca86016c43.Play();
+                                        engineDispatchSound.Play();
                                     }
-                                    else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                    else if (unitType == 3)
                                     {
-                                        c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                        ladderDispatchSound.Play();
                                     }
                                     else
                                     {
-                                        cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                        rescueDispatchSound.Play();
                                     }
                                     // The pause of about 1 second separates the station sound from
                                     // the speech. Unlike the tone path, the spoken text here has
@@ -1725,32 +1725,32 @@ namespace fire
                             {
                                 // Away from the three points, the tone-and-prefix sequence plays
                                 // no matter what radioStyle is set to.
-                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                beepSound.Play();
                                 Wait(1005);
                                 Prompt prompt2 = TTS_call.SpeakAsync(Strings.Get(15676) + text5);
                                 TTS_call.Rate = -3;
                             }
                             // The blip marks the site chosen above. RouteActive draws the route
                             // from the player to it.
-                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                            c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-                            c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
-                            c1e69ca3fcb1068a8215eccc2293765f6.Name = Strings.Get(40295);
-                            c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                            c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                            calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                            calloutBlip.Icon = BlipIcon.Building_Garage;
+                            calloutBlip.Color = BlipColor.Red;
+                            calloutBlip.Name = Strings.Get(40295);
+                            calloutBlip.Friendly = true;
+                            calloutBlip.RouteActive = true;
                             // calloutActive is set before the vehicle is created. If spawning
                             // fails, the callout still counts as running and the blip stays.
-                            c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                            calloutActive = true;
                         // The vehicle is created at the site's coordinates. Its heading is applied
                         // later, once it exists.
-                        c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(x, y,
+                        calloutVehicle = World.CreateVehicle(new Vector3(x, y,
                             z));
                             // This loop polls up to 600 times, waiting 5 ms each time, so the
                             // waits add up to about 600 × 5 = 3000 ms at most. It stops as soon as
                             // the vehicle exists.
                             for (int i = 0; i < 600; i++)
                             {
-                                if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
+                                if (Game.Exists(calloutVehicle))
                                 {
                                     break;
                                 }
@@ -1758,7 +1758,7 @@ namespace fire
                             }
                             // This check runs after the loop whether it stopped early or ran all
                             // 600 times. Only a vehicle that never appeared takes this branch.
-                            if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
+                            if (!Game.Exists(calloutVehicle))
                             {
                                 Function.Call(Strings.Get(167), new Parameter[]
                                 {
@@ -1772,50 +1772,50 @@ namespace fire
                             {
                                 // This flag marks the vehicle as needed by the script, so the game
                                 // does not remove it while the callout is running.
-                                c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
+                                calloutVehicle.isRequiredForMission = true;
                                 // The heading must be set before PlaceOnGroundProperly and before
                                 // the offset fires below, which are placed in the vehicle's own
                                 // frame.
-                                c859df27690e3cc552240a5421d8aa1eb.Heading = calloutHeading;
-                                c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
+                                calloutVehicle.Heading = calloutHeading;
+                                calloutVehicle.PlaceOnGroundProperly();
                                 // The engine health value is set right before the vehicle is set
                                 // on fire.
-                                c859df27690e3cc552240a5421d8aa1eb.EngineHealth = 1000f;
-                                c859df27690e3cc552240a5421d8aa1eb.isOnFire = true;
+                                calloutVehicle.EngineHealth = 1000f;
+                                calloutVehicle.isOnFire = true;
                                 // The first fire starts exactly at the vehicle's position, using
                                 // default arguments. The calls that follow scatter more fires at
                                 // growing radii, from 0.01 to 1 unit, so the flames cover the
                                 // whole body instead of one point.
-                                ScriptedFire scriptedFire = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.01f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.02f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.08f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.04f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.05f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.06f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.07f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.1f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.2f), 20, 25.0f);
+                                ScriptedFire scriptedFire = World.StartFire(calloutVehicle.Position);
+                                World.StartFire(calloutVehicle.Position.Around(0.01f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.02f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.03f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.08f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.03f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.04f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.05f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.06f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.07f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.1f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.2f), 20, 25.0f);
                                 // Only this fire and two others (the first one and the one at
                                 // radius 1) keep a handle. The rest are started and never
                                 // referenced.
-                                ScriptedFire scriptedFire2 = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.25f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.5f), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.6f), 20, 25.0f);
-                                ScriptedFire scriptedFire3 = World.StartFire(c859df27690e3cc552240a5421d8aa1eb.Position.Around(1f), 20, 25.0f);
+                                ScriptedFire scriptedFire2 = World.StartFire(calloutVehicle.Position.Around(0.25f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.5f), 20, 25.0f);
+                                World.StartFire(calloutVehicle.Position.Around(0.6f), 20, 25.0f);
+                                ScriptedFire scriptedFire3 = World.StartFire(calloutVehicle.Position.Around(1f), 20, 25.0f);
                                 // These three offsets are given relative to the vehicle, so they
                                 // rotate with its heading. The last two use larger arguments (35)
                                 // than the scattered fires (20 and 25.0).
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.5f, 0.2f)), 20, 25.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.3f, 0.3f)), 35, 35.0f);
-                                World.StartFire(c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0f, 0.1f, 0.2f)), 35, 35.0f);
+                                World.StartFire(calloutVehicle.GetOffsetPosition(new Vector3(0f, 0.5f, 0.2f)), 20, 25.0f);
+                                World.StartFire(calloutVehicle.GetOffsetPosition(new Vector3(0f, 0.3f, 0.3f)), 35, 35.0f);
+                                World.StartFire(calloutVehicle.GetOffsetPosition(new Vector3(0f, 0.1f, 0.2f)), 35, 35.0f);
                             }
                         // The info overlay is drawn every frame from here on. The handler is
                         // attached only when a new callout was started in this call.
-                        PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
+                        calloutInfoVisible = true;
                     }
                     // The script ticks every 10 ms. This and the Tick subscription run whenever
                     // both checks passed, even if a callout was already active; as with the key

@@ -10,13 +10,13 @@ namespace fire
 {
 	public partial class Fire : Script
 	{
-		private bool cf3b38a6fdb8d0646422030ed042ba533;
+		private bool unitAvailable;
 		
-		private bool ca40ae7eaa8ee858f8bfc965b9413ccce;
+		private bool calloutInfoVisible;
 		
-		private int cd4ffc3a00a5d8764348d0b6d127ee5b3;
+		private int stationIndex;
 		
-		private Blip c1e69ca3fcb1068a8215eccc2293765f6;
+		private Blip calloutBlip;
 		
 		private float fireX;
 		
@@ -24,15 +24,15 @@ namespace fire
 		
 		private float fireZ;
 		
-		private bool c9f5bc6ce279a8bf0bb3a7fadead26367;
+		private bool calloutActive;
 		
-		private bool cc10f56ee0239f5d276fc7efa771c927c;
+		private bool arrivedOnScene;
 		
-		private int cc2466cce5a5dab554c6848e7da8a599a;
+		private int unitType;
 		
-		private Vehicle c859df27690e3cc552240a5421d8aa1eb;
+		private Vehicle calloutVehicle;
 		
-		private bool c3a2698c260db1ea667ab3440bfa27027;
+		private bool calloutAssigned;
 
 		/// <summary>
 		/// Both keys speak the call text and then stop the call; only the closing phrase differs,
@@ -45,17 +45,17 @@ namespace fire
 				string text = "";
 				// The spoken prefix depends on fire (0, 1 or anything else) and sound_thread;
 				// sound_thread 5 gives the same phrase whichever fire value is set.
-				if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (this.stationIndex == 0)
 				{
-					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (this.unitType == 1)
 					{
 						text = StringManipulator.StartupStuff(780);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (this.unitType == 2)
 					{
 						text = StringManipulator.StartupStuff(805);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (this.unitType == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -64,17 +64,17 @@ namespace fire
 						text = StringManipulator.StartupStuff(841);
 					}
 				}
-				else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (this.stationIndex == 1)
 				{
-					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (this.unitType == 1)
 					{
 						text = StringManipulator.StartupStuff(858);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (this.unitType == 2)
 					{
 						text = StringManipulator.StartupStuff(881);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (this.unitType == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -83,7 +83,7 @@ namespace fire
 						text = StringManipulator.StartupStuff(900);
 					}
 				}
-				else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+				else if (this.unitType == 5)
 				{
 					text = StringManipulator.StartupStuff(9509);
 				}
@@ -103,17 +103,17 @@ namespace fire
 			if (this.secondCallKey == e.Key)
 			{
 				string text = "";
-				if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (this.stationIndex == 0)
 				{
-					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (this.unitType == 1)
 					{
 						text = StringManipulator.StartupStuff(780);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (this.unitType == 2)
 					{
 						text = StringManipulator.StartupStuff(805);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (this.unitType == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -122,17 +122,17 @@ namespace fire
 						text = StringManipulator.StartupStuff(841);
 					}
 				}
-				else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (this.stationIndex == 1)
 				{
-					if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (this.unitType == 1)
 					{
 						text = StringManipulator.StartupStuff(858);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (this.unitType == 2)
 					{
 						text = StringManipulator.StartupStuff(881);
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (this.unitType == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -141,7 +141,7 @@ namespace fire
 						text = StringManipulator.StartupStuff(900);
 					}
 				}
-				else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+				else if (this.unitType == 5)
 				{
 					text = StringManipulator.StartupStuff(9509);
 				}
@@ -162,28 +162,28 @@ namespace fire
 			// on every tick spent inside that radius.
 			if (base.Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 12f)
 			{
-				this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+				this.calloutBlip.Delete();
 				// bMissionComplete makes the alert, the wait and the spoken message run only once,
 				// even if a tick arrives before the handler is removed.
-				if (this.cc10f56ee0239f5d276fc7efa771c927c != true)
+				if (this.arrivedOnScene != true)
 				{
-					this.cc10f56ee0239f5d276fc7efa771c927c = true;
-					this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+					this.arrivedOnScene = true;
+					this.beepSound.Play();
 					// The pause of about one second lets the alert sound start before speech
 					// begins.
 					base.Wait(1005);
 					string text = "";
-					if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+					if (this.stationIndex == 0)
 					{
-						if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (this.unitType == 1)
 						{
 							text = StringManipulator.StartupStuff(780);
 						}
-						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (this.unitType == 2)
 						{
 							text = StringManipulator.StartupStuff(805);
 						}
-						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (this.unitType == 5)
 						{
 							text = StringManipulator.StartupStuff(9509);
 						}
@@ -192,17 +192,17 @@ namespace fire
 							text = StringManipulator.StartupStuff(841);
 						}
 					}
-					else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+					else if (this.stationIndex == 1)
 					{
-						if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (this.unitType == 1)
 						{
 							text = StringManipulator.StartupStuff(858);
 						}
-						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (this.unitType == 2)
 						{
 							text = StringManipulator.StartupStuff(881);
 						}
-						else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (this.unitType == 5)
 						{
 							text = StringManipulator.StartupStuff(9509);
 						}
@@ -211,7 +211,7 @@ namespace fire
 							text = StringManipulator.StartupStuff(900);
 						}
 					}
-					else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (this.unitType == 5)
 					{
 						text = StringManipulator.StartupStuff(9509);
 					}
@@ -240,20 +240,20 @@ namespace fire
 		{
 			// finish resets the mission flags so a new call starts from a clean state; the blip
 			// and truck are checked with Game.Exists first because either may already be gone.
-			base.PerFrameDrawing -= new GraphicsEventHandler(this.c5f3dffb5a29498c0ea5ddfa6a1993052);
-			this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+			base.PerFrameDrawing -= new GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
+			this.calloutInfoVisible = false;
 			base.KeyDown -= new GTA.KeyEventHandler(this.OnCalloutKeyDown);
-			this.c3a2698c260db1ea667ab3440bfa27027 = false;
-			this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-			this.cc10f56ee0239f5d276fc7efa771c927c = false;
-			this.cf3b38a6fdb8d0646422030ed042ba533 = true;
-			if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
+			this.calloutAssigned = false;
+			this.calloutActive = false;
+			this.arrivedOnScene = false;
+			this.unitAvailable = true;
+			if (Game.Exists(calloutBlip))
 			{
-				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+				calloutBlip.Delete();
 			}
-			if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb))
+			if (Game.Exists(calloutVehicle))
 			{
-				c859df27690e3cc552240a5421d8aa1eb.NoLongerNeeded();
+				calloutVehicle.NoLongerNeeded();
 			}
 		}
 	}

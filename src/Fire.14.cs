@@ -18,14 +18,14 @@ namespace fire
 		{
 			// Only 0 and 1 get their own lists. Any other fireArea value, including negative ones
 			// or values above 1, falls through to the final else list.
-			if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+			if (stationIndex == 0)
 			{
 				// Each case is one fire point, and several cases share the same target spot, so a
 				// spot with more fire points is drawn more often. Every case 0 to 17 exists, so
 				// the bound of 18 and the case list must change together. A bound higher than the
 				// last case would let a draw match nothing, leaving every field as the previous
 				// call set it. A case past the bound would never be picked.
-				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(18))
+				switch (randomSource.Next(18))
 				{
 					// Cases 0 to 2 share one target spot, so it is chosen 3 times in 18, about
 					// 17%. Only the fire point and heading change between them.
@@ -305,12 +305,12 @@ namespace fire
 						}
 				}
 			}
-			else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+			else if (stationIndex == 1)
 			{
 				// The list for fireArea 1 has 30 cases, 0 to 29, and the bound must match them as
 				// above. This area uses 41908 and 42090 as the middle pieces, not the 40712 and
 				// 40932 used by the other two lists.
-				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(30))
+				switch (randomSource.Next(30))
 				{
 					// Cases 0 to 3 share this spot. The same coordinates, texts and headings
 					// appear again as cases 22 to 25 of the final list, so edits here must be
@@ -767,7 +767,7 @@ namespace fire
 				// This list serves every fireArea other than 0 and 1 and has 35 cases, 0 to 34.
 				// Cases 22 to 34 repeat cases 0 to 12 of the fireArea 1 list, so 13 of 35 draws,
 				// about 37%, land on spots that area also uses.
-				switch (cbbe60c28b18abd69942516b3cad67e9f.Next(35))
+				switch (randomSource.Next(35))
 				{
 					// Cases 0 to 3 share the first spot of this list, 4 in 35 draws. Like fireArea
 					// 0, it uses 40712 and 40932 as the middle pieces.

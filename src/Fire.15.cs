@@ -18,13 +18,13 @@ namespace fire
             // its exclusive upper bound. If a case is added or removed, this count must change
             // with it. Otherwise some cases are never picked, or a value with no case leaves the
             // fields as they were.
-            int i = cbbe60c28b18abd69942516b3cad67e9f.Next(62);
+            int i = randomSource.Next(62);
             // pick is only assigned in the truck and car branches. The building branch uses i
             // directly.
             int pick;
             // Mode 0 is the building scenario. Many fire spots are used several times with
             // different responder positions, so each spot is weighted by how many cases it has.
-            if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+            if (stationIndex == 0)
             {
                 // Cases are grouped by fire position. Within a group, x/y/z, fireHash and fire are
                 // identical, and only the responder position and heading differ. For example,
@@ -757,12 +757,12 @@ namespace fire
                         calloutHeading = 139.0681f;
                         break;
                 }
-            } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+            } else if (stationIndex == 1)
             {
                 // Next(1, 3) has an exclusive upper bound, so it returns only 1 or 2. These are
                 // exactly the two case labels. Widening the range without adding cases would leave
                 // the fields unchanged for the new values.
-                pick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 3);
+                pick = randomSource.Next(1, 3);
                 i = pick;
                 switch (i)
                 {
@@ -797,7 +797,7 @@ namespace fire
             {
                 // As in mode 1, the two case labels 1 and 2 must match Next(1, 3), which returns
                 // only 1 or 2.
-                pick = cbbe60c28b18abd69942516b3cad67e9f.Next(1, 3);
+                pick = randomSource.Next(1, 3);
                 i = pick;
                 switch (i)
                 {

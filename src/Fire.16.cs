@@ -11,18 +11,18 @@ namespace fire
         /// writing the point into the fields x, y and z. If random is anything other than 0, 1 or
         /// 2, none of the blocks run and x, y and z keep whatever values they held before the call.
         /// </summary>
-        void cb649414ea1d4afae299b4175663f7dfc(string playerspoke, string playertospeaking)
+        void PickCalloutPoint(string playerspoke, string playertospeaking)
         {
                 // The three area checks are separate ifs, not an else chain. This is harmless
                 // because nothing inside them changes random, so at most one block runs per call.
                 // The areas are tested in the order 0, 2, 1, but each block only reads random, so
                 // the order has no effect on the result.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) // airport
+                if (stationIndex == 0) // airport
                 {
                     // Next(10) returns 0 to 9 inclusive, so every roll hits one of the ten cases
                     // below and the switch needs no default. Adding a point means raising this
                     // bound together with a new case, or the new case is never picked.
-                    int location = cbbe60c28b18abd69942516b3cad67e9f.Next(10);
+                    int location = randomSource.Next(10);
                     switch (location)
                     {
                         // Each case sets all three coordinates together. z is the height of that
@@ -83,11 +83,11 @@ namespace fire
                 // This uses the same shared random_object as the other areas. Each area rolls its
                 // own index, so the point picked here does not depend on which point another area
                 // would have picked.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2) // heliport
+                if (stationIndex == 2) // heliport
                 {
                     // The bound of 10 must match the ten cases below (0 to 9). A larger bound
                     // would leave x, y and z unchanged on the extra values.
-                    int location = cbbe60c28b18abd69942516b3cad67e9f.Next(10);
+                    int location = randomSource.Next(10);
                     switch (location)
                     {
                         case 0:
@@ -144,11 +144,11 @@ namespace fire
                 }
                 // Several points here have heights near 4.5, well below the other areas' values of
                 // about 14. The heights are per-point values and are not shared within an area.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) // la puerta
+                if (stationIndex == 1) // la puerta
                 {
                     // The bound of 10 matches cases 0 to 9 below, giving each point a one-in-ten
                     // chance.
-                    int location = cbbe60c28b18abd69942516b3cad67e9f.Next(10);
+                    int location = randomSource.Next(10);
                     switch (location)
                     {
                         case 0:

@@ -29,29 +29,29 @@ namespace fire
                     // This flag is set true before the first Wait so later ticks skip the arrival
                     // sequence while this one is paused. It is reset to false only when the ped
                     // fails to spawn or the call ends.
-                    if (cc10f56ee0239f5d276fc7efa771c927c == false)
+                    if (arrivedOnScene == false)
                     {
 
-                        c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-                        cc10f56ee0239f5d276fc7efa771c927c = true;
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        calloutBlip.Delete();
+                        arrivedOnScene = true;
+                        beepSound.Play();
                         // Gives the alarm about a second to play before the announcement and
                         // spawn.
                         Wait(1005);
                         // The announcement text depends on two selectors. Where the inner selector
                         // is 5, every branch loads the same string, so that case does not depend
                         // on the outer value.
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                             }
@@ -60,17 +60,17 @@ namespace fire
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                             }
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        else if (stationIndex == 1)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                             }
@@ -78,7 +78,7 @@ namespace fire
                             {
                                 unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                             }
-                        }else if(cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        }else if(unitType == 5)
                         {
 
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
@@ -112,11 +112,11 @@ namespace fire
                         if(!Game.Exists(victimPed)){
 
                             Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), 3000,1);
-                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            calloutAssigned = false;
                             sceneFireStarted = false;
-                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                            cc10f56ee0239f5d276fc7efa771c927c = false;
-                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            calloutActive = false;
+                            arrivedOnScene = false;
+                            unitAvailable = true;
                             // The same location text is reused, followed by a different suffix
                             // string.
                             TTS_call.SpeakAsync(unitPhrase+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
@@ -135,12 +135,12 @@ namespace fire
                             victimPed.Visible = true;
                             // This replaces the blip that was deleted on arrival. That reference
                             // is the one EndCallout deletes.
-                            c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
-                            c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
-                            c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
-                            c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
-                            c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                            c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                            calloutBlip = Blip.AddBlip(victimPed);
+                            calloutBlip.Icon = (BlipIcon)63;
+                            calloutBlip.Color = (BlipColor)0;
+                            calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                            calloutBlip.Friendly = true;
+                            calloutBlip.RouteActive = true;
                             // A low health value keeps the ped in an injured state for the rescue.
                             victimPed.Health = 25;
                             victimPed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5, (AnimationFlags)16);
@@ -171,8 +171,8 @@ namespace fire
         /// </summary>
         private void cd34e9453665926feca1de22f006c6684()
         {
-            PerFrameDrawing -= new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-            ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+            PerFrameDrawing -= new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
+            calloutInfoVisible = false;
             // Removing a handler that is not attached does nothing, so it is harmless to call this
             // more than once.
             Tick -= new EventHandler(c39b8a066ac47ca293c89757d443edbfe);
@@ -181,14 +181,14 @@ namespace fire
             Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
             Tick -= new EventHandler(c4cf565645783409e7b561b2737e8f4bd);
             KeyDown -= new GTA.KeyEventHandler(OnCallKeyDown);
-            c3a2698c260db1ea667ab3440bfa27027 = false;
+            calloutAssigned = false;
             sceneFireStarted = false;
-            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-            cc10f56ee0239f5d276fc7efa771c927c = false;
-            cf3b38a6fdb8d0646422030ed042ba533 = true;
-            if (Game.Exists(c1e69ca3fcb1068a8215eccc2293765f6))
+            calloutActive = false;
+            arrivedOnScene = false;
+            unitAvailable = true;
+            if (Game.Exists(calloutBlip))
             {
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                calloutBlip.Delete();
             }
             if (Game.Exists(victimPed))
             {

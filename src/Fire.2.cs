@@ -15,21 +15,21 @@ namespace fire
         /// member clears it.
         /// </summary>
         private bool canStart = true;
-        private Random cbbe60c28b18abd69942516b3cad67e9f = new Random();
+        private Random randomSource = new Random();
         /// <summary>
         /// Vehicle slots start as three null entries. Code that reads them has to handle a slot
         /// that has not been filled yet.
         /// </summary>
-        private GTA.Vehicle[] c5ae78c6b34c66608387fe62cd5c404b1 = new GTA.Vehicle[3];
+        private GTA.Vehicle[] stationVehicles = new GTA.Vehicle[3];
         /// <summary>
         /// Holds three location entries, one per index. A Vector3 is a value type, so an unfilled
         /// entry is the zero vector, not null.
         /// </summary>
-        private GTA.Vector3[] c3e53051a984c9eb9f52e54fce96b4598 = new GTA.Vector3[3];
-        private GTA.Camera cdb1ddc6436eeb05fa56c430e12202bd9 = new GTA.Camera();
-        private GTA.Camera c6ccad1c3d0624a83fc9eff9c45573500 = new GTA.Camera();
-        private GTA.Camera c14d2d545f15a3b964bb8567e5c0d813b = new GTA.Camera();
-        private GTA.Camera ced604cdf3b94f6efa72a2ef7914b589a = new GTA.Camera();
+        private GTA.Vector3[] paramedicCameraPositions = new GTA.Vector3[3];
+        private GTA.Camera vehicleMenuCamera = new GTA.Camera();
+        private GTA.Camera stationMenuCamera = new GTA.Camera();
+        private GTA.Camera paramedicMenuCamera = new GTA.Camera();
+        private GTA.Camera cutsceneCamera = new GTA.Camera();
         private GTA.Camera fallback = new GTA.Camera();
         private GTA.Camera ls_electro = new GTA.Camera();
         private GTA.Camera fd_electro = new GTA.Camera();
@@ -42,17 +42,17 @@ namespace fire
         /// Each player wraps an embedded resource stream. The same player is reused for every
         /// playback of its clip.
         /// </summary>
-        private SoundPlayer ce6b1e8bd16f7439043d517188b3457ac = new SoundPlayer(Properties.Resources.bip);
-        private SoundPlayer cc7f92d15df51fda53df04f55aa5273f7 = new SoundPlayer(Properties.Resources.bat_audio);
-        private SoundPlayer ceee5606292eb7cb5cba057ca86016c43 = new SoundPlayer(Properties.Resources.engine_audio);
-        private SoundPlayer c06fd0098300d1a579f8cc22f2659b5e0 = new SoundPlayer(Properties.Resources.ladder_dispatch);
-        private SoundPlayer cb011bff493f1fdfc0275d4aa0e8686e0 = new SoundPlayer(Properties.Resources.rescue_sound);
-        private SoundPlayer c13867f6dcbe8cd5e98a1ba23f4bfb3ae = new SoundPlayer(Properties.Resources.start);
-        private SoundPlayer c0e36caef4540e4cc434e3d188b25ed7c = new SoundPlayer(Properties.Resources.ladder1);
-        private SoundPlayer c60cfd1159e7582e7877ead448753ecd6 = new SoundPlayer(Properties.Resources.ladder_end);
+        private SoundPlayer beepSound = new SoundPlayer(Properties.Resources.bip);
+        private SoundPlayer batDispatchSound = new SoundPlayer(Properties.Resources.bat_audio);
+        private SoundPlayer engineDispatchSound = new SoundPlayer(Properties.Resources.engine_audio);
+        private SoundPlayer ladderDispatchSound = new SoundPlayer(Properties.Resources.ladder_dispatch);
+        private SoundPlayer rescueDispatchSound = new SoundPlayer(Properties.Resources.rescue_sound);
+        private SoundPlayer dispatchStartSound = new SoundPlayer(Properties.Resources.start);
+        private SoundPlayer ladderLoopSound = new SoundPlayer(Properties.Resources.ladder1);
+        private SoundPlayer ladderEndSound = new SoundPlayer(Properties.Resources.ladder_end);
         private SoundPlayer aedSound = new SoundPlayer(Properties.Resources.AED);
-        private SoundPlayer c8c02cbfa3b7dcb64e94b0f50a45b481f = new SoundPlayer(Properties.Resources.jawsloop);
-        private SoundPlayer c351d197b75624eb8f8a9daea47884043 = new SoundPlayer(Properties.Resources.jawsend);
+        private SoundPlayer jawsLoopSound = new SoundPlayer(Properties.Resources.jawsloop);
+        private SoundPlayer jawsEndSound = new SoundPlayer(Properties.Resources.jawsend);
         private bool UILMRS = true;
 
         public Fire()

@@ -11,8 +11,8 @@ namespace fire
 		/// Runs only when navigation is both enabled and ready. The handler subscriptions below are
 		/// renewed on every call that gets past this check, one copy each.
 		/// </summary>
-		private void c85addf8a914f75b543e6e360f1491910() {
-			if (onMission && c3a2698c260db1ea667ab3440bfa27027)
+		private void StartNavigationPointCall() {
+			if (onMission && calloutAssigned)
 			{
 				// Subscribing here, and not once at startup, ties key handling to a started
 				// navigation. Calling this method again would add the same handler a second time,
@@ -24,33 +24,33 @@ namespace fire
 				// m is the phrase spliced into both the map text and the spoken text. It depends
 				// on radarMapMode and language together. Mode 0 and mode 1 differ only in the
 				// fallback wording, and any other mode handles only language 5 separately.
-				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (stationIndex == 0)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						m = "vinewood boulevard";
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+					else if (unitType == 2) {
 						m = "la zeta";
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+					else if (unitType == 5) {
 						m = "цнр";
 					}
 					else {
 						m = "любых знаков";
 					}
 				}
-				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (stationIndex == 1)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						m = "vinewood boulevard";
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						m = "la zeta";
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						m = "цнр";
 					}
@@ -59,7 +59,7 @@ namespace fire
 						m = "знаков дорожного движения";
 					}
 				}
-				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+				else if (unitType == 5)
 				{
 					m = "цнр";
 				}
@@ -69,7 +69,7 @@ namespace fire
 				}
 				// The point is chosen, announced and marked only once, until navigationPointSet is
 				// cleared elsewhere. Later calls skip to the tick setup at the end.
-				if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+				if (!calloutActive)
 				{
 					// rand and radarmap always hold the same value. The switch reads radarmap.
 					int rand, radarmap;
@@ -79,7 +79,7 @@ namespace fire
 						// Next(59) returns 0 through 58 inclusive. Each case maps that index to
 						// one fixed target point, with a map description, a spoken line and a
 						// spawn position and heading.
-						rand = cbbe60c28b18abd69942516b3cad67e9f.Next(59);
+						rand = randomSource.Next(59);
 						radarmap = rand;
 						switch (radarmap)
 						{
@@ -756,9 +756,9 @@ namespace fire
 						// Language 5 near a fixed spot uses the radio tone and a synthesized
 						// prefix. All other languages play the alarm, then a recorded voice clip,
 						// then the synthesized line.
-						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						if (unitType == 5)
 						{
-							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							beepSound.Play();
 							// Wait blocks this script for about one second, so the tone can play
 							// before speech begins. SpeakAsync itself returns immediately.
 							base.Wait(1005);
@@ -771,7 +771,7 @@ namespace fire
 						}
 						else
 						{
-							c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+							dispatchStartSound.Play();
 							// About 2 seconds lets the alarm sound before the recorded voice clip
 							// starts.
 							base.Wait(2020);
@@ -779,21 +779,21 @@ namespace fire
 							// Languages 1, 2 and 3 each have their own recorded clip. Every other
 							// value, including 5 if it ever reached this branch, falls back to
 							// voiceSoundDefault.
-							if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+							if (unitType == 1)
 							{
-								cc7f92d15df51fda53df04f55aa5273f7.Play();
+								batDispatchSound.Play();
 							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+							else if (unitType == 2)
 							{
-								ceee5606292eb7cb5cba057ca86016c43.Play();
+								engineDispatchSound.Play();
 							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+							else if (unitType == 3)
 							{
-								c06fd0098300d1a579f8cc22f2659b5e0.Play();
+								ladderDispatchSound.Play();
 							}
 							else
 							{
-								cb011bff493f1fdfc0275d4aa0e8686e0.Play();       
+								rescueDispatchSound.Play();       
 							}
 							// About 1 second gap between the recorded clip and the synthesized
 							// line. SoundPlayer.Play returns at once, so without this wait the two
@@ -809,27 +809,27 @@ namespace fire
 					{
 						// This is the default announcement away from the three fixed spots. It
 						// uses the same one-second tone lead-in as the language 5 branch.
-						ce6b1e8bd16f7439043d517188b3457ac.Play();
+						beepSound.Play();
 						base.Wait(1005);
 						Prompt neverstop2 = TTS_call.SpeakAsync("Новая позиция нав." + s);
 						TTS_call.Rate = -3;
 					}
 					// The blip goes on the target coordinates, not the spawn coordinates. The
 					// route leads to the point itself.
-					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
-					c1e69ca3fcb1068a8215eccc2293765f6.Name = "Навигационная точка";
-					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
+					calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+					calloutBlip.Icon = BlipIcon.Misc_Objective;
+					calloutBlip.Color = BlipColor.White;
+					calloutBlip.Name = "Навигационная точка";
+					calloutBlip.Friendly = true;
             		// RouteActive draws the in-game route to the blip.
-            		c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+            		calloutBlip.RouteActive = true;
 					// The flag is set only after the blip exists. That stops a second call from
 					// announcing again or adding another blip.
-					c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+					calloutActive = true;
 					// The draw subscription sits inside the one-time block, so it is added once
 					// per point set. drawingActive mirrors that state for other code.
-					PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-					ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+					PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
+					calloutInfoVisible = true;
 				}
 				// Interval and the tick handler are set on every call that passes the enable
 				// check, even when a point was already set; one NavigationTick subscription is

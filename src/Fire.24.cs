@@ -9,7 +9,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        private void c37cbb564bb170210b8b034f6836f19ae(object sender, EventArgs e)
+        private void OnLargeBuildingFireSceneTick(object sender, EventArgs e)
         {
             // The flag makes the fire block run only once. It is tested first so that later ticks
             // skip the 40-unit distance check. The player is measured against one point, but the
@@ -138,40 +138,40 @@ namespace fire
             }
             // Handle intro event
             if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f &&
-                !cc10f56ee0239f5d276fc7efa771c927c)
+                !arrivedOnScene)
             {
                 // The intro radius of 15 lies inside the fire radius of 40, and both use the same
                 // point. Whenever this branch runs, the fire block has therefore already run, in
                 // this tick or an earlier one.
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                calloutBlip.Delete();
                 // The flag is set right after the delete and before the Wait. Any re-entry while
                 // waiting then fails the check instead of deleting and playing again.
-                cc10f56ee0239f5d276fc7efa771c927c = true;
+                arrivedOnScene = true;
                 // The tone starts here, and the Wait below holds the script for about one second.
                 // The spoken message then follows the tone instead of playing over it.
-                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                beepSound.Play();
                 Wait(1005);
                 // The dispatch text is picked from two fields. The outer field has three branches:
                 // 0, 1 and anything else. The inner field picks 1, 2, 5 or a default. An inner
                 // value of 5 gives the same string (824) in every outer branch. The same selection
                 // is repeated in both key branches below, so all of them must change together.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // SpeakAsync queues the speech and returns at once, so the tick goes on while the
@@ -183,7 +183,7 @@ namespace fire
                 Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58600), 4000, 1);
                 // Unsubscribing ends this handler after the intro. No later tick can replay the
                 // tone or speech, and the fire block cannot be entered again.
-                Tick -= c37cbb564bb170210b8b034f6836f19ae;
+                Tick -= OnLargeBuildingFireSceneTick;
             }
         }
 
@@ -192,29 +192,29 @@ namespace fire
         /// independent. If both keys are bound to the same key, the accept and decline branches
         /// both run on one press. A key press before the intro still speaks a message.
         /// </summary>
-        private void c0955840f35281faa8bee67e0e538e91b(object sender, GTA.KeyEventArgs e)
+        private void OnFireCallKeyDown(object sender, GTA.KeyEventArgs e)
         {
             if (firstCallKey == e.Key)
             {
                 // The text is picked again on each press and not reused from the intro. Any change
                 // to the two selector fields since then is picked up here.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // Queued or playing speech is cancelled first, so the reply does not wait behind
@@ -224,28 +224,28 @@ namespace fire
                 // The rate is set to -2 here, while the intro set -3. The two key paths use -2.
                 TTS_call.Rate = -2;
                 // The accept path leaves the tick handlers subscribed and only calls this method.
-                c202ef00ae8ef1d5e5dd3c831277175e2();
+                EndFireCall();
             }
             // This is checked with a separate if, not else-if. One press can match both branches.
             if (secondCallKey == e.Key)
             {
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
+                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
+                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                 }
                 else
                 {
-                    unitPhrase = (cc2466cce5a5dab554c6848e7da8a599a == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
+                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
                                                          A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                 }
                 // This has the same cancel-then-speak order as the accept branch, so the decline
@@ -256,14 +256,14 @@ namespace fire
                 // Declining unsubscribes all five tick handlers before the final call. This ends
                 // the mission's per-tick work. Removing a handler that was already removed, such
                 // as the intro handler, is a no-op for C# events.
-                Tick -= c37cbb564bb170210b8b034f6836f19ae;
+                Tick -= OnLargeBuildingFireSceneTick;
                 Tick -= kremson;
                 Tick -= ontickActorIgnore;
                 Tick -= OnVehicleFireSceneTick;
-                Tick -= c7ccf6617942459c6e9fc58f0e3300281;
+                Tick -= OnStreetFireSceneTick;
                 // This is the same final call as on accept, but it comes only after every tick
                 // handler has been detached.
-                c202ef00ae8ef1d5e5dd3c831277175e2();
+                EndFireCall();
             }
         }
     }

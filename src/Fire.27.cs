@@ -193,31 +193,31 @@ namespace fire
             // This check does not depend on the ignition flag. Because 15 is less than 50,
             // ignition always runs first or in the same tick, so the site is already burning when
             // arrival is handled.
-            if ((Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f) && !cc10f56ee0239f5d276fc7efa771c927c)
+            if ((Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f) && !arrivedOnScene)
             {
                 // The marker is deleted before its flag is set. If the deletion throws, the whole
                 // arrival sequence is tried again on the next tick.
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-                cc10f56ee0239f5d276fc7efa771c927c = true;
-                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                calloutBlip.Delete();
+                arrivedOnScene = true;
+                beepSound.Play();
                 // This blocks the script for 1005 ms (0x3ed) after the sound starts, so the spoken
                 // message follows it instead of overlapping it.
                 base.Wait(0x3ed);
                 // The message is chosen from two values. The outer value picks a branch for 0, for
                 // 1, or for any other number, and the inner value picks within that branch.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
                     // Inner values other than 1, 2 and 5 fall through to the last string of the
                     // branch.
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = StringTable.Instance.Get(0x30c);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = StringTable.Instance.Get(0x325);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         // Whenever the inner value is 5, the same entry (0x338) is used, whatever
                         // the outer value is.
@@ -228,17 +228,17 @@ namespace fire
                         unitPhrase = StringTable.Instance.Get(0x349);
                     }
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = StringTable.Instance.Get(0x35a);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = StringTable.Instance.Get(0x371);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = StringTable.Instance.Get(0x338);
                     }
@@ -247,7 +247,7 @@ namespace fire
                         unitPhrase = StringTable.Instance.Get(0x384);
                     }
                 }
-                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (unitType == 5)
                 {
                     unitPhrase = StringTable.Instance.Get(0x338);
                 }

@@ -79,13 +79,13 @@ namespace fire
                     onMission = false;
                     onShift = false;
                     cad_mode = false;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
+                    calloutActive = false;
                     // The three station vehicles in veh_FD are removed, and with them what the
                     // start added: the mission overlay, the off-shift tick and the six blips, so a
                     // new start adds each of them once.
-                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[0])) c5ae78c6b34c66608387fe62cd5c404b1[0].Delete();
-                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[1])) c5ae78c6b34c66608387fe62cd5c404b1[1].Delete();
-                    if (Game.Exists(c5ae78c6b34c66608387fe62cd5c404b1[2])) c5ae78c6b34c66608387fe62cd5c404b1[2].Delete();
+                    if (Game.Exists(stationVehicles[0])) stationVehicles[0].Delete();
+                    if (Game.Exists(stationVehicles[1])) stationVehicles[1].Delete();
+                    if (Game.Exists(stationVehicles[2])) stationVehicles[2].Delete();
                     PerFrameDrawing -= Render7;
                     Tick -= new EventHandler(NotOnShift);
                     foreach (Blip blip in dutyBlips) if (Game.Exists(blip)) blip.Delete();
@@ -101,15 +101,15 @@ namespace fire
                 }
                 else
                 {
-                    cd4ffc3a00a5d8764348d0b6d127ee5b3++;
+                    stationIndex++;
                     // Cycles the station index through 0, 1, 2 and back to 0. Each value picks one
                     // station and one confirmation sound below.
-                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = cd4ffc3a00a5d8764348d0b6d127ee5b3 > 2 ? 0 : cd4ffc3a00a5d8764348d0b6d127ee5b3;
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    stationIndex = stationIndex > 2 ? 0 : stationIndex;
+                    if (stationIndex == 0)
                     {
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "DLC_HEIST_PLANNING_BOARD_NAVIGATE_SOUNDS", 3000, 1);
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "DLC_SR_TR_Visualfx_Sounds", 3000, 1);
                     }
@@ -118,8 +118,8 @@ namespace fire
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", "HUD_SUMMER_GAMES_KART_AMBIENT_SOUNDSET", 3000, 1);
                     }
                     onShift = true;
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    unitAvailable = true;
+                    calloutAssigned = false;
                     // Removing a newly built delegate still detaches the handler. Delegate
                     // equality compares target and method, not the instance.
                     Tick -= new EventHandler(NotOnShift);
@@ -137,29 +137,29 @@ namespace fire
                 {
                     // Model 5 is the paramedic unit set in the paramedic menu. While it is set,
                     // unit changes are refused and the outfit is left alone.
-                    if (cc2466cce5a5dab554c6848e7da8a599a != 5)
+                    if (unitType != 5)
                     {
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
-                            cc2466cce5a5dab554c6848e7da8a599a++;
+                            unitType++;
                             // Station 0 cycles models 0, 1, 2, 0.
-                            cc2466cce5a5dab554c6848e7da8a599a = cc2466cce5a5dab554c6848e7da8a599a > 2 ? 0 : cc2466cce5a5dab554c6848e7da8a599a;
+                            unitType = unitType > 2 ? 0 : unitType;
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        else if (stationIndex == 1)
                         {
                             // Station 1 skips model 3, so the order is 0, 1, 2, 4, 0.
-                            cc2466cce5a5dab554c6848e7da8a599a++;
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                            unitType++;
+                            if (unitType == 3)
                             {
-                                cc2466cce5a5dab554c6848e7da8a599a = 4;
+                                unitType = 4;
                             }
-                            cc2466cce5a5dab554c6848e7da8a599a = cc2466cce5a5dab554c6848e7da8a599a > 4 ? 0 : cc2466cce5a5dab554c6848e7da8a599a;
+                            unitType = unitType > 4 ? 0 : unitType;
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                        else if (stationIndex == 2)
                         {
                             // Station 2 has only model 2, so the value is pinned rather than
                             // cycled.
-                            cc2466cce5a5dab554c6848e7da8a599a = 2;
+                            unitType = 2;
                         }
                         // Changing Player.Model replaces the character. The skin template is
                         // therefore read back from the new character before the jacket is set.
@@ -175,17 +175,17 @@ namespace fire
                     }
                     // Builds the unit label from the station and the model. The same mapping is
                     // repeated for the spoken reports at 911 and 999.
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = Strings.FDInside1;
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = Strings.FDInside2;
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = Strings.HELIInside;
                         }
@@ -194,17 +194,17 @@ namespace fire
                             unitPhrase = Strings.FDInside;
                         }
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = Strings.LSFDInside1;
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = Strings.LSFDInside2;
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = Strings.HELIInside;
                         }
@@ -213,7 +213,7 @@ namespace fire
                             unitPhrase = Strings.LSFDInside;
                         }
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = Strings.HELIInside;
                     }
@@ -223,7 +223,7 @@ namespace fire
                     }
                     // The non-short-circuit OR is false only when the model is 5 and the station
                     // is 2 at once; every other pair announces the unit.
-                    if (!(cc2466cce5a5dab554c6848e7da8a599a == 5) | !(cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2))
+                    if (!(unitType == 5) | !(stationIndex == 2))
                     {
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.UnitPrefix + unitPhrase + Strings.UnitSuffix, 3000, 1);
                     }
@@ -240,10 +240,10 @@ namespace fire
             if (e.Key == assessKey && !LadderSafeMode)
             {
                 // The info panel is hidden first so it does not overlap the assessment menu.
-                if (ca40ae7eaa8ee858f8bfc965b9413ccce)
+                if (calloutInfoVisible)
                 {
-                    PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+                    PerFrameDrawing -= OnPerFrameDrawingCalloutInfo;
+                    calloutInfoVisible = false;
                 }
                 // A previously selected ped takes priority over the nearest ped within 5 units.
                 if (Game.Exists(selectedPed))
@@ -276,32 +276,32 @@ namespace fire
                             ped_too = true;
                             // Random.Next excludes its upper bound, so health is 2 to 79 and the
                             // pulse at 239 is 50 to 74.
-                            int health = cbbe60c28b18abd69942516b3cad67e9f.Next(2, 80);
+                            int health = randomSource.Next(2, 80);
                             ped_target.Health = health;
-                            evacuationPercent = cbbe60c28b18abd69942516b3cad67e9f.Next(50, 75);
+                            evacuationPercent = randomSource.Next(50, 75);
                             // Reading bands follow health. For example, health 12 falls under the
                             // below-15 test and gives 210 to 229.
                             if (health < 5)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(180, 190);
+                                patientReading = randomSource.Next(180, 190);
                             }
                             else if (health < 10)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(195, 210);
+                                patientReading = randomSource.Next(195, 210);
                             }
                             else if (health < 15)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(210, 230);
+                                patientReading = randomSource.Next(210, 230);
                             }
                             else if (health < 20)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(230, 250);
+                                patientReading = randomSource.Next(230, 250);
                             }
                             else if (health < 40)
                             {
                                 // Health 40 to 49 does not match this band or the exact 50 test,
                                 // so it falls through to the below-60 band (290 to 319).
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(250, 270);
+                                patientReading = randomSource.Next(250, 270);
                             }
                             else if (health == 50)
                             {
@@ -311,15 +311,15 @@ namespace fire
                             }
                             else if (health < 60)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(290, 320);
+                                patientReading = randomSource.Next(290, 320);
                             }
                             else if (health < 80)
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(330, 360);
+                                patientReading = randomSource.Next(330, 360);
                             }
                             else
                             {
-                                patientReading = cbbe60c28b18abd69942516b3cad67e9f.Next(360, 395);
+                                patientReading = randomSource.Next(360, 395);
                             }
                         }
                         LadderSafeMode = true;
@@ -616,17 +616,17 @@ namespace fire
             }
             #endregion
             // The info panel can be toggled only while on scene.
-            if (e.Key == infoKey && onMission && c3a2698c260db1ea667ab3440bfa27027)
+            if (e.Key == infoKey && onMission && calloutAssigned)
             {
-                if (ca40ae7eaa8ee858f8bfc965b9413ccce)
+                if (calloutInfoVisible)
                 {
-                    PerFrameDrawing -= c5f3dffb5a29498c0ea5ddfa6a1993052;
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+                    PerFrameDrawing -= OnPerFrameDrawingCalloutInfo;
+                    calloutInfoVisible = false;
                 }
                 else
                 {
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
-                    PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
+                    calloutInfoVisible = true;
+                    PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
                 }
             }
             if (e.Key == overlayKey && onMission)
@@ -671,12 +671,12 @@ namespace fire
                 if (e.Key == Keys.Left)
                 {
                     leftFrontDoorKeyHeld = true;
-                    c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
+                    jawsLoopSound.PlayLooping();
                 }
                 if (e.Key == Keys.Right)
                 {
                     rightFrontDoorKeyHeld = true;
-                    c8c02cbfa3b7dcb64e94b0f50a45b481f.PlayLooping();
+                    jawsLoopSound.PlayLooping();
                 }
                 // Return ends the oxygen session. The nearest vehicle's driver becomes the target
                 // unless the player is already on scene.
@@ -690,7 +690,7 @@ namespace fire
                     Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 5f);
                     if (Game.Exists(veh))
                     {
-                        if (!c3a2698c260db1ea667ab3440bfa27027)
+                        if (!calloutAssigned)
                         {
                             ped_target = veh.GetPedOnSeat(VehicleSeat.Driver);
                         }
@@ -724,22 +724,22 @@ namespace fire
                 if (Keys.Left == e.Key)
                 {
                     ladderLeftKeyHeld = true;
-                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
+                    ladderLoopSound.PlayLooping();
                 }
                 if (Keys.Right == e.Key)
                 {
                     ladderRightKeyHeld = true;
-                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
+                    ladderLoopSound.PlayLooping();
                 }
                 if (Keys.Up == e.Key)
                 {
                     ladderUpKeyHeld = true;
-                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
+                    ladderLoopSound.PlayLooping();
                 }
                 if (Keys.Down == e.Key)
                 {
                     ladderDownKeyHeld = true;
-                    c0e36caef4540e4cc434e3d188b25ed7c.PlayLooping();
+                    ladderLoopSound.PlayLooping();
                 }
                 // Return undoes everything 549 to 557 set up, in reverse, and gives control back.
                 if (Keys.Return == e.Key)
@@ -873,7 +873,7 @@ namespace fire
             }
             // The menus form an else-if chain, so one key press is handled by at most one of them,
             // checked in this order.
-            if (c6ccad1c3d0624a83fc9eff9c45573500.isActive)
+            if (stationMenuCamera.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -892,15 +892,15 @@ namespace fire
                 {
                     // The menu index becomes the station index that the spawn and teleport code
                     // use.
-                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = stationMenuIndex;
-                    c6ccad1c3d0624a83fc9eff9c45573500.Deactivate();
+                    stationIndex = stationMenuIndex;
+                    stationMenuCamera.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= OnPhoneGraphicsTick;
                     stationOrParamedicCaptionVisible = false;
                     missionMods();
                 }
             }
-            else if (c14d2d545f15a3b964bb8567e5c0d813b.isActive)
+            else if (paramedicMenuCamera.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -916,21 +916,21 @@ namespace fire
                 }
                 if (Keys.Return == e.Key)
                 {
-                    cd4ffc3a00a5d8764348d0b6d127ee5b3 = paramedicMenuIndex;
+                    stationIndex = paramedicMenuIndex;
                     onShift = true;
-                    c14d2d545f15a3b964bb8567e5c0d813b.Deactivate();
+                    paramedicMenuCamera.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= finalCamera;
                     stationOrParamedicCaptionVisible = false;
                     Player.Character.Visible = true;
                     // Model 5 marks the paramedic unit. It locks unit changes at 118 and selects
                     // the oxygen path at 1167.
-                    cc2466cce5a5dab554c6848e7da8a599a = 5;
+                    unitType = 5;
                     Wait(15);
                     missionMods3();
                 }
             }
-            else if (cdb1ddc6436eeb05fa56c430e12202bd9.isActive)
+            else if (vehicleMenuCamera.isActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -948,32 +948,32 @@ namespace fire
                 {
                     // The chosen vehicle's model decides the unit number and outfit. vehModel1
                     // gives the paramedic model without the jacket template.
-                    if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit1VehicleModel)
+                    if (stationVehicles[vehicleMenuIndex].Model == unit1VehicleModel)
                     {
-                        cc2466cce5a5dab554c6848e7da8a599a = 1;
+                        unitType = 1;
                         Player.Model = new Model(Strings.ParamedicModel);
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit2VehicleModel)
+                    else if (stationVehicles[vehicleMenuIndex].Model == unit2VehicleModel)
                     {
-                        cc2466cce5a5dab554c6848e7da8a599a = 2;
+                        unitType = 2;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == ladderTruckModel)
+                    else if (stationVehicles[vehicleMenuIndex].Model == ladderTruckModel)
                     {
-                        cc2466cce5a5dab554c6848e7da8a599a = 3;
+                        unitType = 3;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit4VehicleModel)
+                    else if (stationVehicles[vehicleMenuIndex].Model == unit4VehicleModel)
                     {
-                        cc2466cce5a5dab554c6848e7da8a599a = 4;
+                        unitType = 4;
                         Player.Model = new Model(Strings.FirefighterModel);
                         SkinTemplate Template = Player.Character.Skin.Template;
                         Template.SetComponent(PedComponent.UpperBody, 0, 0);
@@ -983,25 +983,25 @@ namespace fire
                     PerFrameDrawing -= OnGraphicsTick;
                     vehicleMenuCaptionVisible = false;
                     onShift = true;
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
                         // These teleport targets are the same coordinates as the station blips at
                         // 25, 30 and 35.
                         Player.TeleportTo(new Vector3(-271.885f, 1542.18f, 20.4199f).ToGround());
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
                         Player.TeleportTo(new Vector3(286.831f, -335.313f, 4.95749f).ToGround());
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                    else if (stationIndex == 2)
                     {
                         Player.TeleportTo(new Vector3(-380.26f, 224.97f, 14.7691f).ToGround());
                     }
-                    cdb1ddc6436eeb05fa56c430e12202bd9.Deactivate();
+                    vehicleMenuCamera.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
                     // Starting a shift always marks the unit available and off scene.
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    unitAvailable = true;
+                    calloutAssigned = false;
                 }
             }
             else if (LadderMenuActive)
@@ -1055,17 +1055,17 @@ namespace fire
                     if (e.Key == reportKey)
                     {
                         string unitText = "";
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitText = Strings.FDInside1;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitText = Strings.FDInside2;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1074,17 +1074,17 @@ namespace fire
                                 unitText = Strings.FDInside;
                             }
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        else if (stationIndex == 1)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitText = Strings.LSFDInside1;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitText = Strings.LSFDInside2;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1093,7 +1093,7 @@ namespace fire
                                 unitText = Strings.LSFDInside;
                             }
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitText = Strings.HELIInside;
                         }
@@ -1148,17 +1148,17 @@ namespace fire
                     if (e.Key == reportKey)
                     {
                         string unitText = "";
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                        if (stationIndex == 0)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitText = Strings.FDInside1;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitText = Strings.FDInside2;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1167,17 +1167,17 @@ namespace fire
                                 unitText = Strings.FDInside;
                             }
                         }
-                        else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        else if (stationIndex == 1)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
                                 unitText = Strings.LSFDInside1;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
                                 unitText = Strings.LSFDInside2;
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            else if (unitType == 5)
                             {
                                 unitText = Strings.HELIInside;
                             }
@@ -1186,7 +1186,7 @@ namespace fire
                                 unitText = Strings.LSFDInside;
                             }
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitText = Strings.HELIInside;
                         }
@@ -1252,16 +1252,16 @@ namespace fire
             {
                 // Acts as a toggle. Any state other than available and off scene is reset to
                 // available and off scene.
-                if (cf3b38a6fdb8d0646422030ed042ba533 && !c3a2698c260db1ea667ab3440bfa27027)
+                if (unitAvailable && !calloutAssigned)
                 {
-                    cf3b38a6fdb8d0646422030ed042ba533 = false;
-                    c3a2698c260db1ea667ab3440bfa27027 = true;
+                    unitAvailable = false;
+                    calloutAssigned = true;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.StatusBusy, 4000, 1);
                 }
                 else
                 {
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    unitAvailable = true;
+                    calloutAssigned = false;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.StatusAvailable, 4000, 1);
                 }
             }
@@ -1270,7 +1270,7 @@ namespace fire
                 if (onMission)
                 {
                     // A callout starts only when the unit is available and not on scene.
-                    if (cf3b38a6fdb8d0646422030ed042ba533 && !c3a2698c260db1ea667ab3440bfa27027)
+                    if (unitAvailable && !calloutAssigned)
                     {
                         PickRandomEncounter();
                     }
@@ -1323,7 +1323,7 @@ namespace fire
                 {
                     // The non-short-circuit OR here just tests model 1 or 2. Those units use the
                     // bat weapon in place of the oxygen prop.
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    if (unitType == 1 | unitType == 2)
                     {
                         ladderPlaced = false;
                         oxygen_mask = false;
@@ -1532,7 +1532,7 @@ namespace fire
                                 }
                                 else if (oxygen_mask | attached_oxyg)
                                 {
-                                    if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                    if (unitType == 1 | unitType == 2)
                                     {
                                         ladderPlaced = false;
                                         oxygen_mask = false;
@@ -1664,7 +1664,7 @@ namespace fire
                     }
                     else if (oxygen_mask | attached_oxyg)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        if (unitType == 1 | unitType == 2)
                         {
                             // Compares the current weapon with the bat name to decide whether to
                             // drop or equip it.
@@ -1876,7 +1876,7 @@ namespace fire
                     }
                     else if (equipmentMenuIndex == 5)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        if (unitType == 1 | unitType == 2)
                         {
                             ladderPlaced = true;
                             oxygen_mask = true;

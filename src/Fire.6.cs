@@ -55,7 +55,7 @@ namespace fire
            Tick -= this.NotOnShift;
            // The index 0, 1 or 2 chooses the case in spawnVehicles, so it must be set before
            // missionMods runs.
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
+           this.stationIndex = 0;
            this.missionMods();
            return;
        }
@@ -65,7 +65,7 @@ namespace fire
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
+           this.stationIndex = 1;
            this.missionMods();
            return;
        }
@@ -75,7 +75,7 @@ namespace fire
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
+           this.stationIndex = 2;
            this.missionMods();
            return;
        }
@@ -86,7 +86,7 @@ namespace fire
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 0;
+           this.stationIndex = 0;
            // Both indexes are set here. The second one picks the teleport and car branch in
            // missionMods3, the camera spot in nextPosCamera2 and the caption in finalCamera, and
            // it is used as an array index, so it must stay 0 to 2.
@@ -99,7 +99,7 @@ namespace fire
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 1;
+           this.stationIndex = 1;
            this.paramedicMenuIndex = 1;
            this.missionMods3();
            return;
@@ -111,7 +111,7 @@ namespace fire
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.NotOnShift;
-           this.cd4ffc3a00a5d8764348d0b6d127ee5b3 = 2;
+           this.stationIndex = 2;
            this.paramedicMenuIndex = 2;
            this.missionMods3();
        }
@@ -130,17 +130,17 @@ namespace fire
        Wait(20);
        // Each slot is checked on its own, because case 2 of spawnVehicles fills only slot 0 and
        // slots 1 and 2 can still hold older vehicles.
-       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0]))
+       if (Game.Exists(this.stationVehicles[0]))
        {
-         this.c5ae78c6b34c66608387fe62cd5c404b1[0].Delete();
+         this.stationVehicles[0].Delete();
        }
-       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1]))
+       if (Game.Exists(this.stationVehicles[1]))
        {
-         this.c5ae78c6b34c66608387fe62cd5c404b1[1].Delete();
+         this.stationVehicles[1].Delete();
        }
-       if (Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2]))
+       if (Game.Exists(this.stationVehicles[2]))
        {
-         this.c5ae78c6b34c66608387fe62cd5c404b1[2].Delete();
+         this.stationVehicles[2].Delete();
        }
        // The wait lets the fade run before the new set appears.
        Wait(2000);
@@ -150,9 +150,9 @@ namespace fire
        // The vehicles must exist before nextPosCamera1 runs, because it reads a vehicle's offset
        // position.
        this.spawnVehicles();
-       if (!this.cdb1ddc6436eeb05fa56c430e12202bd9.isActive)
+       if (!this.vehicleMenuCamera.isActive)
        {
-         this.cdb1ddc6436eeb05fa56c430e12202bd9.Activate();
+         this.vehicleMenuCamera.Activate();
        }
        this.nextPosCamera1();
        Function.Call("DO_SCREEN_FADE_IN", 0);
@@ -166,7 +166,7 @@ namespace fire
      {
        Function.Call("IGNORE_NEXT_RESTART", true);
        Player.Model = new Model("s_m_y_dealer_01");
-       this.cc2466cce5a5dab554c6848e7da8a599a = 5;
+       this.unitType = 5;
        this.onShift = true;
        if (this.paramedicMenuIndex == 0)
        {
@@ -232,8 +232,8 @@ namespace fire
            }
        }
 
-       this.c3a2698c260db1ea667ab3440bfa27027 = false;
-       this.cf3b38a6fdb8d0646422030ed042ba533 = true;
+       this.calloutAssigned = false;
+       this.unitAvailable = true;
 
        Function.Call("IGNORE_NEXT_RESTART", false);
      }
@@ -246,81 +246,81 @@ namespace fire
      private void spawnVehicles()
      {
 
-       int missionRefference = this.cd4ffc3a00a5d8764348d0b6d127ee5b3;
+       int missionRefference = this.stationIndex;
 
        switch (missionRefference)
          {
            case 0:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", -270.715f, 1529.32f, 20.5746f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(-272.554f, 1523.8f, 19.8603f));
+           this.stationVehicles[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(-272.554f, 1523.8f, 19.8603f));
            // These loops have no limit. If a model never loads, the script waits here for good.
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           while (!(Game.Exists(this.stationVehicles[0])))
            {
              Wait(5);
            }
            // Heading and ground placement are applied only once the vehicle exists, since they act
            // on the live entity.
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 271.66f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+           this.stationVehicles[0].Heading = 271.66f;
+           this.stationVehicles[0].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.unit4VehicleModel), new Vector3(-270.715f, 1529.32f, 20.5746f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
+           this.stationVehicles[1] = World.CreateVehicle(new Model(this.unit4VehicleModel), new Vector3(-270.715f, 1529.32f, 20.5746f));
+           while (!(Game.Exists(this.stationVehicles[1])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 271.66f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
+           this.stationVehicles[1].Heading = 271.66f;
+           this.stationVehicles[1].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-271.55f, 1534.66f, 20.192f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
+           this.stationVehicles[2] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-271.55f, 1534.66f, 20.192f));
+           while (!(Game.Exists(this.stationVehicles[2])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2].Heading = 271.66f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2].PlaceOnGroundProperly();
+           this.stationVehicles[2].Heading = 271.66f;
+           this.stationVehicles[2].PlaceOnGroundProperly();
 
            break;
 
            case 1:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", 286.831f, -335.313f, 4.95749f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(288.974f, -366.338f, 4.39146f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           this.stationVehicles[0] = World.CreateVehicle(new Model(this.unit1VehicleModel), new Vector3(288.974f, -366.338f, 4.39146f));
+           while (!(Game.Exists(this.stationVehicles[0])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 269.94f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+           this.stationVehicles[0].Heading = 269.94f;
+           this.stationVehicles[0].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(290.868f, -359.181f, 4.73826f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[1])))
+           this.stationVehicles[1] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(290.868f, -359.181f, 4.73826f));
+           while (!(Game.Exists(this.stationVehicles[1])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1].Heading = 180.01f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[1].PlaceOnGroundProperly();
+           this.stationVehicles[1].Heading = 180.01f;
+           this.stationVehicles[1].PlaceOnGroundProperly();
 
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2] = World.CreateVehicle(new Model(this.ladderTruckModel), new Vector3(290.842f, -349.488f, 4.94522f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[2])))
+           this.stationVehicles[2] = World.CreateVehicle(new Model(this.ladderTruckModel), new Vector3(290.842f, -349.488f, 4.94522f));
+           while (!(Game.Exists(this.stationVehicles[2])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2].Heading = 180.01f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[2].PlaceOnGroundProperly();
+           this.stationVehicles[2].Heading = 180.01f;
+           this.stationVehicles[2].PlaceOnGroundProperly();
 
            break;
 
            case 2:
 
            Function.Call("NEW_LOAD_SCENE_START_SPHERE", -377.597f, 221.721f, 14.6007f, 60f);
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-377.597f, 221.721f, 14.6007f));
-           while (!(Game.Exists(this.c5ae78c6b34c66608387fe62cd5c404b1[0])))
+           this.stationVehicles[0] = World.CreateVehicle(new Model(this.unit2VehicleModel), new Vector3(-377.597f, 221.721f, 14.6007f));
+           while (!(Game.Exists(this.stationVehicles[0])))
            {
              Wait(5);
            }
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].Heading = 269.38f;
-           this.c5ae78c6b34c66608387fe62cd5c404b1[0].PlaceOnGroundProperly();
+           this.stationVehicles[0].Heading = 269.38f;
+           this.stationVehicles[0].PlaceOnGroundProperly();
 
            break;
          }
@@ -333,12 +333,12 @@ namespace fire
      /// </summary>
      private void nextPosCamera1()
      {
-       if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+       if (this.stationIndex == 2)
        {
          this.vehicleMenuIndex = 0;
        }
-       this.cdb1ddc6436eeb05fa56c430e12202bd9.Position = this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex].GetOffsetPosition(new Vector3(0f, 8f, 1f));
-       this.cdb1ddc6436eeb05fa56c430e12202bd9.LookAt(this.c5ae78c6b34c66608387fe62cd5c404b1[this.vehicleMenuIndex]);
+       this.vehicleMenuCamera.Position = this.stationVehicles[this.vehicleMenuIndex].GetOffsetPosition(new Vector3(0f, 8f, 1f));
+       this.vehicleMenuCamera.LookAt(this.stationVehicles[this.vehicleMenuIndex]);
        // The flag makes sure the draw handler is added only once. Without it, every call would add
        // another handler and the drawing would repeat.
        if (!this.vehicleMenuCaptionVisible)
@@ -377,15 +377,15 @@ namespace fire
            camheading = (float)90.0f;
            Player.TeleportTo(new Vector3(-372.597f, 221.721f, 16.6007f));
          }
-       this.c6ccad1c3d0624a83fc9eff9c45573500.Position = outrocamarr;
-       this.c6ccad1c3d0624a83fc9eff9c45573500.Heading = camheading;
+       this.stationMenuCamera.Position = outrocamarr;
+       this.stationMenuCamera.Heading = camheading;
        // The camera is told to look at its own position, so in effect only the heading set above
        // decides where it faces.
-       this.c6ccad1c3d0624a83fc9eff9c45573500.LookAt(outrocamarr);
+       this.stationMenuCamera.LookAt(outrocamarr);
 
-       if (!this.c6ccad1c3d0624a83fc9eff9c45573500.isActive)
+       if (!this.stationMenuCamera.isActive)
        {
-         this.c6ccad1c3d0624a83fc9eff9c45573500.Activate();
+         this.stationMenuCamera.Activate();
        }
 
        if (!this.stationOrParamedicCaptionVisible)
@@ -400,9 +400,9 @@ namespace fire
      {
        // defines
        Player.Character.Visible = false;
-       this.c3e53051a984c9eb9f52e54fce96b4598[0] = new Vector3(-433.492f, 1336.22f, 19.5423f);
-       this.c3e53051a984c9eb9f52e54fce96b4598[1] = new Vector3(-219.668f, -567.883f, 9f);
-       this.c3e53051a984c9eb9f52e54fce96b4598[2] = new Vector3(44.6092f, 174.755f, 18f);
+       this.paramedicCameraPositions[0] = new Vector3(-433.492f, 1336.22f, 19.5423f);
+       this.paramedicCameraPositions[1] = new Vector3(-219.668f, -567.883f, 9f);
+       this.paramedicCameraPositions[2] = new Vector3(44.6092f, 174.755f, 18f);
        float camheading = (float)0f;
 
        if (this.paramedicMenuIndex == 0)
@@ -421,13 +421,13 @@ namespace fire
            Player.TeleportTo(new Vector3(44.6092f, 174.755f, 14.593f));
          }
 
-       this.c14d2d545f15a3b964bb8567e5c0d813b.Position = this.c3e53051a984c9eb9f52e54fce96b4598[this.paramedicMenuIndex];
-       this.c14d2d545f15a3b964bb8567e5c0d813b.Heading = camheading;
-       this.c14d2d545f15a3b964bb8567e5c0d813b.LookAt(this.c3e53051a984c9eb9f52e54fce96b4598[this.paramedicMenuIndex]);
+       this.paramedicMenuCamera.Position = this.paramedicCameraPositions[this.paramedicMenuIndex];
+       this.paramedicMenuCamera.Heading = camheading;
+       this.paramedicMenuCamera.LookAt(this.paramedicCameraPositions[this.paramedicMenuIndex]);
 
-       if (!this.c14d2d545f15a3b964bb8567e5c0d813b.isActive)
+       if (!this.paramedicMenuCamera.isActive)
        {
-         this.c14d2d545f15a3b964bb8567e5c0d813b.Activate();
+         this.paramedicMenuCamera.Activate();
        }
 
        // This uses the same flag as nextPosCamera; Return in either menu removes the draw handler

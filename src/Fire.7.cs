@@ -14,19 +14,19 @@ namespace fire
         {
             string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
 
-            if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit1VehicleModel)
+            if (stationVehicles[vehicleMenuIndex].Model == unit1VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7736);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit2VehicleModel)
+            else if (stationVehicles[vehicleMenuIndex].Model == unit2VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7767);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == ladderTruckModel)
+            else if (stationVehicles[vehicleMenuIndex].Model == ladderTruckModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7796);
             }
-            else if (c5ae78c6b34c66608387fe62cd5c404b1[vehicleMenuIndex].Model == unit4VehicleModel)
+            else if (stationVehicles[vehicleMenuIndex].Model == unit4VehicleModel)
             {
                 carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7825);
             }
@@ -83,7 +83,7 @@ namespace fire
                 // leaving the handler attached would let the trigger fire again.
                 Tick -= new EventHandler(OnInteriorTickCode01);
                 followUpDestinationBlip.Delete();
-                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                beepSound.Play();
                 // About a one-second pause so the sound just started is heard before the spoken
                 // prompt begins.
                 Wait(1005);
@@ -126,10 +126,10 @@ namespace fire
                     System.Speech.Synthesis.Prompt prompt1_0 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8819));
                     TTS_call.Rate = -3;
 
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                    cc10f56ee0239f5d276fc7efa771c927c = false;
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    calloutAssigned = false;
+                    calloutActive = false;
+                    arrivedOnScene = false;
+                    unitAvailable = true;
 
                     // Releases this entity to the game instead of deleting it.
                     if (Game.Exists(ped_target))
@@ -355,9 +355,9 @@ namespace fire
 
                 // The camera sits about 1.5 units above floor height and looks at the player; the
                 // 2500 ms wait holds the shot before the HUD comes back.
-                ced604cdf3b94f6efa72a2ef7914b589a.Position = new Vector3(-1361.55f, 1252.93f, 24.8f);
-                ced604cdf3b94f6efa72a2ef7914b589a.LookAt(Player.Character);
-                ced604cdf3b94f6efa72a2ef7914b589a.Activate();
+                cutsceneCamera.Position = new Vector3(-1361.55f, 1252.93f, 24.8f);
+                cutsceneCamera.LookAt(Player.Character);
+                cutsceneCamera.Activate();
                 Wait(2500);
 
                 string hideHudMenuThisFrame1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(2856);
@@ -372,7 +372,7 @@ namespace fire
                 {
                     secondCutscenePed.Task.ClearAllImmediately();
                 }
-                ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
+                cutsceneCamera.Deactivate();
 
                 Interval = 10;
                 Tick += new EventHandler(OnInteriorTickCode04);
@@ -473,10 +473,10 @@ namespace fire
 
                 // These four flag values match the ones set when the first dispatcher fails to
                 // spawn, so both ways out leave the same state.
-                c3a2698c260db1ea667ab3440bfa27027 = false;
-                c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                cc10f56ee0239f5d276fc7efa771c927c = false;
-                cf3b38a6fdb8d0646422030ed042ba533 = true;
+                calloutAssigned = false;
+                calloutActive = false;
+                arrivedOnScene = false;
+                unitAvailable = true;
             }
         }
         #endregion

@@ -16,10 +16,10 @@ namespace fire
         { 
             // Only i == 0 and i == 1 get their own tables; every other value of i, including
             // negative ones, falls through to the last table.
-            if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+            if (stationIndex == 0)
 {
 // Next(24) returns 0 to 23, so each of cases 0 to 23 below is equally likely, at about 1 in 24.
-int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(24); 
+int rnd = randomSource.Next(24); 
 int rnd3 = rnd; 
 switch (rnd3)
 {
@@ -305,10 +305,10 @@ calloutHeading = 22.3912f;
 break;
 }
 } 
-else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+else if (stationIndex == 1)
 {
 // Next(21) returns 0 to 20, matching cases 0 to 20 below, so each has a chance of 1 in 21.
-int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(21); 
+int rnd = randomSource.Next(21); 
 int rnd3 = rnd; 
 switch (rnd3)
 {
@@ -553,7 +553,7 @@ else
 {
 // Next(29) returns 0 to 28, matching cases 0 to 28 of this table one for one, so each has a chance
 // of 1 in 29.
-int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(29); 
+int rnd = randomSource.Next(29); 
 int rnd3 = rnd; 
 switch (rnd3)
 {

@@ -14,11 +14,11 @@ namespace fire
 
     public partial class Fire : Script
     {
-        private void c992218ae68d704529c9ad20aa9e313e3()
+        private void StartBuildingVictimCall()
         {
             if (this.onMission)
             {
-                if (this.c3a2698c260db1ea667ab3440bfa27027)
+                if (this.calloutAssigned)
                 {
                     // The key handler is attached on every pass through this branch. Each exit
                     // path detaches it once with -=, so it is removed first: a second StartCall
@@ -32,17 +32,17 @@ namespace fire
                     // ambulance, 5 is police, and anything else is generic. The same cascade is
                     // repeated in each key branch, so wording changes must be made in all four
                     // places.
-                    if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (this.stationIndex == 0)
                     {
-                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (this.unitType == 1)
                         {
                             this.unitPhrase = "A fire has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (this.unitType == 2)
                         {
                             this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (this.unitType == 5)
                         {
                             this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
@@ -51,17 +51,17 @@ namespace fire
                             this.unitPhrase = "There is an incident that has been caused by ";
                         }
                     }
-                    else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (this.stationIndex == 1)
                     {
-                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (this.unitType == 1)
                         {
                             this.unitPhrase = "A fire has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (this.unitType == 2)
                         {
                             this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (this.unitType == 5)
                         {
                             this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
@@ -70,7 +70,7 @@ namespace fire
                             this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                         }
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -81,7 +81,7 @@ namespace fire
 
                     // This flag is set below once the marker exists, so the intro, sounds and
                     // marker are created only once per call even if StartCall runs again.
-                    if (!this.c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    if (!this.calloutActive)
                     {
                         // The prefix is handed over together with the location lead-in before
                         // anything is spoken.
@@ -98,9 +98,9 @@ namespace fire
                             | this.Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) <
                             45.0f)
                         {
-                            if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            if (this.unitType == 5)
                             {
-                                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                this.beepSound.Play();
 
                                 // The pause lets the radio cue finish before speech starts.
                                 // SoundPlayer.Play is asynchronous, so without the wait the two
@@ -115,7 +115,7 @@ namespace fire
                             }
                             else
                             {
-                                this.c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                this.dispatchStartSound.Play();
                                 // The longer pause covers the longer opening cue before the
                                 // service-specific cue is played.
                                 this.Wait(2020);
@@ -124,21 +124,21 @@ namespace fire
                                 // sound here although no text branch handles 3, and any other
                                 // value, including 5, which is excluded above, falls to the last
                                 // sound.
-                                if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                if (this.unitType == 1)
                                 {
-                                    this.cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                    this.batDispatchSound.Play();
                                 }
-                                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                else if (this.unitType == 2)
                                 {
-                                    this.ceee5606292eb7cb5cba057ca86016c43.Play();
+                                    this.engineDispatchSound.Play();
                                 }
-                                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                else if (this.unitType == 3)
                                 {
-                                    this.c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                    this.ladderDispatchSound.Play();
                                 }
                                 else
                                 {
-                                    this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                    this.rescueDispatchSound.Play();
                                 }
                                 
                                 // Waits for the service cue to finish before the location is
@@ -151,7 +151,7 @@ namespace fire
                         }
                         else
                         {
-                            this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            this.beepSound.Play();
                             this.Wait(1005);
 
                             this.TTS_call.SpeakAsync("There is a 911 call from " + this.locationText);
@@ -161,26 +161,26 @@ namespace fire
                         // The marker sits at the incident position held in the three coordinate
                         // fields, so those fields must be filled before this runs. Turning the
                         // route on draws a GPS path to it.
-                        this.c1e69ca3fcb1068a8215eccc2293765f6 =
+                        this.calloutBlip =
                             Blip.AddBlip(
                                 new Vector3(
                                     this.x,
                                     this.y,
                                     this.z));
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Name = "Something Happened Here";
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        this.calloutBlip.Icon = BlipIcon.Misc_Objective;
+                        this.calloutBlip.Color = (BlipColor)0;
+                        this.calloutBlip.Name = "Something Happened Here";
+                        this.calloutBlip.Friendly = true;
+                        this.calloutBlip.RouteActive = true;
 
                         // Set after the marker is created so that a later StartCall skips the
                         // announcement block. Dropping the call with F5 is what clears it again.
-                        this.c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        this.calloutActive = true;
                         // The per-frame drawing handler and its flag are paired. Every path that
                         // removes the handler also sets the flag back to false, so keep them in
                         // step.
-                        this.PerFrameDrawing += this.c5f3dffb5a29498c0ea5ddfa6a1993052;
-                        this.ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        this.PerFrameDrawing += this.OnPerFrameDrawingCalloutInfo;
+                        this.calloutInfoVisible = true;
                     }
 
                     this.Interval = 10;
@@ -199,13 +199,13 @@ namespace fire
             // task, while other services only repeat the description and keep the call active.
             if (this.firstCallKey == e.Key)
             {
-                if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                if (this.unitType == 5)
                 {
                     // Teardown for a police accept. It removes the drawing and every call tick
                     // handler before the next stage adds its own tick, so no old handler keeps
                     // running alongside the new one.
-                    this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
-                    this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+                    this.PerFrameDrawing -= this.OnPerFrameDrawingCalloutInfo;
+                    this.calloutInfoVisible = false;
 
                     this.sceneFireStarted = false;
                     this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
@@ -217,15 +217,15 @@ namespace fire
                     // in this method no longer respond.
                     this.KeyDown -= this.OnCallKeyDown;
 
-                    this.cc10f56ee0239f5d276fc7efa771c927c = false;
+                    this.arrivedOnScene = false;
                     // Game.Exists guards against a marker that was never created or was already
                     // removed.
-                    if (Game.Exists(this.c1e69ca3fcb1068a8215eccc2293765f6))
+                    if (Game.Exists(this.calloutBlip))
                     {
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                        this.calloutBlip.Delete();
                     }
 
-                    this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                    this.beepSound.Play();
 
                     this.Wait(1005);
 
@@ -249,7 +249,7 @@ namespace fire
                         // The pause lets the first radio message and the route settle before the
                         // next instruction is read out.
                         this.Wait(4800);
-                        this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        this.beepSound.Play();
                         this.Wait(1005);
                         this.TTS_call.SpeakAsync("You are viewing the listing for the Test Drive");
                         this.TTS_call.Rate = -2;
@@ -268,7 +268,7 @@ namespace fire
                         this.followUpDestinationBlip.Friendly = true;
                         this.followUpDestinationBlip.RouteActive = true;
                         this.Wait(4800);
-                        this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        this.beepSound.Play();
                         this.Wait(1005);
                         this.TTS_call.SpeakAsync("You now have to drive this Car and 0swap the exhaust, and replace the stock wheels");
                         this.TTS_call.Rate = -2;
@@ -278,17 +278,17 @@ namespace fire
                 }
                 else
                 {
-                    if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (this.stationIndex == 0)
                     {
-                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (this.unitType == 1)
                         {
                             this.unitPhrase = "A fire has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (this.unitType == 2)
                         {
                             this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (this.unitType == 5)
                         {
                             this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
@@ -297,17 +297,17 @@ namespace fire
                             this.unitPhrase = "There is an incident that has been caused by ";
                         }
                     }
-                    else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (this.stationIndex == 1)
                     {
-                        if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (this.unitType == 1)
                         {
                             this.unitPhrase = "A fire has been caused by ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (this.unitType == 2)
                         {
                             this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                         }
-                        else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (this.unitType == 5)
                         {
                             this.unitPhrase = "There is police needed for an incident that has been caused by ";
                         }
@@ -316,7 +316,7 @@ namespace fire
                             this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                         }
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -337,17 +337,17 @@ namespace fire
             // both actions would trigger both.
             if (this.secondCallKey == e.Key)
             {
-                if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (this.stationIndex == 0)
                 {
-                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (this.unitType == 1)
                     {
                         this.unitPhrase = "A fire has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (this.unitType == 2)
                     {
                         this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -356,17 +356,17 @@ namespace fire
                         this.unitPhrase = "There is an incident that has been caused by ";
                     }
                 }
-                else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (this.stationIndex == 1)
                 {
-                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (this.unitType == 1)
                     {
                         this.unitPhrase = "A fire has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (this.unitType == 2)
                     {
                         this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -375,7 +375,7 @@ namespace fire
                         this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                     }
                 }
-                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (this.unitType == 5)
                 {
                     this.unitPhrase = "There is police needed for an incident that has been caused by ";
                 }
@@ -396,17 +396,17 @@ namespace fire
             // after a non-police accept.
             if (e.Key == System.Windows.Forms.Keys.F5)
             {
-                if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (this.stationIndex == 0)
                 {
-                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (this.unitType == 1)
                     {
                         this.unitPhrase = "A fire has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (this.unitType == 2)
                     {
                         this.unitPhrase = "There is an ambulance needed for an incident that has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -415,17 +415,17 @@ namespace fire
                         this.unitPhrase = "There is an incident that has been caused by ";
                     }
                 }
-                else if (this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (this.stationIndex == 1)
                 {
-                    if (this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (this.unitType == 1)
                     {
                         this.unitPhrase = "A fire has been caused by ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (this.unitType == 2)
                     {
                         this.unitPhrase = "There is an ambulance needed for an incident that has been caused by an armed person driving a ";
                     }
-                    else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (this.unitType == 5)
                     {
                         this.unitPhrase = "There is police needed for an incident that has been caused by ";
                     }
@@ -434,7 +434,7 @@ namespace fire
                         this.unitPhrase = "There is an incident that has been caused by an armed person driving a ";
                     }
                 }
-                else if (this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (this.unitType == 5)
                 {
                     this.unitPhrase = "There is police needed for an incident that has been caused by ";
                 }
@@ -443,7 +443,7 @@ namespace fire
                     this.unitPhrase = "There is an suspect on foot, with weapons engaging ";
                 }
 
-                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                this.beepSound.Play();
 
                 this.Wait(1005);
                 // The drop message is spoken before teardown, so it still plays even though the
@@ -451,8 +451,8 @@ namespace fire
                 this.TTS_call.SpeakAsync(this.unitPhrase +
                                     ", you are now unassigned to this call.");
                 this.TTS_call.Rate = -2;
-                this.PerFrameDrawing -= this.c5f3dffb5a29498c0ea5ddfa6a1993052;
-                this.ca40ae7eaa8ee858f8bfc965b9413ccce = false;
+                this.PerFrameDrawing -= this.OnPerFrameDrawingCalloutInfo;
+                this.calloutInfoVisible = false;
 
                 this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
                 this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
@@ -463,14 +463,14 @@ namespace fire
 
                 // Clearing these flags resets the call so that StartCall can announce a new one.
                 // Setting the last flag true marks the call as abandoned for code that checks it.
-                this.c3a2698c260db1ea667ab3440bfa27027 = false;
+                this.calloutAssigned = false;
                 this.sceneFireStarted = false;
-                this.c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                this.cc10f56ee0239f5d276fc7efa771c927c = false;
-                this.cf3b38a6fdb8d0646422030ed042ba533 = true;
-                if (Game.Exists(this.c1e69ca3fcb1068a8215eccc2293765f6))
+                this.calloutActive = false;
+                this.arrivedOnScene = false;
+                this.unitAvailable = true;
+                if (Game.Exists(this.calloutBlip))
                 {
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                    this.calloutBlip.Delete();
                 }
 
                 // The suspect is released only if it still exists. Making it leave its vehicle

@@ -23,30 +23,30 @@ namespace fire
 			global::GTA.Vector3 position = base.Player.Character.Position;
 			// The second flag is set straight away on entry. Wait yields to the game, so without
 			// it a later tick would pass this check again and spawn a second person.
-			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !arrivedOnScene)
 			{
 				// The scene blip is deleted here because a new blip is attached to the person
 				// further down, and that assignment overwrites this reference.
-				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-				cc10f56ee0239f5d276fc7efa771c927c = true;
-				ce6b1e8bd16f7439043d517188b3457ac.Play();
+				calloutBlip.Delete();
+				arrivedOnScene = true;
+				beepSound.Play();
 				// The pause lets the tone finish before the voice starts.
 				Wait(1005);
 				callSign = "";
 				// Picks the spoken call sign. The first field selects one of two sets, with a
 				// fallback for any other value. The second field set to 5 gets the same string in
 				// every set.
-				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (stationIndex == 0)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						callSign = StringTable.Get(54282);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						callSign = StringTable.Get(805);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						callSign = StringTable.Get(824);
 					}
@@ -55,17 +55,17 @@ namespace fire
 						callSign = StringTable.Get(841);
 					}
 				}
-				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (stationIndex == 1)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						callSign = StringTable.Get(54282);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						callSign = StringTable.Get(881);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						callSign = StringTable.Get(824);
 					}
@@ -74,7 +74,7 @@ namespace fire
 						callSign = StringTable.Get(900);
 					}
 				}
-				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+				else if (unitType == 5)
 				{
 					callSign = StringTable.Get(824);
 				}
@@ -124,11 +124,11 @@ namespace fire
 					// On failure the callout flags are cleared and a cancellation is announced.
 					// Clearing the arrival flag means this block can run again while the player is
 					// still inside the radius.
-					c3a2698c260db1ea667ab3440bfa27027 = false;
+					calloutAssigned = false;
 					sceneFireStarted = false;
-					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-					cc10f56ee0239f5d276fc7efa771c927c = false;
-					cf3b38a6fdb8d0646422030ed042ba533 = true;
+					calloutActive = false;
+					arrivedOnScene = false;
+					unitAvailable = true;
 					Prompt prompt = TTS_call.SpeakAsync(callSign + StringTable.Get(54967));
 					TTS_call.Rate = -2;
 					return;
@@ -137,12 +137,12 @@ namespace fire
 				// while the callout is running.
 				victimPed.isRequiredForMission = true;
 				victimPed.Visible = true;
-				c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
-				c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
-				c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
-				c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
-				c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-				c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+				calloutBlip = Blip.AddBlip(victimPed);
+				calloutBlip.Icon = BlipIcon.Medical_Hospital;
+				calloutBlip.Color = BlipColor.White;
+				calloutBlip.Name = StringTable.Get(55447);
+				calloutBlip.Friendly = true;
+				calloutBlip.RouteActive = true;
 				// Low health, an animation that holds its end frame, a task that is always kept,
 				// and a frozen position together keep the person lying in place at the scene.
 				victimPed.Health = 25;
@@ -157,26 +157,26 @@ namespace fire
 		/// handlers. Calling it again during the call keeps one copy of its key and tick handlers
 		/// and announces nothing more.
 		/// </summary>
-		private void c098f47b557e181612fe51567d809e8a8()
+		private void StartIndoorVictimCall()
 		{
 			if (onMission)
 			{
-				if (c3a2698c260db1ea667ab3440bfa27027)
+				if (calloutAssigned)
 				{
 					// Removing the key handler first keeps one copy when the call is drawn again.
 					base.KeyDown -= OnCallKeyDown;
 					base.KeyDown += OnCallKeyDown;
-					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+					if (stationIndex == 0)
 					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (unitType == 1)
 						{
 							unitPhrase = StringTable.Get(54282);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (unitType == 2)
 						{
 							unitPhrase = StringTable.Get(805);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (unitType == 5)
 						{
 							unitPhrase = StringTable.Get(824);
 						}
@@ -185,17 +185,17 @@ namespace fire
 							unitPhrase = StringTable.Get(841);
 						}
 					}
-					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+					else if (stationIndex == 1)
 					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (unitType == 1)
 						{
 							unitPhrase = StringTable.Get(54282);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (unitType == 2)
 						{
 							unitPhrase = StringTable.Get(881);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (unitType == 5)
 						{
 							unitPhrase = StringTable.Get(824);
 						}
@@ -204,7 +204,7 @@ namespace fire
 							unitPhrase = StringTable.Get(900);
 						}
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						unitPhrase = StringTable.Get(824);
 					}
@@ -214,7 +214,7 @@ namespace fire
 					}
 					// The message, text, announcement, blip and drawing come only while this flag
 					// is false. The flag is set below, so a repeated start does not show them again.
-					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+					if (!calloutActive)
 					{
 						параметры2(unitPhrase, StringTable.Get(54323));
 						// Appends to the field rather than replacing it.
@@ -224,34 +224,34 @@ namespace fire
 						// for all other positions.
 						if (position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
 						{
-							if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+							if (unitType == 5)
 							{
-								ce6b1e8bd16f7439043d517188b3457ac.Play();
+								beepSound.Play();
 								Wait(1005);
 								Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(15676) + locationText);
 								TTS_call.Rate = -3;
 							}
 							else
 							{
-								c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+								dispatchStartSound.Play();
 								// The waits are tuned to the length of each sound, so the clips and
 								// the speech that follows don't overlap.
 								Wait(2020);
-								if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+								if (unitType == 1)
 								{
-									cc7f92d15df51fda53df04f55aa5273f7.Play();
+									batDispatchSound.Play();
 								}
-								else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+								else if (unitType == 2)
 								{
-									ceee5606292eb7cb5cba057ca86016c43.Play();
+									engineDispatchSound.Play();
 								}
-								else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+								else if (unitType == 3)
 								{
-									c06fd0098300d1a579f8cc22f2659b5e0.Play();
+									ladderDispatchSound.Play();
 								}
 								else
 								{
-									cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+									rescueDispatchSound.Play();
 								}
 								Wait(1080);
 								TTS_call.SpeakAsync(locationText);
@@ -260,22 +260,22 @@ namespace fire
 						}
 						else
 						{
-							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							beepSound.Play();
 							Wait(1005);
 							Prompt prompt = TTS_call.SpeakAsync(StringTable.Get(54443) + locationText);
 							TTS_call.Rate = -3;
 						}
 						// The first blip marks the scene coordinates. It is replaced with a blip on
 						// the person once the player arrives.
-						c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
-						c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-						c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
-						c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(57905);
-						c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-						c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-						c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-						base.PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-						ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+						calloutBlip = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
+						calloutBlip.Icon = BlipIcon.Building_Garage;
+						calloutBlip.Color = BlipColor.White;
+						calloutBlip.Name = StringTable.Get(57905);
+						calloutBlip.Friendly = true;
+						calloutBlip.RouteActive = true;
+						calloutActive = true;
+						base.PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
+						calloutInfoVisible = true;
 					}
 				}
 			}
@@ -295,25 +295,25 @@ namespace fire
 		{
 			int i;
 			global::GTA.Vector3 position = base.Player.Character.Position;
-			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !cc10f56ee0239f5d276fc7efa771c927c)
+			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !arrivedOnScene)
 			{
-				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-				cc10f56ee0239f5d276fc7efa771c927c = true;
-				ce6b1e8bd16f7439043d517188b3457ac.Play();
+				calloutBlip.Delete();
+				arrivedOnScene = true;
+				beepSound.Play();
 				Wait(1005);
 				// The call sign is written to the shared field here, so later speech, including
 				// the cancellation, reuses it.
-				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (stationIndex == 0)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						unitPhrase = StringTable.Get(54282);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						unitPhrase = StringTable.Get(805);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						unitPhrase = StringTable.Get(824);
 					}
@@ -322,17 +322,17 @@ namespace fire
 						unitPhrase = StringTable.Get(841);
 					}
 				}
-				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (stationIndex == 1)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						unitPhrase = StringTable.Get(54282);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						unitPhrase = StringTable.Get(881);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						unitPhrase = StringTable.Get(824);
 					}
@@ -341,7 +341,7 @@ namespace fire
 						unitPhrase = StringTable.Get(900);
 					}
 				}
-				else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+				else if (unitType == 5)
 				{
 					unitPhrase = StringTable.Get(824);
 				}
@@ -381,11 +381,11 @@ namespace fire
 						1
 					};
 					global::GTA.Native.Function.Call(failNativeName, failNativeArgs);
-					c3a2698c260db1ea667ab3440bfa27027 = false;
+					calloutAssigned = false;
 					sceneFireStarted = false;
-					c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-					cc10f56ee0239f5d276fc7efa771c927c = false;
-					cf3b38a6fdb8d0646422030ed042ba533 = true;
+					calloutActive = false;
+					arrivedOnScene = false;
+					unitAvailable = true;
 					Prompt failPrompt = TTS_call.SpeakAsync(unitPhrase + StringTable.Get(54967));
 					TTS_call.Rate = -2;
 				}
@@ -393,12 +393,12 @@ namespace fire
 				{
 					victimPed.isRequiredForMission = true;
 					victimPed.Visible = true;
-					c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
-					c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Medical_Hospital;
-					c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.White;
-					c1e69ca3fcb1068a8215eccc2293765f6.Name = StringTable.Get(55447);
-					c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-					c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+					calloutBlip = Blip.AddBlip(victimPed);
+					calloutBlip.Icon = BlipIcon.Medical_Hospital;
+					calloutBlip.Color = BlipColor.White;
+					calloutBlip.Name = StringTable.Get(55447);
+					calloutBlip.Friendly = true;
+					calloutBlip.RouteActive = true;
 					victimPed.Health = 25;
 					victimPed.Task.PlayAnimation(new global::GTA.AnimationSet(StringTable.Get(1588)), StringTable.Get(1603), 5f, global::GTA.AnimationFlags.StayInEndFrame);
 					victimPed.Task.AlwaysKeepTask = true;

@@ -13,11 +13,11 @@ namespace fire
         /// with a routed blip, and plays radio audio followed by speech. The Tick hookup at the end
         /// runs whether or not the guard passes.
         /// </summary>
-        private void c8d3205485a049895d37dd66febe16344()
+        private void StartStreetVictimCall()
         {
             // Both flags must be set for a callout to go out. If either is false, only the tick
             // interval and the arrival handler are set up.
-            if (onMission && c3a2698c260db1ea667ab3440bfa27027)
+            if (onMission && calloutAssigned)
             {
                 // Removing the key handler first keeps one copy when the call is drawn again.
                 base.KeyDown -= new KeyEventHandler(OnCallKeyDown);
@@ -25,17 +25,17 @@ namespace fire
                 // This chooses the spoken unit text from two fields. When the second field is 5,
                 // the same text is used whatever the first field holds, so that branch is repeated
                 // in every outer case.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -44,17 +44,17 @@ namespace fire
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -63,7 +63,7 @@ namespace fire
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
-                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (unitType == 5)
                 {
                     unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
@@ -74,9 +74,9 @@ namespace fire
                 // This call, and the street, texts, blip, drawing and announcement below, run only
                 // while the flag is false. The flag is set true further down, so later dispatches
                 // skip them until the flag is cleared, as the no-show path in CheckArrival does.
-                if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                if (!calloutActive)
                 {
-                    cb649414ea1d4afae299b4175663f7dfc(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
+                    PickCalloutPoint(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
                     // Around(60f) moves the stored point by up to 60 units before it is snapped to the
                     // next street position. The same base point can therefore give a different street
                     // on each dispatch.
@@ -93,26 +93,26 @@ namespace fire
                     locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);
                     // This blip marks the call location until arrival. CheckArrival deletes it when
                     // the player comes within 20 units.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(calloutStreetPosition);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)9;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                    calloutBlip = Blip.AddBlip(calloutStreetPosition);
+                    calloutBlip.Icon = (BlipIcon)3;
+                    calloutBlip.Color = (BlipColor)9;
+                    calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
+                    calloutBlip.Friendly = true;
+                    calloutBlip.RouteActive = true;
+                    calloutActive = true;
                     // The drawing handler is attached here and the flag beside it is set.
                     // RedispatchCallout does the same, each once per call.
-                    base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                    ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    base.PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
+                    calloutInfoVisible = true;
                     // Being within 45 units of any of these three fixed points selects the full radio
                     // sequence. Anywhere else, only the short tone and the speech play.
                     if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                     {
                         // A value of 5 uses the short tone and a spoken prefix instead of the longer
                         // sound sequence.
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        if (unitType == 5)
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            beepSound.Play();
                             // The pause is roughly the length of the tone, so the speech starts after
                             // it rather than over it.
                             Wait(1005);
@@ -121,27 +121,27 @@ namespace fire
                         }
                         else
                         {
-                            c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                            dispatchStartSound.Play();
                             // This waits 2020 ms for the first clip before the clip for this value
                             // starts. Each Wait suspends this script, but not the game.
                             Wait(2020);
                             // Values 1, 2 and 3 each have their own clip. Any other value, except 5
                             // which is handled above, falls through to the last clip.
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if (unitType == 1)
                             {
-                                cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                batDispatchSound.Play();
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if (unitType == 2)
                             {
-                                ceee5606292eb7cb5cba057ca86016c43.Play();
+                                engineDispatchSound.Play();
                             }
-                            else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                            else if (unitType == 3)
                             {
-                                c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                ladderDispatchSound.Play();
                             }
                             else
                             {
-                                cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                rescueDispatchSound.Play();
                             }
                             Wait(1080);
                             Prompt prompt = TTS_call.SpeakAsync(locationText);
@@ -152,7 +152,7 @@ namespace fire
                     {
                         // Away from the three points every value, including 5, gets the short tone and
                         // the spoken prefix.
-                        ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        beepSound.Play();
                         Wait(1005);
                         Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                         TTS_call.Rate = -3;
@@ -174,28 +174,28 @@ namespace fire
             int i;
             // The flag makes this a one-shot. It is set before any Wait inside the block, so ticks
             // that run during those waits do not enter the block again.
-            if (Player.Character.Position.DistanceTo(calloutStreetPosition) < 20f && !cc10f56ee0239f5d276fc7efa771c927c)
+            if (Player.Character.Position.DistanceTo(calloutStreetPosition) < 20f && !arrivedOnScene)
             {
                 // The location blip is removed here. On success a new blip is later placed on the
                 // ped, and on failure the call ends with no blip.
-                c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-                cc10f56ee0239f5d276fc7efa771c927c = true;
-                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                calloutBlip.Delete();
+                arrivedOnScene = true;
+                beepSound.Play();
                 Wait(1005);
                 // The unit text is chosen again with the same rules as in DispatchCallout. The
                 // spoken line therefore matches the current field values even if they changed
                 // after dispatch.
-                if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if (stationIndex == 0)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -204,17 +204,17 @@ namespace fire
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
-                else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if (stationIndex == 1)
                 {
-                    if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if (unitType == 1)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if (unitType == 2)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -223,7 +223,7 @@ namespace fire
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
-                else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if (unitType == 5)
                 {
                     unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
@@ -257,12 +257,12 @@ namespace fire
                     , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), (Parameter)3000, (Parameter)1});
                     // Clearing this flag makes the guard in DispatchCallout and RedispatchCallout
                     // fail until something sets it again.
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
+                    calloutAssigned = false;
                     sceneFireStarted = false;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                    cc10f56ee0239f5d276fc7efa771c927c = false;
+                    calloutActive = false;
+                    arrivedOnScene = false;
                     // This is the only flag set true on cancel. Code outside this method reads it.
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    unitAvailable = true;
                     Prompt cancelPrompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
                     TTS_call.Rate = -2;
                     // EndCallout detaches this tick handler, so the arrival does not run again
@@ -285,15 +285,15 @@ namespace fire
                     victimPed.Task.AlwaysKeepTask = true;
                     // This Delete targets the same blip object already deleted above, before the
                     // field is reassigned. The short Wait follows it before the new blip is added.
-                    c1e69ca3fcb1068a8215eccc2293765f6.Delete();
+                    calloutBlip.Delete();
                     Wait(5);
                     // From here on, the routed blip follows the ped instead of a fixed point.
-                    c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(victimPed);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)63;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
-                    c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
-                    c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                    calloutBlip = Blip.AddBlip(victimPed);
+                    calloutBlip.Icon = (BlipIcon)63;
+                    calloutBlip.Color = (BlipColor)0;
+                    calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                    calloutBlip.Friendly = true;
+                    calloutBlip.RouteActive = true;
                 }
             }
         }
@@ -303,28 +303,28 @@ namespace fire
         /// handler than DispatchCallout uses. Drawn again during its call, it only renews its key
         /// and tick handlers.
         /// </summary>
-        private void c6794aae33d6120f0ae2a35b9e60dfe34()
+        private void StartAlternateIndoorVictimCall()
         {
             // This checks the same two flags as DispatchCallout, nested instead of combined with
             // &&. When either is false, only the interval and handler at the end run.
             if (onMission)
             {
-                if (c3a2698c260db1ea667ab3440bfa27027)
+                if (calloutAssigned)
                 {
                     // Removing the key handler first keeps one copy when the call is drawn again.
                     base.KeyDown -= new KeyEventHandler(OnCallKeyDown);
                     base.KeyDown += new KeyEventHandler(OnCallKeyDown);
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if (stationIndex == 0)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
@@ -333,17 +333,17 @@ namespace fire
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                         }
                     }
-                    else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if (stationIndex == 1)
                     {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if (unitType == 1)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if (unitType == 2)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                         }
-                        else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if (unitType == 5)
                         {
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
@@ -352,7 +352,7 @@ namespace fire
                             unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                         }
                     }
-                    else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if (unitType == 5)
                     {
                         unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -363,7 +363,7 @@ namespace fire
                     // This uses the same one-time flag as DispatchCallout, but calls a different
                     // method with a different second text. The text, announcement, blip and
                     // drawing below come only while the flag is false too.
-                    if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+                    if (!calloutActive)
                     {
                         параметры2(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
                         // The first call text is appended to, not replaced.
@@ -372,32 +372,32 @@ namespace fire
                         // announcements sound alike.
                         if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            if (unitType == 5)
                             {
-                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                beepSound.Play();
                                 Wait(1005);
                                 Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
                                 TTS_call.Rate = -3;
                             }
                             else
                             {
-                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                dispatchStartSound.Play();
                                 Wait(2020);
-                                if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                if (unitType == 1)
                                 {
-                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                    batDispatchSound.Play();
                                 }
-                                else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                else if (unitType == 2)
                                 {
-                                    ceee5606292eb7cb5cba057ca86016c43.Play();
+                                    engineDispatchSound.Play();
                                 }
-                                else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                else if (unitType == 3)
                                 {
-                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                    ladderDispatchSound.Play();
                                 }
                                 else
                                 {
-                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                    rescueDispatchSound.Play();
                                 }
                                 Wait(1080);
                                 Prompt prompt = TTS_call.SpeakAsync(locationText);
@@ -406,24 +406,24 @@ namespace fire
                         }
                         else
                         {
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            beepSound.Play();
                             Wait(1005);
                             Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
                         // The blip is built from the stored coordinates, which DispatchCallout set to
                         // the snapped street point. No new street lookup happens here.
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(new Vector3(x, y, z));
-                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = (BlipIcon)3;
+                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip.Icon = (BlipIcon)3;
                         // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
                         // different name.
-                        c1e69ca3fcb1068a8215eccc2293765f6.Color = (BlipColor)0;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
-                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-                        base.PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        calloutBlip.Color = (BlipColor)0;
+                        calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
+                        calloutBlip.Friendly = true;
+                        calloutBlip.RouteActive = true;
+                        calloutActive = true;
+                        base.PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
+                        calloutInfoVisible = true;
                     }
                 }
             }

@@ -137,28 +137,28 @@ namespace fire
 			position = Player.Character.Position;
 			// The call flag keeps this block from repeating on the same tick sequence if the
 			// handler is not removed in time.
-			if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 15.0f && !cc10f56ee0239f5d276fc7efa771c927c)
+			if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 15.0f && !arrivedOnScene)
 			{
 				// The route marker is removed on arrival; the blip must still exist here, so this
 				// assumes it was created earlier and not deleted elsewhere.
-				c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-				cc10f56ee0239f5d276fc7efa771c927c = true;
-				ce6b1e8bd16f7439043d517188b3457ac.Play();
+				calloutBlip.Delete();
+				arrivedOnScene = true;
+				beepSound.Play();
 				// Pause of about one second lets the radio sound start before the speech begins.
 				Wait(1005);
 				// The same sex/fpr selection as in LFtick; fpr 5 yields the same text for every
 				// sex value, and any sex other than 0 or 1 has only the fpr 5 case and a default.
-				if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+				if (stationIndex == 0)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						unitPhrase = LangArray.lang(780);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						unitPhrase = LangArray.lang(805);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						unitPhrase = LangArray.lang(824);
 					}
@@ -167,17 +167,17 @@ namespace fire
 						unitPhrase = LangArray.lang(841);
 					}
 				}
-				else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+				else if (stationIndex == 1)
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+					if (unitType == 1)
 					{
 						unitPhrase = LangArray.lang(858);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+					else if (unitType == 2)
 					{
 						unitPhrase = LangArray.lang(881);
 					}
-					else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					else if (unitType == 5)
 					{
 						unitPhrase = LangArray.lang(824);
 					}
@@ -188,7 +188,7 @@ namespace fire
 				}
 				else
 				{
-					if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+					if (unitType == 5)
 					{
 						unitPhrase = LangArray.lang(824);
 					}
@@ -218,27 +218,27 @@ namespace fire
 		/// Announces an active call: picks the spoken text, plays the radio sequence, puts a routed
 		/// orange blip on the target and then hands over to missionTick.
 		/// </summary>
-		private void c2794cea5e662755b005fb78541756535()
+		private void StartBuildingFireCall()
 		{
 			if (onMission)
 			{
-				if (c3a2698c260db1ea667ab3440bfa27027)
+				if (calloutAssigned)
 				{
 					// Adds the key handler on every run where ped_onet holds; removing it first
 					// keeps one copy.
-					KeyDown -= c0955840f35281faa8bee67e0e538e91b;
-					KeyDown += c0955840f35281faa8bee67e0e538e91b;
-					if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+					KeyDown -= OnFireCallKeyDown;
+					KeyDown += OnFireCallKeyDown;
+					if (stationIndex == 0)
 					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (unitType == 1)
 						{
 							unitPhrase = LangArray.lang(780);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (unitType == 2)
 						{
 							unitPhrase = LangArray.lang(805);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (unitType == 5)
 						{
 							unitPhrase = LangArray.lang(824);
 						}
@@ -247,17 +247,17 @@ namespace fire
 							unitPhrase = LangArray.lang(841);
 						}
 					}
-					else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+					else if (stationIndex == 1)
 					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+						if (unitType == 1)
 						{
 							unitPhrase = LangArray.lang(858);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+						else if (unitType == 2)
 						{
 							unitPhrase = LangArray.lang(881);
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (unitType == 5)
 						{
 							unitPhrase = LangArray.lang(824);
 						}
@@ -268,7 +268,7 @@ namespace fire
 					}
 					else
 					{
-						if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						if (unitType == 5)
 						{
 							unitPhrase = LangArray.lang(824);
 						}
@@ -279,7 +279,7 @@ namespace fire
 					}
 					// The call text, announcement and blip come only the first time; talk is set
 					// true below.
-					if (!c9f5bc6ce279a8bf0bb3a7fadead26367)
+					if (!calloutActive)
 					{
 						ChooseFireLocation(unitPhrase, LangArray.lang(58926));
 						Vector3 position = Player.Character.Position;
@@ -291,39 +291,39 @@ namespace fire
 						position = Player.Character.Position;
 						if (!(flag1 || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
 						{
-							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							beepSound.Play();
 							Wait(1005);
 							TTS_call.SpeakAsync(LangArray.lang(54443) + locationText);
 							TTS_call.Rate = -3;
 						}
-						else if (cc2466cce5a5dab554c6848e7da8a599a == 5)
+						else if (unitType == 5)
 						{
-							ce6b1e8bd16f7439043d517188b3457ac.Play();
+							beepSound.Play();
 							Wait(1005);
 							TTS_call.SpeakAsync(LangArray.lang(15676) + locationText);
 							TTS_call.Rate = -3;
 						}
 						else
 						{
-							c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+							dispatchStartSound.Play();
 							// Waits are spaced so that each sound ends before the next starts; the
 							// address is spoken last.
 							Wait(2020);
-							if (cc2466cce5a5dab554c6848e7da8a599a == 1)
+							if (unitType == 1)
 							{
-								cc7f92d15df51fda53df04f55aa5273f7.Play();
+								batDispatchSound.Play();
 							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 2)
+							else if (unitType == 2)
 							{
-								ceee5606292eb7cb5cba057ca86016c43.Play();
+								engineDispatchSound.Play();
 							}
-							else if (cc2466cce5a5dab554c6848e7da8a599a == 3)
+							else if (unitType == 3)
 							{
-								c06fd0098300d1a579f8cc22f2659b5e0.Play();
+								ladderDispatchSound.Play();
 							}
 							else
 							{
-								cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+								rescueDispatchSound.Play();
 							}
 							Wait(1080);
 							TTS_call.SpeakAsync(locationText);
@@ -331,15 +331,15 @@ namespace fire
 						}
 						// The blip, route and name mark the same target coordinates that the scene
 						// handler later tests against.
-						c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
-						c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-						c1e69ca3fcb1068a8215eccc2293765f6.Color = GTA.BlipColor.Orange;
-						c1e69ca3fcb1068a8215eccc2293765f6.Name = LangArray.lang(58926);
-						c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-						c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-						c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
-						PerFrameDrawing += c5f3dffb5a29498c0ea5ddfa6a1993052;
-						ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+						calloutBlip = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
+						calloutBlip.Icon = BlipIcon.Misc_Objective;
+						calloutBlip.Color = GTA.BlipColor.Orange;
+						calloutBlip.Name = LangArray.lang(58926);
+						calloutBlip.Friendly = true;
+						calloutBlip.RouteActive = true;
+						calloutActive = true;
+						PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
+						calloutInfoVisible = true;
 					}
 				}
 			}

@@ -8,27 +8,27 @@ namespace fire
 {
     public partial class Fire : GTA.Script
     {
-        private void c9da15c20b1be95c113bc6d2e164801d8()
+        private void StartVehicleFireCall()
         {
             // Runs only when both flags are set. Each branch below picks the unit phrase from two
             // selectors: the outer one is cd4ffc..., the inner one is cc2466.... Selector value 5
             // always maps to the same phrase (824), whatever the outer value is.
-            if(this.onMission && this.c3a2698c260db1ea667ab3440bfa27027)
+            if(this.onMission && this.calloutAssigned)
             {
                 // Removing the key handler first keeps one copy when the call is drawn again.
-                this.KeyDown -= new GTA.KeyEventHandler(this.c0955840f35281faa8bee67e0e538e91b);
-                this.KeyDown += new GTA.KeyEventHandler(this.c0955840f35281faa8bee67e0e538e91b);
-                if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                this.KeyDown -= new GTA.KeyEventHandler(this.OnFireCallKeyDown);
+                this.KeyDown += new GTA.KeyEventHandler(this.OnFireCallKeyDown);
+                if(this.stationIndex == 0)
                 {
-                    if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if(this.unitType == 1)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if(this.unitType == 2)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if(this.unitType == 5)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -37,17 +37,17 @@ namespace fire
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
-                else if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if(this.stationIndex == 1)
                 {
-                    if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if(this.unitType == 1)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if(this.unitType == 2)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if(this.unitType == 5)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -56,7 +56,7 @@ namespace fire
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
-                else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if(this.unitType == 5)
                 {
                     this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
@@ -69,9 +69,9 @@ namespace fire
                 // is announced, marked and its vehicle spawned, only while no call is active. When
                 // a call is active, the values from the previous call are reused. An outer
                 // selector value other than 0, 1 or 2 leaves the coordinates as they were before.
-                if(this.c9f5bc6ce279a8bf0bb3a7fadead26367 == false)
+                if(this.calloutActive == false)
                 {
-                    if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    if(this.stationIndex == 0)
                     {
                         this.x = 106.538f;
                         this.y = 1142.18f;
@@ -82,7 +82,7 @@ namespace fire
                     }
                     else
                     {
-                        if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                        if(this.stationIndex == 1)
                         {
                             this.x = -478.079f;
                             this.y = -211.991f;
@@ -91,7 +91,7 @@ namespace fire
                             this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59468);
                             this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59648);
                         }
-                        else if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 2)
+                        else if(this.stationIndex == 2)
                         {
                             this.x = -434.243f;
                             this.y = -23.2606f;
@@ -108,9 +108,9 @@ namespace fire
                     {
                         // For value 5, the single tone plays and the text gets a prefix. For any other
                         // value, the longer tone plays first, followed by a selector-specific sound.
-                        if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        if(this.unitType == 5)
                         {
-                            this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            this.beepSound.Play();
                             // Gives the tone about one second before speech starts. SpeakAsync returns
                             // at once, so the speech itself does not block the script.
                             Wait(1005);
@@ -118,25 +118,25 @@ namespace fire
                             TTS_call.Rate = -3;
 
                         }else{
-                            this.c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                            this.dispatchStartSound.Play();
                             // About two seconds for the first sound, then a further 1080 ms pause
                             // before speaking.
                             Wait(2020);
-                            if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                            if(this.unitType == 1)
                             {
-                                this.cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                this.batDispatchSound.Play();
                             }
-                            else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                            else if(this.unitType == 2)
                             {
-                                this.ceee5606292eb7cb5cba057ca86016c43.Play();
+                                this.engineDispatchSound.Play();
                             }
-                            else if(this.cc2466cce5a5dab554c6848e7da8a599a == 3)
+                            else if(this.unitType == 3)
                             {
-                                this.c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                this.ladderDispatchSound.Play();
                             }
                             else
                             {
-                                this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                this.rescueDispatchSound.Play();
                             }
                             Wait(1080);
                             this.TTS_call.SpeakAsync(locationText);
@@ -148,7 +148,7 @@ namespace fire
                     {
                         // Away from the three points, the single tone plays and the text is prefixed
                         // with a different phrase (54443).
-                        this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                        this.beepSound.Play();
                         Wait(1005);
                         Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  this.locationText);
                         TTS_call.Rate = -3;
@@ -156,22 +156,22 @@ namespace fire
 
                     // The blip marks the stored scene coordinates and turns on a route to them. The
                     // blip is deleted again on arrival in OnVehicleFireSceneTick.
-                    this.c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(new Vector3(this.x, this.y, this.z));
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60128);
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                    this.c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                    this.calloutBlip = GTA.Blip.AddBlip(new Vector3(this.x, this.y, this.z));
+                    this.calloutBlip.Icon = BlipIcon.Misc_Objective;
+                    this.calloutBlip.Color = BlipColor.Red;
+                    this.calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60128);
+                    this.calloutBlip.Friendly = true;
+                    this.calloutBlip.RouteActive = true;
                     // Marks the call active before the vehicle is checked. It is cleared again below
                     // only if the vehicle never appears.
-                    this.c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                    this.calloutActive = true;
                     int attempt;
-                    this.c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(new Vector3(this.x, this.y, this.z));
+                    this.calloutVehicle = World.CreateVehicle(new Vector3(this.x, this.y, this.z));
                     // Polls up to 600 times with a 5 ms wait, about 3 seconds at most plus frame time.
                     // The loop stops early as soon as the vehicle exists.
                     for (attempt = 0; attempt < 600; attempt++)
                     {
-                        if(Game.Exists(this.c859df27690e3cc552240a5421d8aa1eb))
+                        if(Game.Exists(this.calloutVehicle))
                         {
                             break;
                         }
@@ -181,52 +181,52 @@ namespace fire
                         }
                     }
 
-                    if(!Game.Exists(this.c859df27690e3cc552240a5421d8aa1eb))
+                    if(!Game.Exists(this.calloutVehicle))
                     {
                         // If the vehicle did not appear, a message shows for 3000 ms and the call is
                         // called off through stop, which clears its flags and removes its blip and
                         // key handler. No drawing or tick handler is set up for it.
                         Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40326), 3000, 1);
-                        this.c202ef00ae8ef1d5e5dd3c831277175e2();
+                        this.EndFireCall();
                         return;
                     }
                     else
                     {
                         // Marks the vehicle as required for the mission, so that the game keeps it
                         // while the call runs.
-                        this.c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
-                        this.c859df27690e3cc552240a5421d8aa1eb.Heading = this.calloutHeading;
+                        this.calloutVehicle.isRequiredForMission = true;
+                        this.calloutVehicle.Heading = this.calloutHeading;
                         // Settles the vehicle before the fires are placed, so that every fire position
                         // uses the grounded position.
-                        this.c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
-                        this.c859df27690e3cc552240a5421d8aa1eb.isOnFire = true;
-                        ScriptedFire ScriptedFire1 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position);
+                        this.calloutVehicle.PlaceOnGroundProperly();
+                        this.calloutVehicle.isOnFire = true;
+                        ScriptedFire ScriptedFire1 = World.StartFire(this.calloutVehicle.Position);
                         // Places many fires within 0.01 to 1.0 units of the vehicle so that the flames
                         // cover the car. The offset fires at 191 to 193 follow the vehicle's own
                         // orientation.
-                        World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.01f), 20, 25);
-                        ScriptedFire ScriptedFire2 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.02f), 20, 25);
-                        ScriptedFire ScriptedFire3 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25);
-                        ScriptedFire ScriptedFire4 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.08f), 20, 25);
-                        ScriptedFire ScriptedFire5 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.03f), 20, 25);
-                        ScriptedFire ScriptedFire6 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.04f), 20, 25);
-                        ScriptedFire ScriptedFire7 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.05f), 20, 25);
-                        ScriptedFire ScriptedFire8 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.06f), 20, 25);
-                        ScriptedFire ScriptedFire9 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.07f), 20, 25);
-                        ScriptedFire ScriptedFire10 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.1f), 20, 25);
-                        ScriptedFire ScriptedFire11 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.2f), 20, 25);
-                        ScriptedFire ScriptedFire12 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.25f), 20, 25);
-                        ScriptedFire ScriptedFire13 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.5f), 20, 25);
-                        ScriptedFire ScriptedFire14 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.6f), 20, 25);
-                        ScriptedFire ScriptedFire15 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(1.0f), 20, 25);
-                        ScriptedFire ScriptedFire16 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0.0f, 0.5f, 0.2f)), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.01f), 20, 25);
+                        ScriptedFire ScriptedFire2 = World.StartFire(this.calloutVehicle.Position.Around(0.02f), 20, 25);
+                        ScriptedFire ScriptedFire3 = World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
+                        ScriptedFire ScriptedFire4 = World.StartFire(this.calloutVehicle.Position.Around(0.08f), 20, 25);
+                        ScriptedFire ScriptedFire5 = World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
+                        ScriptedFire ScriptedFire6 = World.StartFire(this.calloutVehicle.Position.Around(0.04f), 20, 25);
+                        ScriptedFire ScriptedFire7 = World.StartFire(this.calloutVehicle.Position.Around(0.05f), 20, 25);
+                        ScriptedFire ScriptedFire8 = World.StartFire(this.calloutVehicle.Position.Around(0.06f), 20, 25);
+                        ScriptedFire ScriptedFire9 = World.StartFire(this.calloutVehicle.Position.Around(0.07f), 20, 25);
+                        ScriptedFire ScriptedFire10 = World.StartFire(this.calloutVehicle.Position.Around(0.1f), 20, 25);
+                        ScriptedFire ScriptedFire11 = World.StartFire(this.calloutVehicle.Position.Around(0.2f), 20, 25);
+                        ScriptedFire ScriptedFire12 = World.StartFire(this.calloutVehicle.Position.Around(0.25f), 20, 25);
+                        ScriptedFire ScriptedFire13 = World.StartFire(this.calloutVehicle.Position.Around(0.5f), 20, 25);
+                        ScriptedFire ScriptedFire14 = World.StartFire(this.calloutVehicle.Position.Around(0.6f), 20, 25);
+                        ScriptedFire ScriptedFire15 = World.StartFire(this.calloutVehicle.Position.Around(1.0f), 20, 25);
+                        ScriptedFire ScriptedFire16 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.5f, 0.2f)), 20, 25);
                         // The last two fires use 35, 35 instead of 20, 25.
-                        ScriptedFire ScriptedFire17 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0.0f, 0.3f, 0.3f)), 35, 35);
-                        ScriptedFire ScriptedFire18 = World.StartFire(this.c859df27690e3cc552240a5421d8aa1eb.GetOffsetPosition(new Vector3(0.0f, 0.1f, 0.2f)), 35, 35);
+                        ScriptedFire ScriptedFire17 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.3f, 0.3f)), 35, 35);
+                        ScriptedFire ScriptedFire18 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.1f, 0.2f)), 35, 35);
                     }
 
-                    this.PerFrameDrawing += new GTA.GraphicsEventHandler(this.c5f3dffb5a29498c0ea5ddfa6a1993052);
-                    this.ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                    this.PerFrameDrawing += new GTA.GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
+                    this.calloutInfoVisible = true;
                 }
             }
             // The tick handler is attached with a 10 ms interval, whether or not the call was
@@ -254,34 +254,34 @@ namespace fire
                     // The four explosions, each with strength 98, are placed around the vehicle's
                     // current position. They use the vehicle field, which is only assigned a
                     // vehicle if the spawn in StartVehicleFireCall succeeded.
-                    World.AddExplosion(this.c859df27690e3cc552240a5421d8aa1eb.Position, ExplosionType.Default, 98.0f);
-                    World.AddExplosion(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.3f), ExplosionType.Default, 98.0f);
-                    World.AddExplosion(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.6f), ExplosionType.Default, 98.0f);
-                    World.AddExplosion(this.c859df27690e3cc552240a5421d8aa1eb.Position.Around(0.9f), ExplosionType.Default, 98.0f);
+                    World.AddExplosion(this.calloutVehicle.Position, ExplosionType.Default, 98.0f);
+                    World.AddExplosion(this.calloutVehicle.Position.Around(0.3f), ExplosionType.Default, 98.0f);
+                    World.AddExplosion(this.calloutVehicle.Position.Around(0.6f), ExplosionType.Default, 98.0f);
+                    World.AddExplosion(this.calloutVehicle.Position.Around(0.9f), ExplosionType.Default, 98.0f);
                 }
             }
             // Confirms arrival once, within 15 units of the scene. The flag stops the step from
             // repeating if another tick runs before the handler is removed.
-            if(Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 15 && this.cc10f56ee0239f5d276fc7efa771c927c == false)
+            if(Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 15 && this.arrivedOnScene == false)
             {
-                this.c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-                this.cc10f56ee0239f5d276fc7efa771c927c = true;
-                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                this.calloutBlip.Delete();
+                this.arrivedOnScene = true;
+                this.beepSound.Play();
                 // Lets the tone play before the confirmation is spoken.
                 Wait(1005);
                 // Recomputes the unit phrase with the same mapping as in StartVehicleFireCall, so
                 // the confirmation names the same unit.
-                if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                if(this.stationIndex == 0)
                 {
-                    if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if(this.unitType == 1)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if(this.unitType == 2)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if(this.unitType == 5)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -290,17 +290,17 @@ namespace fire
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                     }
                 }
-                else if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                else if(this.stationIndex == 1)
                 {
-                    if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                    if(this.unitType == 1)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                    else if(this.unitType == 2)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if(this.unitType == 5)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -309,7 +309,7 @@ namespace fire
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                     }
                 }
-                else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                else if(this.unitType == 5)
                 {
                     this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                 }
@@ -331,28 +331,28 @@ namespace fire
         /// Street variant of the call. The location is the next street position found from the
         /// currently stored coordinates, so it depends on whatever the last call left there.
         /// </summary>
-        private void c5060910df699503cecd766e6d583e236()
+        private void StartStreetFireCall()
         {
             if(this.onMission)
             {
-                if(this.c3a2698c260db1ea667ab3440bfa27027)
+                if(this.calloutAssigned)
                 {
                     // Removing the key handler first keeps one copy when the call is drawn again.
-                    this.KeyDown -= new GTA.KeyEventHandler(this.c0955840f35281faa8bee67e0e538e91b);
-                    this.KeyDown += new GTA.KeyEventHandler(this.c0955840f35281faa8bee67e0e538e91b);
-                    if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0)
+                    this.KeyDown -= new GTA.KeyEventHandler(this.OnFireCallKeyDown);
+                    this.KeyDown += new GTA.KeyEventHandler(this.OnFireCallKeyDown);
+                    if(this.stationIndex == 0)
                     {
-                        if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if(this.unitType == 1)
                         {
                             // Outer values 0 and 1 with inner value 1 use phrase 54282 here, not
                             // the phrases used by the vehicle call.
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
-                        else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if(this.unitType == 2)
                         {
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
                         }
-                        else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if(this.unitType == 5)
                         {
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
@@ -361,17 +361,17 @@ namespace fire
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
                         }
                     }
-                    else if(this.cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1)
+                    else if(this.stationIndex == 1)
                     {
-                        if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                        if(this.unitType == 1)
                         {
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
                         }
-                        else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                        else if(this.unitType == 2)
                         {
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
                         }
-                        else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                        else if(this.unitType == 5)
                         {
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                         }
@@ -380,7 +380,7 @@ namespace fire
                             this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
                         }
                     }
-                    else if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                    else if(this.unitType == 5)
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
                     }
@@ -388,12 +388,12 @@ namespace fire
                     {
                         this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
                     }
-                    if(this.c9f5bc6ce279a8bf0bb3a7fadead26367 == false)
+                    if(this.calloutActive == false)
                     {
                         // Called only while no call is active, before the location is moved to the
                         // street. The street, blip, drawing, announcement and tick handler below
                         // are set up only then too.
-                        this.cb649414ea1d4afae299b4175663f7dfc(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151));
+                        this.PickCalloutPoint(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151));
                         // Snaps the stored coordinates to a street position. The short wait follows
                         // before the result's components are copied back into the coordinate fields.
                         this.calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(this.x, this.y, this.z));
@@ -404,46 +404,46 @@ namespace fire
                         // The street name of the snapped position is built into both texts.
                         this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60176) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
                         this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60352) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);
-                        this.c1e69ca3fcb1068a8215eccc2293765f6 = GTA.Blip.AddBlip(calloutStreetPosition);
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Misc_Objective;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Red;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151);
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        this.c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
+                        this.calloutBlip = GTA.Blip.AddBlip(calloutStreetPosition);
+                        this.calloutBlip.Icon = BlipIcon.Misc_Objective;
+                        this.calloutBlip.Color = BlipColor.Red;
+                        this.calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151);
+                        this.calloutBlip.Friendly = true;
+                        this.calloutBlip.RouteActive = true;
                         // Marks the call active. In this variant nothing resets the flag.
-                        this.c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        this.calloutActive = true;
                         // A draw handler is added once per call.
-                        this.PerFrameDrawing += new GTA.GraphicsEventHandler(this.c5f3dffb5a29498c0ea5ddfa6a1993052);
-                        this.ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        this.PerFrameDrawing += new GTA.GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
+                        this.calloutInfoVisible = true;
                         Vector3 playerpos = Player.Character.Position;
                         // Uses the same three points and the same 45-unit radius as the vehicle call.
                         if(playerpos.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45)
                         {
-                            if(this.cc2466cce5a5dab554c6848e7da8a599a == 5)
+                            if(this.unitType == 5)
                             {
-                                this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                                this.beepSound.Play();
                                 Wait(1005);
                                 Prompt YACHT = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.locationText);
                                 TTS_call.Rate = -3;
 
                             }else{
-                                this.c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                this.dispatchStartSound.Play();
                                 Wait(2020);
-                                if(this.cc2466cce5a5dab554c6848e7da8a599a == 1)
+                                if(this.unitType == 1)
                                 {
-                                    this.cc7f92d15df51fda53df04f55aa5273f7.Play();
+                                    this.batDispatchSound.Play();
                                 }
-                                else if(this.cc2466cce5a5dab554c6848e7da8a599a == 2)
+                                else if(this.unitType == 2)
                                 {
-                                    this.ceee5606292eb7cb5cba057ca86016c43.Play();
+                                    this.engineDispatchSound.Play();
                                 }
-                                else if(this.cc2466cce5a5dab554c6848e7da8a599a == 3)
+                                else if(this.unitType == 3)
                                 {
-                                    this.c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                    this.ladderDispatchSound.Play();
                                 }
                                 else
                                 {
-                                    this.cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                    this.rescueDispatchSound.Play();
                                 }
                                 Wait(1080);
                                 Prompt Prometheus = this.TTS_call.SpeakAsync(this.locationText);
@@ -453,7 +453,7 @@ namespace fire
                         }
                         else
                         {
-                            this.ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            this.beepSound.Play();
                             Wait(1005);
                             Prompt firestation = this.TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  locationText);
                             this.TTS_call.Rate = -3;
@@ -462,7 +462,7 @@ namespace fire
                         // The street call uses its own tick handler instead of OnVehicleFireSceneTick.
                         // Unlike the vehicle call, the handler is attached only when both flags are
                         // set.
-                        this.Tick += new System.EventHandler(this.c7ccf6617942459c6e9fc58f0e3300281);
+                        this.Tick += new System.EventHandler(this.OnStreetFireSceneTick);
                     }
                 }
             }

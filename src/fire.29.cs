@@ -14,7 +14,7 @@ namespace fire
         /// It lights the fire once the player is near the fixed point. It announces arrival once
         /// the player is closer still, then unsubscribes itself.
         /// </summary>
-        private void c7ccf6617942459c6e9fc58f0e3300281(System.Object sender, System.EventArgs e)
+        private void OnStreetFireSceneTick(System.Object sender, System.EventArgs e)
         {
             if (sceneFireStarted == false) {
                 int i;
@@ -74,38 +74,38 @@ namespace fire
 
             // The arrival check uses the fixed point, not the object, so it works even when the
             // object failed to spawn. The second flag makes it fire only once.
-            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f && cc10f56ee0239f5d276fc7efa771c927c == false) {
+            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f && arrivedOnScene == false) {
 			   // The blip must have been created before this runs. Deleting it here removes the
 			   // route once the player has arrived.
-			   c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-               cc10f56ee0239f5d276fc7efa771c927c = true;
-               ce6b1e8bd16f7439043d517188b3457ac.Play();
+			   calloutBlip.Delete();
+               arrivedOnScene = true;
+               beepSound.Play();
                // This 1005 ms wait lets the sound just played finish before speech starts.
                Wait(1005);
                // Chooses the spoken prefix from two fields. When the second field is 5, the same
                // string is used whatever the first field holds.
-               if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+               if (stationIndex == 0) {
+					if (unitType == 1) {
                          unitPhrase = station0Unit1Phrase;
-					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+					} else if (unitType == 2) {
                          unitPhrase = station0Unit2Phrase;
-                    } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                    } else if (unitType == 5) {
                          unitPhrase = paramedicUnitPhrase;
                     }else {
                          unitPhrase = station0OtherUnitPhrase;
                     }
-		   } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
-					if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+		   } else if (stationIndex == 1) {
+					if (unitType == 1) {
                          unitPhrase = station1Unit1Phrase;
-					} else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+					} else if (unitType == 2) {
                          unitPhrase = station1Unit2Phrase;
-                    } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                    } else if (unitType == 5) {
                          unitPhrase = paramedicUnitPhrase;
                     } else {
                          unitPhrase = station1OtherUnitPhrase;
                     }
 			   } else {
-				    if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+				    if (unitType == 5) {
                          unitPhrase = paramedicUnitPhrase;
                     }else {
                          unitPhrase = station2UnitPhrase;
@@ -120,7 +120,7 @@ namespace fire
                Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS1", 4000, 1 });
                // Removing with a new delegate works because delegates compare equal by target and
                // method. After this, the handler no longer runs.
-               Tick -= new System.EventHandler(c7ccf6617942459c6e9fc58f0e3300281);
+               Tick -= new System.EventHandler(OnStreetFireSceneTick);
             }
 
         }
@@ -128,35 +128,35 @@ namespace fire
         /// <summary>
         /// Starts a breakdown call. It does nothing unless both guard flags are true.
         /// </summary>
-        private void cd25c1b545cb30e57e48eab2f2d3abcb7()
+        private void StartBreakdownCall()
         {
 			if (onMission) {
-                if (c3a2698c260db1ea667ab3440bfa27027) {
+                if (calloutAssigned) {
                     // Removing the key handler first keeps one copy when the call is drawn again.
                     KeyDown -= new KeyEventHandler(onKeyDown);
                     KeyDown += new KeyEventHandler(onKeyDown);
-                    if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                    if (stationIndex == 0) {
+                        if (unitType == 1) {
                             unitPhrase = station0Unit1Phrase;
-                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                        } else if (unitType == 2) {
                             unitPhrase = station0Unit2Phrase;
-                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                        } else if (unitType == 5) {
                             unitPhrase = paramedicUnitPhrase;
                         } else {
                             unitPhrase = station0OtherUnitPhrase;
                         }
-                    } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                    } else if (stationIndex == 1) {
+                        if (unitType == 1) {
                             unitPhrase = station1Unit1Phrase;
-                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+                        } else if (unitType == 2) {
                             unitPhrase = station1Unit2Phrase;
-                        } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                        } else if (unitType == 5) {
                             unitPhrase = paramedicUnitPhrase;
                         } else {
                             unitPhrase = station1OtherUnitPhrase;
                         }
                     } else {
-                        if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                        if (unitType == 5) {
                             unitPhrase = paramedicUnitPhrase;
                         } else {
                             unitPhrase = station2UnitPhrase;
@@ -166,81 +166,81 @@ namespace fire
                     // The helper, the spawns, the blip, the announcement and the arrival handler run
                     // only while this flag is false. The flag is set true further down, once the
                     // call is fully set up.
-                    if (c9f5bc6ce279a8bf0bb3a7fadead26367 == false) {
-				        cb649414ea1d4afae299b4175663f7dfc(unitPhrase, breakdownDescriptionPrefix);
+                    if (calloutActive == false) {
+				        PickCalloutPoint(unitPhrase, breakdownDescriptionPrefix);
                         Vector3 loc = new Vector3(x, y, z);
                         // The vehicle spawns at a random point within 100 units of the stored
                         // location. It is moved onto a street afterwards.
-                        c859df27690e3cc552240a5421d8aa1eb = World.CreateVehicle(loc.Around(100f));
+                        calloutVehicle = World.CreateVehicle(loc.Around(100f));
                         int i;
                         for (i = 0; i < 600; i++) {
-                            if (Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) { break; }
+                            if (Game.Exists(calloutVehicle)) { break; }
                             Wait(5);
                         }
                         // On a failed spawn, the state flags are reset so a new call can start. The
                         // method returns before any blip, drawing handler or tick is attached.
-                        if (!Game.Exists(c859df27690e3cc552240a5421d8aa1eb)) {
+                        if (!Game.Exists(calloutVehicle)) {
                             Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
-                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            calloutAssigned = false;
                             sceneFireStarted = false;
-                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                            cc10f56ee0239f5d276fc7efa771c927c = false;
-                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            calloutActive = false;
+                            arrivedOnScene = false;
+                            unitAvailable = true;
                             Prompt prompt = TTS_call.SpeakAsync(unitPhrase + breakdownVehicleSpawnFailedText);
                             TTS_call.Rate = (-2);
                             return;
                         }
                         // Marking the vehicle and driver as mission-required keeps the world from
                         // cleaning them up while the call is active.
-                        c859df27690e3cc552240a5421d8aa1eb.isRequiredForMission = true;
-                        c859df27690e3cc552240a5421d8aa1eb.HazardLightsOn = true;
-                        c859df27690e3cc552240a5421d8aa1eb.BurstTire(VehicleWheel.FrontLeft);
+                        calloutVehicle.isRequiredForMission = true;
+                        calloutVehicle.HazardLightsOn = true;
+                        calloutVehicle.BurstTire(VehicleWheel.FrontLeft);
                         // A health of 18 leaves the vehicle badly damaged but still present.
-                        c859df27690e3cc552240a5421d8aa1eb.Health = 18;
+                        calloutVehicle.Health = 18;
                         // Order matters: first move the vehicle onto the nearest street, then settle
                         // its wheels on the ground there.
-                        c859df27690e3cc552240a5421d8aa1eb.PlaceOnNextStreetProperly();
-                        c859df27690e3cc552240a5421d8aa1eb.PlaceOnGroundProperly();
+                        calloutVehicle.PlaceOnNextStreetProperly();
+                        calloutVehicle.PlaceOnGroundProperly();
                         // Next(100) returns 0 to 99, so the hood and trunk open by a random amount.
-                        int hoodAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
-    					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Hood).Angle = hoodAngle;
-                        int trunkAngle = cbbe60c28b18abd69942516b3cad67e9f.Next(100); // rand
-    					c859df27690e3cc552240a5421d8aa1eb.Door(VehicleDoor.Trunk).Angle = trunkAngle;
+                        int hoodAngle = randomSource.Next(100); // rand
+    					calloutVehicle.Door(VehicleDoor.Hood).Angle = hoodAngle;
+                        int trunkAngle = randomSource.Next(100); // rand
+    					calloutVehicle.Door(VehicleDoor.Trunk).Angle = trunkAngle;
                         // The ped is created at the vehicle's position and then warped into the driver
                         // seat. It spawns outside the car first.
-                        ped_target = World.CreatePed(c859df27690e3cc552240a5421d8aa1eb.Position);
+                        ped_target = World.CreatePed(calloutVehicle.Position);
                         int pedAttempt; for (pedAttempt = 0; pedAttempt < 600; pedAttempt++) {if (Game.Exists(ped_target)) { break; } Wait(5);}
                         // Same failure handling as for the vehicle. The vehicle already created is
                         // deleted, as nothing else would release it.
                         if (!Game.Exists(ped_target)) {
                             Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
-                            c859df27690e3cc552240a5421d8aa1eb.Delete();
-                            c3a2698c260db1ea667ab3440bfa27027 = false;
+                            calloutVehicle.Delete();
+                            calloutAssigned = false;
                             sceneFireStarted = false;
-                            c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                            cc10f56ee0239f5d276fc7efa771c927c = false;
-                            cf3b38a6fdb8d0646422030ed042ba533 = true;
+                            calloutActive = false;
+                            arrivedOnScene = false;
+                            unitAvailable = true;
                             TTS_call.SpeakAsync(unitPhrase + breakdownDriverSpawnFailedText);
                             TTS_call.Rate = (-2);
                             return;
                         }
                         ped_target.isRequiredForMission = true;
-                        ped_target.WarpIntoVehicle(c859df27690e3cc552240a5421d8aa1eb, VehicleSeat.Driver);
+                        ped_target.WarpIntoVehicle(calloutVehicle, VehicleSeat.Driver);
                         // The street name is read after placement, so both messages name the street
                         // where the vehicle finally sits.
-                        calloutDescription = breakdownDescriptionPrefix + unitPhrase + breakdownDescriptionBeforeStreet + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position) + breakdownDescriptionAfterStreet;
-                        locationText = breakdownLocationPrefix + unitPhrase + breakdownLocationBeforeStreet + World.GetStreetName(c859df27690e3cc552240a5421d8aa1eb.Position);;
-                        c1e69ca3fcb1068a8215eccc2293765f6 = Blip.AddBlip(c859df27690e3cc552240a5421d8aa1eb.Position);
-                        c1e69ca3fcb1068a8215eccc2293765f6.Icon = BlipIcon.Building_Garage;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Color = BlipColor.Blue;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Name = breakdownBlipName;
-                        c1e69ca3fcb1068a8215eccc2293765f6.Friendly = true;
-                        c1e69ca3fcb1068a8215eccc2293765f6.RouteActive = true;
-                        c9f5bc6ce279a8bf0bb3a7fadead26367 = true;
+                        calloutDescription = breakdownDescriptionPrefix + unitPhrase + breakdownDescriptionBeforeStreet + World.GetStreetName(calloutVehicle.Position) + breakdownDescriptionAfterStreet;
+                        locationText = breakdownLocationPrefix + unitPhrase + breakdownLocationBeforeStreet + World.GetStreetName(calloutVehicle.Position);;
+                        calloutBlip = Blip.AddBlip(calloutVehicle.Position);
+                        calloutBlip.Icon = BlipIcon.Building_Garage;
+                        calloutBlip.Color = BlipColor.Blue;
+                        calloutBlip.Name = breakdownBlipName;
+                        calloutBlip.Friendly = true;
+                        calloutBlip.RouteActive = true;
+                        calloutActive = true;
                         // The drawing handler is added once per successful call. Nothing shown here
                         // removes it.
-                        PerFrameDrawing += new GraphicsEventHandler(c5f3dffb5a29498c0ea5ddfa6a1993052);
-                        ca40ae7eaa8ee858f8bfc965b9413ccce = true;
+                        PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
+                        calloutInfoVisible = true;
                         Vector3 loc2 = Player.Character.Position;
                         // Three fixed points, each checked with a 45-unit radius. The
                         // non-short-circuit | computes all three distances even after one matches.
@@ -248,22 +248,22 @@ namespace fire
                             // When the second field is 5, the short sound and 1005 ms wait are used.
                             // Other values play a longer sound, wait 2020 ms, then play one of four
                             // clips, with 1080 ms before speech.
-                            if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
-                                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            if (unitType == 5) {
+                                beepSound.Play();
                                 Wait(1005);
                                 TTS_call.SpeakAsync(nearStationParamedicDispatchPrefix + locationText);
                                 TTS_call.Rate = (-3);
                             } else {
-                                c13867f6dcbe8cd5e98a1ba23f4bfb3ae.Play();
+                                dispatchStartSound.Play();
                                 Wait(2020);
-                                if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
-                                    cc7f92d15df51fda53df04f55aa5273f7.Play();
-                                } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
-                                    ceee5606292eb7cb5cba057ca86016c43.Play();
-                                } else if (cc2466cce5a5dab554c6848e7da8a599a == 3) {
-                                    c06fd0098300d1a579f8cc22f2659b5e0.Play();
+                                if (unitType == 1) {
+                                    batDispatchSound.Play();
+                                } else if (unitType == 2) {
+                                    engineDispatchSound.Play();
+                                } else if (unitType == 3) {
+                                    ladderDispatchSound.Play();
                                 } else {
-                                    cb011bff493f1fdfc0275d4aa0e8686e0.Play();
+                                    rescueDispatchSound.Play();
                                 }
                                 Wait(1080);
                                 Prompt prompt = TTS_call.SpeakAsync(locationText);
@@ -272,7 +272,7 @@ namespace fire
                         } else {
                             // Outside all three radii, the same short sound is used with a different
                             // spoken prefix.
-                            ce6b1e8bd16f7439043d517188b3457ac.Play();
+                            beepSound.Play();
                             Wait(1005);
                             Prompt prompt = TTS_call.SpeakAsync(awayFromStationDispatchPrefix + locationText);
                             TTS_call.Rate = (-3);
@@ -295,36 +295,36 @@ namespace fire
         private void OnVehicleArrivalTick(System.Object sender, System.EventArgs e)
         {
             Vector3 loc = Player.Character.Position;
-			if (loc.DistanceTo(this.c859df27690e3cc552240a5421d8aa1eb.Position) < 15f) {
+			if (loc.DistanceTo(this.calloutVehicle.Position) < 15f) {
 				    // This flag is shared with the fire handler and makes the announcement happen
 				    // only once. The distance check still runs every tick until unsubscribed.
-				    if (cc10f56ee0239f5d276fc7efa771c927c == false) {
-			           c1e69ca3fcb1068a8215eccc2293765f6.Delete();
-                       cc10f56ee0239f5d276fc7efa771c927c = true;
-                       ce6b1e8bd16f7439043d517188b3457ac.Play();
+				    if (arrivedOnScene == false) {
+			           calloutBlip.Delete();
+                       arrivedOnScene = true;
+                       beepSound.Play();
                        Wait(1005);
-                        if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 0) {
-					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+                        if (stationIndex == 0) {
+					        if (unitType == 1) {
                                  unitPhrase = station0Unit1Phrase;
-					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+					        } else if (unitType == 2) {
                                  unitPhrase = station0Unit2Phrase;
-                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            } else if (unitType == 5) {
                                  unitPhrase = paramedicUnitPhrase;
                             }else {
                                  unitPhrase = station0OtherUnitPhrase;
                             }
-		                } else if (cd4ffc3a00a5d8764348d0b6d127ee5b3 == 1) {
-					        if (cc2466cce5a5dab554c6848e7da8a599a == 1) {
+		                } else if (stationIndex == 1) {
+					        if (unitType == 1) {
                                  unitPhrase = station1Unit1Phrase;
-					        } else if (cc2466cce5a5dab554c6848e7da8a599a == 2) {
+					        } else if (unitType == 2) {
                                  unitPhrase = station1Unit2Phrase;
-                            } else if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+                            } else if (unitType == 5) {
                                  unitPhrase = paramedicUnitPhrase;
                             }else {
                                  unitPhrase = station1OtherUnitPhrase;
                             }
 		                } else {
-			                 if (cc2466cce5a5dab554c6848e7da8a599a == 5) {
+			                 if (unitType == 5) {
                                  unitPhrase = paramedicUnitPhrase;
                              }else {
                                  unitPhrase = station2UnitPhrase;

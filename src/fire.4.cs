@@ -20,28 +20,28 @@ namespace fire
                     ladderLeftKeyHeld = false;
                     // Stops the sound that plays while the part moves, then plays the one-shot
                     // sound for releasing the key.
-                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
-                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                    ladderLoopSound.Stop();
+                    ladderEndSound.Play();
                 }
                 if (39 == (int)e.Key)
                 {
                     ladderRightKeyHeld = false;
-                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
-                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                    ladderLoopSound.Stop();
+                    ladderEndSound.Play();
                 }
 
                 if (38 == (int)e.Key)
                 {
                     ladderUpKeyHeld = false;
-                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
-                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                    ladderLoopSound.Stop();
+                    ladderEndSound.Play();
                 }
 
                 if (40 == (int)e.Key)
                 {
                     ladderDownKeyHeld = false;
-                    c0e36caef4540e4cc434e3d188b25ed7c.Stop();
-                    c60cfd1159e7582e7877ead448753ecd6.Play();
+                    ladderLoopSound.Stop();
+                    ladderEndSound.Play();
                 }
             }
 
@@ -72,14 +72,14 @@ namespace fire
                 if (37 == (int)e.Key)
                 {
                     leftFrontDoorKeyHeld = false;
-                    c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
-                    c351d197b75624eb8f8a9daea47884043.Play();
+                    jawsLoopSound.Stop();
+                    jawsEndSound.Play();
                 }
                 if (39 == (int)e.Key)
                 {
                     rightFrontDoorKeyHeld = false;
-                    c8c02cbfa3b7dcb64e94b0f50a45b481f.Stop();
-                    c351d197b75624eb8f8a9daea47884043.Play();
+                    jawsLoopSound.Stop();
+                    jawsEndSound.Play();
                 }
 
             }
@@ -94,9 +94,9 @@ namespace fire
             // When the flag is set, the stored vehicle is used. Otherwise it uses whatever vehicle
             // lies within 5 units of the player, so the doors affected can change as the player
             // moves.
-            if (c3a2698c260db1ea667ab3440bfa27027)
+            if (calloutAssigned)
             {
-                vehicle = c859df27690e3cc552240a5421d8aa1eb;
+                vehicle = calloutVehicle;
             }
             else
             {
@@ -301,7 +301,7 @@ namespace fire
                 }
                 // The flag chooses between the stored scene coordinates and the street point
                 // nearest the player.
-                if (c3a2698c260db1ea667ab3440bfa27027)
+                if (calloutAssigned)
                 {
                     // Drives at speed 12 to the target.
                     ambulanceDriver.Task.DriveTo(new Vector3(x, y, z), 12f, false, true);
@@ -338,7 +338,7 @@ namespace fire
             {
                 if (ambulanceDriver.Exists() && ambulancePassenger.Exists())
                 {
-                    if (c3a2698c260db1ea667ab3440bfa27027)
+                    if (calloutAssigned)
                     {
                         if (calledAmbulance.Position.DistanceTo(new Vector3(x, y, z)) < 18f)
                         {

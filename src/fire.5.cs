@@ -184,7 +184,7 @@ namespace fire
             // Slot 5 takes its pair of images from a second field: values 1 and 2 use one pair,
             // every other value uses the other. The hint text for slot 5 branches on the same
             // condition, so change both together.
-            if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+            if (unitType == 1 | unitType == 2)
             {
                 e.Graphics.DrawSprite(equipmentMenuIndex == 5 ? oxygenMaskIconSelected : oxygenMaskIcon, Game.Resolution.Width / 2F - 113, Game.Resolution.Height / 2F - 85, 72, 67, 0F);
             }
@@ -217,7 +217,7 @@ namespace fire
             }
             else if (equipmentMenuIndex == 5)
             {
-                if (cc2466cce5a5dab554c6848e7da8a599a == 1 | cc2466cce5a5dab554c6848e7da8a599a == 2)
+                if (unitType == 1 | unitType == 2)
                 {
                     e.Graphics.DrawText("Ошибка сдесь была оставлена еще раз!", Game.Resolution.Width / 2.3F, Game.Resolution.Height / 1.1F, Color.White);
                 }

@@ -19,7 +19,7 @@ namespace fire
                 // again during the pauses below and repeat the arrival sequence.
                 this.Tick -= new System.EventHandler(this.Event_Tick1);
                 followUpDestinationBlip.Delete();
-                ce6b1e8bd16f7439043d517188b3457ac.Play();
+                beepSound.Play();
                 Wait(1005);
                 
                 Prompt promptik = TTS_call.SpeakAsync("Привет, если кто - то меня слышит, срочно приезжай!");
@@ -40,10 +40,10 @@ namespace fire
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
                     Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                     TTS_call.Rate = -3;
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                    cc10f56ee0239f5d276fc7efa771c927c = false;
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    calloutAssigned = false;
+                    calloutActive = false;
+                    arrivedOnScene = false;
+                    unitAvailable = true;
                     if (Game.Exists(ped_target))  ped_target.NoLongerNeeded();
                     
                     // The phone is detached before it is deleted, and the animation flags are
@@ -109,10 +109,10 @@ namespace fire
                 else
                 {
                     // The chain ends here, so the flags are reset as at the end of Event_Tick4.
-                    c3a2698c260db1ea667ab3440bfa27027 = false;
-                    c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                    cc10f56ee0239f5d276fc7efa771c927c = false;
-                    cf3b38a6fdb8d0646422030ed042ba533 = true;
+                    calloutAssigned = false;
+                    calloutActive = false;
+                    arrivedOnScene = false;
+                    unitAvailable = true;
                 }
             }
         }
@@ -196,9 +196,9 @@ namespace fire
                 Player.Character.Task.PlayAnimation(new AnimationSet("anim@amb@lacey_jones_apt@bedroom@tv@collection_lying_down"), "tv_watch_massage_intro_lj", 1, AnimationFlags.Unknown05);
                 Wait(250);
 
-                ced604cdf3b94f6efa72a2ef7914b589a.Position = new Vector3(1247.23f, 184.566f, 35.0f);
-                ced604cdf3b94f6efa72a2ef7914b589a.LookAt(Player.Character);
-                ced604cdf3b94f6efa72a2ef7914b589a.Activate();
+                cutsceneCamera.Position = new Vector3(1247.23f, 184.566f, 35.0f);
+                cutsceneCamera.LookAt(Player.Character);
+                cutsceneCamera.Activate();
                 // The camera holds for 2.5 s with the HUD shown, then the HUD is hidden for the
                 // remaining 10 s of the cut-scene and shown again after it.
                 Wait(2500);
@@ -210,7 +210,7 @@ namespace fire
                 // ped_rocki is checked here as the other peds in this method are, since its spawn
                 // may have failed; the HUD comes back once the camera is off.
                 if (Game.Exists(secondCutscenePed)) secondCutscenePed.Task.ClearAllImmediately();
-                ced604cdf3b94f6efa72a2ef7914b589a.Deactivate();
+                cutsceneCamera.Deactivate();
                 Function.Call("_SET_HUD_COMPONENT_VISIBLE", true);
 
                 Interval = 10;
@@ -272,10 +272,10 @@ namespace fire
                 Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                 TTS_call.Rate = -3;
                 // These flag values let Eventer_Tick roll for random calls again.
-                c3a2698c260db1ea667ab3440bfa27027 = false;
-                c9f5bc6ce279a8bf0bb3a7fadead26367 = false;
-                cc10f56ee0239f5d276fc7efa771c927c = false;
-                cf3b38a6fdb8d0646422030ed042ba533 = true;
+                calloutAssigned = false;
+                calloutActive = false;
+                arrivedOnScene = false;
+                unitAvailable = true;
             }
         }
 
@@ -283,12 +283,12 @@ namespace fire
         {
             if (onMission)
             {
-                if (cf3b38a6fdb8d0646422030ed042ba533 && (c3a2698c260db1ea667ab3440bfa27027 == false))
+                if (unitAvailable && (calloutAssigned == false))
                 {
                     // Next(20) returns 0–19, so values 0–5 pass: a 6 in 20 (30%) chance per tick.
                     // The roll only happens while flag_goto and flag_go are set and
                     // flag_animationOnce is false.
-                    int rnd = cbbe60c28b18abd69942516b3cad67e9f.Next(20);
+                    int rnd = randomSource.Next(20);
                     if (rnd < 6)
                     {
                         PickRandomEncounter();

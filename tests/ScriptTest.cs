@@ -120,7 +120,7 @@ namespace tests
 
         private void Use(Random random)
         {
-            FieldInfo field = typeof(Fire).GetField("cbbe60c28b18abd69942516b3cad67e9f", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo field = typeof(Fire).GetField("randomSource", BindingFlags.Instance | BindingFlags.NonPublic);
             field.SetValue(script, random);
         }
 
