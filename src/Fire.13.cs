@@ -36,7 +36,7 @@ namespace fire
 
 		/// <summary>
 		/// Both keys speak the call text and then stop the call; only the closing phrase differs,
-		/// and afterwards finish removes this handler so later presses do nothing.
+		/// and afterwards EndBurningVehicleCall removes this handler so later presses do nothing.
 		/// </summary>
 		private void OnCalloutKeyDown(object sender, GTA.KeyEventArgs e)
 		{
@@ -95,10 +95,10 @@ namespace fire
 				// Rate is set after SpeakAsync is queued, so the slower rate comes from the
 				// synthesizer's own state, not from this call.
 				this.TTS_call.Rate = -2;
-				// Unhooking onTick before finish means declining or accepting ends the arrival
+				// Unhooking onTick before EndBurningVehicleCall means declining or accepting ends the arrival
 				// check, so the arrival message can no longer play for this call.
 				base.Tick -= new EventHandler(this.onTick);
-				this.finish();
+				this.EndBurningVehicleCall();
 			}
 			if (this.secondCallKey == e.Key)
 			{
@@ -152,7 +152,7 @@ namespace fire
 				this.TTS_call.SpeakAsync(text + StringManipulator.StartupStuff(16190));
 				this.TTS_call.Rate = -2;
 				base.Tick -= new EventHandler(this.onTick);
-				this.finish();
+				this.EndBurningVehicleCall();
 			}
 		}
 
@@ -236,9 +236,9 @@ namespace fire
 			}
 		}
 
-		private void finish()
+		private void EndBurningVehicleCall()
 		{
-			// finish resets the mission flags so a new call starts from a clean state; the blip
+			// EndBurningVehicleCall resets the mission flags so a new call starts from a clean state; the blip
 			// and truck are checked with Game.Exists first because either may already be gone.
 			base.PerFrameDrawing -= new GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
 			this.calloutInfoVisible = false;

@@ -39,7 +39,7 @@ namespace fire
                         y = 1492.223f;
                         z = 18.17426f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "176";
-                        locationText = prefix + Afire + name + "_36";
+                        locationText = prefix + locationTextInfix + name + "_36";
                         fireX = -423.5143f;
                         fireY = 1474.742f;
                         fireZ = 20.1656f;
@@ -53,7 +53,7 @@ namespace fire
                         y = 1441.001f;
                         z = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_16";
+                        locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -430.5596f;
                         fireY = 1438.209f;
                         fireZ = 20.0923f;
@@ -64,7 +64,7 @@ namespace fire
                         y = 1441.001f;
                         z = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_16";
+                        locationText = prefix + locationTextInfix + name + "_16";
                         // Same fire as case 1. The responder is moved to the next height step (z1
                         // about 24.09), a rise of roughly 4 units per step.
                         fireX = -429.5027f;
@@ -77,7 +77,7 @@ namespace fire
                         y = 1441.001f;
                         z = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_16";
+                        locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -433.1127f;
                         fireY = 1438.153f;
                         fireZ = 28.092f;
@@ -88,7 +88,7 @@ namespace fire
                         y = 1441.001f;
                         z = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_16";
+                        locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -430.7803f;
                         fireY = 1438.186f;
                         fireZ = 32.09085f;
@@ -101,7 +101,7 @@ namespace fire
                         y = 1414.422f;
                         z = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        locationText = prefix + Afire + name + "_38";
+                        locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.1533f;
                         fireY = 1400.372f;
                         fireZ = 16.46353f;
@@ -112,7 +112,7 @@ namespace fire
                         y = 1414.422f;
                         z = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        locationText = prefix + Afire + name + "_38";
+                        locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -423.9933f;
                         fireY = 1400.567f;
                         fireZ = 20.4633f;
@@ -125,7 +125,7 @@ namespace fire
                         y = 1414.422f;
                         z = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        locationText = prefix + Afire + name + "_38";
+                        locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.0851f;
                         fireY = 1400.538f;
                         fireZ = 24.46131f;
@@ -136,7 +136,7 @@ namespace fire
                         y = 1414.422f;
                         z = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        locationText = prefix + Afire + name + "_38";
+                        locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.8334f;
                         fireY = 1399.255f;
                         fireZ = 28.46138f;
@@ -147,7 +147,7 @@ namespace fire
                         y = 1414.422f;
                         z = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
-                        locationText = prefix + Afire + name + "_38";
+                        locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.4211f;
                         fireY = 1400.192f;
                         fireZ = 32.46167f;
@@ -160,7 +160,7 @@ namespace fire
                         y = 1268.24f;
                         z = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        locationText = prefix + Afire + name + "_21";
+                        locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4026f;
                         fireY = 1284.613f;
                         fireZ = 28.07076f;
@@ -171,7 +171,7 @@ namespace fire
                         y = 1268.24f;
                         z = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        locationText = prefix + Afire + name + "_21";
+                        locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4734f;
                         fireY = 1284.609f;
                         fireZ = 32.0706f;
@@ -182,7 +182,7 @@ namespace fire
                         y = 1268.24f;
                         z = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        locationText = prefix + Afire + name + "_21";
+                        locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4182f;
                         fireY = 1282.838f;
                         fireZ = 36.07005f;
@@ -195,7 +195,7 @@ namespace fire
                         y = 1268.24f;
                         z = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
-                        locationText = prefix + Afire + name + "_21";
+                        locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.3871f;
                         fireY = 1285.981f;
                         fireZ = 40.07014f;
@@ -208,7 +208,7 @@ namespace fire
                         y = 1336.821f;
                         z = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        locationText = prefix + Afire + name + "_30";
+                        locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.8802f;
                         fireY = 1321.479f;
                         fireZ = 26.14217f;
@@ -219,7 +219,7 @@ namespace fire
                         y = 1336.821f;
                         z = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        locationText = prefix + Afire + name + "_30";
+                        locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.9382f;
                         fireY = 1320.301f;
                         fireZ = 30.14239f;
@@ -230,7 +230,7 @@ namespace fire
                         y = 1336.821f;
                         z = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        locationText = prefix + Afire + name + "_30";
+                        locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.852f;
                         fireY = 1320.386f;
                         fireZ = 34.14238f;
@@ -241,7 +241,7 @@ namespace fire
                         y = 1336.821f;
                         z = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
-                        locationText = prefix + Afire + name + "_30";
+                        locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -305.0975f;
                         fireY = 1320.696f;
                         fireZ = 38.14114f;
@@ -254,7 +254,7 @@ namespace fire
                         y = 1345.523f;
                         z = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        locationText = prefix + Afire + name + "_29";
+                        locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.6687f;
                         fireY = 1361.972f;
                         fireZ = 24.30236f;
@@ -265,7 +265,7 @@ namespace fire
                         y = 1345.523f;
                         z = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        locationText = prefix + Afire + name + "_29";
+                        locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.8193f;
                         fireY = 1362.04f;
                         fireZ = 28.30248f;
@@ -276,7 +276,7 @@ namespace fire
                         y = 1345.523f;
                         z = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
-                        locationText = prefix + Afire + name + "_29";
+                        locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.6111f;
                         fireY = 1362.645f;
                         fireZ = 32.30102f;
@@ -291,7 +291,7 @@ namespace fire
                         y = 1424.381f;
                         z = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        locationText = prefix + Afire + name + "_18";
+                        locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.3902f;
                         fireY = 1439.534f;
                         fireZ = 20.27382f;
@@ -302,7 +302,7 @@ namespace fire
                         y = 1424.381f;
                         z = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        locationText = prefix + Afire + name + "_18";
+                        locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.1974f;
                         fireY = 1439.689f;
                         fireZ = 24.2739f;
@@ -313,7 +313,7 @@ namespace fire
                         y = 1424.381f;
                         z = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        locationText = prefix + Afire + name + "_18";
+                        locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.1709f;
                         fireY = 1440.567f;
                         fireZ = 28.27407f;
@@ -324,7 +324,7 @@ namespace fire
                         y = 1424.381f;
                         z = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
-                        locationText = prefix + Afire + name + "_18";
+                        locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -310.8879f;
                         fireY = 1439.721f;
                         fireZ = 32.27278f;
@@ -337,7 +337,7 @@ namespace fire
                         y = 1414.391f;
                         z = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        locationText = prefix + Afire + name + "_27";
+                        locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -198.8101f;
                         fireY = 1399.128f;
                         fireZ = 25.22669f;
@@ -348,7 +348,7 @@ namespace fire
                         y = 1414.391f;
                         z = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        locationText = prefix + Afire + name + "_27";
+                        locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -199.0361f;
                         fireY = 1396.374f;
                         fireZ = 29.22764f;
@@ -359,7 +359,7 @@ namespace fire
                         y = 1414.391f;
                         z = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        locationText = prefix + Afire + name + "_27";
+                        locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -199.1063f;
                         fireY = 1397.78f;
                         fireZ = 33.22858f;
@@ -370,7 +370,7 @@ namespace fire
                         y = 1414.391f;
                         z = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
-                        locationText = prefix + Afire + name + "_27";
+                        locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -197.8129f;
                         fireY = 1392.883f;
                         fireZ = 38.0292f;
@@ -383,7 +383,7 @@ namespace fire
                         y = 1383.29f;
                         z = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        locationText = prefix + Afire + name + "_19";
+                        locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.2137f;
                         fireY = 1381.424f;
                         fireZ = 24.80291f;
@@ -394,7 +394,7 @@ namespace fire
                         y = 1383.29f;
                         z = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        locationText = prefix + Afire + name + "_19";
+                        locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.354f;
                         fireY = 1381.201f;
                         fireZ = 28.80258f;
@@ -405,7 +405,7 @@ namespace fire
                         y = 1383.29f;
                         z = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        locationText = prefix + Afire + name + "_19";
+                        locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -130.3367f;
                         fireY = 1381.366f;
                         fireZ = 32.80241f;
@@ -416,7 +416,7 @@ namespace fire
                         y = 1383.29f;
                         z = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
-                        locationText = prefix + Afire + name + "_19";
+                        locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.876f;
                         fireY = 1381.191f;
                         fireZ = 36.80114f;
@@ -429,7 +429,7 @@ namespace fire
                         y = 1374.409f;
                         z = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -174.0381f;
                         fireY = 1376.696f;
                         fireZ = 24.83167f;
@@ -440,7 +440,7 @@ namespace fire
                         y = 1374.409f;
                         z = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -173.0559f;
                         fireY = 1376.453f;
                         fireZ = 28.83116f;
@@ -451,7 +451,7 @@ namespace fire
                         y = 1374.409f;
                         z = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -173.6532f;
                         fireY = 1376.691f;
                         fireZ = 32.83123f;
@@ -462,7 +462,7 @@ namespace fire
                         y = 1374.409f;
                         z = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -172.0962f;
                         fireY = 1376.731f;
                         fireZ = 36.82983f;
@@ -475,7 +475,7 @@ namespace fire
                         y = 1336.507f;
                         z = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        locationText = prefix + Afire + name + "_23";
+                        locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.3752f;
                         fireY = 1319.504f;
                         fireZ = 24.84916f;
@@ -486,7 +486,7 @@ namespace fire
                         y = 1336.507f;
                         z = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        locationText = prefix + Afire + name + "_23";
+                        locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.5152f;
                         fireY = 1319.507f;
                         fireZ = 28.84894f;
@@ -497,7 +497,7 @@ namespace fire
                         y = 1336.507f;
                         z = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        locationText = prefix + Afire + name + "_23";
+                        locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.6108f;
                         fireY = 1319.175f;
                         fireZ = 32.84907f;
@@ -508,7 +508,7 @@ namespace fire
                         y = 1336.507f;
                         z = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
-                        locationText = prefix + Afire + name + "_23";
+                        locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.5226f;
                         fireY = 1320.14f;
                         fireZ = 36.84755f;
@@ -521,7 +521,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -115.8324f;
                         fireY = 1324.729f;
                         fireZ = 20.44275f;
@@ -534,7 +534,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -118.708f;
                         fireY = 1327.866f;
                         fireZ = 26.02521f;
@@ -545,7 +545,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -109.2404f;
                         fireY = 1327.304f;
                         fireZ = 26.02756f;
@@ -558,7 +558,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -102.1627f;
                         fireY = 1311.55f;
                         fireZ = 26.02997f;
@@ -569,7 +569,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -90.66059f;
                         fireY = 1301.335f;
                         fireZ = 26.03321f;
@@ -580,7 +580,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -79.80749f;
                         fireY = 1301.277f;
                         fireZ = 26.03633f;
@@ -591,7 +591,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.84518f;
                         fireY = 1312.101f;
                         fireZ = 26.03031f;
@@ -602,7 +602,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -64.96613f;
                         fireY = 1327.316f;
                         fireZ = 26.02672f;
@@ -614,7 +614,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -56.93841f;
                         fireY = 1327.909f;
                         fireZ = 30.38236f;
@@ -625,7 +625,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -68.54024f;
                         fireY = 1327.38f;
                         fireZ = 30.37977f;
@@ -636,7 +636,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.59001f;
                         fireY = 1320.12f;
                         fireZ = 30.37974f;
@@ -647,7 +647,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.9727f;
                         fireY = 1312.077f;
                         fireZ = 30.37976f;
@@ -658,7 +658,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -85.38863f;
                         fireY = 1301.278f;
                         fireZ = 30.37978f;
@@ -669,7 +669,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -99.78753f;
                         fireY = 1301.411f;
                         fireZ = 30.37976f;
@@ -680,7 +680,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -102.5617f;
                         fireY = 1311.516f;
                         fireZ = 30.38064f;
@@ -691,7 +691,7 @@ namespace fire
                         y = 1307.124f;
                         z = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
-                        locationText = prefix + Afire + name + "_17";
+                        locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -109.2613f;
                         fireY = 1327.558f;
                         fireZ = 30.38064f;
@@ -704,7 +704,7 @@ namespace fire
                         y = 1178.393f;
                         z = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        locationText = prefix + Afire + name + "_37";
+                        locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -327.0024f;
                         fireY = 1193.253f;
                         fireZ = 15.95352f;
@@ -717,7 +717,7 @@ namespace fire
                         y = 1178.393f;
                         z = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        locationText = prefix + Afire + name + "_37";
+                        locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.5198f;
                         fireY = 1194.124f;
                         fireZ = 19.95328f;
@@ -728,7 +728,7 @@ namespace fire
                         y = 1178.393f;
                         z = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        locationText = prefix + Afire + name + "_37";
+                        locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.4452f;
                         fireY = 1194.909f;
                         fireZ = 23.95115f;
@@ -739,7 +739,7 @@ namespace fire
                         y = 1178.393f;
                         z = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        locationText = prefix + Afire + name + "_37";
+                        locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.5333f;
                         fireY = 1194.212f;
                         fireZ = 27.95118f;
@@ -750,7 +750,7 @@ namespace fire
                         y = 1178.393f;
                         z = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
-                        locationText = prefix + Afire + name + "_37";
+                        locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.9464f;
                         fireY = 1192.641f;
                         fireZ = 31.95171f;
@@ -773,7 +773,7 @@ namespace fire
                         // The truck hash uses "FireTruck" plus a fixed "_FD10" suffix instead of a
                         // numbered "Fire_P" one. The fire name suffix is "_45".
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
-                        locationText = prefix + Afire + name + "_45";
+                        locationText = prefix + locationTextInfix + name + "_45";
                         fireX = 88.26505f;
                         fireY = -692.2007f;
                         fireZ = 14.78456f;
@@ -786,7 +786,7 @@ namespace fire
                         y = -651.6584f;
                         z = 12.2056f;
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
-                        locationText = prefix + Afire + name + "_45";
+                        locationText = prefix + locationTextInfix + name + "_45";
                         fireX = 82.75322f;
                         fireY = -707.447f;
                         fireZ = 14.76612f;
@@ -809,7 +809,7 @@ namespace fire
                         // and fire name "_44". It differs from mode 1 only in these strings and
                         // the coordinates.
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
-                        locationText = prefix + Afire + name + "_44";
+                        locationText = prefix + locationTextInfix + name + "_44";
                         // The responder is placed about 3.8 units below the fire in z (10.25
                         // versus 14.09), unlike the building cases where the responder stands
                         // above the fire.
@@ -825,7 +825,7 @@ namespace fire
                         y = -111.5972f;
                         z = 14.08697f;
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
-                        locationText = prefix + Afire + name + "_44";
+                        locationText = prefix + locationTextInfix + name + "_44";
                         fireX = 34.12016f;
                         fireY = -87.68282f;
                         fireZ = 10.25282f;

@@ -30,9 +30,9 @@ namespace fire
         private GTA.Camera stationMenuCamera = new GTA.Camera();
         private GTA.Camera paramedicMenuCamera = new GTA.Camera();
         private GTA.Camera cutsceneCamera = new GTA.Camera();
-        private GTA.Camera fallback = new GTA.Camera();
-        private GTA.Camera ls_electro = new GTA.Camera();
-        private GTA.Camera fd_electro = new GTA.Camera();
+        private GTA.Camera ladderControlCam = new GTA.Camera();
+        private GTA.Camera workLight = new GTA.Camera();
+        private GTA.Camera ladderRescueLight = new GTA.Camera();
         /// <summary>
         /// Field initializers run before the constructor body. The speech engine and every sound
         /// player below exist before any setting is read.
@@ -53,7 +53,7 @@ namespace fire
         private SoundPlayer aedSound = new SoundPlayer(Properties.Resources.AED);
         private SoundPlayer jawsLoopSound = new SoundPlayer(Properties.Resources.jawsloop);
         private SoundPlayer jawsEndSound = new SoundPlayer(Properties.Resources.jawsend);
-        private bool UILMRS = true;
+        private bool workLightEnabled = true;
 
         public Fire()
         {
@@ -109,7 +109,7 @@ namespace fire
             // timer as is.
             this.encounterTimerInterval = base.Settings.GetValueInteger(StringDecryptor.Decrypt(62530), StringDecryptor.Decrypt(62591), 9000);
             // Defaults to true when the entry is missing, which matches the field's initial value.
-            this.UILMRS = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
+            this.workLightEnabled = base.Settings.GetValueBool(StringDecryptor.Decrypt(62608), StringDecryptor.Decrypt(62643), true);
             // Every key binding is read from one shared section. Each default applies when its
             // entry is missing or cannot be parsed as a key.
             this.flashlightKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(62658), StringDecryptor.Decrypt(62669), Keys.F);
@@ -139,20 +139,20 @@ namespace fire
             this.overlayKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63037), StringDecryptor.Decrypt(62669), Keys.O);
             this.callEmsKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63070), StringDecryptor.Decrypt(62669), Keys.NumPad4);
             this.stretcherKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63089), StringDecryptor.Decrypt(62669), Keys.N);
-            this.fallbackCamKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63114), StringDecryptor.Decrypt(62669), Keys.F4);
+            this.ladderControlKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63114), StringDecryptor.Decrypt(62669), Keys.F4);
             // MButton is the middle mouse button. Whether it arrives through KeyDown depends on
             // the script host.
             this.useEquipmentKey = base.Settings.GetValueKey(StringDecryptor.Decrypt(63157), StringDecryptor.Decrypt(62669), Keys.MButton);
             // The key handler is attached only after every binding field is set, so a press cannot
             // be handled against unassigned keys.
             base.KeyDown += new GTA.KeyEventHandler(this.OnKeyDown);
-            // The timer is local, but subscribing Eventer_Tick and starting it keeps it running for the
+            // The timer is local, but subscribing OnDispatchTimerTick and starting it keeps it running for the
             // life of the script.
             GTA.Timer timer = new GTA.Timer();
             // The interval has to be set before Start so the first tick uses the configured value.
             timer.Interval = this.encounterTimerInterval;
-            timer.Tick += this.Eventer_Tick;
-            // Starting is the last step, so Eventer_Tick never runs before the settings, images and
+            timer.Tick += this.OnDispatchTimerTick;
+            // Starting is the last step, so OnDispatchTimerTick never runs before the settings, images and
             // bindings above are loaded.
             timer.Start();
         }

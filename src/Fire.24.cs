@@ -258,7 +258,7 @@ namespace fire
                 // as the intro handler, is a no-op for C# events.
                 Tick -= OnLargeBuildingFireSceneTick;
                 Tick -= kremson;
-                Tick -= ontickActorIgnore;
+                Tick -= OnFireSceneTick;
                 Tick -= OnVehicleFireSceneTick;
                 Tick -= OnStreetFireSceneTick;
                 // This is the same final call as on accept, but it comes only after every tick

@@ -235,9 +235,9 @@ namespace fire
             }
             #endregion
             #region Select_Ped
-            // LadderSafeMode blocks re-entry while an assessment or ladder sequence is running. It
+            // patientCareBusy blocks re-entry while an assessment or ladder sequence is running. It
             // is cleared again by the cancel paths and at 491.
-            if (e.Key == assessKey && !LadderSafeMode)
+            if (e.Key == assessKey && !patientCareBusy)
             {
                 // The info panel is hidden first so it does not overlap the assessment menu.
                 if (calloutInfoVisible)
@@ -268,12 +268,12 @@ namespace fire
                     // nothing else happens.
                     if (Player.Character.Position.DistanceTo(ped_target.Position) < 2f)
                     {
-                        // ped_too keeps the rolled vitals fixed for the same patient. It is
+                        // patientVitalsRolled keeps the rolled vitals fixed for the same patient. It is
                         // cleared only when the patient is loaded into a vehicle, so repeated
                         // assessments do not re-roll.
-                        if (!ped_too)
+                        if (!patientVitalsRolled)
                         {
-                            ped_too = true;
+                            patientVitalsRolled = true;
                             // Random.Next excludes its upper bound, so health is 2 to 79 and the
                             // pulse at 239 is 50 to 74.
                             int health = randomSource.Next(2, 80);
@@ -322,10 +322,10 @@ namespace fire
                                 patientReading = randomSource.Next(360, 395);
                             }
                         }
-                        LadderSafeMode = true;
-                        // Setting this flag makes the LadderMenuActive branch at 867 handle the
+                        patientCareBusy = true;
+                        // Setting this flag makes the assessMenuOpen branch at 867 handle the
                         // arrow and Return keys from the next press.
-                        LadderMenuActive = true;
+                        assessMenuOpen = true;
                         Player.Character.Task.GoTo(ped_target, 0.4f, 0f);
                         // The short wait lets the GoTo task begin before TurnTo replaces it as the
                         // active task.
@@ -420,17 +420,17 @@ namespace fire
                                 FD_Ladder.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.41f, -0.257f), new Vector3(6.28f, 6.28f, 1.57f));
                                 FD_Ladder.Collision = true;
                                 Wait(500);
-                                // The work light runs only when UILMRS is set. The same check
+                                // The work light runs only when workLightEnabled is set. The same check
                                 // guards its deactivation at 412.
-                                if (UILMRS)
+                                if (workLightEnabled)
                                 {
-                                    ls_electro.LookAt(FD_Ladder);
-                                    Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", ls_electro, Player.Character);
-                                    Function.Call("SET_LIGHT_DIRECTION", ls_electro, 0.16f, 0.3f, 0.55f);
-                                    Function.Call("SET_LIGHT_INTENSITY", ls_electro, 1);
-                                    ls_electro.Activate();
+                                    workLight.LookAt(FD_Ladder);
+                                    Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", workLight, Player.Character);
+                                    Function.Call("SET_LIGHT_DIRECTION", workLight, 0.16f, 0.3f, 0.55f);
+                                    Function.Call("SET_LIGHT_INTENSITY", workLight, 1);
+                                    workLight.Activate();
                                 }
-                                ladderPlaced = true;
+                                itemInHand = true;
                                 LadderMode = true;
                             }
                             if (Game.Exists(ped_target))
@@ -484,21 +484,21 @@ namespace fire
                                     }
                                 }
                             }
-                            // Clearing ped_too lets the next assessment roll fresh vitals.
-                            ped_too = false;
+                            // Clearing patientVitalsRolled lets the next assessment roll fresh vitals.
+                            patientVitalsRolled = false;
                             Wait(30);
                             if (Game.Exists(FD_Ladder))
                             {
                                 FD_Ladder.Delete();
                             }
-                            if (UILMRS)
+                            if (workLightEnabled)
                             {
-                                ls_electro.Deactivate();
+                                workLight.Deactivate();
                             }
                             // All four ladder flags are reset together, so the next press starts
                             // from the take-out path.
                             LadderMode = false;
-                            ladderPlaced = false;
+                            itemInHand = false;
                             ladderInPlace = false;
                             ladderRaised = false;
                             veh.CloseAllDoors();
@@ -510,7 +510,7 @@ namespace fire
             #region LM_Switch
             // Loading via the ladder needs the target inside a vehicle and the player on foot.
             // Each failed check plays its own message.
-            if (e.Key == ladderKey && onMission && !LadderSafeMode)
+            if (e.Key == ladderKey && onMission && !patientCareBusy)
             {
                 if (Game.Exists(ped_target))
                 {
@@ -527,7 +527,7 @@ namespace fire
                                     // the player boards the rear seat.
                                     veh.Speed = 0f;
                                     veh.HazardLightsOn = true;
-                                    LadderSafeMode = true;
+                                    patientCareBusy = true;
                                     Player.Character.Task.EnterVehicle(veh, VehicleSeat.RightRear);
                                     // Entering is given 1.3 seconds. After that the player is
                                     // warped into the seat so the sequence can go on.
@@ -536,11 +536,11 @@ namespace fire
                                     {
                                         Player.Character.WarpIntoVehicle(veh, VehicleSeat.RightRear);
                                     }
-                                    fd_electro.LookAt(ped_target);
-                                    Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", fd_electro, Player.Character);
-                                    Function.Call("SET_LIGHT_DIRECTION", fd_electro, 0.16f, 0.3f, 0.55f);
-                                    Function.Call("SET_LIGHT_INTENSITY", fd_electro, 1);
-                                    fd_electro.Activate();
+                                    ladderRescueLight.LookAt(ped_target);
+                                    Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", ladderRescueLight, Player.Character);
+                                    Function.Call("SET_LIGHT_DIRECTION", ladderRescueLight, 0.16f, 0.3f, 0.55f);
+                                    Function.Call("SET_LIGHT_INTENSITY", ladderRescueLight, 1);
+                                    ladderRescueLight.Activate();
                                     Model LadderBox = new Model("ex_prop_offroad_ladder_01");
                                     // The prop is spawned at the player's position and attached to
                                     // the right hand at 470.
@@ -561,7 +561,7 @@ namespace fire
                                     {
                                         Laddy.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0f), new Vector3(0f, 0f, 0f));
                                         Player.Character.Task.PlayAnimation(new AnimationSet("arm_wrestling"), "pickup_box", 1f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
-                                        LaddyOpenedHisBox = true;
+                                        treatmentRunning = true;
                                         PerFrameDrawing += OnPerFrameDrawingLadderAttach;
                                         // LadderAttach then ticks every 1.2 seconds. The
                                         // 14.5-second wait at 476 lets it run about 12 times
@@ -579,16 +579,16 @@ namespace fire
                                         // LadderAttach is removed only after the prop is gone, so
                                         // the ladder tick never sees a deleted prop.
                                         Tick -= LadderAttach;
-                                        LaddyOpenedHisBox = false;
+                                        treatmentRunning = false;
                                     }
                                     Player.Character.Task.LeaveVehicle();
                                     while (Player.Character.isInVehicle()) Wait(5);
-                                    fd_electro.Deactivate();
+                                    ladderRescueLight.Deactivate();
                                     Wait(200);
-                                    // LadderSafeMode is released only after leaving the vehicle,
+                                    // patientCareBusy is released only after leaving the vehicle,
                                     // so the assess key stays blocked for the whole ladder
                                     // sequence.
-                                    LadderSafeMode = false;
+                                    patientCareBusy = false;
                                     veh.HazardLightsOn = false;
                                     veh.CloseAllDoors();
                                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.PlacingLadder, 3000, 1);
@@ -642,16 +642,16 @@ namespace fire
                     PerFrameDrawing -= OnPerFrameDrawingOverlay;
                 }
             }
-            if (e.Key == fallbackCamKey && onMission)
+            if (e.Key == ladderControlKey && onMission)
             {
-                // The fallback camera works only near a vehicle of vehModel3 within 11 units.
+                // The ladderControlCam camera works only near a vehicle of vehModel3 within 11 units.
                 Vehicle closestVeh = World.GetClosestVehicle(Player.Character.Position, 11f);
                 if (Game.Exists(closestVeh) && closestVeh.Model == ladderTruckModel)
                 {
                     Player.Character.FreezePosition = true;
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.FallbackCamActive, 3000, 1);
                     Player.CanControlCharacter = false;
-                    AntiRageFallActive = true;
+                    ladderControlActive = true;
                     if (!Game.Exists(ladderProp)) ladderProp = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), closestVeh.Position);
                     // KeyUp is subscribed only while a held-key mode is active. Each exit path
                     // unsubscribes it again.
@@ -659,14 +659,14 @@ namespace fire
                     Tick += new EventHandler(AntiRageFall);
                     // The camera sits 7 units behind and 1.8 units above the vehicle and faces the
                     // way it points.
-                    fallback.Position = closestVeh.GetOffsetPosition(new Vector3(0f, -7f, 1.8f));
-                    fallback.Direction = closestVeh.Direction;
-                    fallback.Activate();
+                    ladderControlCam.Position = closestVeh.GetOffsetPosition(new Vector3(0f, -7f, 1.8f));
+                    ladderControlCam.Direction = closestVeh.Direction;
+                    ladderControlCam.Activate();
                 }
             }
             // The arrow keys set flags that stay true until the key is released. They are read by
             // the tick handler that is active.
-            if (SpeedTrapMenuActive)
+            if (doorCuttingActive)
             {
                 if (e.Key == Keys.Left)
                 {
@@ -682,7 +682,7 @@ namespace fire
                 // unless the player is already on scene.
                 if (e.Key == Keys.Return)
                 {
-                    SpeedTrapMenuActive = false;
+                    doorCuttingActive = false;
                     Player.CanControlCharacter = true;
                     Player.Character.Task.ClearAllImmediately();
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
@@ -717,9 +717,9 @@ namespace fire
                     Player.Character.FreezePosition = false;
                 }
             }
-            // While the fallback camera is active, the four arrow keys set rotation flags that
+            // While the ladderControlCam camera is active, the four arrow keys set rotation flags that
             // AntiRageFall reads on each tick.
-            if (AntiRageFallActive)
+            if (ladderControlActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -744,8 +744,8 @@ namespace fire
                 // Return undoes everything 549 to 557 set up, in reverse, and gives control back.
                 if (Keys.Return == e.Key)
                 {
-                    fallback.Deactivate();
-                    AntiRageFallActive = false;
+                    ladderControlCam.Deactivate();
+                    ladderControlActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
                     Tick -= new EventHandler(AntiRageFall);
                     Player.Character.FreezePosition = false;
@@ -753,7 +753,7 @@ namespace fire
                 }
             }
             // Arrow flags for the stretcher pull; StrangePull reads them each tick until Return.
-            if (StrangePullMenuActive)
+            if (stretcherPullActive)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -773,17 +773,17 @@ namespace fire
                 }
                 if (Keys.Return == e.Key)
                 {
-                    StrangePullMenuActive = false;
+                    stretcherPullActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
                     Tick -= new EventHandler(StrangePull);
                     Player.Character.FreezePosition = false;
                     Player.Character.Task.ClearAll();
-                    if (Game.Exists(fl))
+                    if (Game.Exists(stretcher))
                     {
                         // On Return the stretcher returns to the front carry position, then the
                         // patient is attached and frozen on it.
-                        fl.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.41f, -0.257f), new Vector3(6.28f, 6.28f, 3.14f));
-                        fl.Collision = true;
+                        stretcher.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.41f, -0.257f), new Vector3(6.28f, 6.28f, 3.14f));
+                        stretcher.Collision = true;
                         Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                         Player.Character.Task.AlwaysKeepTask = true;
                     }
@@ -792,7 +792,7 @@ namespace fire
                         Function.Call(Strings.RequestAnimsNative, "petting_franklin");
                         ped_target.Task.PlayAnimation(new AnimationSet("creatures@rottweiler@tricks@"), "petting_franklin", 5f, AnimationFlags.Unknown05);
                         ped_target.Task.AlwaysKeepTask = true;
-                        Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, fl, 0, -0.05f, -0.02f, 1.06f, 6.28f, 0f, false, false);
+                        Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, stretcher, 0, -0.05f, -0.02f, 1.06f, 6.28f, 0f, false, false);
                         Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                         Player.Character.Task.AlwaysKeepTask = true;
                         ped_target.FreezePosition = true;
@@ -895,7 +895,7 @@ namespace fire
                     stationIndex = stationMenuIndex;
                     stationMenuCamera.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
-                    PerFrameDrawing -= OnPhoneGraphicsTick;
+                    PerFrameDrawing -= OnPerFrameDrawingStationMenu;
                     stationOrParamedicCaptionVisible = false;
                     missionMods();
                 }
@@ -980,7 +980,7 @@ namespace fire
                         Template.SetComponent(PedComponent.Jacket, 1, 1);
                         Player.Character.Skin.Template = Template;
                     }
-                    PerFrameDrawing -= OnGraphicsTick;
+                    PerFrameDrawing -= OnPerFrameDrawingVehicleMenu;
                     vehicleMenuCaptionVisible = false;
                     onShift = true;
                     if (stationIndex == 0)
@@ -1004,34 +1004,34 @@ namespace fire
                     calloutAssigned = false;
                 }
             }
-            else if (LadderMenuActive)
+            else if (assessMenuOpen)
             {
                 if (e.Key == Keys.Up)
                 {
-                    LMenuSelection--;
-                    LMenuSelection = LMenuSelection < 0 ? 2 : LMenuSelection;
+                    assessMenuIndex--;
+                    assessMenuIndex = assessMenuIndex < 0 ? 2 : assessMenuIndex;
                 }
                 if (e.Key == Keys.Down)
                 {
-                    LMenuSelection++;
-                    LMenuSelection = LMenuSelection > 2 ? 0 : LMenuSelection;
+                    assessMenuIndex++;
+                    assessMenuIndex = assessMenuIndex > 2 ? 0 : assessMenuIndex;
                 }
                 if (e.Key == Keys.Return)
                 {
                     // Option 0 opens the hatch view, option 1 starts treatment straight away, and
                     // option 2 cancels and frees the player.
-                    if (LMenuSelection == 0)
+                    if (assessMenuIndex == 0)
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadder;
-                        LeaveHatchOpen = true;
-                        LadderMenuActive = false;
+                        conditionViewOpen = true;
+                        assessMenuOpen = false;
                         PerFrameDrawing += OnPerFrameDrawingLadderHatch;
                     }
-                    else if (LMenuSelection == 1)
+                    else if (assessMenuIndex == 1)
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadder;
-                        LaddyOpenedHisBox = true;
-                        LadderMenuActive = false;
+                        treatmentRunning = true;
+                        assessMenuOpen = false;
                         PerFrameDrawing += OnPerFrameDrawingLadderAttach;
                         // Treatment ticks every 2 seconds, slower than the 1.2 seconds used in the
                         // ladder sequence at 474.
@@ -1041,8 +1041,8 @@ namespace fire
                     else
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadder;
-                        LadderMenuActive = false;
-                        LadderSafeMode = false;
+                        assessMenuOpen = false;
+                        patientCareBusy = false;
                         Player.Character.Task.ClearAllImmediately();
                     }
                 }
@@ -1050,7 +1050,7 @@ namespace fire
             else
             {
                 // Only reached when no menu camera or ladder menu is active.
-                if (LeaveHatchOpen)
+                if (conditionViewOpen)
                 {
                     if (e.Key == reportKey)
                     {
@@ -1128,8 +1128,8 @@ namespace fire
                     else if (e.Key == continueKey)
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadderHatch;
-                        LaddyOpenedHisBox = true;
-                        LeaveHatchOpen = false;
+                        treatmentRunning = true;
+                        conditionViewOpen = false;
                         PerFrameDrawing += OnPerFrameDrawingLadderAttach;
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.TreatmentStarted, 4000, 1);
                         Interval = 2000;
@@ -1138,12 +1138,12 @@ namespace fire
                     else if (e.Key == cancelKey)
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadderHatch;
-                        LeaveHatchOpen = false;
+                        conditionViewOpen = false;
                         Player.Character.Task.ClearAllImmediately();
-                        LadderSafeMode = false;
+                        patientCareBusy = false;
                     }
                 }
-                else if (LaddyOpenedHisBox)
+                else if (treatmentRunning)
                 {
                     if (e.Key == reportKey)
                     {
@@ -1211,7 +1211,7 @@ namespace fire
                     }
                     else if (e.Key == actionKey)
                     {
-                        if (LaddyOpenedHisBox)
+                        if (treatmentRunning)
                         {
                             aedSound.Play();
                         }
@@ -1224,9 +1224,9 @@ namespace fire
                     {
                         PerFrameDrawing -= OnPerFrameDrawingLadderAttach;
                         Tick -= LadderAttach;
-                        LaddyOpenedHisBox = false;
+                        treatmentRunning = false;
                         Player.Character.Task.ClearAllImmediately();
-                        LadderSafeMode = false;
+                        patientCareBusy = false;
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.TreatmentCancelled, 4000, 1);
                     }
                 }
@@ -1287,7 +1287,7 @@ namespace fire
             #region MRS_Switch
             if (e.Key == dropEquipmentKey && onMission)
             {
-                // Only the first held item in this order is dropped. ladderPlaced tracks whether
+                // Only the first held item in this order is dropped. itemInHand tracks whether
                 // anything is in hand.
                 if (fireext_mode)
                 {
@@ -1296,7 +1296,7 @@ namespace fire
                     {
                         extinguisher.Delete();
                     }
-                    ladderPlaced = false;
+                    itemInHand = false;
                     Player.Character.Task.ClearAllImmediately();
                 }
                 else if (fireax_mode)
@@ -1306,17 +1306,17 @@ namespace fire
                     {
                         axe.Delete();
                     }
-                    ladderPlaced = false;
+                    itemInHand = false;
                     Player.Character.Task.ClearAllImmediately();
                 }
-                else if (attached_FL)
+                else if (stretcherInUse)
                 {
-                    attached_FL = false;
-                    if (fl.Exists())
+                    stretcherInUse = false;
+                    if (stretcher.Exists())
                     {
-                        fl.Delete();
+                        stretcher.Delete();
                     }
-                    ladderPlaced = false;
+                    itemInHand = false;
                     Player.Character.Task.ClearAllImmediately();
                 }
                 else if (oxygen_mask | attached_oxyg)
@@ -1325,7 +1325,7 @@ namespace fire
                     // bat weapon in place of the oxygen prop.
                     if (unitType == 1 | unitType == 2)
                     {
-                        ladderPlaced = false;
+                        itemInHand = false;
                         oxygen_mask = false;
                         Player.Character.Weapons.RemoveAll();
                         Player.Character.BlockWeaponSwitching = false;
@@ -1333,7 +1333,7 @@ namespace fire
                     }
                     else
                     {
-                        ladderPlaced = false;
+                        itemInHand = false;
                         attached_oxyg = false;
                         if (oxyg.Exists())
                         {
@@ -1385,7 +1385,7 @@ namespace fire
                         // otherwise toggles the case the same way as the stretcher key.
                         if (lastVeh.Model == new Model(ladderTruckModel))
                         {
-                            if (attached_FL)
+                            if (stretcherInUse)
                             {
                                 if (Game.Exists(ped_target))
                                 {
@@ -1394,10 +1394,10 @@ namespace fire
                                     lastVeh.CloseAllDoors();
                                 }
                                 Player.Character.Task.ClearAll();
-                                ped_too = false;
+                                patientVitalsRolled = false;
                                 // (Bone)1224 is used as it stands; the offset hangs the stretcher
                                 // at the side for carrying.
-                                fl.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
+                                stretcher.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
                             }
                             else if (!LadderMode)
                             {
@@ -1428,13 +1428,13 @@ namespace fire
                                     FD_Ladder.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.41f, -0.257f), new Vector3(6.28f, 6.28f, 1.57f));
                                     FD_Ladder.Collision = true;
                                     Wait(500);
-                                    if (UILMRS)
+                                    if (workLightEnabled)
                                     {
-                                        ls_electro.LookAt(FD_Ladder);
-                                        Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", ls_electro, Player.Character);
-                                        Function.Call("SET_LIGHT_DIRECTION", ls_electro, 0.16f, 0.3f, 0.55f);
-                                        Function.Call("SET_LIGHT_INTENSITY", ls_electro, 1);
-                                        ls_electro.Activate();
+                                        workLight.LookAt(FD_Ladder);
+                                        Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", workLight, Player.Character);
+                                        Function.Call("SET_LIGHT_DIRECTION", workLight, 0.16f, 0.3f, 0.55f);
+                                        Function.Call("SET_LIGHT_INTENSITY", workLight, 1);
+                                        workLight.Activate();
                                     }
                                     Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                                     Player.Character.Task.AlwaysKeepTask = true;
@@ -1463,16 +1463,16 @@ namespace fire
                                     }
                                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.TargetInVeh, 3000, 1);
                                 }
-                                ped_too = false;
+                                patientVitalsRolled = false;
                                 Wait(30);
                                 if (Game.Exists(FD_Ladder))
                                 {
                                     FD_Ladder.Delete();
                                 }
-                                if (UILMRS)
+                                if (workLightEnabled)
                                 {
-                                    Function.Call(Strings.LightNative, ls_electro);
-                                    ls_electro.Deactivate();
+                                    Function.Call(Strings.LightNative, workLight);
+                                    workLight.Deactivate();
                                 }
                                 Player.Character.BlockGestures = false;
                                 LadderMode = false;
@@ -1485,11 +1485,11 @@ namespace fire
                         {
                             // With nothing in hand the key opens or closes the equipment menu;
                             // with something in hand it stores that item.
-                            if (!ladderPlaced)
+                            if (!itemInHand)
                             {
-                                if (!MRSMenuOpen)
+                                if (!equipmentMenuOpen)
                                 {
-                                    MRSMenuOpen = true;
+                                    equipmentMenuOpen = true;
                                     PerFrameDrawing += OnPerFrameDrawingMRSMenu;
                                     Function.Call(Strings.MenuNative, true);
                                     Player.Character.FreezePosition = true;
@@ -1497,7 +1497,7 @@ namespace fire
                                 }
                                 else
                                 {
-                                    MRSMenuOpen = false;
+                                    equipmentMenuOpen = false;
                                     PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
                                     Function.Call(Strings.MenuNative, false);
                                     Player.Character.FreezePosition = false;
@@ -1510,7 +1510,7 @@ namespace fire
                                 {
                                     fireext_mode = false;
                                     extinguisher.Delete();
-                                    ladderPlaced = false;
+                                    itemInHand = false;
                                     Player.Character.Task.ClearAllImmediately();
                                     // The sound id from 1639 or 1667 is released when the
                                     // extinguisher or hose is stored.
@@ -1520,21 +1520,21 @@ namespace fire
                                 {
                                     fireax_mode = false;
                                     axe.Delete();
-                                    ladderPlaced = false;
+                                    itemInHand = false;
                                     Player.Character.Task.ClearAllImmediately();
                                 }
-                                else if (attached_FL)
+                                else if (stretcherInUse)
                                 {
-                                    attached_FL = false;
-                                    fl.Delete();
-                                    ladderPlaced = false;
+                                    stretcherInUse = false;
+                                    stretcher.Delete();
+                                    itemInHand = false;
                                     Player.Character.Task.ClearAllImmediately();
                                 }
                                 else if (oxygen_mask | attached_oxyg)
                                 {
                                     if (unitType == 1 | unitType == 2)
                                     {
-                                        ladderPlaced = false;
+                                        itemInHand = false;
                                         oxygen_mask = false;
                                         Player.Character.Weapons.RemoveAll();
                                         Player.Character.BlockWeaponSwitching = false;
@@ -1542,7 +1542,7 @@ namespace fire
                                     }
                                     else
                                     {
-                                        ladderPlaced = false;
+                                        itemInHand = false;
                                         attached_oxyg = false;
                                         oxyg.Delete();
                                         Player.Character.Task.ClearAllImmediately();
@@ -1552,14 +1552,14 @@ namespace fire
                                 {
                                     axehaz_mode = false;
                                     axehaz.Delete();
-                                    ladderPlaced = false;
+                                    itemInHand = false;
                                     Player.Character.Task.ClearAllImmediately();
                                 }
                                 else if (hose_mode)
                                 {
                                     hose_mode = false;
                                     hose.Delete();
-                                    ladderPlaced = false;
+                                    itemInHand = false;
                                     Player.Character.Task.ClearAllImmediately();
                                     Function.Call(Strings.ReleaseSoundNative, soundId);
                                 }
@@ -1578,12 +1578,12 @@ namespace fire
                         if (Function.Call<bool>(Strings.IsAttachedNative, extinguisher))
                         {
                             extinguisher.Detach();
-                            ladderPlaced = false;
+                            itemInHand = false;
                         }
                         else if (Player.Character.Position.DistanceTo(extinguisher.Position) < 2f)
                         {
                             extinguisher.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.09f, 0.03f, -0.66f), new Vector3(0f, 0f, 3.035f));
-                            ladderPlaced = true;
+                            itemInHand = true;
                         }
                     }
                     else if (LadderMode)
@@ -1592,60 +1592,60 @@ namespace fire
                         {
                             Player.Character.Task.ClearAll();
                             FD_Ladder.Detach();
-                            if (UILMRS)
+                            if (workLightEnabled)
                             {
-                                ls_electro.Deactivate();
+                                workLight.Deactivate();
                             }
-                            ladderPlaced = false;
+                            itemInHand = false;
                         }
                         else if (Player.Character.Position.DistanceTo(FD_Ladder.Position) < 2f)
                         {
                             FD_Ladder.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.41f, -0.257f), new Vector3(6.28f, 6.28f, 1.57f));
                             Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                             Player.Character.Task.AlwaysKeepTask = true;
-                            if (UILMRS)
+                            if (workLightEnabled)
                             {
-                                ls_electro.LookAt(FD_Ladder);
-                                Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", ls_electro, Player.Character);
-                                Function.Call("SET_LIGHT_DIRECTION", ls_electro, 0.16f, 0.3f, 0.55f);
-                                Function.Call("SET_LIGHT_INTENSITY", ls_electro, 1);
-                                ls_electro.Activate();
+                                workLight.LookAt(FD_Ladder);
+                                Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", workLight, Player.Character);
+                                Function.Call("SET_LIGHT_DIRECTION", workLight, 0.16f, 0.3f, 0.55f);
+                                Function.Call("SET_LIGHT_INTENSITY", workLight, 1);
+                                workLight.Activate();
                             }
-                            ladderPlaced = true;
+                            itemInHand = true;
                         }
                     }
-                    else if (attached_FL)
+                    else if (stretcherInUse)
                     {
-                        if (Function.Call<bool>(Strings.IsAttachedNative, fl))
+                        if (Function.Call<bool>(Strings.IsAttachedNative, stretcher))
                         {
                             // The stretcher is first moved to the front position so the drop lands
                             // in front of the player. It is then detached and lowered by 0.78.
-                            fl.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
+                            stretcher.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
                             Wait(5);
-                            fl.Detach();
-                            fl.Position = fl.GetOffsetPosition(new Vector3(0f, 0f, -0.78f));
+                            stretcher.Detach();
+                            stretcher.Position = stretcher.GetOffsetPosition(new Vector3(0f, 0f, -0.78f));
                             Wait(3);
-                            fl.FreezePosition = true;
+                            stretcher.FreezePosition = true;
                             Player.Character.Task.ClearAll();
-                            ladderPlaced = false;
+                            itemInHand = false;
                         }
-                        else if (Player.Character.Position.DistanceTo(fl.Position) < 2f)
+                        else if (Player.Character.Position.DistanceTo(stretcher.Position) < 2f)
                         {
                             // If the patient is touching the stretcher, it is picked up in the
                             // push pose; otherwise in the side carry pose.
-                            if (Game.Exists(ped_target) && Function.Call<bool>(Strings.IsTouchingNative, ped_target, fl))
+                            if (Game.Exists(ped_target) && Function.Call<bool>(Strings.IsTouchingNative, ped_target, stretcher))
                             {
-                                fl.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
+                                stretcher.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
                                 Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                                 Player.Character.Task.AlwaysKeepTask = true;
-                                fl.FreezePosition = false;
-                                ladderPlaced = true;
+                                stretcher.FreezePosition = false;
+                                itemInHand = true;
                             }
                             else
                             {
-                                fl.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
-                                fl.FreezePosition = false;
-                                ladderPlaced = true;
+                                stretcher.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
+                                stretcher.FreezePosition = false;
+                                itemInHand = true;
                             }
                         }
                     }
@@ -1654,12 +1654,12 @@ namespace fire
                         if (Function.Call<bool>(Strings.IsAttachedNative, axe))
                         {
                             axe.Detach();
-                            ladderPlaced = false;
+                            itemInHand = false;
                         }
                         else if (Player.Character.Position.DistanceTo(axe.Position) < 2f)
                         {
                             axe.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.235f, -0.04f, -0.03f), new Vector3(0.93f, -1.08f, -1.47f));
-                            ladderPlaced = true;
+                            itemInHand = true;
                         }
                     }
                     else if (oxygen_mask | attached_oxyg)
@@ -1670,14 +1670,14 @@ namespace fire
                             // drop or equip it.
                             if (Player.Character.Weapons.Current.Equals(Strings.BaseballBatName))
                             {
-                                ladderPlaced = false;
+                                itemInHand = false;
                                 Player.Character.DropCurrentWeapon();
                                 Player.Character.BlockGestures = false;
                                 Player.Character.BlockWeaponSwitching = false;
                             }
                             else
                             {
-                                ladderPlaced = true;
+                                itemInHand = true;
                                 Player.Character.BlockGestures = true;
                                 Player.Character.Weapons.BaseballBat.Select();
                                 Player.Character.BlockWeaponSwitching = true;
@@ -1690,12 +1690,12 @@ namespace fire
                                 oxyg.Detach();
                                 oxyg.Position = oxyg.Position.ToGround();
                                 oxyg.FreezePosition = true;
-                                ladderPlaced = false;
+                                itemInHand = false;
                             }
                             else if (Player.Character.Position.DistanceTo(oxyg.Position) < 2f)
                             {
                                 oxyg.AttachToPed(Player.Character, Bone.RightHand, new Vector3(-0.29f, -0.05f, -0.17f), new Vector3(6.28f, 6.28f, 3.14f));
-                                ladderPlaced = true;
+                                itemInHand = true;
                             }
                         }
                     }
@@ -1705,7 +1705,7 @@ namespace fire
                         {
                             axehaz.Detach();
                             axehaz.Position = axehaz.Position.ToGround();
-                            ladderPlaced = false;
+                            itemInHand = false;
                             Player.Character.Task.ClearAll();
                         }
                         else if (Player.Character.Position.DistanceTo(axehaz.Position) < 2f)
@@ -1713,7 +1713,7 @@ namespace fire
                             Player.Character.Task.PlayAnimation(new AnimationSet(Strings.CarryAnimSet), Strings.CarryAnimName, 3f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                             Player.Character.Task.AlwaysKeepTask = true;
                             axehaz.AttachToPed(Player.Character, Bone.Root, new Vector3(0.03f, 0.43f, 0.08f), new Vector3(6.28f, 6.28f, 1.57f));
-                            ladderPlaced = true;
+                            itemInHand = true;
                         }
                     }
                     else
@@ -1723,7 +1723,7 @@ namespace fire
                 }
             }
             #endregion
-            if (MRSMenuOpen)
+            if (equipmentMenuOpen)
             {
                 if (Keys.Left == e.Key)
                 {
@@ -1743,7 +1743,7 @@ namespace fire
                     // the player frozen.
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
-                    MRSMenuOpen = false;
+                    equipmentMenuOpen = false;
                     PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
                     Function.Call(Strings.MenuNative, false);
                     if (equipmentMenuIndex == 0)
@@ -1764,7 +1764,7 @@ namespace fire
                         else
                         {
                             fireax_mode = true;
-                            ladderPlaced = true;
+                            itemInHand = true;
                             axe.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.235f, -0.04f, -0.03f), new Vector3(0.93f, -1.08f, -1.47f));
                             Function.Call(Strings.HoldPropNativeA, Player.Character, 1);
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
@@ -1772,24 +1772,24 @@ namespace fire
                     }
                     else if (equipmentMenuIndex == 1)
                     {
-                        fl = World.CreateObject(new Model(492625572), Player.Character.GetBonePosition(Bone.RightHand));
+                        stretcher = World.CreateObject(new Model(492625572), Player.Character.GetBonePosition(Bone.RightHand));
                         for (int i = 0; i < 600; i++)
                         {
-                            if (Game.Exists(fl))
+                            if (Game.Exists(stretcher))
                             {
                                 break;
                             }
                             Wait(5);
                         }
-                        if (!Game.Exists(fl))
+                        if (!Game.Exists(stretcher))
                         {
                             Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.StretcherError, 3000, 1);
                         }
                         else
                         {
-                            attached_FL = true;
-                            ladderPlaced = true;
-                            fl.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
+                            stretcherInUse = true;
+                            itemInHand = true;
+                            stretcher.AttachToPed(Player.Character, (Bone)1224, new Vector3(0.88f, -0.1f, 0.18f), new Vector3(3.14f, 6.28f, 1.57f));
                             Function.Call(Strings.HoldPropNativeA, Player.Character, 1);
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
                             Player.Character.BlockGestures = true;
@@ -1813,7 +1813,7 @@ namespace fire
                         else
                         {
                             fireext_mode = true;
-                            ladderPlaced = true;
+                            itemInHand = true;
                             extinguisher.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.09f, 0.03f, -0.66f), new Vector3(0f, 0f, 3.035f));
                             Function.Call(Strings.HoldPropNativeA, Player.Character, 1);
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
@@ -1842,7 +1842,7 @@ namespace fire
                         else
                         {
                             hose_mode = true;
-                            ladderPlaced = true;
+                            itemInHand = true;
                             hose.AttachToPed(Player.Character, Bone.RightHand, new Vector3(-0.07f, -0.22f, -0.01f), new Vector3(6.28f, 6.28f, 3.14f));
                             Function.Call(Strings.HoldPropNativeA, Player.Character, 1);
                             Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
@@ -1878,7 +1878,7 @@ namespace fire
                     {
                         if (unitType == 1 | unitType == 2)
                         {
-                            ladderPlaced = true;
+                            itemInHand = true;
                             oxygen_mask = true;
                             Player.Character.BlockGestures = true;
                             Player.Character.Weapons.BaseballBat.Select();
@@ -1902,7 +1902,7 @@ namespace fire
                             else
                             {
                                 attached_oxyg = true;
-                                ladderPlaced = true;
+                                itemInHand = true;
                                 oxyg.AttachToPed(Player.Character, Bone.RightHand, new Vector3(-0.29f, -0.05f, -0.17f), new Vector3(6.28f, 6.28f, 3.14f));
                                 Function.Call(Strings.HoldPropNativeA, Player.Character, 1);
                                 Function.Call(Strings.HoldPropNativeB, Player.Character, 1);
@@ -1928,7 +1928,7 @@ namespace fire
                         else
                         {
                             axehaz_mode = true;
-                            ladderPlaced = true;
+                            itemInHand = true;
                             Player.Character.Task.PlayAnimation(new AnimationSet(Strings.CarryAnimSet), Strings.CarryAnimName, 3f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                             Player.Character.Task.AlwaysKeepTask = true;
                             axehaz.AttachToPed(Player.Character, Bone.Root, new Vector3(0.03f, 0.43f, 0.08f), new Vector3(6.28f, 6.28f, 1.57f));
@@ -1964,21 +1964,21 @@ namespace fire
                     }
                 }
             }
-            // The same key starts and stops the oxygen session. SpeedTrapMenuActive marks a
+            // The same key starts and stops the oxygen session. doorCuttingActive marks a
             // running session.
             if (attached_oxyg && useEquipmentKey == e.Key)
             {
-                if (SpeedTrapMenuActive)
+                if (doorCuttingActive)
                 {
-                    SpeedTrapMenuActive = false;
+                    doorCuttingActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
                     Tick -= new EventHandler(InteractionSTVeh);
                     Player.Character.Task.ClearAll();
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
-                    if (UILMRS)
+                    if (workLightEnabled)
                     {
-                        ls_electro.Deactivate();
+                        workLight.Deactivate();
                     }
                 }
                 else
@@ -1987,14 +1987,14 @@ namespace fire
                     Player.Character.Task.AlwaysKeepTask = true;
                     Player.Character.FreezePosition = true;
                     Player.CanControlCharacter = false;
-                    SpeedTrapMenuActive = true;
-                    if (UILMRS)
+                    doorCuttingActive = true;
+                    if (workLightEnabled)
                     {
-                        ls_electro.LookAt(oxyg);
-                        Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", ls_electro, Player.Character);
-                        Function.Call("SET_LIGHT_DIRECTION", ls_electro, 0.16f, 0.3f, 0.55f);
-                        Function.Call("SET_LIGHT_INTENSITY", ls_electro, 1);
-                        ls_electro.Activate();
+                        workLight.LookAt(oxyg);
+                        Function.Call("SET_LIGHT_USE_ENTITY_VISUALS", workLight, Player.Character);
+                        Function.Call("SET_LIGHT_DIRECTION", workLight, 0.16f, 0.3f, 0.55f);
+                        Function.Call("SET_LIGHT_INTENSITY", workLight, 1);
+                        workLight.Activate();
                     }
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.OxygenApplied, 4000, 1);
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
@@ -2003,7 +2003,7 @@ namespace fire
                     Tick += new EventHandler(InteractionSTVeh);
                 }
             }
-            if (attached_FL)
+            if (stretcherInUse)
             {
                 if (useEquipmentKey == e.Key)
                 {
@@ -2048,22 +2048,22 @@ namespace fire
                     Player.CanControlCharacter = true;
                     if (stretcherMenuIndex == 0)
                     {
-                        if (Game.Exists(fl))
+                        if (Game.Exists(stretcher))
                         {
-                            fl.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
-                            fl.Collision = true;
+                            stretcher.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 1.42f, -0.25f), new Vector3(6.28f, 6.28f, 1.57f));
+                            stretcher.Collision = true;
                             Player.Character.Task.PlayAnimation(new AnimationSet("amb@medic@standing@tendtodead@base"), "base", 5f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                             Player.Character.Task.AlwaysKeepTask = true;
                         }
                         if (Game.Exists(ped_target))
                         {
                             // The patient is attached only within 2.5 units of the stretcher.
-                            if (fl.Position.DistanceTo(ped_target.Position) < 2.5f)
+                            if (stretcher.Position.DistanceTo(ped_target.Position) < 2.5f)
                             {
                                 Function.Call(Strings.RequestAnimsNative, "petting_franklin");
                                 ped_target.Task.PlayAnimation(new AnimationSet("creatures@rottweiler@tricks@"), "petting_franklin", 5f, AnimationFlags.Unknown05);
                                 ped_target.Task.AlwaysKeepTask = true;
-                                Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, fl, 0, -0.06f, 0.04f, 1.06f, 1.57f, 0f, false, false);
+                                Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, stretcher, 0, -0.06f, 0.04f, 1.06f, 1.57f, 0f, false, false);
                                 ped_target.FreezePosition = true;
                             }
                             else
@@ -2074,8 +2074,8 @@ namespace fire
                     }
                     else
                     {
-                        fl.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 0.45f, 0.09f), new Vector3(6.28f, 6.28f, 3.14f));
-                        fl.Collision = true;
+                        stretcher.AttachToPed(Player.Character, Bone.Root, new Vector3(0.05f, 0.45f, 0.09f), new Vector3(6.28f, 6.28f, 3.14f));
+                        stretcher.Collision = true;
                         // The player is moved 3 units, then 2 more at 1896, to the side so the
                         // stretcher lines up for pulling.
                         Player.Character.Position = Player.Character.GetOffsetPosition(new Vector3(3f, 0f, 0f));
@@ -2086,11 +2086,11 @@ namespace fire
                             Function.Call(Strings.RequestAnimsNative, "petting_franklin");
                             ped_target.Task.PlayAnimation(new AnimationSet("creatures@rottweiler@tricks@"), "petting_franklin", 5f, AnimationFlags.Unknown05);
                             ped_target.Task.AlwaysKeepTask = true;
-                            Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, fl, 0, -0.05f, 0.04f, 1.06f, 1.57f, 0f, false, false);
+                            Function.Call("ATTACH_ENTITY_TO_ENTITY", ped_target, stretcher, 0, -0.05f, 0.04f, 1.06f, 1.57f, 0f, false, false);
                             ped_target.FreezePosition = true;
                         }
                         Player.Character.Position = Player.Character.GetOffsetPosition(new Vector3(2f, 0f, 0f));
-                        StrangePullMenuActive = true;
+                        stretcherPullActive = true;
                         pullMovesPlayer = true;
                         KeyUp += new GTA.KeyEventHandler(OnKeyUp);
                         Tick += new EventHandler(StrangePull);

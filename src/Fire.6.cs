@@ -344,7 +344,7 @@ namespace fire
        if (!this.vehicleMenuCaptionVisible)
        {
          this.vehicleMenuCaptionVisible = true;
-         this.PerFrameDrawing += this.OnGraphicsTick;
+         this.PerFrameDrawing += this.OnPerFrameDrawingVehicleMenu;
        }
      }
 
@@ -391,7 +391,7 @@ namespace fire
        if (!this.stationOrParamedicCaptionVisible)
        {
          this.stationOrParamedicCaptionVisible = true;
-         this.PerFrameDrawing += this.OnPhoneGraphicsTick;
+         this.PerFrameDrawing += this.OnPerFrameDrawingStationMenu;
        }
      }
 

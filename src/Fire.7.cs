@@ -10,7 +10,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        private void OnGraphicsTick(object sender, GraphicsEventArgs e)
+        private void OnPerFrameDrawingVehicleMenu(object sender, GraphicsEventArgs e)
         {
             string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
 
@@ -38,7 +38,7 @@ namespace fire
             e.Graphics.DrawText(righttext, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
         }
 
-        private void OnPhoneGraphicsTick(object sender, GraphicsEventArgs e)
+        private void OnPerFrameDrawingStationMenu(object sender, GraphicsEventArgs e)
         {
             string phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7890);
             if (stationMenuIndex == 0)
@@ -137,14 +137,14 @@ namespace fire
                         ped_target.NoLongerNeeded();
                     }
 
-                    if (Game.Exists(fl))
+                    if (Game.Exists(stretcher))
                     {
                         // Detach before Delete so nothing stays attached to a removed entity; the
                         // two flags are cleared with it so other code treats it as gone.
-                        fl.Detach();
-                        fl.Delete();
-                        attached_FL = false;
-                        ladderPlaced = false;
+                        stretcher.Detach();
+                        stretcher.Delete();
+                        stretcherInUse = false;
+                        itemInHand = false;
                     }
                 }
                 else
@@ -245,9 +245,9 @@ namespace fire
                 Function.Call(hideHudMenuThisFrame, new Parameter[] { true });
 
                 Wait(50);
-                if (Game.Exists(fl))
+                if (Game.Exists(stretcher))
                 {
-                    fl.Detach();
+                    stretcher.Detach();
                     // A short wait lets the detach apply before entities are repositioned.
                     Wait(10);
                 }

@@ -29,7 +29,7 @@ namespace fire
 
      private bool vehicleMenuCaptionVisible;
 
-     private bool ladderPlaced;
+     private bool itemInHand;
 
      /// <summary>
      /// Like every int field below, this starts at zero, so a count or timer read before its first
@@ -68,11 +68,11 @@ namespace fire
 
      private float ped_pos3d_z;
 
-     private bool attached_FL;
+     private bool stretcherInUse;
 
      private bool LadderMode;
 
-     private bool AntiRageFallActive;
+     private bool ladderControlActive;
 
      private int lastEncounterPick;
 
@@ -84,7 +84,7 @@ namespace fire
 
      private int paramedicMenuIndex;
 
-     private int LMenuSelection;
+     private int assessMenuIndex;
 
      private int evacuationPercent;
 
@@ -174,7 +174,7 @@ namespace fire
      /// GTA.Object is written in full so it is not read as System.Object, which the using System
      /// directive also brings in.
      /// </summary>
-     private GTA.Object fl;
+     private GTA.Object stretcher;
 
      private GTA.Object FD_Ladder;
 
@@ -269,11 +269,11 @@ namespace fire
 
      private Keys stretcherKey;
 
-     private Keys fallbackCamKey;
+     private Keys ladderControlKey;
 
      private Keys useEquipmentKey;
 
-     private bool StrangePullMenuActive;
+     private bool stretcherPullActive;
 
      private bool pullLeftKeyHeld;
 
@@ -283,7 +283,7 @@ namespace fire
 
      private bool pullDownKeyHeld;
 
-     private bool SpeedTrapMenuActive;
+     private bool doorCuttingActive;
 
      private bool leftFrontDoorKeyHeld;
 
@@ -295,13 +295,13 @@ namespace fire
 
      private bool spraying;
 
-     private bool LadderSafeMode;
+     private bool patientCareBusy;
 
-     private bool LadderMenuActive;
+     private bool assessMenuOpen;
 
-     private bool LeaveHatchOpen;
+     private bool conditionViewOpen;
 
-     private bool LaddyOpenedHisBox;
+     private bool treatmentRunning;
 
      private bool overlayVisible;
 
@@ -315,7 +315,7 @@ namespace fire
 
      private bool stretcherMenuOpen;
 
-     private bool MRSMenuOpen;
+     private bool equipmentMenuOpen;
 
      private bool fireax_mode;
 
@@ -329,7 +329,7 @@ namespace fire
 
      private bool flashlightOn;
 
-     private bool ped_too;
+     private bool patientVitalsRolled;
 
      private bool cad_mode;
 
@@ -358,7 +358,7 @@ namespace fire
      /// <summary>
      /// Middle piece of the spoken location text that PickFireLocation builds; nothing assigns it, so it joins as empty.
      /// </summary>
-     private string Afire;
+     private string locationTextInfix;
 
      private GTA.Object oxyg;
 

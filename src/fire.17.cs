@@ -12,7 +12,7 @@ namespace fire
         /// the message and partikl texts. Nothing is returned; callers read those fields after this
         /// call.
         /// </summary>
-        void параметры2(string модель, string количество) 
+        void PickBuildingVictimLocation(string модель, string количество) 
         { 
             // Only i == 0 and i == 1 get their own tables; every other value of i, including
             // negative ones, falls through to the last table.

@@ -273,7 +273,7 @@ namespace fire
                         this.TTS_call.SpeakAsync("You now have to drive this Car and 0swap the exhaust, and replace the stock wheels");
                         this.TTS_call.Rate = -2;
                         this.Interval = 10;
-                        this.Tick += this.Event_Tick1;
+                        this.Tick += this.OnGarageWalkThroughArrivalTick;
                     }
                 }
                 else

@@ -216,7 +216,7 @@ namespace fire
 					// is false. The flag is set below, so a repeated start does not show them again.
 					if (!calloutActive)
 					{
-						параметры2(unitPhrase, StringTable.Get(54323));
+						PickBuildingVictimLocation(unitPhrase, StringTable.Get(54323));
 						// Appends to the field rather than replacing it.
 						calloutDescription += StringTable.Get(57804);
 						global::GTA.Vector3 position = base.Player.Character.Position;

@@ -365,7 +365,7 @@ namespace fire
                     // drawing below come only while the flag is false too.
                     if (!calloutActive)
                     {
-                        параметры2(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
+                        PickBuildingVictimLocation(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
                         // The first call text is appended to, not replaced.
                         calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
                         // The radius test and the audio are the same as in DispatchCallout, so both

@@ -12,7 +12,7 @@ namespace fire
         {
             // Key-up only clears the "held" flags that the tick handlers poll. A part keeps moving
             // every tick while its key is down and stops on release.
-            if (AntiRageFallActive)
+            if (ladderControlActive)
             {
                 // 37, 38, 39 and 40 are the Left, Up, Right and Down arrow key codes.
                 if (37 == (int)e.Key)
@@ -46,7 +46,7 @@ namespace fire
             }
 
             // These flags only stop turning or lifting. No sound is tied to this group.
-            if (StrangePullMenuActive)
+            if (stretcherPullActive)
             {
                 if (37 == (int)e.Key)
                 {
@@ -67,7 +67,7 @@ namespace fire
             }
             // Only Left and Right matter in this mode. They map to the two front doors moved in
             // Close.
-            if (SpeedTrapMenuActive)
+            if (doorCuttingActive)
             {
                 if (37 == (int)e.Key)
                 {
@@ -356,7 +356,7 @@ namespace fire
                             // same spot.
                             ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
-                            Tick += new EventHandler(Low);
+                            Tick += new EventHandler(OnMedicApproachTick);
                         }
                     }
                     else
@@ -371,7 +371,7 @@ namespace fire
                             ambulancePassenger.Task.GoTo(ped_target, 3f, 3f);
                             ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
                             Interval = 10;
-                            Tick += new EventHandler(Low);
+                            Tick += new EventHandler(OnMedicApproachTick);
                         }
                     }
                 }
@@ -381,11 +381,11 @@ namespace fire
         /// Starts the next step once the driver is within 2.5 units of
         /// c1be197864db6293ed88a676b533b73b0.
         /// </summary>
-        private void Low(object sender, EventArgs a)
+        private void OnMedicApproachTick(object sender, EventArgs a)
         {
             if (ambulanceDriver.Position.DistanceTo(ped_target.Position) < 2.5f)
             {
-                Tick -= new EventHandler(Low);
+                Tick -= new EventHandler(OnMedicApproachTick);
                 LowingWalk();
             }
         }
@@ -410,11 +410,11 @@ namespace fire
         /// </summary>
         private void FaceToFace(object sender, EventArgs a)
         {
-            if (attached_FL)
+            if (stretcherInUse)
             {
-                if (Game.Exists(fl))
+                if (Game.Exists(stretcher))
                 {
-                    if (fl.Position.DistanceTo(ped_target.Position) < 2.5f && !ambulanceHandoverDone)
+                    if (stretcher.Position.DistanceTo(ped_target.Position) < 2.5f && !ambulanceHandoverDone)
                     {
                         ambulanceHandoverDone = true;
                         Tick -= new EventHandler(FaceToFace);

@@ -20,13 +20,13 @@ namespace fire
             e.Graphics.DrawText("Выберите режим игры", 77, 118, Color.FromArgb(255, 255, 255, 255));
             // Only 0 and 1 are matched. Every other value highlights the third row, so
             // out-of-range selections never leave the menu without a highlight.
-            if (LMenuSelection == 0)
+            if (assessMenuIndex == 0)
             {
                 // Highlight rows are 30 pixels apart (175, 205, 235), matching the labels at 164,
                 // 194 and 223.
                 e.Graphics.DrawRectangle(220, 175, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
             }
-            else if (LMenuSelection == 1)
+            else if (assessMenuIndex == 1)
             {
                 e.Graphics.DrawRectangle(220, 205, Game.Resolution.Width / 8.8F, Game.Resolution.Height / 28, Color.FromArgb(150, 238, 0, 0));
             }

@@ -9,7 +9,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        private void Event_Tick1(object sender, EventArgs e)
+        private void OnGarageWalkThroughArrivalTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1187.7f, 191.096f, 29f, 7f, 255, 255, 255);
             GTA.Vector3 Player_pos = Player.Character.Position;
@@ -17,7 +17,7 @@ namespace fire
             {
                 // The handler unsubscribes itself before the first Wait so that it cannot run
                 // again during the pauses below and repeat the arrival sequence.
-                this.Tick -= new System.EventHandler(this.Event_Tick1);
+                this.Tick -= new System.EventHandler(this.OnGarageWalkThroughArrivalTick);
                 followUpDestinationBlip.Delete();
                 beepSound.Play();
                 Wait(1005);
@@ -34,7 +34,7 @@ namespace fire
                     Wait(5);
                 }
                 // On a failed spawn the mission stops here. The flags are reset to the same values
-                // as at the end of Event_Tick4, so Eventer_Tick can start random calls again.
+                // as at the end of Event_Tick4, so OnDispatchTimerTick can start random calls again.
                 if (!Game.Exists(cutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
@@ -48,12 +48,12 @@ namespace fire
                     
                     // The phone is detached before it is deleted, and the animation flags are
                     // cleared only when a phone actually existed.
-                    if (Game.Exists(fl))
+                    if (Game.Exists(stretcher))
                     {
-                        fl.Detach();
-                        fl.Delete();
-                        attached_FL = false;
-                        ladderPlaced = false; 
+                        stretcher.Detach();
+                        stretcher.Delete();
+                        stretcherInUse = false;
+                        itemInHand = false; 
                     }
                 }
                 else
@@ -79,7 +79,7 @@ namespace fire
 
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1215.45f, 186.544f, 33.5f)) < 0.8f) 
             {
-                // Unsubscribing comes before the Waits, for the same reason as in Event_Tick1. If
+                // Unsubscribing comes before the Waits, for the same reason as in OnGarageWalkThroughArrivalTick. If
                 // ped_helper is gone here, no later step is subscribed and the chain ends with the
                 // flags reset, so random calls are rolled again.
                 this.Tick -= new System.EventHandler(this.Event_Tick2);
@@ -135,11 +135,11 @@ namespace fire
                 Wait(50);
                 // The phone is only detached here, not deleted, so the object still exists after
                 // this step.
-                if (Game.Exists(fl))
+                if (Game.Exists(stretcher))
                 {
-                    fl.Detach(); Wait(10);
+                    stretcher.Detach(); Wait(10);
                 } Wait(50);
-                // This is the same 3-second spawn poll as in Event_Tick1. A failure here only
+                // This is the same 3-second spawn poll as in OnGarageWalkThroughArrivalTick. A failure here only
                 // shows a message and the scene carries on.
                 cutscenePed = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1243.31f, 188.076f, 33.2f)).ToGround());
                 for (int i = 0; i < 600; i++)
@@ -271,7 +271,7 @@ namespace fire
                 }
                 Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                 TTS_call.Rate = -3;
-                // These flag values let Eventer_Tick roll for random calls again.
+                // These flag values let OnDispatchTimerTick roll for random calls again.
                 calloutAssigned = false;
                 calloutActive = false;
                 arrivedOnScene = false;
@@ -279,7 +279,7 @@ namespace fire
             }
         }
 
-        private void Eventer_Tick(object sender, EventArgs e)
+        private void OnDispatchTimerTick(object sender, EventArgs e)
         {
             if (onMission)
             {
