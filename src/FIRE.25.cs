@@ -155,7 +155,7 @@ namespace fire
 
                         // The marker is placed at the stored call coordinates, and the route to it is
                         // switched on. stop deletes it through this same field.
-                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = (BlipIcon)3;
                         calloutBlip.Color = (BlipColor)9;
                         calloutBlip.Name = "Ziel";
@@ -170,7 +170,7 @@ namespace fire
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
             // that stop can pass the same value to its two native calls.
             roomHandle = Function.Call<int>(Strings.Get(5084));
-            Function.Call(Strings.Get(15760), roomHandle, Strings.Get(15809), x, y, z);
+            Function.Call(Strings.Get(15760), roomHandle, Strings.Get(15809), calloutX, calloutY, calloutZ);
 
             // A 10 ms interval makes the script poll roughly every frame. Removing the tick
             // handler first keeps one copy, as with the key handler above.

@@ -98,9 +98,9 @@ namespace fire
                             int stallion = randomSource.Next(14);
                             if (stallion == 0)
                             {
-                                x = -436.215f;
-                                y = 1193.91f;
-                                z = 13.052f;
+                                calloutX = -436.215f;
+                                calloutY = 1193.91f;
+                                calloutZ = 13.052f;
                                 calloutDescription = Strings.Get(9526)
                                         + sstreet
                                         + Strings.Get(9714);
@@ -110,9 +110,9 @@ namespace fire
                             }
                             else if (stallion == 1)
                             {
-                                x = -334.5793f;
-                                y = 1393.891f;
-                                z = 12.91819f;
+                                calloutX = -334.5793f;
+                                calloutY = 1393.891f;
+                                calloutZ = 12.91819f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10283);
@@ -122,9 +122,9 @@ namespace fire
                             }
                             else if (stallion == 2)
                             {
-                                x = -423.6433f;
-                                y = 1473.618f;
-                                z = 20.16426f;
+                                calloutX = -423.6433f;
+                                calloutY = 1473.618f;
+                                calloutZ = 20.16426f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10579);
@@ -134,9 +134,9 @@ namespace fire
                             }
                             else if (stallion == 3)
                             {
-                                x = -281.053f;
-                                y = 1354.422f;
-                                z = 25.63556f;
+                                calloutX = -281.053f;
+                                calloutY = 1354.422f;
+                                calloutZ = 25.63556f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(10852);
@@ -146,9 +146,9 @@ namespace fire
                             }
                             else if (stallion == 4)
                             {
-                                x = 20.09381f;
-                                y = 981.6256f;
-                                z = 15.64396f;
+                                calloutX = 20.09381f;
+                                calloutY = 981.6256f;
+                                calloutZ = 15.64396f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(11152);
@@ -158,9 +158,9 @@ namespace fire
                             }
                             else if (stallion == 5)
                             {
-                                x = 6.258862f;
-                                y = 864.5046f;
-                                z = 13.18503f;
+                                calloutX = 6.258862f;
+                                calloutY = 864.5046f;
+                                calloutZ = 13.18503f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(11478);
@@ -170,9 +170,9 @@ namespace fire
                             }
                             else if (stallion == 6)
                             {
-                                x = 68.05548f;
-                                y = 799.1118f;
-                                z = 15.16314f;
+                                calloutX = 68.05548f;
+                                calloutY = 799.1118f;
+                                calloutZ = 15.16314f;
                                 calloutDescription = Strings.Get(11676)
                                 + sstreet
                                 + Strings.Get(11876);
@@ -182,9 +182,9 @@ namespace fire
                             }
                             else if (stallion == 7)
                             {
-                                x = 22.7133f;
-                                y = 810.4003f;
-                                z = 14.71802f;
+                                calloutX = 22.7133f;
+                                calloutY = 810.4003f;
+                                calloutZ = 14.71802f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12139);
@@ -194,9 +194,9 @@ namespace fire
                             }
                             else if (stallion == 8)
                             {
-                                x = -165.4155f;
-                                y = 595.9675f;
-                                z = 14.71446f;
+                                calloutX = -165.4155f;
+                                calloutY = 595.9675f;
+                                calloutZ = 14.71446f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12443);
@@ -206,9 +206,9 @@ namespace fire
                             }
                             else if (stallion == 9)
                             {
-                                x = -174.307f;
-                                y = 288.1329f;
-                                z = 14.82508f;
+                                calloutX = -174.307f;
+                                calloutY = 288.1329f;
+                                calloutZ = 14.82508f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(12781);
@@ -218,9 +218,9 @@ namespace fire
                             }
                             else if (stallion == 10)
                             {
-                                x = -435.3445f;
-                                y = 453.5059f;
-                                z = 10.39997f;
+                                calloutX = -435.3445f;
+                                calloutY = 453.5059f;
+                                calloutZ = 10.39997f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13127);
@@ -230,9 +230,9 @@ namespace fire
                             }
                             else if (stallion == 11)
                             {
-                                x = 101.3039f;
-                                y = 845.1044f;
-                                z = 15.79323f;
+                                calloutX = 101.3039f;
+                                calloutY = 845.1044f;
+                                calloutZ = 15.79323f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13378);
@@ -242,9 +242,9 @@ namespace fire
                             }
                             else if (stallion == 12)
                             {
-                                x = 113.2665f;
-                                y = 641.0382f;
-                                z = 14.82164f;
+                                calloutX = 113.2665f;
+                                calloutY = 641.0382f;
+                                calloutZ = 14.82164f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(13635);
@@ -254,9 +254,9 @@ namespace fire
                             }
                             else if (stallion == 13)
                             {
-                                x = -389.4873f;
-                                y = 244.1571f;
-                                z = 15.34682f;
+                                calloutX = -389.4873f;
+                                calloutY = 244.1571f;
+                                calloutZ = 15.34682f;
                                 calloutDescription = Strings.Get(13890)
                                 + sstreet
                                 + Strings.Get(14090);
@@ -274,9 +274,9 @@ namespace fire
                             int num = randomSource.Next(6);
                             if (num == 0)
                             {
-                                x = -435.5181f;
-                                y = 453.737f;
-                                z = 10.39999f;
+                                calloutX = -435.5181f;
+                                calloutY = 453.737f;
+                                calloutZ = 10.39999f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14363);
@@ -286,9 +286,9 @@ namespace fire
                             }
                             else if (num == 1)
                             {
-                                x = -123.0201f;
-                                y = 63.05987f;
-                                z = 14.80825f;
+                                calloutX = -123.0201f;
+                                calloutY = 63.05987f;
+                                calloutZ = 14.80825f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14612);
@@ -298,9 +298,9 @@ namespace fire
                             }
                             else if (num == 2)
                             {
-                                x = -234.5613f;
-                                y = 47.28554f;
-                                z = 15.6936f;
+                                calloutX = -234.5613f;
+                                calloutY = 47.28554f;
+                                calloutZ = 15.6936f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(14841);
@@ -311,9 +311,9 @@ namespace fire
                             }
                             else if (num == 3)
                             {
-                                x = 93.63678f;
-                                y = -692.1331f;
-                                z = 14.77908f;
+                                calloutX = 93.63678f;
+                                calloutY = -692.1331f;
+                                calloutZ = 14.77908f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15114);
@@ -323,9 +323,9 @@ namespace fire
                             }
                             else if (num == 4)
                             {
-                                x = -587.8139f;
-                                y = 79.77171f;
-                                z = 5.222072f;
+                                calloutX = -587.8139f;
+                                calloutY = 79.77171f;
+                                calloutZ = 5.222072f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15375);
@@ -335,9 +335,9 @@ namespace fire
                             }
                             else if (num == 5)
                             {
-                                x = -616.8261f;
-                                y = 136.1083f;
-                                z = 4.816168f;
+                                calloutX = -616.8261f;
+                                calloutY = 136.1083f;
+                                calloutZ = 4.816168f;
                                 calloutDescription = Strings.Get(10085)
                                 + sstreet
                                 + Strings.Get(15571);
@@ -413,7 +413,7 @@ namespace fire
 
                         // The blip uses the coordinates just chosen. Its route is switched on so
                         // the map shows a path to the incident.
-                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = BlipIcon.Misc_Objective;
                         calloutBlip.Color = BlipColor.Cyan;
                         calloutBlip.Name = Strings.Get(15719);
@@ -448,7 +448,7 @@ namespace fire
                     // This runs on every call that passes the two outer checks, not only when a
                     // new incident is created.
                     roomHandle = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
-                    Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), (float)x, (float)y, (float)z });
+                    Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), (float)calloutX, (float)calloutY, (float)calloutZ });
 
                     // A 10 ms interval makes TickHandler run close to every frame once it is
                     // subscribed.

@@ -180,7 +180,7 @@ namespace fire
                     // Fires are lit only on the first tick that finds the player under 40 units
                     // from the target; setting the flag first keeps later ticks from lighting them
                     // again.
-                    if (player_pos.DistanceTo(new Vector3(x, y, z)) < 40)
+                    if (player_pos.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 40)
                     {
                         sceneFireStarted = true;
                         // Every object in the world is checked, so this one pass costs time in
@@ -191,7 +191,7 @@ namespace fire
                             
                             Vector3 object_position = obj.Position;
 
-                            if (object_position.DistanceTo(new Vector3(x, y, z)) <= 30f)
+                            if (object_position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) <= 30f)
                             {
                                 obj.isOnFire = true;
                                 // Only the handle from the last object in range is kept, because
@@ -224,50 +224,50 @@ namespace fire
                                 // itself, not the object, and are started again for every object
                                 // in range, so five objects in range put over two hundred fires at
                                 // the target.
-                                World.StartFire(new Vector3(x, y, z).Around(5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(4.5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(4f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(3.6f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(3.5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(3.3f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(3f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.8f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.7f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.6f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.4f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.3f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.2f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2.1f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(2f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.9f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.8f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.7f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.6f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.4f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.3f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.2f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1.1f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(1f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.95f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.9f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.85f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.8f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.75f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.7f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.65f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.6f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.55f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.5f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.45f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.4f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.35f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.3f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.25f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.2f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.15f), 35, 40);
-                                World.StartFire(new Vector3(x, y, z).Around(0.1f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(4.5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(4f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(3.6f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(3.5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(3.3f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(3f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.8f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.7f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.6f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.4f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.3f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.2f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2.1f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(2f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.9f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.8f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.7f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.6f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.4f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.3f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.2f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1.1f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(1f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.95f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.9f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.85f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.8f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.75f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.7f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.65f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.6f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.55f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.5f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.45f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.4f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.35f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.3f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.25f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.2f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.15f), 35, 40);
+                                World.StartFire(new Vector3(calloutX, calloutY, calloutZ).Around(0.1f), 35, 40);
                             }
                         }
                     }
@@ -280,7 +280,7 @@ namespace fire
 
             // The arrival radius of 15 is tighter than the 40 used to light fires, so the fires
             // are started before the player reaches this point.
-            if (player_pos.DistanceTo(new Vector3(x, y, z)) < 15)
+            if (player_pos.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
             {
                 // The marker is deleted on every tick while the player is within 15 units, not
                 // just the first, and Game.Exists is not checked here as it is in statistic.

@@ -118,9 +118,9 @@ namespace fire
                                 // callout.
                                 case 1:
                                     {
-                                        x = (-625.4088f);
-                                        y = 1211.695f;
-                                        z = 5.68571f;
+                                        calloutX = (-625.4088f);
+                                        calloutY = 1211.695f;
+                                        calloutZ = 5.68571f;
                                         calloutHeading = 88.96365f;
                                         calloutDescription = Strings.Get(16520) + text6 + Strings.Get(16700);
                                         text5 = Strings.Get(16827) + text6 + Strings.Get(16858);
@@ -128,9 +128,9 @@ namespace fire
                                     }
                                 case 2:
                                     {
-                                        x = (-641.0946f);
-                                        y = 1201.709f;
-                                        z = 5.663806f;
+                                        calloutX = (-641.0946f);
+                                        calloutY = 1201.709f;
+                                        calloutZ = 5.663806f;
                                         calloutHeading = 173.9209f;
                                         calloutDescription = (Strings.Get(16520) + text6) +
                                         Strings.Get(16977);
@@ -139,9 +139,9 @@ namespace fire
                                     }
                                 case 3:
                                     {
-                                        x = (-604.8038f);
-                                        y = 1153.877f;
-                                        z = 9.686693f;
+                                        calloutX = (-604.8038f);
+                                        calloutY = 1153.877f;
+                                        calloutZ = 9.686693f;
                                         calloutHeading = 173.8581f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17215));
@@ -150,9 +150,9 @@ namespace fire
                                     }
                                 case 4:
                                     {
-                                        x = (-521.7896f);
-                                        y = 1139.817f;
-                                        z = 9.693656f;
+                                        calloutX = (-521.7896f);
+                                        calloutY = 1139.817f;
+                                        calloutZ = 9.693656f;
                                         calloutHeading = 268.7586f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17449));
@@ -161,9 +161,9 @@ namespace fire
                                     }
                                 case 5:
                                     {
-                                        x = (-526.6691f);
-                                        y = 1126.614f;
-                                        z = 9.828388f;
+                                        calloutX = (-526.6691f);
+                                        calloutY = 1126.614f;
+                                        calloutZ = 9.828388f;
                                         calloutHeading = 182.4117f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17611));
@@ -172,9 +172,9 @@ namespace fire
                                     }
                                 case 6:
                                     {
-                                        x = (-624.3237f);
-                                        y = 1088.371f;
-                                        z = 9.730211f;
+                                        calloutX = (-624.3237f);
+                                        calloutY = 1088.371f;
+                                        calloutZ = 9.730211f;
                                         calloutHeading = 1.317873f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(17841));
@@ -183,9 +183,9 @@ namespace fire
                                     }
                                 case 7:
                                     {
-                                        x = (-533.8155f);
-                                        y = 1008.642f;
-                                        z = 9.505724f;
+                                        calloutX = (-533.8155f);
+                                        calloutY = 1008.642f;
+                                        calloutZ = 9.505724f;
                                         calloutHeading = 268.842f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18092));
@@ -194,9 +194,9 @@ namespace fire
                                     }
                                 case 8:
                                     {
-                                        x = (-409.1174f);
-                                        y = 763.1725f;
-                                        z = 10.55024f;
+                                        calloutX = (-409.1174f);
+                                        calloutY = 763.1725f;
+                                        calloutZ = 10.55024f;
                                         calloutHeading = 269.6733f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -205,9 +205,9 @@ namespace fire
                                     }
                                 case 9:
                                     {
-                                        x = (-490.7638f);
-                                        y = 775.0298f;
-                                        z = 9.716063f;
+                                        calloutX = (-490.7638f);
+                                        calloutY = 775.0298f;
+                                        calloutZ = 9.716063f;
                                         calloutHeading = 183.7923f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18428));
@@ -216,9 +216,9 @@ namespace fire
                                     }
                                 case 10:
                                     {
-                                        x = (-499.0873f);
-                                        y = 787.8519f;
-                                        z = 9.901192f;
+                                        calloutX = (-499.0873f);
+                                        calloutY = 787.8519f;
+                                        calloutZ = 9.901192f;
                                         calloutHeading = 90.75832f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18679));
@@ -227,9 +227,9 @@ namespace fire
                                     }
                                 case 11:
                                     {
-                                        x = (-489.5009f);
-                                        y = 807.4177f;
-                                        z = 9.683141f;
+                                        calloutX = (-489.5009f);
+                                        calloutY = 807.4177f;
+                                        calloutZ = 9.683141f;
                                         calloutHeading = 2.184849f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18853));
@@ -238,9 +238,9 @@ namespace fire
                                     }
                                 case 12:
                                     {
-                                        x = (-505.1409f);
-                                        y = 893.3011f;
-                                        z = 9.713743f;
+                                        calloutX = (-505.1409f);
+                                        calloutY = 893.3011f;
+                                        calloutZ = 9.713743f;
                                         calloutHeading = 87.03805f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19031));
@@ -249,9 +249,9 @@ namespace fire
                                     }
                                 case 13:
                                     {
-                                        x = (-437.2456f);
-                                        y = 1119.496f;
-                                        z = 10.77771f;
+                                        calloutX = (-437.2456f);
+                                        calloutY = 1119.496f;
+                                        calloutZ = 10.77771f;
                                         calloutHeading = 86.50049f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19197));
@@ -260,9 +260,9 @@ namespace fire
                                     }
                                 case 14:
                                     {
-                                        x = (-496.6024f);
-                                        y = 1498.958f;
-                                        z = 18.47248f;
+                                        calloutX = (-496.6024f);
+                                        calloutY = 1498.958f;
+                                        calloutZ = 18.47248f;
                                         calloutHeading = 67.96215f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -271,9 +271,9 @@ namespace fire
                                     }
                                 case 15:
                                     {
-                                        x = (-483.1472f);
-                                        y = 1537.662f;
-                                        z = 18.48764f;
+                                        calloutX = (-483.1472f);
+                                        calloutY = 1537.662f;
+                                        calloutZ = 18.48764f;
                                         calloutHeading = 336.1854f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19443));
@@ -282,9 +282,9 @@ namespace fire
                                     }
                                 case 16:
                                     {
-                                        x = (-484.1546f);
-                                        y = 1519.039f;
-                                        z = 18.47109f;
+                                        calloutX = (-484.1546f);
+                                        calloutY = 1519.039f;
+                                        calloutZ = 18.47109f;
                                         calloutHeading = 338.8343f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19681));
@@ -293,9 +293,9 @@ namespace fire
                                     }
                                 case 17:
                                     {
-                                        x = (-428.186f);
-                                        y = 1557.916f;
-                                        z = 18.5856f;
+                                        calloutX = (-428.186f);
+                                        calloutY = 1557.916f;
+                                        calloutZ = 18.5856f;
                                         calloutHeading = 267.353f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19443));
@@ -304,9 +304,9 @@ namespace fire
                                     }
                                 case 18:
                                     {
-                                        x = (-323.5242f);
-                                        y = 1609.894f;
-                                        z = 20.03555f;
+                                        calloutX = (-323.5242f);
+                                        calloutY = 1609.894f;
+                                        calloutZ = 20.03555f;
                                         calloutHeading = 301.398f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19859));
@@ -315,9 +315,9 @@ namespace fire
                                     }
                                 case 19:
                                     {
-                                        x = (-335.6492f);
-                                        y = 1544.569f;
-                                        z = 19.76342f;
+                                        calloutX = (-335.6492f);
+                                        calloutY = 1544.569f;
+                                        calloutZ = 19.76342f;
                                         calloutHeading = 164.1008f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20037));
@@ -326,9 +326,9 @@ namespace fire
                                     }
                                 case 20:
                                     {
-                                        x = (-233.8848f);
-                                        y = 1658.54f;
-                                        z = 18.47003f;
+                                        calloutX = (-233.8848f);
+                                        calloutY = 1658.54f;
+                                        calloutZ = 18.47003f;
                                         calloutHeading = 266.3332f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20128));
@@ -337,9 +337,9 @@ namespace fire
                                     }
                                 case 21:
                                     {
-                                        x = (-230.4277f);
-                                        y = 1635.176f;
-                                        z = 18.46822f;
+                                        calloutX = (-230.4277f);
+                                        calloutY = 1635.176f;
+                                        calloutZ = 18.46822f;
                                         calloutHeading = 176.8219f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20128));
@@ -348,9 +348,9 @@ namespace fire
                                     }
                                 case 22:
                                     {
-                                        x = (-175.8732f);
-                                        y = 1631.377f;
-                                        z = 20.17118f;
+                                        calloutX = (-175.8732f);
+                                        calloutY = 1631.377f;
+                                        calloutZ = 20.17118f;
                                         calloutHeading = 270.6067f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -359,9 +359,9 @@ namespace fire
                                     }
                                 case 23:
                                     {
-                                        x = (-150.4058f);
-                                        y = 1608.885f;
-                                        z = 20.17059f;
+                                        calloutX = (-150.4058f);
+                                        calloutY = 1608.885f;
+                                        calloutZ = 20.17059f;
                                         calloutHeading = 186.4543f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -370,9 +370,9 @@ namespace fire
                                     }
                                 case 24:
                                     {
-                                        x = (-122.1392f);
-                                        y = 1603.592f;
-                                        z = 20.1755f;
+                                        calloutX = (-122.1392f);
+                                        calloutY = 1603.592f;
+                                        calloutZ = 20.1755f;
                                         calloutHeading = 192.9425f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20292));
@@ -380,9 +380,9 @@ namespace fire
                                         break;
                                     }case 25:
                                     {
-                                        x = (-70.92586f);
-                                        y = 1674.449f;
-                                        z = 18.40371f;
+                                        calloutX = (-70.92586f);
+                                        calloutY = 1674.449f;
+                                        calloutZ = 18.40371f;
                                         calloutHeading = 339.8828f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20466));
@@ -390,9 +390,9 @@ namespace fire
                                         break;
                                     }case 26:
                                     {
-                                        x = (-360.6823f);
-                                        y = 1458.298f;
-                                        z = 14.85342f;
+                                        calloutX = (-360.6823f);
+                                        calloutY = 1458.298f;
+                                        calloutZ = 14.85342f;
                                         calloutHeading = 265.7704f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(19859));
@@ -400,9 +400,9 @@ namespace fire
                                         break;
                                     }case 27:
                                     {
-                                        x = (-363.205f);
-                                        y = 1360.686f;
-                                        z = 15.6904f;
+                                        calloutX = (-363.205f);
+                                        calloutY = 1360.686f;
+                                        calloutZ = 15.6904f;
                                         calloutHeading = 272.1833f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20680));
@@ -410,9 +410,9 @@ namespace fire
                                         break;
                                     }case 28:
                                     {
-                                        x = (-402.308f);
-                                        y = 1241.184f;
-                                        z = 22.75184f;
+                                        calloutX = (-402.308f);
+                                        calloutY = 1241.184f;
+                                        calloutZ = 22.75184f;
                                         calloutHeading = 179.387f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(20926));
@@ -420,9 +420,9 @@ namespace fire
                                         break;
                                     }case 29:
                                     {
-                                        x = (-417.3546f);
-                                        y = 1213.428f;
-                                        z = 22.65764f;
+                                        calloutX = (-417.3546f);
+                                        calloutY = 1213.428f;
+                                        calloutZ = 22.65764f;
                                         calloutHeading = 89.1744f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(18250));
@@ -430,9 +430,9 @@ namespace fire
                                         break;
                                     }case 30:
                                     {
-                                        x = (77.50258f);
-                                        y = 1114.979f;
-                                        z = 2.669864f;
+                                        calloutX = (77.50258f);
+                                        calloutY = 1114.979f;
+                                        calloutZ = 2.669864f;
                                         calloutHeading = 179.1577f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21172));
@@ -440,9 +440,9 @@ namespace fire
                                         break;
                                     }case 31:
                                     {
-                                        x = 78.133f;
-                                        y = 1142.598f;
-                                        z = 2.66972f;
+                                        calloutX = 78.133f;
+                                        calloutY = 1142.598f;
+                                        calloutZ = 2.66972f;
                                         calloutHeading = 178.769f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -450,9 +450,9 @@ namespace fire
                                         break;
                                     }case 32:
                                     {
-                                        x = 98.6014f;
-                                        y = 1142.464f;
-                                        z = 2.669094f;
+                                        calloutX = 98.6014f;
+                                        calloutY = 1142.464f;
+                                        calloutZ = 2.669094f;
                                         calloutHeading = 357.0045f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -461,9 +461,9 @@ namespace fire
                                     }
                                 case 33:
                                     {
-                                        x = 98.56754f;
-                                        y = 1164.269f;
-                                        z = 2.664413f;
+                                        calloutX = 98.56754f;
+                                        calloutY = 1164.269f;
+                                        calloutZ = 2.664413f;
                                         calloutHeading = 358.831f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21414));
@@ -472,9 +472,9 @@ namespace fire
                                     }
                                 case 34:
                                     {
-                                        x = 13.63328f;
-                                        y = 1128.082f;
-                                        z = 10.44124f;
+                                        calloutX = 13.63328f;
+                                        calloutY = 1128.082f;
+                                        calloutZ = 10.44124f;
                                         calloutHeading = 0.4249861f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21644));
@@ -483,9 +483,9 @@ namespace fire
                                     }
                                 case 35:
                                     {
-                                        x = 15.71925f;
-                                        y = 968.946f;
-                                        z = 14.29711f;
+                                        calloutX = 15.71925f;
+                                        calloutY = 968.946f;
+                                        calloutZ = 14.29711f;
                                         calloutHeading = 91.43275f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21878));
@@ -494,9 +494,9 @@ namespace fire
                                     }
                                 case 36:
                                     {
-                                        x = 26.54184f;
-                                        y = 902.2176f;
-                                        z = 13.80617f;
+                                        calloutX = 26.54184f;
+                                        calloutY = 902.2176f;
+                                        calloutZ = 13.80617f;
                                         calloutHeading = 92.37182f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(21878));
@@ -505,9 +505,9 @@ namespace fire
                                     }
                                 case 37:
                                     {
-                                        x = 6.2218f;
-                                        y = 867.398f;
-                                        z = 12.93454f;
+                                        calloutX = 6.2218f;
+                                        calloutY = 867.398f;
+                                        calloutZ = 12.93454f;
                                         calloutHeading = 87.30119f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22116));
@@ -516,9 +516,9 @@ namespace fire
                                     }
                                 case 38:
                                     {
-                                        x = 10.37997f;
-                                        y = 772.8771f;
-                                        z = 14.31628f;
+                                        calloutX = 10.37997f;
+                                        calloutY = 772.8771f;
+                                        calloutZ = 14.31628f;
                                         calloutHeading = 182.6014f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22116));
@@ -527,9 +527,9 @@ namespace fire
                                     }
                                 case 39:
                                     {
-                                        x = 141.6536f;
-                                        y = 965.0702f;
-                                        z = 14.31552f;
+                                        calloutX = 141.6536f;
+                                        calloutY = 965.0702f;
+                                        calloutZ = 14.31552f;
                                         calloutHeading = 268.7958f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22290));
@@ -538,9 +538,9 @@ namespace fire
                                     }
                                 case 40:
                                     {
-                                        x = 141.3293f;
-                                        y = 979.6935f;
-                                        z = 14.32447f;
+                                        calloutX = 141.3293f;
+                                        calloutY = 979.6935f;
+                                        calloutZ = 14.32447f;
                                         calloutHeading = 270.3438f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22532));
@@ -549,9 +549,9 @@ namespace fire
                                     }
                                 case 41:
                                     {
-                                        x = 89.51667f;
-                                        y = 1051.085f;
-                                        z = 14.38852f;
+                                        calloutX = 89.51667f;
+                                        calloutY = 1051.085f;
+                                        calloutZ = 14.38852f;
                                         calloutHeading = 177.1801f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22758));
@@ -560,9 +560,9 @@ namespace fire
                                     }
                                 case 42:
                                     {
-                                        x = 102.1177f;
-                                        y = 1141.796f;
-                                        z = 14.31177f;
+                                        calloutX = 102.1177f;
+                                        calloutY = 1141.796f;
+                                        calloutZ = 14.31177f;
                                         calloutHeading = 179.4281f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(22873));
@@ -571,9 +571,9 @@ namespace fire
                                     }
                                 case 43:
                                     {
-                                        x = 110.7648f;
-                                        y = 1131.127f;
-                                        z = 14.31281f;
+                                        calloutX = 110.7648f;
+                                        calloutY = 1131.127f;
+                                        calloutZ = 14.31281f;
                                         calloutHeading = 177.541f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23101));
@@ -582,9 +582,9 @@ namespace fire
                                     }
                                 case 44:
                                     {
-                                        x = (-105.2904f);
-                                        y = 1212.784f;
-                                        z = 19.49729f;
+                                        calloutX = (-105.2904f);
+                                        calloutY = 1212.784f;
+                                        calloutZ = 19.49729f;
                                         calloutHeading = 87.97637f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23327));
@@ -593,9 +593,9 @@ namespace fire
                                     }
                                 case 45:
                                     {
-                                        x = (-211.4263f);
-                                        y = 1197.011f;
-                                        z = 14.22655f;
+                                        calloutX = (-211.4263f);
+                                        calloutY = 1197.011f;
+                                        calloutZ = 14.22655f;
                                         calloutHeading = 92.75377f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23327));
@@ -604,9 +604,9 @@ namespace fire
                                     }
                                 case 46:
                                     {
-                                        x = (-318.6953f);
-                                        y = 1192.068f;
-                                        z = 14.91562f;
+                                        calloutX = (-318.6953f);
+                                        calloutY = 1192.068f;
+                                        calloutZ = 14.91562f;
                                         calloutHeading = 89.51795f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23489));
@@ -615,9 +615,9 @@ namespace fire
                                     }
                                 case 47:
                                     {
-                                        x = (-185.4136f);
-                                        y = 1361.266f;
-                                        z = 20.06529f;
+                                        calloutX = (-185.4136f);
+                                        calloutY = 1361.266f;
+                                        calloutZ = 20.06529f;
                                         calloutHeading = 0.727575f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23727));
@@ -626,9 +626,9 @@ namespace fire
                                     }
                                 case 48:
                                     {
-                                        x = (-30.63095f);
-                                        y = 1311.553f;
-                                        z = 20.01204f;
+                                        calloutX = (-30.63095f);
+                                        calloutY = 1311.553f;
+                                        calloutZ = 20.01204f;
                                         calloutHeading = 181.0761f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(23961));
@@ -637,9 +637,9 @@ namespace fire
                                     }
                                 case 49:
                                     {
-                                        x = (-23.4291f);
-                                        y = 1284.116f;
-                                        z = 20.11271f;
+                                        calloutX = (-23.4291f);
+                                        calloutY = 1284.116f;
+                                        calloutZ = 20.11271f;
                                         calloutHeading = 180.121f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24171));
@@ -660,9 +660,9 @@ namespace fire
                             {
                                 case 0:
                                     {
-                                        x = -459.0812f;
-                                        y = -191.3916f;
-                                        z = 8.952709f;
+                                        calloutX = -459.0812f;
+                                        calloutY = -191.3916f;
+                                        calloutZ = 8.952709f;
                                         calloutHeading = 180.1815f;
                                         // Accident sites use the same description and spoken
                                         // prefixes as fire sites. Only the suffix tells them
@@ -675,9 +675,9 @@ namespace fire
 
                                 case 1:
                                     {
-                                        x = -481.9185f;
-                                        y = -213.4941f;
-                                        z = 7.501777f;
+                                        calloutX = -481.9185f;
+                                        calloutY = -213.4941f;
+                                        calloutZ = 7.501777f;
                                         calloutHeading = 356.2427f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24630));
@@ -687,9 +687,9 @@ namespace fire
 
                                 case 2:
                                     {
-                                        x = (-472.4991f);
-                                        y = (-205.0645f);
-                                        z = 7.512281f;
+                                        calloutX = (-472.4991f);
+                                        calloutY = (-205.0645f);
+                                        calloutZ = 7.512281f;
                                         calloutHeading = 357.5513f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(24873));
@@ -699,9 +699,9 @@ namespace fire
 
                                 case 3:
                                     {
-                                        x = (-426.9706f);
-                                        y = (-197.5849f);
-                                        z = 9.648861f;
+                                        calloutX = (-426.9706f);
+                                        calloutY = (-197.5849f);
+                                        calloutZ = 9.648861f;
                                         calloutHeading = 357.9305f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25124));
@@ -711,9 +711,9 @@ namespace fire
 
                                 case 4:
                                     {
-                                        x = (-299.5854f);
-                                        y = (-199.1634f);
-                                        z = 14.27651f;
+                                        calloutX = (-299.5854f);
+                                        calloutY = (-199.1634f);
+                                        calloutZ = 14.27651f;
                                         calloutHeading = 178.2732f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25366));
@@ -723,9 +723,9 @@ namespace fire
 
                                 case 5:
                                     {
-                                        x = (-199.7823f);
-                                        y = (-266.2465f);
-                                        z = 14.33332f;
+                                        calloutX = (-199.7823f);
+                                        calloutY = (-266.2465f);
+                                        calloutZ = 14.33332f;
                                         calloutHeading = 179.8596f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25592));
@@ -735,9 +735,9 @@ namespace fire
 
                                 case 6:
                                     {
-                                        x = (-126.6444f);
-                                        y = (-262.573f);
-                                        z = 12.29628f;
+                                        calloutX = (-126.6444f);
+                                        calloutY = (-262.573f);
+                                        calloutZ = 12.29628f;
                                         calloutHeading = 359.5046f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(25822));
@@ -747,9 +747,9 @@ namespace fire
 
                                 case 7:
                                     {
-                                        x = -93.2f;
-                                        y = (-267.0347f);
-                                        z = 13.45044f;
+                                        calloutX = -93.2f;
+                                        calloutY = (-267.0347f);
+                                        calloutZ = 13.45044f;
                                         calloutHeading = 179.347f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26060));
@@ -759,9 +759,9 @@ namespace fire
 
                                 case 8:
                                     {
-                                        x = (-8.570253f);
-                                        y = (-194.1004f);
-                                        z = 14.27818f;
+                                        calloutX = (-8.570253f);
+                                        calloutY = (-194.1004f);
+                                        calloutZ = 14.27818f;
                                         calloutHeading = 176.455f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26298));
@@ -771,9 +771,9 @@ namespace fire
 
                                 case 9:
                                     {
-                                        x = 23.05713f;
-                                        y = (-265.5417f);
-                                        z = 14.59798f;
+                                        calloutX = 23.05713f;
+                                        calloutY = (-265.5417f);
+                                        calloutZ = 14.59798f;
                                         calloutHeading = 184.6248f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26536));
@@ -783,9 +783,9 @@ namespace fire
 
                                 case 10:
                                     {
-                                        x = 79.17655f;
-                                        y = (-270.1692f);
-                                        z = 14.80853f;
+                                        calloutX = 79.17655f;
+                                        calloutY = (-270.1692f);
+                                        calloutZ = 14.80853f;
                                         calloutHeading = 178.8123f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(26782));
@@ -795,9 +795,9 @@ namespace fire
 
                                 case 11:
                                     {
-                                        x = 80.2196f;
-                                        y = (-198.2587f);
-                                        z = 14.49372f;
+                                        calloutX = 80.2196f;
+                                        calloutY = (-198.2587f);
+                                        calloutZ = 14.49372f;
                                         calloutHeading = 181.5611f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27012));
@@ -807,9 +807,9 @@ namespace fire
 
                                 case 12:
                                     {
-                                        x = 143.6852f;
-                                        y = (-403.3301f);
-                                        z = 14.55541f;
+                                        calloutX = 143.6852f;
+                                        calloutY = (-403.3301f);
+                                        calloutZ = 14.55541f;
                                         calloutHeading = 234.2144f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27234));
@@ -819,9 +819,9 @@ namespace fire
 
                                 case 13:
                                     {
-                                        x = 86.08887f;
-                                        y = (-408.3049f);
-                                        z = 14.55254f;
+                                        calloutX = 86.08887f;
+                                        calloutY = (-408.3049f);
+                                        calloutZ = 14.55254f;
                                         calloutHeading = 89.01766f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27464));
@@ -831,9 +831,9 @@ namespace fire
 
                                 case 14:
                                     {
-                                        x = 12.09671f;
-                                        y = (-439.7622f);
-                                        z = 14.3987f;
+                                        calloutX = 12.09671f;
+                                        calloutY = (-439.7622f);
+                                        calloutZ = 14.3987f;
                                         calloutHeading = 181.9977f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27706));
@@ -843,9 +843,9 @@ namespace fire
 
                                 case 15:
                                     {
-                                        x = 16.28966f;
-                                        y = (-460.6811f);
-                                        z = 14.37706f;
+                                        calloutX = 16.28966f;
+                                        calloutY = (-460.6811f);
+                                        calloutZ = 14.37706f;
                                         calloutHeading = 179.7334f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27944));
@@ -855,9 +855,9 @@ namespace fire
 
                                 case 16:
                                     {
-                                        x = 0.1679285f;
-                                        y = (-369.1306f);
-                                        z = 14.4616f;
+                                        calloutX = 0.1679285f;
+                                        calloutY = (-369.1306f);
+                                        calloutZ = 14.4616f;
                                         calloutHeading = 178.7609f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28182));
@@ -867,9 +867,9 @@ namespace fire
 
                                 case 17:
                                     {
-                                        x = 23.44434f;
-                                        y = (-345.7203f);
-                                        z = 14.4672f;
+                                        calloutX = 23.44434f;
+                                        calloutY = (-345.7203f);
+                                        calloutZ = 14.4672f;
                                         calloutHeading = 117.3015f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28384));
@@ -879,9 +879,9 @@ namespace fire
 
                                 case 18:
                                     {
-                                        x = 7.802248f;
-                                        y = (-531.3224f);
-                                        z = 14.34589f;
+                                        calloutX = 7.802248f;
+                                        calloutY = (-531.3224f);
+                                        calloutZ = 14.34589f;
                                         calloutHeading = 156.0774f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(27944));
@@ -891,9 +891,9 @@ namespace fire
 
                                 case 19:
                                     {
-                                        x = 12.63547f;
-                                        y = (-590.0057f);
-                                        z = 14.35723f;
+                                        calloutX = 12.63547f;
+                                        calloutY = (-590.0057f);
+                                        calloutZ = 14.35723f;
                                         calloutHeading = 177.0595f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28586));
@@ -903,9 +903,9 @@ namespace fire
 
                                 case 20:
                                     {
-                                        x = 31.39155f;
-                                        y = (-601.4113f);
-                                        z = 14.45818f;
+                                        calloutX = 31.39155f;
+                                        calloutY = (-601.4113f);
+                                        calloutZ = 14.45818f;
                                         calloutHeading = 268.55f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(28820));
@@ -915,9 +915,9 @@ namespace fire
 
                                 case 21:
                                     {
-                                        x = (-51.97487f);
-                                        y = (-696.6974f);
-                                        z = 10.95932f;
+                                        calloutX = (-51.97487f);
+                                        calloutY = (-696.6974f);
+                                        calloutZ = 10.95932f;
                                         calloutHeading = 180.0077f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29062));
@@ -927,9 +927,9 @@ namespace fire
 
                                 case 22:
                                     {
-                                        x = (-129.309f);
-                                        y = (-572.1832f);
-                                        z = 14.53024f;
+                                        calloutX = (-129.309f);
+                                        calloutY = (-572.1832f);
+                                        calloutZ = 14.53024f;
                                         calloutHeading = 357.5114f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29236));
@@ -939,9 +939,9 @@ namespace fire
 
                                 case 23:
                                     {
-                                        x = (-176.1965f);
-                                        y = (-445.52f);
-                                        z = 14.15152f;
+                                        calloutX = (-176.1965f);
+                                        calloutY = (-445.52f);
+                                        calloutZ = 14.15152f;
                                         calloutHeading = 29.28791f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29466));
@@ -951,9 +951,9 @@ namespace fire
 
                                 case 24:
                                     {
-                                        x = (-179.4664f);
-                                        y = (-368.0583f);
-                                        z = 14.33823f;
+                                        calloutX = (-179.4664f);
+                                        calloutY = (-368.0583f);
+                                        calloutZ = 14.33823f;
                                         calloutHeading = 269.2061f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29696));
@@ -963,9 +963,9 @@ namespace fire
 
                                 case 25:
                                     {
-                                        x = (-137.6531f);
-                                        y = (-739.9348f);
-                                        z = 7.273072f;
+                                        calloutX = (-137.6531f);
+                                        calloutY = (-739.9348f);
+                                        calloutZ = 7.273072f;
                                         calloutHeading = 163.518f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(29858));
@@ -975,9 +975,9 @@ namespace fire
 
                                 case 26:
                                     {
-                                        x = 18.25848f;
-                                        y = (-783.2579f);
-                                        z = 4.801487f;
+                                        calloutX = 18.25848f;
+                                        calloutY = (-783.2579f);
+                                        calloutZ = 4.801487f;
                                         calloutHeading = 303.4258f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30088));
@@ -987,9 +987,9 @@ namespace fire
 
                                 case 27:
                                     {
-                                        x = 60.97901f;
-                                        y = (-844.815f);
-                                        z = 4.574548f;
+                                        calloutX = 60.97901f;
+                                        calloutY = (-844.815f);
+                                        calloutZ = 4.574548f;
                                         calloutHeading = 118.8369f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30326));
@@ -999,9 +999,9 @@ namespace fire
 
                                 case 28:
                                     {
-                                        x = 116.8951f;
-                                        y = (-801.9427f);
-                                        z = 4.481018f;
+                                        calloutX = 116.8951f;
+                                        calloutY = (-801.9427f);
+                                        calloutZ = 4.481018f;
                                         calloutHeading = 299.6687f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30564));
@@ -1011,9 +1011,9 @@ namespace fire
 
                                 case 29:
                                     {
-                                        x = 174.4617f;
-                                        y = (-671.2144f);
-                                        z = 4.685916f;
+                                        calloutX = 174.4617f;
+                                        calloutY = (-671.2144f);
+                                        calloutZ = 4.685916f;
                                         calloutHeading = 118.9014f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30806));
@@ -1023,9 +1023,9 @@ namespace fire
 
                                 case 30:
                                     {
-                                        x = 157.3622f;
-                                        y = (-668.8278f);
-                                        z = 4.566629f;
+                                        calloutX = 157.3622f;
+                                        calloutY = (-668.8278f);
+                                        calloutZ = 4.566629f;
                                         calloutHeading = 177.6906f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(30806));
@@ -1035,9 +1035,9 @@ namespace fire
 
                                 case 31:
                                     {
-                                        x = 230.2111f;
-                                        y = (-760.2802f);
-                                        z = 4.581699f;
+                                        calloutX = 230.2111f;
+                                        calloutY = (-760.2802f);
+                                        calloutZ = 4.581699f;
                                         calloutHeading = 318.8418f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31036));
@@ -1047,9 +1047,9 @@ namespace fire
 
                                 case 32:
                                     {
-                                        x = 296.5233f;
-                                        y = (-689.4662f);
-                                        z = 4.32393f;
+                                        calloutX = 296.5233f;
+                                        calloutY = (-689.4662f);
+                                        calloutZ = 4.32393f;
                                         calloutHeading = 238.6213f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31287));
@@ -1059,9 +1059,9 @@ namespace fire
 
                                 case 33:
                                     {
-                                        x = 299.6319f;
-                                        y = (-670.7006f);
-                                        z = 4.354568f;
+                                        calloutX = 299.6319f;
+                                        calloutY = (-670.7006f);
+                                        calloutZ = 4.354568f;
                                         calloutHeading = 327.7845f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31287));
@@ -1070,9 +1070,9 @@ namespace fire
                                     }
                                 case 34:
                                     {
-                                        x = 262.4779f;
-                                        y = (-280.1002f);
-                                        z = 4.56671f;
+                                        calloutX = 262.4779f;
+                                        calloutY = (-280.1002f);
+                                        calloutZ = 4.56671f;
                                         calloutHeading = 0.8436144f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31505));
@@ -1081,9 +1081,9 @@ namespace fire
                                     }
                                 case 35:
                                     {
-                                        x = 262.1164f;
-                                        y = (-263.99f);
-                                        z = 4.585056f;
+                                        calloutX = 262.1164f;
+                                        calloutY = (-263.99f);
+                                        calloutZ = 4.585056f;
                                         calloutHeading = 358.3604f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31743));
@@ -1092,9 +1092,9 @@ namespace fire
                                     }
                                 case 36:
                                     {
-                                        x = 210.1538f;
-                                        y = (-530.8362f);
-                                        z = 8.709073f;
+                                        calloutX = 210.1538f;
+                                        calloutY = (-530.8362f);
+                                        calloutZ = 8.709073f;
                                         calloutHeading = 270.5878f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(31994));
@@ -1103,9 +1103,9 @@ namespace fire
                                     }
                                 case 37:
                                     {
-                                        x = 198.5636f;
-                                        y = (-370.9149f);
-                                        z = 4.767103f;
+                                        calloutX = 198.5636f;
+                                        calloutY = (-370.9149f);
+                                        calloutZ = 4.767103f;
                                         calloutHeading = 87.46918f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32224));
@@ -1114,9 +1114,9 @@ namespace fire
                                     }
                                 case 38:
                                     {
-                                        x = 206.6881f;
-                                        y = (-362.274f);
-                                        z = 4.919739f;
+                                        calloutX = 206.6881f;
+                                        calloutY = (-362.274f);
+                                        calloutZ = 4.919739f;
                                         calloutHeading = 268.6533f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32466));
@@ -1125,9 +1125,9 @@ namespace fire
                                     }
                                 case 39:
                                     {
-                                        x = 198.1287f;
-                                        y = (-380.2341f);
-                                        z = 5.77531f;
+                                        calloutX = 198.1287f;
+                                        calloutY = (-380.2341f);
+                                        calloutZ = 5.77531f;
                                         calloutHeading = 71.4947f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32708));
@@ -1136,9 +1136,9 @@ namespace fire
                                     }
                                 case 40:
                                     {
-                                        x = 155.833f;
-                                        y = (-363.4318f);
-                                        z = 14.45736f;
+                                        calloutX = 155.833f;
+                                        calloutY = (-363.4318f);
+                                        calloutZ = 14.45736f;
                                         calloutHeading = 92.2087f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(32954));
@@ -1147,9 +1147,9 @@ namespace fire
                                     }
                                 case 41:
                                     {
-                                        x = 205.2088f;
-                                        y = (-413.5724f);
-                                        z = 14.71126f;
+                                        calloutX = 205.2088f;
+                                        calloutY = (-413.5724f);
+                                        calloutZ = 14.71126f;
                                         calloutHeading = 270.2438f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33200));
@@ -1158,9 +1158,9 @@ namespace fire
                                     }
                                 case 42:
                                     {
-                                        x = 305.7037f;
-                                        y = (-414.3286f);
-                                        z = 27.61087f;
+                                        calloutX = 305.7037f;
+                                        calloutY = (-414.3286f);
+                                        calloutZ = 27.61087f;
                                         calloutHeading = 268.6506f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33426));
@@ -1169,9 +1169,9 @@ namespace fire
                                     }
                                 case 43:
                                     {
-                                        x = 415.7825f;
-                                        y = (-417.4833f);
-                                        z = 36.58955f;
+                                        calloutX = 415.7825f;
+                                        calloutY = (-417.4833f);
+                                        calloutZ = 36.58955f;
                                         calloutHeading = 270.9558f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33668));
@@ -1180,9 +1180,9 @@ namespace fire
                                     }
                                 case 44:
                                     {
-                                        x = 188.8885f;
-                                        y = (-402.5702f);
-                                        z = 14.51107f;
+                                        calloutX = 188.8885f;
+                                        calloutY = (-402.5702f);
+                                        calloutZ = 14.51107f;
                                         calloutHeading = 87.12315f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(33834));
@@ -1191,9 +1191,9 @@ namespace fire
                                     }
                                 case 45:
                                     {
-                                        x = 157.1847f;
-                                        y = (-451.3707f);
-                                        z = 14.45343f;
+                                        calloutX = 157.1847f;
+                                        calloutY = (-451.3707f);
+                                        calloutZ = 14.45343f;
                                         calloutHeading = 268.8666f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(34080));
@@ -1202,9 +1202,9 @@ namespace fire
                                     }
                                 case 46:
                                     {
-                                        x = 205.8092f;
-                                        y = (-433.2499f);
-                                        z = 4.835494f;
+                                        calloutX = 205.8092f;
+                                        calloutY = (-433.2499f);
+                                        calloutZ = 4.835494f;
                                         calloutHeading = 285.1574f;
                                         calloutDescription = ((Strings.Get(16520) + text6) +
                                         Strings.Get(34326));
@@ -1225,9 +1225,9 @@ namespace fire
                             {
                                 case 0:
                                     {
-                                        x = (-491.6979f);
-                                        y = 224.2965f;
-                                        z = 9.614062f;
+                                        calloutX = (-491.6979f);
+                                        calloutY = 224.2965f;
+                                        calloutZ = 9.614062f;
                                         calloutHeading = 93.19431f;
                                         // Robbery descriptions use their own prefix. The spoken
                                         // text still starts with the same prefix used for fires
@@ -1240,9 +1240,9 @@ namespace fire
 
                                 case 1:
                                     {
-                                        x = (-472.2202f);
-                                        y = 226.7142f;
-                                        z = 9.617352f;
+                                        calloutX = (-472.2202f);
+                                        calloutY = 226.7142f;
+                                        calloutZ = 9.617352f;
                                         calloutHeading = 269.0287f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35001));
@@ -1252,9 +1252,9 @@ namespace fire
 
                                 case 2:
                                     {
-                                        x = (-472.6387f);
-                                        y = 179.1921f;
-                                        z = 9.61376f;
+                                        calloutX = (-472.6387f);
+                                        calloutY = 179.1921f;
+                                        calloutZ = 9.61376f;
                                         calloutHeading = 179.5161f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35247));
@@ -1264,9 +1264,9 @@ namespace fire
 
                                 case 3:
                                     {
-                                        x = (-427.7325f);
-                                        y = 74.6227f;
-                                        z = 9.61499f;
+                                        calloutX = (-427.7325f);
+                                        calloutY = 74.6227f;
+                                        calloutZ = 9.61499f;
                                         calloutHeading = 269.3755f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35481));
@@ -1276,9 +1276,9 @@ namespace fire
 
                                 case 4:
                                     {
-                                        x = (-437.0667f);
-                                        y = (-24.39047f);
-                                        z = 9.618217f;
+                                        calloutX = (-437.0667f);
+                                        calloutY = (-24.39047f);
+                                        calloutZ = 9.618217f;
                                         calloutHeading = 354.8541f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35659));
@@ -1288,9 +1288,9 @@ namespace fire
 
                                 case 5:
                                     {
-                                        x = (-428.1789f);
-                                        y = (-13.21132f);
-                                        z = 9.614172f;
+                                        calloutX = (-428.1789f);
+                                        calloutY = (-13.21132f);
+                                        calloutZ = 9.614172f;
                                         calloutHeading = 354.6072f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35659));
@@ -1300,9 +1300,9 @@ namespace fire
 
                                 case 6:
                                     {
-                                        x = (-423.4131f);
-                                        y = (-5.892569f);
-                                        z = 9.617301f;
+                                        calloutX = (-423.4131f);
+                                        calloutY = (-5.892569f);
+                                        calloutZ = 9.617301f;
                                         calloutHeading = 92.03641f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(35910));
@@ -1312,9 +1312,9 @@ namespace fire
 
                                 case 7:
                                     {
-                                        x = (-410.0319f);
-                                        y = (-65.79139f);
-                                        z = 12.00051f;
+                                        calloutX = (-410.0319f);
+                                        calloutY = (-65.79139f);
+                                        calloutZ = 12.00051f;
                                         calloutHeading = 2.223896f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36144));
@@ -1324,9 +1324,9 @@ namespace fire
 
                                 case 8:
                                     {
-                                        x = 142.1065f;
-                                        y = 57.29456f;
-                                        z = 14.4567f;
+                                        calloutX = 142.1065f;
+                                        calloutY = 57.29456f;
+                                        calloutZ = 14.4567f;
                                         calloutHeading = 357.7057f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36235));
@@ -1336,9 +1336,9 @@ namespace fire
 
                                 case 9:
                                     {
-                                        x = 169.3551f;
-                                        y = 158.2802f;
-                                        z = 14.51363f;
+                                        calloutX = 169.3551f;
+                                        calloutY = 158.2802f;
+                                        calloutZ = 14.51363f;
                                         calloutHeading = 86.26442f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36401));
@@ -1348,9 +1348,9 @@ namespace fire
 
                                 case 10:
                                     {
-                                        x = 145.783f;
-                                        y = 341.5283f;
-                                        z = 14.75253f;
+                                        calloutX = 145.783f;
+                                        calloutY = 341.5283f;
+                                        calloutZ = 14.75253f;
                                         calloutHeading = 183.8194f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36559));
@@ -1360,9 +1360,9 @@ namespace fire
 
                                 case 11:
                                     {
-                                        x = 162.3345f;
-                                        y = 362.6935f;
-                                        z = 14.78194f;
+                                        calloutX = 162.3345f;
+                                        calloutY = 362.6935f;
+                                        calloutZ = 14.78194f;
                                         calloutHeading = 358.703f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36559));
@@ -1372,9 +1372,9 @@ namespace fire
 
                                 case 12:
                                     {
-                                        x = 142.1332f;
-                                        y = 579.3557f;
-                                        z = 14.3173f;
+                                        calloutX = 142.1332f;
+                                        calloutY = 579.3557f;
+                                        calloutZ = 14.3173f;
                                         calloutHeading = 269.7331f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36725));
@@ -1384,9 +1384,9 @@ namespace fire
 
                                 case 13:
                                     {
-                                        x = (-73.1879f);
-                                        y = 204.1933f;
-                                        z = 14.50633f;
+                                        calloutX = (-73.1879f);
+                                        calloutY = 204.1933f;
+                                        calloutZ = 14.50633f;
                                         calloutHeading = 267.8911f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(36967));
@@ -1396,9 +1396,9 @@ namespace fire
 
                                 case 14:
                                     {
-                                        x = (-403.4253f);
-                                        y = 521.3604f;
-                                        z = 13.17882f;
+                                        calloutX = (-403.4253f);
+                                        calloutY = 521.3604f;
+                                        calloutZ = 13.17882f;
                                         calloutHeading = 359.2695f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37141));
@@ -1408,9 +1408,9 @@ namespace fire
 
                                 case 15:
                                     {
-                                        x = (-303.3661f);
-                                        y = 523.7184f;
-                                        z = 14.37929f;
+                                        calloutX = (-303.3661f);
+                                        calloutY = 523.7184f;
+                                        calloutZ = 14.37929f;
                                         calloutHeading = 178.773f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37396));
@@ -1420,9 +1420,9 @@ namespace fire
 
                                 case 16:
                                     {
-                                        x = (-297.9302f);
-                                        y = 492.5897f;
-                                        z = 14.35837f;
+                                        calloutX = (-297.9302f);
+                                        calloutY = 492.5897f;
+                                        calloutZ = 14.35837f;
                                         calloutHeading = 177.4147f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37622));
@@ -1432,9 +1432,9 @@ namespace fire
 
                                 case 17:
                                     {
-                                        x = (-319.0786f);
-                                        y = 455.1832f;
-                                        z = 14.74422f;
+                                        calloutX = (-319.0786f);
+                                        calloutY = 455.1832f;
+                                        calloutZ = 14.74422f;
                                         calloutHeading = 89.91187f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37772));
@@ -1444,9 +1444,9 @@ namespace fire
 
                                 case 18:
                                     {
-                                        x = (-298.5887f);
-                                        y = 416.3292f;
-                                        z = 14.38645f;
+                                        calloutX = (-298.5887f);
+                                        calloutY = 416.3292f;
+                                        calloutZ = 14.38645f;
                                         calloutHeading = 181.1018f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37772));
@@ -1456,9 +1456,9 @@ namespace fire
 
                                 case 19:
                                     {
-                                        x = (-294.7034f);
-                                        y = 344.8467f;
-                                        z = 14.42438f;
+                                        calloutX = (-294.7034f);
+                                        calloutY = 344.8467f;
+                                        calloutZ = 14.42438f;
                                         calloutHeading = 181.0259f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37942));
@@ -1468,9 +1468,9 @@ namespace fire
 
                                 case 20:
                                     {
-                                        x = (-277.9862f);
-                                        y = 345.4291f;
-                                        z = 14.44064f;
+                                        calloutX = (-277.9862f);
+                                        calloutY = 345.4291f;
+                                        calloutZ = 14.44064f;
                                         calloutHeading = 180.2451f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(37942));
@@ -1480,9 +1480,9 @@ namespace fire
 
                                 case 21:
                                     {
-                                        x = (-280.5783f);
-                                        y = 296.5551f;
-                                        z = 14.52417f;
+                                        calloutX = (-280.5783f);
+                                        calloutY = 296.5551f;
+                                        calloutZ = 14.52417f;
                                         calloutHeading = 178.723f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38180));
@@ -1492,9 +1492,9 @@ namespace fire
 
                                 case 22:
                                     {
-                                        x = (-299.3722f);
-                                        y = 221.4408f;
-                                        z = 14.42831f;
+                                        calloutX = (-299.3722f);
+                                        calloutY = 221.4408f;
+                                        calloutZ = 14.42831f;
                                         calloutHeading = 179.5178f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38180));
@@ -1504,9 +1504,9 @@ namespace fire
 
                                 case 23:
                                     {
-                                        x = (-267.1416f);
-                                        y = 184.8264f;
-                                        z = 14.46615f;
+                                        calloutX = (-267.1416f);
+                                        calloutY = 184.8264f;
+                                        calloutZ = 14.46615f;
                                         calloutHeading = 269.0068f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38350));
@@ -1516,9 +1516,9 @@ namespace fire
 
                                 case 24:
                                     {
-                                        x = (-267.0167f);
-                                        y = 475.3679f;
-                                        z = 14.45456f;
+                                        calloutX = (-267.0167f);
+                                        calloutY = 475.3679f;
+                                        calloutZ = 14.45456f;
                                         calloutHeading = 196.0668f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38508));
@@ -1528,9 +1528,9 @@ namespace fire
 
                                 case 25:
                                     {
-                                        x = (-280.9565f);
-                                        y = 458.9271f;
-                                        z = 14.44616f;
+                                        calloutX = (-280.9565f);
+                                        calloutY = 458.9271f;
+                                        calloutZ = 14.44616f;
                                         calloutHeading = 89.30218f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38658));
@@ -1540,9 +1540,9 @@ namespace fire
 
                                 case 26:
                                     {
-                                        x = (-232.0095f);
-                                        y = 429.3393f;
-                                        z = 14.46296f;
+                                        calloutX = (-232.0095f);
+                                        calloutY = 429.3393f;
+                                        calloutZ = 14.46296f;
                                         calloutHeading = 194.3189f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1552,9 +1552,9 @@ namespace fire
 
                                 case 27:
                                     {
-                                        x = (-231.2119f);
-                                        y = 385.5136f;
-                                        z = 14.62114f;
+                                        calloutX = (-231.2119f);
+                                        calloutY = 385.5136f;
+                                        calloutZ = 14.62114f;
                                         calloutHeading = 187.0742f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38658));
@@ -1564,9 +1564,9 @@ namespace fire
 
                                 case 28:
                                     {
-                                        x = (-230.4119f);
-                                        y = 340.497f;
-                                        z = 14.46744f;
+                                        calloutX = (-230.4119f);
+                                        calloutY = 340.497f;
+                                        calloutZ = 14.46744f;
                                         calloutHeading = 193.3297f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1576,9 +1576,9 @@ namespace fire
 
                                 case 29:
                                     {
-                                        x = (-213.5273f);
-                                        y = 314.0879f;
-                                        z = 14.62447f;
+                                        calloutX = (-213.5273f);
+                                        calloutY = 314.0879f;
+                                        calloutZ = 14.62447f;
                                         calloutHeading = 191.0669f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(38876));
@@ -1588,9 +1588,9 @@ namespace fire
 
                                 case 30:
                                     {
-                                        x = (-209.1371f);
-                                        y = 204.4634f;
-                                        z = 14.6264f;
+                                        calloutX = (-209.1371f);
+                                        calloutY = 204.4634f;
+                                        calloutZ = 14.6264f;
                                         calloutHeading = 177.5395f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39118));
@@ -1600,9 +1600,9 @@ namespace fire
 
                                 case 31:
                                     {
-                                        x = (-214.5775f);
-                                        y = 80.77576f;
-                                        z = 14.39618f;
+                                        calloutX = (-214.5775f);
+                                        calloutY = 80.77576f;
+                                        calloutZ = 14.39618f;
                                         calloutHeading = 177.8219f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39360));
@@ -1612,9 +1612,9 @@ namespace fire
 
                                 case 32:
                                     {
-                                        x = (-192.6602f);
-                                        y = 406.845f;
-                                        z = 14.46379f;
+                                        calloutX = (-192.6602f);
+                                        calloutY = 406.845f;
+                                        calloutZ = 14.46379f;
                                         calloutHeading = 178.5738f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39554));
@@ -1624,9 +1624,9 @@ namespace fire
 
                                 case 33:
                                     {
-                                        x = (-196.4054f);
-                                        y = 310.4636f;
-                                        z = 14.6377f;
+                                        calloutX = (-196.4054f);
+                                        calloutY = 310.4636f;
+                                        calloutZ = 14.6377f;
                                         calloutHeading = 180.8175f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39817));
@@ -1636,9 +1636,9 @@ namespace fire
 
                                 case 34:
                                     {
-                                        x = (-192.8488f);
-                                        y = 286.0909f;
-                                        z = 14.49001f;
+                                        calloutX = (-192.8488f);
+                                        calloutY = 286.0909f;
+                                        calloutZ = 14.49001f;
                                         calloutHeading = 179.4697f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(39817));
@@ -1648,9 +1648,9 @@ namespace fire
 
                                 case 35:
                                     {
-                                        x = (-180.7844f);
-                                        y = 197.5396f;
-                                        z = 14.42198f;
+                                        calloutX = (-180.7844f);
+                                        calloutY = 197.5396f;
+                                        calloutZ = 14.42198f;
                                         calloutHeading = 196.4916f;
                                         calloutDescription = ((Strings.Get(34572) + text6) +
                                         Strings.Get(40059));
@@ -1732,7 +1732,7 @@ namespace fire
                             }
                             // The blip marks the site chosen above. RouteActive draws the route
                             // from the player to it.
-                            calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                            calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                             calloutBlip.Icon = BlipIcon.Building_Garage;
                             calloutBlip.Color = BlipColor.Red;
                             calloutBlip.Name = Strings.Get(40295);
@@ -1743,8 +1743,8 @@ namespace fire
                             calloutActive = true;
                         // The vehicle is created at the site's coordinates. Its heading is applied
                         // later, once it exists.
-                        calloutVehicle = World.CreateVehicle(new Vector3(x, y,
-                            z));
+                        calloutVehicle = World.CreateVehicle(new Vector3(calloutX, calloutY,
+                            calloutZ));
                             // This loop polls up to 600 times, waiting 5 ms each time, so the
                             // waits add up to about 600 × 5 = 3000 ms at most. It stops as soon as
                             // the vehicle exists.

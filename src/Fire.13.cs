@@ -160,7 +160,7 @@ namespace fire
 		{
 			// Arrival is reached within 12 units of the stored fire position; the blip is deleted
 			// on every tick spent inside that radius.
-			if (base.Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 12f)
+			if (base.Player.Character.Position.DistanceTo(new Vector3(this.calloutX, this.calloutY, this.calloutZ)) < 12f)
 			{
 				this.calloutBlip.Delete();
 				// bMissionComplete makes the alert, the wait and the spoken message run only once,

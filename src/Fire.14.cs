@@ -31,9 +31,9 @@ namespace fire
 					// 17%. Only the fire point and heading change between them.
 					case 0:
 						{
-							x = -346.7289f;
-							y = 1391.621f;
-							z = 12.54323f;
+							calloutX = -346.7289f;
+							calloutY = 1391.621f;
+							calloutZ = 12.54323f;
 							// Every dispatch text has the same five-part shape: piece 40653, the
 							// zone, a middle piece, the place, then a suffix tied to the spot.
 							// String.Concat treats a null zone or place as empty, so a missing
@@ -55,9 +55,9 @@ namespace fire
 						}
 					case 1:
 						{
-							x = -346.7289f;
-							y = 1391.621f;
-							z = 12.54323f;
+							calloutX = -346.7289f;
+							calloutY = 1391.621f;
+							calloutZ = 12.54323f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(40807) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(40941);
@@ -69,9 +69,9 @@ namespace fire
 						}
 					case 2:
 						{
-							x = -346.7289f;
-							y = 1391.621f;
-							z = 12.54323f;
+							calloutX = -346.7289f;
+							calloutY = 1391.621f;
+							calloutZ = 12.54323f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(40807) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(40941);
@@ -85,9 +85,9 @@ namespace fire
 					// four use suffixes 41060 and 41181.
 					case 3:
 						{
-							x = -448.806f;
-							y = 1194.418f;
-							z = 12.42271f;
+							calloutX = -448.806f;
+							calloutY = 1194.418f;
+							calloutZ = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
@@ -99,9 +99,9 @@ namespace fire
 						}
 					case 4:
 						{
-							x = -448.806f;
-							y = 1194.418f;
-							z = 12.42271f;
+							calloutX = -448.806f;
+							calloutY = 1194.418f;
+							calloutZ = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
@@ -113,9 +113,9 @@ namespace fire
 						}
 					case 5:
 						{
-							x = -448.806f;
-							y = 1194.418f;
-							z = 12.42271f;
+							calloutX = -448.806f;
+							calloutY = 1194.418f;
+							calloutZ = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
@@ -127,9 +127,9 @@ namespace fire
 						}
 					case 6:
 						{
-							x = -448.806f;
-							y = 1194.418f;
-							z = 12.42271f;
+							calloutX = -448.806f;
+							calloutY = 1194.418f;
+							calloutZ = 12.42271f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41060) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41181);
@@ -143,9 +143,9 @@ namespace fire
 					// likely spot in this area, one draw in three.
 					case 7:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -157,9 +157,9 @@ namespace fire
 						}
 					case 8:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -171,9 +171,9 @@ namespace fire
 						}
 					case 9:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -185,9 +185,9 @@ namespace fire
 						}
 					case 10:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -199,9 +199,9 @@ namespace fire
 						}
 					case 11:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -216,9 +216,9 @@ namespace fire
 						}
 					case 12:
 						{
-							x = 34.59843f;
-							y = 980.8677f;
-							z = 13.95849f;
+							calloutX = 34.59843f;
+							calloutY = 980.8677f;
+							calloutZ = 13.95849f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41296) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41413);
@@ -233,9 +233,9 @@ namespace fire
 					// case 15.
 					case 13:
 						{
-							x = -166.2671f;
-							y = 616.4663f;
-							z = 14.12065f;
+							calloutX = -166.2671f;
+							calloutY = 616.4663f;
+							calloutZ = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
@@ -247,9 +247,9 @@ namespace fire
 						}
 					case 14:
 						{
-							x = -166.2671f;
-							y = 616.4663f;
-							z = 14.12065f;
+							calloutX = -166.2671f;
+							calloutY = 616.4663f;
+							calloutZ = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
@@ -261,9 +261,9 @@ namespace fire
 						}
 					case 15:
 						{
-							x = -166.2671f;
-							y = 616.4663f;
-							z = 14.12065f;
+							calloutX = -166.2671f;
+							calloutY = 616.4663f;
+							calloutZ = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
@@ -275,9 +275,9 @@ namespace fire
 						}
 					case 16:
 						{
-							x = -166.2671f;
-							y = 616.4663f;
-							z = 14.12065f;
+							calloutX = -166.2671f;
+							calloutY = 616.4663f;
+							calloutZ = 14.12065f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41524) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(41656);
@@ -291,9 +291,9 @@ namespace fire
 					// draws, about 6%. Its location suffix is piece 10731.
 					case 17:
 						{
-							x = -420.8868f;
-							y = 1492.252f;
-							z = 18.17473f;
+							calloutX = -420.8868f;
+							calloutY = 1492.252f;
+							calloutZ = 18.17473f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(41781) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(10731);
@@ -317,9 +317,9 @@ namespace fire
 					// repeated there for the two areas to stay alike.
 					case 0:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							// The location text for every case in this area ends with the spot's
 							// suffix, 15488 for the first two spots. The dispatch suffix can still
 							// change from case to case within a spot.
@@ -334,9 +334,9 @@ namespace fire
 						}
 					case 1:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -348,9 +348,9 @@ namespace fire
 						}
 					case 2:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -362,9 +362,9 @@ namespace fire
 						}
 					case 3:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -378,9 +378,9 @@ namespace fire
 					// cases 26 to 34 of the final list.
 					case 4:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -392,9 +392,9 @@ namespace fire
 						}
 					case 5:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -406,9 +406,9 @@ namespace fire
 						}
 					case 6:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -420,9 +420,9 @@ namespace fire
 						}
 					case 7:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -434,9 +434,9 @@ namespace fire
 						}
 					case 8:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -448,9 +448,9 @@ namespace fire
 						}
 					case 9:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -462,9 +462,9 @@ namespace fire
 						}
 					case 10:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -476,9 +476,9 @@ namespace fire
 						}
 					case 11:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -490,9 +490,9 @@ namespace fire
 						}
 					case 12:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							// Only this case in the spot uses dispatch suffix 42097. The location
 							// text stays on 15488, so the two texts can differ in wording for one
 							// fire.
@@ -510,9 +510,9 @@ namespace fire
 					// 42777 by case, while the location suffix is always 42311.
 					case 13:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42184) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -527,9 +527,9 @@ namespace fire
 						}
 					case 14:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							// Here the middle piece of the dispatch text is 42430 instead of
 							// 41908, while the location text still uses 42090.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(42430), place, StringTable.Instance.Get(42525) };
@@ -543,9 +543,9 @@ namespace fire
 						}
 					case 15:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -557,9 +557,9 @@ namespace fire
 						}
 					case 16:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42650) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -571,9 +571,9 @@ namespace fire
 						}
 					case 17:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -585,9 +585,9 @@ namespace fire
 						}
 					case 18:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -599,9 +599,9 @@ namespace fire
 						}
 					case 19:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42777) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -613,9 +613,9 @@ namespace fire
 						}
 					case 20:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -630,9 +630,9 @@ namespace fire
 						}
 					case 21:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -644,9 +644,9 @@ namespace fire
 						}
 					case 22:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -658,9 +658,9 @@ namespace fire
 						}
 					case 23:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -672,9 +672,9 @@ namespace fire
 						}
 					case 24:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -686,9 +686,9 @@ namespace fire
 						}
 					case 25:
 						{
-							x = 76.3522f;
-							y = -651.5958f;
-							z = 12.30735f;
+							calloutX = 76.3522f;
+							calloutY = -651.5958f;
+							calloutZ = 12.30735f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42525) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(42311);
@@ -704,9 +704,9 @@ namespace fire
 					// 4.27.
 					case 26:
 						{
-							x = 341.6928f;
-							y = -512.1069f;
-							z = 4.268363f;
+							calloutX = 341.6928f;
+							calloutY = -512.1069f;
+							calloutZ = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
@@ -718,9 +718,9 @@ namespace fire
 						}
 					case 27:
 						{
-							x = 341.6928f;
-							y = -512.1069f;
-							z = 4.268363f;
+							calloutX = 341.6928f;
+							calloutY = -512.1069f;
+							calloutZ = 4.268363f;
 							// This case alone uses dispatch suffix 43031. The others at this spot
 							// use 42904, and all four keep location suffix 31166.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(43031) };
@@ -734,9 +734,9 @@ namespace fire
 						}
 					case 28:
 						{
-							x = 341.6928f;
-							y = -512.1069f;
-							z = 4.268363f;
+							calloutX = 341.6928f;
+							calloutY = -512.1069f;
+							calloutZ = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
@@ -748,9 +748,9 @@ namespace fire
 						}
 					case 29:
 						{
-							x = 341.6928f;
-							y = -512.1069f;
-							z = 4.268363f;
+							calloutX = 341.6928f;
+							calloutY = -512.1069f;
+							calloutZ = 4.268363f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42904) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(31166);
@@ -773,9 +773,9 @@ namespace fire
 					// 0, it uses 40712 and 40932 as the middle pieces.
 					case 0:
 						{
-							x = -448.7711f;
-							y = 454.1627f;
-							z = 9.144201f;
+							calloutX = -448.7711f;
+							calloutY = 454.1627f;
+							calloutZ = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
@@ -787,9 +787,9 @@ namespace fire
 						}
 					case 1:
 						{
-							x = -448.7711f;
-							y = 454.1627f;
-							z = 9.144201f;
+							calloutX = -448.7711f;
+							calloutY = 454.1627f;
+							calloutZ = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
@@ -801,9 +801,9 @@ namespace fire
 						}
 					case 2:
 						{
-							x = -448.7711f;
-							y = 454.1627f;
-							z = 9.144201f;
+							calloutX = -448.7711f;
+							calloutY = 454.1627f;
+							calloutZ = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
@@ -815,9 +815,9 @@ namespace fire
 						}
 					case 3:
 						{
-							x = -448.7711f;
-							y = 454.1627f;
-							z = 9.144201f;
+							calloutX = -448.7711f;
+							calloutY = 454.1627f;
+							calloutZ = 9.144201f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43161) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43276);
@@ -831,9 +831,9 @@ namespace fire
 					// 19.72, about 5.7 above the target, and the rest sit near 14.71.
 					case 4:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -845,9 +845,9 @@ namespace fire
 						}
 					case 5:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -859,9 +859,9 @@ namespace fire
 						}
 					case 6:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -873,9 +873,9 @@ namespace fire
 						}
 					case 7:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -887,9 +887,9 @@ namespace fire
 						}
 					case 8:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -901,9 +901,9 @@ namespace fire
 						}
 					case 9:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -915,9 +915,9 @@ namespace fire
 						}
 					case 10:
 						{
-							x = -235.1318f;
-							y = 32.27373f;
-							z = 14.01913f;
+							calloutX = -235.1318f;
+							calloutY = 32.27373f;
+							calloutZ = 14.01913f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43385) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(43512);
@@ -931,9 +931,9 @@ namespace fire
 					// 39243.
 					case 11:
 						{
-							x = -192.6289f;
-							y = 289.5086f;
-							z = 14.14738f;
+							calloutX = -192.6289f;
+							calloutY = 289.5086f;
+							calloutZ = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
@@ -945,9 +945,9 @@ namespace fire
 						}
 					case 12:
 						{
-							x = -192.6289f;
-							y = 289.5086f;
-							z = 14.14738f;
+							calloutX = -192.6289f;
+							calloutY = 289.5086f;
+							calloutZ = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
@@ -959,9 +959,9 @@ namespace fire
 						}
 					case 13:
 						{
-							x = -192.6289f;
-							y = 289.5086f;
-							z = 14.14738f;
+							calloutX = -192.6289f;
+							calloutY = 289.5086f;
+							calloutZ = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
@@ -973,9 +973,9 @@ namespace fire
 						}
 					case 14:
 						{
-							x = -192.6289f;
-							y = 289.5086f;
-							z = 14.14738f;
+							calloutX = -192.6289f;
+							calloutY = 289.5086f;
+							calloutZ = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
@@ -987,9 +987,9 @@ namespace fire
 						}
 					case 15:
 						{
-							x = -192.6289f;
-							y = 289.5086f;
-							z = 14.14738f;
+							calloutX = -192.6289f;
+							calloutY = 289.5086f;
+							calloutZ = 14.14738f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43633) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(39243);
@@ -1003,9 +1003,9 @@ namespace fire
 					// The fire points lie 14 to 23 units east of the target's X of -147.64.
 					case 16:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
@@ -1017,9 +1017,9 @@ namespace fire
 						}
 					case 17:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
@@ -1031,9 +1031,9 @@ namespace fire
 						}
 					case 18:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
@@ -1045,9 +1045,9 @@ namespace fire
 						}
 					case 19:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
@@ -1059,9 +1059,9 @@ namespace fire
 						}
 					case 20:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43756) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(40932) + place + StringTable.Instance.Get(38587);
@@ -1073,9 +1073,9 @@ namespace fire
 						}
 					case 21:
 						{
-							x = -147.6362f;
-							y = 72.97858f;
-							z = 14.10311f;
+							calloutX = -147.6362f;
+							calloutY = 72.97858f;
+							calloutZ = 14.10311f;
 							// Only this case at the spot uses dispatch suffix 43833. The location
 							// suffix stays 38587, as in cases 16 to 20.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(40712), place, StringTable.Instance.Get(43833) };
@@ -1092,9 +1092,9 @@ namespace fire
 					// be made in both places for the shared spots to match.
 					case 22:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1106,9 +1106,9 @@ namespace fire
 						}
 					case 23:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1120,9 +1120,9 @@ namespace fire
 						}
 					case 24:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1134,9 +1134,9 @@ namespace fire
 						}
 					case 25:
 						{
-							x = -621.8527f;
-							y = 155.7192f;
-							z = 4.365953f;
+							calloutX = -621.8527f;
+							calloutY = 155.7192f;
+							calloutZ = 4.365953f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1150,9 +1150,9 @@ namespace fire
 					// most likely spot in this list, 9 of 35 draws, about 26%.
 					case 26:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1164,9 +1164,9 @@ namespace fire
 						}
 					case 27:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1178,9 +1178,9 @@ namespace fire
 						}
 					case 28:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1192,9 +1192,9 @@ namespace fire
 						}
 					case 29:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1206,9 +1206,9 @@ namespace fire
 						}
 					case 30:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1220,9 +1220,9 @@ namespace fire
 						}
 					case 31:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1234,9 +1234,9 @@ namespace fire
 						}
 					case 32:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1248,9 +1248,9 @@ namespace fire
 						}
 					case 33:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42001) };
 							this.calloutDescription = String.Concat(parts);
 							locationText = zone + StringTable.Instance.Get(42090) + place + StringTable.Instance.Get(15488);
@@ -1262,9 +1262,9 @@ namespace fire
 						}
 					case 34:
 						{
-							x = -567.2837f;
-							y = 79.1853f;
-							z = 4.366143f;
+							calloutX = -567.2837f;
+							calloutY = 79.1853f;
+							calloutZ = 4.366143f;
 							// This case keeps the 42097 dispatch suffix of its fireArea 1 twin
 							// (case 12) so that both copies produce the same text.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42097) };

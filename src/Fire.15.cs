@@ -6,7 +6,7 @@ namespace fire
     public partial class Fire : Script
     {
         /// <summary>
-        /// Picks one fire incident for the current mode and writes its fields: x/y/z for the fire,
+        /// Picks one fire incident for the current mode and writes its fields: calloutX/calloutY/calloutZ for the fire,
         /// fireHash and fire for the effect names, and x1/y1/z1 plus fireDir for where the
         /// responder is placed and which way they face. Every case sets all eight fields, so no
         /// value from an earlier pick survives. Both effect names are built from prefix and name,
@@ -26,7 +26,7 @@ namespace fire
             // different responder positions, so each spot is weighted by how many cases it has.
             if (stationIndex == 0)
             {
-                // Cases are grouped by fire position. Within a group, x/y/z, fireHash and fire are
+                // Cases are grouped by fire position. Within a group, calloutX/calloutY/calloutZ, fireHash and fire are
                 // identical, and only the responder position and heading differ. For example,
                 // cases 1 to 4 keep the fire at (-448.781, 1441.001, 15.08594) and step z1 through
                 // about 20.09, 24.09, 28.09 and 32.09.
@@ -35,9 +35,9 @@ namespace fire
                     // The responder stands about 17.5 units from the fire in y (1474.742 versus
                     // 1492.223) and about 2 units higher in z.
                     case 0:
-                        x = -422.1335f;
-                        y = 1492.223f;
-                        z = 18.17426f;
+                        calloutX = -422.1335f;
+                        calloutY = 1492.223f;
+                        calloutZ = 18.17426f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "176";
                         locationText = prefix + locationTextInfix + name + "_36";
                         fireX = -423.5143f;
@@ -49,9 +49,9 @@ namespace fire
                     // and 41 to 56 also use hash suffix "179", but with fire suffix "_17". The two
                     // strings therefore do not map one to one.
                     case 1:
-                        x = -448.781f;
-                        y = 1441.001f;
-                        z = 15.08594f;
+                        calloutX = -448.781f;
+                        calloutY = 1441.001f;
+                        calloutZ = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -430.5596f;
@@ -60,9 +60,9 @@ namespace fire
                         calloutHeading = 85.0722f;
                         break;
                     case 2:
-                        x = -448.781f;
-                        y = 1441.001f;
-                        z = 15.08594f;
+                        calloutX = -448.781f;
+                        calloutY = 1441.001f;
+                        calloutZ = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_16";
                         // Same fire as case 1. The responder is moved to the next height step (z1
@@ -73,9 +73,9 @@ namespace fire
                         calloutHeading = 88.94987f;
                         break;
                     case 3:
-                        x = -448.781f;
-                        y = 1441.001f;
-                        z = 15.08594f;
+                        calloutX = -448.781f;
+                        calloutY = 1441.001f;
+                        calloutZ = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -433.1127f;
@@ -84,9 +84,9 @@ namespace fire
                         calloutHeading = 82.86788f;
                         break;
                     case 4:
-                        x = -448.781f;
-                        y = 1441.001f;
-                        z = 15.08594f;
+                        calloutX = -448.781f;
+                        calloutY = 1441.001f;
+                        calloutZ = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_16";
                         fireX = -430.7803f;
@@ -97,9 +97,9 @@ namespace fire
                     // Cases 5 to 9 share one fire spot at suffix "177". The headings differ
                     // widely, from 179.6 to 337.7, even though x1 and y1 barely move.
                     case 5:
-                        x = -424.4239f;
-                        y = 1414.422f;
-                        z = 13.57022f;
+                        calloutX = -424.4239f;
+                        calloutY = 1414.422f;
+                        calloutZ = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
                         locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.1533f;
@@ -108,9 +108,9 @@ namespace fire
                         calloutHeading = 179.6367f;
                         break;
                     case 6:
-                        x = -424.4239f;
-                        y = 1414.422f;
-                        z = 13.57022f;
+                        calloutX = -424.4239f;
+                        calloutY = 1414.422f;
+                        calloutZ = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
                         locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -423.9933f;
@@ -121,9 +121,9 @@ namespace fire
                         calloutHeading = 309.7161f;
                         break;
                     case 7:
-                        x = -424.4239f;
-                        y = 1414.422f;
-                        z = 13.57022f;
+                        calloutX = -424.4239f;
+                        calloutY = 1414.422f;
+                        calloutZ = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
                         locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.0851f;
@@ -132,9 +132,9 @@ namespace fire
                         calloutHeading = 321.3204f;
                         break;
                     case 8:
-                        x = -424.4239f;
-                        y = 1414.422f;
-                        z = 13.57022f;
+                        calloutX = -424.4239f;
+                        calloutY = 1414.422f;
+                        calloutZ = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
                         locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.8334f;
@@ -143,9 +143,9 @@ namespace fire
                         calloutHeading = 337.7445f;
                         break;
                     case 9:
-                        x = -424.4239f;
-                        y = 1414.422f;
-                        z = 13.57022f;
+                        calloutX = -424.4239f;
+                        calloutY = 1414.422f;
+                        calloutZ = 13.57022f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "177";
                         locationText = prefix + locationTextInfix + name + "_38";
                         fireX = -424.4211f;
@@ -156,9 +156,9 @@ namespace fire
                     // Cases 10 to 13 share fire spot "178". The responder z1 climbs from about
                     // 28.07 to 40.07 in steps of 4.
                     case 10:
-                        x = -313.8033f;
-                        y = 1268.24f;
-                        z = 22.89954f;
+                        calloutX = -313.8033f;
+                        calloutY = 1268.24f;
+                        calloutZ = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
                         locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4026f;
@@ -167,9 +167,9 @@ namespace fire
                         calloutHeading = 171.2315f;
                         break;
                     case 11:
-                        x = -313.8033f;
-                        y = 1268.24f;
-                        z = 22.89954f;
+                        calloutX = -313.8033f;
+                        calloutY = 1268.24f;
+                        calloutZ = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
                         locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4734f;
@@ -178,9 +178,9 @@ namespace fire
                         calloutHeading = 180.0345f;
                         break;
                     case 12:
-                        x = -313.8033f;
-                        y = 1268.24f;
-                        z = 22.89954f;
+                        calloutX = -313.8033f;
+                        calloutY = 1268.24f;
+                        calloutZ = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
                         locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.4182f;
@@ -191,9 +191,9 @@ namespace fire
                         calloutHeading = 124.5449f;
                         break;
                     case 13:
-                        x = -313.8033f;
-                        y = 1268.24f;
-                        z = 22.89954f;
+                        calloutX = -313.8033f;
+                        calloutY = 1268.24f;
+                        calloutZ = 22.89954f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "178";
                         locationText = prefix + locationTextInfix + name + "_21";
                         fireX = -312.3871f;
@@ -204,9 +204,9 @@ namespace fire
                     // Cases 14 to 17 share fire spot "180". The responder is about 15 to 16.5
                     // units south of the fire in y, with headings around 322 to 355.
                     case 14:
-                        x = -304.1279f;
-                        y = 1336.821f;
-                        z = 21.43131f;
+                        calloutX = -304.1279f;
+                        calloutY = 1336.821f;
+                        calloutZ = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
                         locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.8802f;
@@ -215,9 +215,9 @@ namespace fire
                         calloutHeading = 321.799f;
                         break;
                     case 15:
-                        x = -304.1279f;
-                        y = 1336.821f;
-                        z = 21.43131f;
+                        calloutX = -304.1279f;
+                        calloutY = 1336.821f;
+                        calloutZ = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
                         locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.9382f;
@@ -226,9 +226,9 @@ namespace fire
                         calloutHeading = 352.1527f;
                         break;
                     case 16:
-                        x = -304.1279f;
-                        y = 1336.821f;
-                        z = 21.43131f;
+                        calloutX = -304.1279f;
+                        calloutY = 1336.821f;
+                        calloutZ = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
                         locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -304.852f;
@@ -237,9 +237,9 @@ namespace fire
                         calloutHeading = 354.7165f;
                         break;
                     case 17:
-                        x = -304.1279f;
-                        y = 1336.821f;
-                        z = 21.43131f;
+                        calloutX = -304.1279f;
+                        calloutY = 1336.821f;
+                        calloutZ = 21.43131f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "180";
                         locationText = prefix + locationTextInfix + name + "_30";
                         fireX = -305.0975f;
@@ -250,9 +250,9 @@ namespace fire
                     // Cases 18 to 20 share fire spot "181" and form a three-step group. This gives
                     // the spot a lower weight than the four-case groups.
                     case 18:
-                        x = -316.0908f;
-                        y = 1345.523f;
-                        z = 18.67196f;
+                        calloutX = -316.0908f;
+                        calloutY = 1345.523f;
+                        calloutZ = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
                         locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.6687f;
@@ -261,9 +261,9 @@ namespace fire
                         calloutHeading = 176.3309f;
                         break;
                     case 19:
-                        x = -316.0908f;
-                        y = 1345.523f;
-                        z = 18.67196f;
+                        calloutX = -316.0908f;
+                        calloutY = 1345.523f;
+                        calloutZ = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
                         locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.8193f;
@@ -272,9 +272,9 @@ namespace fire
                         calloutHeading = 170.5355f;
                         break;
                     case 20:
-                        x = -316.0908f;
-                        y = 1345.523f;
-                        z = 18.67196f;
+                        calloutX = -316.0908f;
+                        calloutY = 1345.523f;
+                        calloutZ = 18.67196f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "181";
                         locationText = prefix + locationTextInfix + name + "_29";
                         fireX = -314.6111f;
@@ -287,9 +287,9 @@ namespace fire
                     // Cases 21 to 24 share fire spot "182". The responder is about 15 units north
                     // of the fire in y.
                     case 21:
-                        x = -312.8788f;
-                        y = 1424.381f;
-                        z = 15.11827f;
+                        calloutX = -312.8788f;
+                        calloutY = 1424.381f;
+                        calloutZ = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
                         locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.3902f;
@@ -298,9 +298,9 @@ namespace fire
                         calloutHeading = 162.6206f;
                         break;
                     case 22:
-                        x = -312.8788f;
-                        y = 1424.381f;
-                        z = 15.11827f;
+                        calloutX = -312.8788f;
+                        calloutY = 1424.381f;
+                        calloutZ = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
                         locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.1974f;
@@ -309,9 +309,9 @@ namespace fire
                         calloutHeading = 162.6954f;
                         break;
                     case 23:
-                        x = -312.8788f;
-                        y = 1424.381f;
-                        z = 15.11827f;
+                        calloutX = -312.8788f;
+                        calloutY = 1424.381f;
+                        calloutZ = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
                         locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -311.1709f;
@@ -320,9 +320,9 @@ namespace fire
                         calloutHeading = 168.3549f;
                         break;
                     case 24:
-                        x = -312.8788f;
-                        y = 1424.381f;
-                        z = 15.11827f;
+                        calloutX = -312.8788f;
+                        calloutY = 1424.381f;
+                        calloutZ = 15.11827f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "182";
                         locationText = prefix + locationTextInfix + name + "_18";
                         fireX = -310.8879f;
@@ -333,9 +333,9 @@ namespace fire
                     // Cases 25 to 28 share fire spot "183". In case 28, z1 rises by about 4.8
                     // instead of 4, and the heading is 83.8 rather than near 0.
                     case 25:
-                        x = -196.4346f;
-                        y = 1414.391f;
-                        z = 20.01795f;
+                        calloutX = -196.4346f;
+                        calloutY = 1414.391f;
+                        calloutZ = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
                         locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -198.8101f;
@@ -344,9 +344,9 @@ namespace fire
                         calloutHeading = 334.6996f;
                         break;
                     case 26:
-                        x = -196.4346f;
-                        y = 1414.391f;
-                        z = 20.01795f;
+                        calloutX = -196.4346f;
+                        calloutY = 1414.391f;
+                        calloutZ = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
                         locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -199.0361f;
@@ -355,9 +355,9 @@ namespace fire
                         calloutHeading = 357.1747f;
                         break;
                     case 27:
-                        x = -196.4346f;
-                        y = 1414.391f;
-                        z = 20.01795f;
+                        calloutX = -196.4346f;
+                        calloutY = 1414.391f;
+                        calloutZ = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
                         locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -199.1063f;
@@ -366,9 +366,9 @@ namespace fire
                         calloutHeading = 356.0644f;
                         break;
                     case 28:
-                        x = -196.4346f;
-                        y = 1414.391f;
-                        z = 20.01795f;
+                        calloutX = -196.4346f;
+                        calloutY = 1414.391f;
+                        calloutZ = 20.01795f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "183";
                         locationText = prefix + locationTextInfix + name + "_27";
                         fireX = -197.8129f;
@@ -379,9 +379,9 @@ namespace fire
                     // Cases 29 to 32 share fire spot "184". The responder is about 17 units east
                     // of the fire in x.
                     case 29:
-                        x = -146.4f;
-                        y = 1383.29f;
-                        z = 20.03152f;
+                        calloutX = -146.4f;
+                        calloutY = 1383.29f;
+                        calloutZ = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
                         locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.2137f;
@@ -390,9 +390,9 @@ namespace fire
                         calloutHeading = 93.97353f;
                         break;
                     case 30:
-                        x = -146.4f;
-                        y = 1383.29f;
-                        z = 20.03152f;
+                        calloutX = -146.4f;
+                        calloutY = 1383.29f;
+                        calloutZ = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
                         locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.354f;
@@ -401,9 +401,9 @@ namespace fire
                         calloutHeading = 80.0358f;
                         break;
                     case 31:
-                        x = -146.4f;
-                        y = 1383.29f;
-                        z = 20.03152f;
+                        calloutX = -146.4f;
+                        calloutY = 1383.29f;
+                        calloutZ = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
                         locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -130.3367f;
@@ -412,9 +412,9 @@ namespace fire
                         calloutHeading = 80.0574f;
                         break;
                     case 32:
-                        x = -146.4f;
-                        y = 1383.29f;
-                        z = 20.03152f;
+                        calloutX = -146.4f;
+                        calloutY = 1383.29f;
+                        calloutZ = 20.03152f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "184";
                         locationText = prefix + locationTextInfix + name + "_19";
                         fireX = -129.876f;
@@ -425,9 +425,9 @@ namespace fire
                     // Cases 33 to 36 place the fire at a position different from cases 1 to 4, yet
                     // they use the same hash suffix "179".
                     case 33:
-                        x = -156.3645f;
-                        y = 1374.409f;
-                        z = 20.0142f;
+                        calloutX = -156.3645f;
+                        calloutY = 1374.409f;
+                        calloutZ = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -174.0381f;
@@ -436,9 +436,9 @@ namespace fire
                         calloutHeading = 265.7415f;
                         break;
                     case 34:
-                        x = -156.3645f;
-                        y = 1374.409f;
-                        z = 20.0142f;
+                        calloutX = -156.3645f;
+                        calloutY = 1374.409f;
+                        calloutZ = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -173.0559f;
@@ -447,9 +447,9 @@ namespace fire
                         calloutHeading = 270.4743f;
                         break;
                     case 35:
-                        x = -156.3645f;
-                        y = 1374.409f;
-                        z = 20.0142f;
+                        calloutX = -156.3645f;
+                        calloutY = 1374.409f;
+                        calloutZ = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -173.6532f;
@@ -458,9 +458,9 @@ namespace fire
                         calloutHeading = 260.9983f;
                         break;
                     case 36:
-                        x = -156.3645f;
-                        y = 1374.409f;
-                        z = 20.0142f;
+                        calloutX = -156.3645f;
+                        calloutY = 1374.409f;
+                        calloutZ = 20.0142f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -172.0962f;
@@ -471,9 +471,9 @@ namespace fire
                     // Cases 37 to 40 share fire spot "185". The responder is about 17 units south
                     // of the fire in y.
                     case 37:
-                        x = -202.0591f;
-                        y = 1336.507f;
-                        z = 19.98817f;
+                        calloutX = -202.0591f;
+                        calloutY = 1336.507f;
+                        calloutZ = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
                         locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.3752f;
@@ -482,9 +482,9 @@ namespace fire
                         calloutHeading = 3.78523f;
                         break;
                     case 38:
-                        x = -202.0591f;
-                        y = 1336.507f;
-                        z = 19.98817f;
+                        calloutX = -202.0591f;
+                        calloutY = 1336.507f;
+                        calloutZ = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
                         locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.5152f;
@@ -493,9 +493,9 @@ namespace fire
                         calloutHeading = 355.3485f;
                         break;
                     case 39:
-                        x = -202.0591f;
-                        y = 1336.507f;
-                        z = 19.98817f;
+                        calloutX = -202.0591f;
+                        calloutY = 1336.507f;
+                        calloutZ = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
                         locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.6108f;
@@ -504,9 +504,9 @@ namespace fire
                         calloutHeading = 357.1461f;
                         break;
                     case 40:
-                        x = -202.0591f;
-                        y = 1336.507f;
-                        z = 19.98817f;
+                        calloutX = -202.0591f;
+                        calloutY = 1336.507f;
+                        calloutZ = 19.98817f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "185";
                         locationText = prefix + locationTextInfix + name + "_23";
                         fireX = -204.5226f;
@@ -517,9 +517,9 @@ namespace fire
                     // Cases 41 to 56 all use the same fire at (-146.192, 1307.124, 20.01299). With
                     // 16 of 62 entries, this spot is picked about 26% of the time in mode 0.
                     case 41:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -115.8324f;
@@ -530,9 +530,9 @@ namespace fire
                     // From here the responder z1 is about 26.03, one level above case 41. Cases 49
                     // to 56 move up again to about 30.38.
                     case 42:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -118.708f;
@@ -541,9 +541,9 @@ namespace fire
                         calloutHeading = 258.4353f;
                         break;
                     case 43:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -109.2404f;
@@ -554,9 +554,9 @@ namespace fire
                     // The responder positions in this group range over x1 from about -116 to -57,
                     // so they can be up to about 89 units from the fire in x.
                     case 44:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -102.1627f;
@@ -565,9 +565,9 @@ namespace fire
                         calloutHeading = 175.0384f;
                         break;
                     case 45:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -90.66059f;
@@ -576,9 +576,9 @@ namespace fire
                         calloutHeading = 268.7271f;
                         break;
                     case 46:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -79.80749f;
@@ -587,9 +587,9 @@ namespace fire
                         calloutHeading = 272.061f;
                         break;
                     case 47:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.84518f;
@@ -598,9 +598,9 @@ namespace fire
                         calloutHeading = 2.059036f;
                         break;
                     case 48:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -64.96613f;
@@ -610,9 +610,9 @@ namespace fire
                         break;
                     // This is the upper level of the cases 41 to 56 group, with z1 about 30.38.
                     case 49:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -56.93841f;
@@ -621,9 +621,9 @@ namespace fire
                         calloutHeading = 101.753f;
                         break;
                     case 50:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -68.54024f;
@@ -632,9 +632,9 @@ namespace fire
                         calloutHeading = 84.19077f;
                         break;
                     case 51:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.59001f;
@@ -643,9 +643,9 @@ namespace fire
                         calloutHeading = 179.678f;
                         break;
                     case 52:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -73.9727f;
@@ -654,9 +654,9 @@ namespace fire
                         calloutHeading = 177.8728f;
                         break;
                     case 53:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -85.38863f;
@@ -665,9 +665,9 @@ namespace fire
                         calloutHeading = 93.7854f;
                         break;
                     case 54:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -99.78753f;
@@ -676,9 +676,9 @@ namespace fire
                         calloutHeading = 89.18613f;
                         break;
                     case 55:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -102.5617f;
@@ -687,9 +687,9 @@ namespace fire
                         calloutHeading = 359.3477f;
                         break;
                     case 56:
-                        x = -146.192f;
-                        y = 1307.124f;
-                        z = 20.01299f;
+                        calloutX = -146.192f;
+                        calloutY = 1307.124f;
+                        calloutZ = 20.01299f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_17";
                         fireX = -109.2613f;
@@ -700,9 +700,9 @@ namespace fire
                     // Cases 57 to 61 share fire spot "186". The responder z1 goes from about 15.95
                     // up to 31.95 in steps of 4.
                     case 57:
-                        x = -326.707f;
-                        y = 1178.393f;
-                        z = 14.36522f;
+                        calloutX = -326.707f;
+                        calloutY = 1178.393f;
+                        calloutZ = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
                         locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -327.0024f;
@@ -713,9 +713,9 @@ namespace fire
                         calloutHeading = 354.6f;
                         break;
                     case 58:
-                        x = -326.707f;
-                        y = 1178.393f;
-                        z = 14.36522f;
+                        calloutX = -326.707f;
+                        calloutY = 1178.393f;
+                        calloutZ = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
                         locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.5198f;
@@ -724,9 +724,9 @@ namespace fire
                         calloutHeading = 174.4238f;
                         break;
                     case 59:
-                        x = -326.707f;
-                        y = 1178.393f;
-                        z = 14.36522f;
+                        calloutX = -326.707f;
+                        calloutY = 1178.393f;
+                        calloutZ = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
                         locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.4452f;
@@ -735,9 +735,9 @@ namespace fire
                         calloutHeading = 171.7075f;
                         break;
                     case 60:
-                        x = -326.707f;
-                        y = 1178.393f;
-                        z = 14.36522f;
+                        calloutX = -326.707f;
+                        calloutY = 1178.393f;
+                        calloutZ = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
                         locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.5333f;
@@ -746,9 +746,9 @@ namespace fire
                         calloutHeading = 170.0965f;
                         break;
                     case 61:
-                        x = -326.707f;
-                        y = 1178.393f;
-                        z = 14.36522f;
+                        calloutX = -326.707f;
+                        calloutY = 1178.393f;
+                        calloutZ = 14.36522f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "186";
                         locationText = prefix + locationTextInfix + name + "_37";
                         fireX = -326.9464f;
@@ -767,9 +767,9 @@ namespace fire
                 switch (i)
                 {
                     case 1:
-                        x = 80.45939f;
-                        y = -651.6584f;
-                        z = 12.2056f;
+                        calloutX = 80.45939f;
+                        calloutY = -651.6584f;
+                        calloutZ = 12.2056f;
                         // The truck hash uses "FireTruck" plus a fixed "_FD10" suffix instead of a
                         // numbered "Fire_P" one. The fire name suffix is "_45".
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
@@ -782,9 +782,9 @@ namespace fire
                     // Same fire as case 1. The responder is about 15 units further south in y
                     // (-707.447 versus -692.2007), with a different heading.
                     case 2:
-                        x = 80.45939f;
-                        y = -651.6584f;
-                        z = 12.2056f;
+                        calloutX = 80.45939f;
+                        calloutY = -651.6584f;
+                        calloutZ = 12.2056f;
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_FD10";
                         locationText = prefix + locationTextInfix + name + "_45";
                         fireX = 82.75322f;
@@ -802,9 +802,9 @@ namespace fire
                 switch (i)
                 {
                     case 1:
-                        x = 27.57147f;
-                        y = -111.5972f;
-                        z = 14.08697f;
+                        calloutX = 27.57147f;
+                        calloutY = -111.5972f;
+                        calloutZ = 14.08697f;
                         // This branch also uses the "FireTruck" prefix, but with suffix "_Fire19"
                         // and fire name "_44". It differs from mode 1 only in these strings and
                         // the coordinates.
@@ -821,9 +821,9 @@ namespace fire
                     // Same fire and effect names as case 1. Only the responder spot and heading
                     // (277.2 versus 342.7) change.
                     case 2:
-                        x = 27.57147f;
-                        y = -111.5972f;
-                        z = 14.08697f;
+                        calloutX = 27.57147f;
+                        calloutY = -111.5972f;
+                        calloutZ = 14.08697f;
                         calloutDescription = "SG_Part_Fire" + prefix + "FireTruck" + name + "_Fire19";
                         locationText = prefix + locationTextInfix + name + "_44";
                         fireX = 34.12016f;

@@ -8,8 +8,8 @@ namespace fire
     {
         /// <summary>
         /// Moves the incident spot to one of ten fixed points inside the area chosen by random,
-        /// writing the point into the fields x, y and z. If random is anything other than 0, 1 or
-        /// 2, none of the blocks run and x, y and z keep whatever values they held before the call.
+        /// writing the point into the fields calloutX, calloutY and calloutZ. If random is anything other than 0, 1 or
+        /// 2, none of the blocks run and calloutX, calloutY and calloutZ keep whatever values they held before the call.
         /// </summary>
         void PickCalloutPoint(string playerspoke, string playertospeaking)
         {
@@ -25,58 +25,58 @@ namespace fire
                     int location = randomSource.Next(10);
                     switch (location)
                     {
-                        // Each case sets all three coordinates together. z is the height of that
-                        // point, so a case that set only x and y would leave the height from the
+                        // Each case sets all three coordinates together. calloutZ is the height of that
+                        // point, so a case that set only calloutX and calloutY would leave the height from the
                         // previous spot.
                         case 0:
-                            x = -372.588f;
-                            y = 1509.3f;
-                            z = 18.27037f;
+                            calloutX = -372.588f;
+                            calloutY = 1509.3f;
+                            calloutZ = 18.27037f;
                             break;
                         case 1:
-                            x = -376.77f;
-                            y = 1344.33f;
-                            z = 15.718f;
+                            calloutX = -376.77f;
+                            calloutY = 1344.33f;
+                            calloutZ = 15.718f;
                             break;
                         case 2:
-                            x = -453.7159f;
-                            y = 1337.6481f;
-                            z = 16.9339f;
+                            calloutX = -453.7159f;
+                            calloutY = 1337.6481f;
+                            calloutZ = 16.9339f;
                             break;
                         case 3:
-                            x = -85.2151f;
-                            y = 1340.848f;
-                            z = 19.87223f;
+                            calloutX = -85.2151f;
+                            calloutY = 1340.848f;
+                            calloutZ = 19.87223f;
                             break;
                         case 4:
-                            x = 39.08923f;
-                            y = 1090.452f;
-                            z = 14.1718f;
+                            calloutX = 39.08923f;
+                            calloutY = 1090.452f;
+                            calloutZ = 14.1718f;
                             break;
                         case 5:
-                            x = 39.55836f;
-                            y = 823.0192f;
-                            z = 14.12212f;
+                            calloutX = 39.55836f;
+                            calloutY = 823.0192f;
+                            calloutZ = 14.12212f;
                             break;
                         case 6:
-                            x = 39.31847f;
-                            y = 627.1106f;
-                            z = 14.12764f;
+                            calloutX = 39.31847f;
+                            calloutY = 627.1106f;
+                            calloutZ = 14.12764f;
                             break;
                         case 7:
-                            x = -452.5203f;
-                            y = 743.5103f;
-                            z = 9.40487f;
+                            calloutX = -452.5203f;
+                            calloutY = 743.5103f;
+                            calloutZ = 9.40487f;
                             break;
                         case 8:
-                            x = -454.0934f;
-                            y = 925.516f;
-                            z = 9.418438f;
+                            calloutX = -454.0934f;
+                            calloutY = 925.516f;
+                            calloutZ = 9.418438f;
                             break;
                         case 9:
-                            x = -505.5771f;
-                            y = 1090.58f;
-                            z = 9.415367f;
+                            calloutX = -505.5771f;
+                            calloutY = 1090.58f;
+                            calloutZ = 9.415367f;
                             break;
                     }
                 }
@@ -86,59 +86,59 @@ namespace fire
                 if (stationIndex == 2) // heliport
                 {
                     // The bound of 10 must match the ten cases below (0 to 9). A larger bound
-                    // would leave x, y and z unchanged on the extra values.
+                    // would leave calloutX, calloutY and calloutZ unchanged on the extra values.
                     int location = randomSource.Next(10);
                     switch (location)
                     {
                         case 0:
-                            x = -96.86921f;
-                            y = 384.0848f;
-                            z = 14.33194f;
+                            calloutX = -96.86921f;
+                            calloutY = 384.0848f;
+                            calloutZ = 14.33194f;
                             break;
                         case 1:
-                            x = -221.622f;
-                            y = 426.1441f;
-                            z = 14.4382f;
+                            calloutX = -221.622f;
+                            calloutY = 426.1441f;
+                            calloutZ = 14.4382f;
                             break;
                         case 2:
-                            x = -455.6738f;
-                            y = 265.6955f;
-                            z = 10.0352f;
+                            calloutX = -455.6738f;
+                            calloutY = 265.6955f;
+                            calloutZ = 10.0352f;
                             break;
                         case 3:
-                            x = -455.8942f;
-                            y = -45.68694f;
-                            z = 10.01307f;
+                            calloutX = -455.8942f;
+                            calloutY = -45.68694f;
+                            calloutZ = 10.01307f;
                             break;
                         case 4:
-                            x = -204.257f;
-                            y = -50.33951f;
-                            z = 14.43894f;
+                            calloutX = -204.257f;
+                            calloutY = -50.33951f;
+                            calloutZ = 14.43894f;
                             break;
                         case 5:
-                            x = -118.8547f;
-                            y = -49.28358f;
-                            z = 14.42457f;
+                            calloutX = -118.8547f;
+                            calloutY = -49.28358f;
+                            calloutZ = 14.42457f;
                             break;
                         case 6:
-                            x = 111.5241f;
-                            y = -52.01993f;
-                            z = 14.41452f;
+                            calloutX = 111.5241f;
+                            calloutY = -52.01993f;
+                            calloutZ = 14.41452f;
                             break;
                         case 7:
-                            x = -186.1912f;
-                            y = 138.0922f;
-                            z = 14.4282f;
+                            calloutX = -186.1912f;
+                            calloutY = 138.0922f;
+                            calloutZ = 14.4282f;
                             break;
                         case 8:
-                            x = -200.6694f;
-                            y = 255.3471f;
-                            z = 14.49811f;
+                            calloutX = -200.6694f;
+                            calloutY = 255.3471f;
+                            calloutZ = 14.49811f;
                             break;
                         case 9:
-                            x = 30.20924f;
-                            y = 261.5831f;
-                            z = 14.37493f;
+                            calloutX = 30.20924f;
+                            calloutY = 261.5831f;
+                            calloutZ = 14.37493f;
                             break;
                     }
                 }
@@ -152,54 +152,54 @@ namespace fire
                     switch (location)
                     {
                         case 0:
-                            x = -351.2391f;
-                            y = -365.006f;
-                            z = 4.526381f;
+                            calloutX = -351.2391f;
+                            calloutY = -365.006f;
+                            calloutZ = 4.526381f;
                             break;
                         case 1:
-                            x = -355.3975f;
-                            y = -235.5538f;
-                            z = 12.43081f;
+                            calloutX = -355.3975f;
+                            calloutY = -235.5538f;
+                            calloutZ = 12.43081f;
                             break;
                         case 2:
-                            x = -195.896f;
-                            y = -293.466f;
-                            z = 14.32717f;
+                            calloutX = -195.896f;
+                            calloutY = -293.466f;
+                            calloutZ = 14.32717f;
                             break;
                         case 3:
-                            x = -55.96044f;
-                            y = -310.718f;
-                            z = 14.3745f;
+                            calloutX = -55.96044f;
+                            calloutY = -310.718f;
+                            calloutZ = 14.3745f;
                             break;
                         case 4:
-                            x = 70.64737f;
-                            y = -310.104f;
-                            z = 14.3607f;
+                            calloutX = 70.64737f;
+                            calloutY = -310.104f;
+                            calloutZ = 14.3607f;
                             break;
                         case 5:
-                            x = 213.9343f;
-                            y = -313.3907f;
-                            z = 8.6239f;
+                            calloutX = 213.9343f;
+                            calloutY = -313.3907f;
+                            calloutZ = 8.6239f;
                             break;
                         case 6:
-                            x = 222.0185f;
-                            y = -494.47f;
-                            z = 8.669823f;
+                            calloutX = 222.0185f;
+                            calloutY = -494.47f;
+                            calloutZ = 8.669823f;
                             break;
                         case 7:
-                            x = 259.0861f;
-                            y = -678.2109f;
-                            z = 4.552407f;
+                            calloutX = 259.0861f;
+                            calloutY = -678.2109f;
+                            calloutZ = 4.552407f;
                             break;
                         case 8:
-                            x = -39.41338f;
-                            y = -779.0777f;
-                            z = 4.787369f;
+                            calloutX = -39.41338f;
+                            calloutY = -779.0777f;
+                            calloutZ = 4.787369f;
                             break;
                         case 9:
-                            x = -218.759f;
-                            y = -657.58f;
-                            z = 4.568305f;
+                            calloutX = -218.759f;
+                            calloutY = -657.58f;
+                            calloutZ = 4.568305f;
                             break;
                     }
                 }

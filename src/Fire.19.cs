@@ -23,7 +23,7 @@ namespace fire
 
             Vector3 playerPosition = Player.Character.Position;
 
-            if (playerPosition.DistanceTo(new Vector3(x, y, z)) < 15)
+            if (playerPosition.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
                 {
 
                     // This flag is set true before the first Wait so later ticks skip the arrival

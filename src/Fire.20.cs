@@ -87,9 +87,9 @@ namespace fire
 							// heading. Picking the same target with a different approach keeps
 							// repeated calls from looking identical.
 							case 0:
-								x = -444.81f;
-								y = 1440.193f;
-								z = 15.78104f;
+								calloutX = -444.81f;
+								calloutY = 1440.193f;
+								calloutZ = 15.78104f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -428.5388f;
@@ -98,9 +98,9 @@ namespace fire
 								calloutHeading = 102.3861f;
 								break;
 							case 1:
-								x = -444.81f;
-								y = 1440.193f;
-								z = 15.78104f;
+								calloutX = -444.81f;
+								calloutY = 1440.193f;
+								calloutZ = 15.78104f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -432.359f;
@@ -109,9 +109,9 @@ namespace fire
 								calloutHeading = 70.78197f;
 								break;
 							case 2:
-								x = -444.81f;
-								y = 1440.193f;
-								z = 15.78104f;
+								calloutX = -444.81f;
+								calloutY = 1440.193f;
+								calloutZ = 15.78104f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -437.2046f;
@@ -120,9 +120,9 @@ namespace fire
 								calloutHeading = 52.90654f;
 								break;
 							case 3:
-								x = -444.81f;
-								y = 1440.193f;
-								z = 15.78104f;
+								calloutX = -444.81f;
+								calloutY = 1440.193f;
+								calloutZ = 15.78104f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -437.1288f;
@@ -135,9 +135,9 @@ namespace fire
 							// point with different spawns. When you move a target, update every
 							// case in its group.
 							case 4:
-								x = -424.6128f;
-								y = 1411.558f;
-								z = 14.33559f;
+								calloutX = -424.6128f;
+								calloutY = 1411.558f;
+								calloutZ = 14.33559f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -426.1957f;
@@ -146,9 +146,9 @@ namespace fire
 								calloutHeading = 90.0052f;
 								break;
 							case 5:
-								x = -424.6128f;
-								y = 1411.558f;
-								z = 14.33559f;
+								calloutX = -424.6128f;
+								calloutY = 1411.558f;
+								calloutZ = 14.33559f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -431.6189f;
@@ -157,9 +157,9 @@ namespace fire
 								calloutHeading = 133.1811f;
 								break;
 							case 6:
-								x = -424.6128f;
-								y = 1411.558f;
-								z = 14.33559f;
+								calloutX = -424.6128f;
+								calloutY = 1411.558f;
+								calloutZ = 14.33559f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -437.1839f;
@@ -168,9 +168,9 @@ namespace fire
 								calloutHeading = 359.207f;
 								break;
 							case 7:
-								x = -424.6128f;
-								y = 1411.558f;
-								z = 14.33559f;
+								calloutX = -424.6128f;
+								calloutY = 1411.558f;
+								calloutZ = 14.33559f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -431.001f;
@@ -179,9 +179,9 @@ namespace fire
 								calloutHeading = 279.7861f;
 								break;
 							case 8:
-								x = -424.6128f;
-								y = 1411.558f;
-								z = 14.33559f;
+								calloutX = -424.6128f;
+								calloutY = 1411.558f;
+								calloutZ = 14.33559f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -423.1201f;
@@ -190,9 +190,9 @@ namespace fire
 								calloutHeading = 278.8303f;
 								break;
 							case 9:
-								x = -326.7838f;
-								y = 1182.791f;
-								z = 14.77219f;
+								calloutX = -326.7838f;
+								calloutY = 1182.791f;
+								calloutZ = 14.77219f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
 								fireX = -324.4659f;
@@ -201,9 +201,9 @@ namespace fire
 								calloutHeading = 58.05049f;
 								break;
 							case 10:
-								x = -326.7838f;
-								y = 1182.791f;
-								z = 14.77219f;
+								calloutX = -326.7838f;
+								calloutY = 1182.791f;
+								calloutZ = 14.77219f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
 								fireX = -328.6252f;
@@ -212,9 +212,9 @@ namespace fire
 								calloutHeading = 85.84576f;
 								break;
 							case 11:
-								x = -326.7838f;
-								y = 1182.791f;
-								z = 14.77219f;
+								calloutX = -326.7838f;
+								calloutY = 1182.791f;
+								calloutZ = 14.77219f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
 								fireX = -323.3185f;
@@ -223,9 +223,9 @@ namespace fire
 								calloutHeading = 2.513526f;
 								break;
 							case 12:
-								x = -313.1956f;
-								y = 1427.852f;
-								z = 15.45823f;
+								calloutX = -313.1956f;
+								calloutY = 1427.852f;
+								calloutZ = 15.45823f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								fireX = -310.6494f;
@@ -234,9 +234,9 @@ namespace fire
 								calloutHeading = 316.9421f;
 								break;
 							case 13:
-								x = -313.1956f;
-								y = 1427.852f;
-								z = 15.45823f;
+								calloutX = -313.1956f;
+								calloutY = 1427.852f;
+								calloutZ = 15.45823f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								fireX = -310.1034f;
@@ -245,9 +245,9 @@ namespace fire
 								calloutHeading = 359.1664f;
 								break;
 							case 14:
-								x = -313.1956f;
-								y = 1427.852f;
-								z = 15.45823f;
+								calloutX = -313.1956f;
+								calloutY = 1427.852f;
+								calloutZ = 15.45823f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								fireX = -309.6788f;
@@ -256,9 +256,9 @@ namespace fire
 								calloutHeading = 348.8328f;
 								break;
 							case 15:
-								x = -313.1956f;
-								y = 1427.852f;
-								z = 15.45823f;
+								calloutX = -313.1956f;
+								calloutY = 1427.852f;
+								calloutZ = 15.45823f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								fireX = -302.3674f;
@@ -267,9 +267,9 @@ namespace fire
 								calloutHeading = 209.4657f;
 								break;
 							case 16:
-								x = -313.1956f;
-								y = 1427.852f;
-								z = 15.45823f;
+								calloutX = -313.1956f;
+								calloutY = 1427.852f;
+								calloutZ = 15.45823f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
 								fireX = -303.2243f;
@@ -278,9 +278,9 @@ namespace fire
 								calloutHeading = 0.413594f;
 								break;
 							case 17:
-								x = -196.7149f;
-								y = 1409.422f;
-								z = 20.43459f;
+								calloutX = -196.7149f;
+								calloutY = 1409.422f;
+								calloutZ = 20.43459f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -202.6299f;
@@ -289,9 +289,9 @@ namespace fire
 								calloutHeading = 2.446437f;
 								break;
 							case 18:
-								x = -196.7149f;
-								y = 1409.422f;
-								z = 20.43459f;
+								calloutX = -196.7149f;
+								calloutY = 1409.422f;
+								calloutZ = 20.43459f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -201.2803f;
@@ -300,9 +300,9 @@ namespace fire
 								calloutHeading = 338.063f;
 								break;
 							case 19:
-								x = -196.7149f;
-								y = 1409.422f;
-								z = 20.43459f;
+								calloutX = -196.7149f;
+								calloutY = 1409.422f;
+								calloutZ = 20.43459f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -191.2962f;
@@ -311,9 +311,9 @@ namespace fire
 								calloutHeading = 262.7774f;
 								break;
 							case 20:
-								x = -196.7149f;
-								y = 1409.422f;
-								z = 20.43459f;
+								calloutX = -196.7149f;
+								calloutY = 1409.422f;
+								calloutZ = 20.43459f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
 								fireX = -190.6281f;
@@ -322,9 +322,9 @@ namespace fire
 								calloutHeading = 196.0183f;
 								break;
 							case 21:
-								x = -159.007f;
-								y = 1374.736f;
-								z = 20.43457f;
+								calloutX = -159.007f;
+								calloutY = 1374.736f;
+								calloutZ = 20.43457f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа через мост!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " слева назад!";
 								fireX = -167.3163f;
@@ -333,9 +333,9 @@ namespace fire
 								calloutHeading = 70.18142f;
 								break;
 							case 22:
-								x = -159.007f;
-								y = 1374.736f;
-								z = 20.43457f;
+								calloutX = -159.007f;
+								calloutY = 1374.736f;
+								calloutZ = 20.43457f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа через мост!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " слева назад!";
 								fireX = -169.4728f;
@@ -344,9 +344,9 @@ namespace fire
 								calloutHeading = 244.423f;
 								break;
 							case 23:
-								x = -143.1461f;
-								y = 1383.271f;
-								z = 20.43457f;
+								calloutX = -143.1461f;
+								calloutY = 1383.271f;
+								calloutZ = 20.43457f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо через мост!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " справа назад!";
 								fireX = -123.197f;
@@ -355,9 +355,9 @@ namespace fire
 								calloutHeading = 97.31429f;
 								break;
 							case 24:
-								x = -143.1461f;
-								y = 1383.271f;
-								z = 20.43457f;
+								calloutX = -143.1461f;
+								calloutY = 1383.271f;
+								calloutZ = 20.43457f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо через мост!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " справа назад!";
 								fireX = -132.4774f;
@@ -366,9 +366,9 @@ namespace fire
 								calloutHeading = 79.27105f;
 								break;
 							case 25:
-								x = -115.8375f;
-								y = 1349.408f;
-								z = 20.41991f;
+								calloutX = -115.8375f;
+								calloutY = 1349.408f;
+								calloutZ = 20.41991f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
 								fireX = -111.8232f;
@@ -377,9 +377,9 @@ namespace fire
 								calloutHeading = 180.2081f;
 								break;
 							case 26:
-								x = -115.8375f;
-								y = 1349.408f;
-								z = 20.41991f;
+								calloutX = -115.8375f;
+								calloutY = 1349.408f;
+								calloutZ = 20.41991f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
 								fireX = -111.3373f;
@@ -388,9 +388,9 @@ namespace fire
 								calloutHeading = 201.1626f;
 								break;
 							case 27:
-								x = -115.8375f;
-								y = 1349.408f;
-								z = 20.41991f;
+								calloutX = -115.8375f;
+								calloutY = 1349.408f;
+								calloutZ = 20.41991f;
 								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
 								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
 								fireX = -104.2558f;
@@ -399,9 +399,9 @@ namespace fire
 								calloutHeading = 17.71673f;
 								break;
 							case 28:
-								x = -359.5116f;
-								y = 18.16685f;
-								z = 14.22037f;
+								calloutX = -359.5116f;
+								calloutY = 18.16685f;
+								calloutZ = 14.22037f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
 								fireX = -356.9028f;
@@ -410,9 +410,9 @@ namespace fire
 								calloutHeading = 328.841f;
 								break;
 							case 29:
-								x = -359.5116f;
-								y = 18.16685f;
-								z = 14.22037f;
+								calloutX = -359.5116f;
+								calloutY = 18.16685f;
+								calloutZ = 14.22037f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
 								fireX = -354.7939f;
@@ -421,9 +421,9 @@ namespace fire
 								calloutHeading = 328.1766f;
 								break;
 							case 30:
-								x = -359.5116f;
-								y = 18.16685f;
-								z = 14.22037f;
+								calloutX = -359.5116f;
+								calloutY = 18.16685f;
+								calloutZ = 14.22037f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
 								fireX = -348.1801f;
@@ -432,9 +432,9 @@ namespace fire
 								calloutHeading = 227.5034f;
 								break;
 							case 31:
-								x = -359.5116f;
-								y = 18.16685f;
-								z = 14.22037f;
+								calloutX = -359.5116f;
+								calloutY = 18.16685f;
+								calloutZ = 14.22037f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
 								fireX = -370.4332f;
@@ -443,9 +443,9 @@ namespace fire
 								calloutHeading = 343.3112f;
 								break;
 							case 32:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.35882f;
@@ -454,9 +454,9 @@ namespace fire
 								calloutHeading = 179.3283f;
 								break;
 							case 33:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.23183f;
@@ -465,9 +465,9 @@ namespace fire
 								calloutHeading = 174.4204f;
 								break;
 							case 34:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.15124f;
@@ -476,9 +476,9 @@ namespace fire
 								calloutHeading = 182.4243f;
 								break;
 							case 35:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.24795f;
@@ -487,9 +487,9 @@ namespace fire
 								calloutHeading = 180.1568f;
 								break;
 							case 36:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.22238f;
@@ -498,9 +498,9 @@ namespace fire
 								calloutHeading = 180.1458f;
 								break;
 							case 37:
-								x = -46.86188f;
-								y = 128.4458f;
-								z = 14.22146f;
+								calloutX = -46.86188f;
+								calloutY = 128.4458f;
+								calloutZ = 14.22146f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
 								fireX = -57.52049f;
@@ -509,9 +509,9 @@ namespace fire
 								calloutHeading = 167.5702f;
 								break;
 							case 38:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -42.95578f;
@@ -520,9 +520,9 @@ namespace fire
 								calloutHeading = 192.8425f;
 								break;
 							case 39:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -41.82619f;
@@ -531,9 +531,9 @@ namespace fire
 								calloutHeading = 194.7627f;
 								break;
 							case 40:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -40.57178f;
@@ -542,9 +542,9 @@ namespace fire
 								calloutHeading = 196.169f;
 								break;
 							case 41:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -38.50174f;
@@ -553,9 +553,9 @@ namespace fire
 								calloutHeading = 100.3545f;
 								break;
 							case 42:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -45.53395f;
@@ -564,9 +564,9 @@ namespace fire
 								calloutHeading = 12.69087f;
 								break;
 							case 43:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -46.99599f;
@@ -575,9 +575,9 @@ namespace fire
 								calloutHeading = 18.80967f;
 								break;
 							case 44:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -48.33759f;
@@ -586,9 +586,9 @@ namespace fire
 								calloutHeading = 13.27602f;
 								break;
 							case 45:
-								x = -42.95578f;
-								y = 88.56985f;
-								z = 60.97714f;
+								calloutX = -42.95578f;
+								calloutY = 88.56985f;
+								calloutZ = 60.97714f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
 								fireX = -50.32136f;
@@ -597,9 +597,9 @@ namespace fire
 								calloutHeading = 13.71953f;
 								break;
 							case 46:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 78.18566f;
@@ -608,9 +608,9 @@ namespace fire
 								calloutHeading = 267.0245f;
 								break;
 							case 47:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 83.13573f;
@@ -619,9 +619,9 @@ namespace fire
 								calloutHeading = 268.2791f;
 								break;
 							case 48:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 88.55869f;
@@ -630,9 +630,9 @@ namespace fire
 								calloutHeading = 269.6947f;
 								break;
 							case 49:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 98.46664f;
@@ -641,9 +641,9 @@ namespace fire
 								calloutHeading = 187.444f;
 								break;
 							case 50:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 60.78725f;
@@ -652,9 +652,9 @@ namespace fire
 								calloutHeading = 88.89679f;
 								break;
 							case 51:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 49.65665f;
@@ -663,9 +663,9 @@ namespace fire
 								calloutHeading = 88.80402f;
 								break;
 							case 52:
-								x = 44.54369f;
-								y = 606.4151f;
-								z = 13.96342f;
+								calloutX = 44.54369f;
+								calloutY = 606.4151f;
+								calloutZ = 13.96342f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
 								fireX = 43.16299f;
@@ -674,9 +674,9 @@ namespace fire
 								calloutHeading = 86.62969f;
 								break;
 							case 53:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 69.97485f;
@@ -685,9 +685,9 @@ namespace fire
 								calloutHeading = 167.9845f;
 								break;
 							case 54:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 69.23402f;
@@ -696,9 +696,9 @@ namespace fire
 								calloutHeading = 173.8331f;
 								break;
 							case 55:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 67.72231f;
@@ -707,9 +707,9 @@ namespace fire
 								calloutHeading = 85.6272f;
 								break;
 							case 56:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 111.7524f;
@@ -718,9 +718,9 @@ namespace fire
 								calloutHeading = 280.2152f;
 								break;
 							case 57:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 111.3286f;
@@ -729,9 +729,9 @@ namespace fire
 								calloutHeading = 29.7998f;
 								break;
 							case 58:
-								x = 67.64849f;
-								y = -843.1655f;
-								z = 4.374829f;
+								calloutX = 67.64849f;
+								calloutY = -843.1655f;
+								calloutZ = 4.374829f;
 								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
 								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
 								fireX = 106.6951f;
@@ -816,7 +816,7 @@ namespace fire
 					}
 					// The blip goes on the target coordinates, not the spawn coordinates. The
 					// route leads to the point itself.
-					calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+					calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
 					calloutBlip.Icon = BlipIcon.Misc_Objective;
 					calloutBlip.Color = BlipColor.White;
 					calloutBlip.Name = "Навигационная точка";

@@ -16,7 +16,7 @@ namespace fire
             // fires are centred on a second point, so moving either coordinate set does not move
             // the other.
             if (!sceneFireStarted &&
-                Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 40f)
+                Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 40f)
             {
                 // The flag is set before any fire is started. Every later tick then bypasses this
                 // block, even while the player stays within 40 units.
@@ -137,7 +137,7 @@ namespace fire
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.05f), 35, 40);
             }
             // Handle intro event
-            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f &&
+            if (Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15f &&
                 !arrivedOnScene)
             {
                 // The intro radius of 15 lies inside the fire radius of 40, and both use the same

@@ -21,7 +21,7 @@ namespace fire
                 // The trigger point checked here is built from different fields than the fire
                 // centre used below. The player's approach and the burning spot are therefore two
                 // separate coordinates.
-                if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 50f)
+                if (Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 50f)
                 {
                     sceneFireStarted = true;
                     // This scans every object in the world, but only objects near the fire centre
@@ -193,7 +193,7 @@ namespace fire
             // This check does not depend on the ignition flag. Because 15 is less than 50,
             // ignition always runs first or in the same tick, so the site is already burning when
             // arrival is handled.
-            if ((Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f) && !arrivedOnScene)
+            if ((Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15f) && !arrivedOnScene)
             {
                 // The marker is deleted before its flag is set. If the deletion throws, the whole
                 // arrival sequence is tried again on the next tick.

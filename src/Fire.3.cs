@@ -644,7 +644,7 @@ namespace fire
             }
             if (e.Key == ladderControlKey && onMission)
             {
-                // The ladderControlCam camera works only near a vehicle of vehModel3 within 11 units.
+                // The ladder control camera works only near a vehicle of vehModel3 within 11 units.
                 Vehicle closestVeh = World.GetClosestVehicle(Player.Character.Position, 11f);
                 if (Game.Exists(closestVeh) && closestVeh.Model == ladderTruckModel)
                 {
@@ -717,7 +717,7 @@ namespace fire
                     Player.Character.FreezePosition = false;
                 }
             }
-            // While the ladderControlCam camera is active, the four arrow keys set rotation flags that
+            // While the ladder control camera is active, the four arrow keys set rotation flags that
             // AntiRageFall reads on each tick.
             if (ladderControlActive)
             {

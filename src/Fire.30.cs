@@ -225,7 +225,7 @@ namespace fire
                         // The vehicle is spawned at a random point within 80 units of the stored
                         // coordinates. The game may create it a few frames later, so it is polled
                         // below.
-                        calloutVehicle = World.CreateVehicle(new Vector3(x, y, z).Around(80f));
+                        calloutVehicle = World.CreateVehicle(new Vector3(calloutX, calloutY, calloutZ).Around(80f));
                         // The loop polls up to 600 times with 5 ms waits, about 3 seconds at least,
                         // and stops as soon as the vehicle exists.
                         for (int i = 0; i < 600; i++)
@@ -304,9 +304,9 @@ namespace fire
                         calloutInfoVisible = true;
                         // The stored coordinates are overwritten with the vehicle's snapped position,
                         // so later code that reads them uses where the vehicle really ended up.
-                        x = calloutVehicle.Position.X;
-                        y = calloutVehicle.Position.Y;
-                        z = calloutVehicle.Position.Z;
+                        calloutX = calloutVehicle.Position.X;
+                        calloutY = calloutVehicle.Position.Y;
+                        calloutZ = calloutVehicle.Position.Z;
                         // The player counts as at a station when within 45 units of any of these three
                         // points. Only there do the call-type-specific radio sounds play; everywhere
                         // else one generic sound is used.

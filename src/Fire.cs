@@ -54,11 +54,11 @@ namespace fire
      /// </summary>
      private Blip[] dutyBlips;
 
-     private float x;
+     private float calloutX;
 
-     private float y;
+     private float calloutY;
 
-     private float z;
+     private float calloutZ;
 
      private float calloutHeading;
 

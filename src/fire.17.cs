@@ -8,7 +8,7 @@ namespace fire
     { 
         /// <summary>
         /// Picks one fire site for the district selected by i and fills the shared fields from it:
-        /// x, y, z for the fire, X, Y, w for the vehicle spawn point, color for the heading, plus
+        /// calloutX, calloutY, calloutZ for the fire, X, Y, w for the vehicle spawn point, color for the heading, plus
         /// the message and partikl texts. Nothing is returned; callers read those fields after this
         /// call.
         /// </summary>
@@ -23,12 +23,12 @@ int rnd = randomSource.Next(24);
 int rnd3 = rnd; 
 switch (rnd3)
 {
-                // Every case sets all of x, y, z, message, partikl, X, Y, w and color. A new case
+                // Every case sets all of calloutX, calloutY, calloutZ, message, partikl, X, Y, w and color. A new case
                 // that leaves one out keeps the value from an earlier call.
                 case 0:
-x = -343.694f; 
-y = 1432.541f; 
-z = 12.27693f; 
+calloutX = -343.694f; 
+calloutY = 1432.541f; 
+calloutZ = 12.27693f; 
 // The dispatch message is StringTable entry 40653, then the count, then a joining entry, then the
 // model, then an entry chosen per site. Cases that share a closing entry use the same site
 // wording.
@@ -43,9 +43,9 @@ fireZ = 21.28218f;
 calloutHeading = 84.59747f; 
 break;
 case 1:
-x = -344.152f; 
-y = 1434.416f; 
-z = 12.29755f; 
+calloutX = -344.152f; 
+calloutY = 1434.416f; 
+calloutZ = 12.29755f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47045); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47172); 
 fireX = -362.612f; 
@@ -54,9 +54,9 @@ fireZ = 21.28234f;
 calloutHeading = 119.5491f; 
 break;
 case 2:
-x = -343.9344f; 
-y = 1433.613f; 
-z = 12.28865f; 
+calloutX = -343.9344f; 
+calloutY = 1433.613f; 
+calloutZ = 12.28865f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47045); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47172); 
 fireX = -357.6978f; 
@@ -65,9 +65,9 @@ fireZ = 28.1526f;
 calloutHeading = 337.1708f;
 break;
 case 3:
-x = -383.1693f; 
-y = 1433.392f; 
-z = 12.28641f; 
+calloutX = -383.1693f; 
+calloutY = 1433.392f; 
+calloutZ = 12.28641f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47045); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47172); 
 fireX = -370.6966f; 
@@ -82,18 +82,18 @@ calloutDescription = StringTable.Instance.Get(40653) + количество + St
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47172); 
 // Here the texts are built before the coordinates are set. The order does not matter, because
 // neither text reads the coordinates.
-x = -383.5927f; 
-y = 1433.459f; 
-z = 12.28715f; 
+calloutX = -383.5927f; 
+calloutY = 1433.459f; 
+calloutZ = 12.28715f; 
 fireX = -368.122f; 
 fireY = 1439.547f; 
 fireZ = 21.28214f; 
 calloutHeading = 144.7862f; 
 break;
 case 5:
-x = -330.0201f; 
-y = 1426.529f; 
-z = 12.81833f; 
+calloutX = -330.0201f; 
+calloutY = 1426.529f; 
+calloutZ = 12.81833f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47535); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47662); 
 fireX = -373.6935f; 
@@ -102,9 +102,9 @@ fireZ = 9.183286f;
 calloutHeading = 91.11849f; 
 break; 
 case 6:
-x = -333.031f; 
-y = 1427.135f; 
-z = 12.50478f; 
+calloutX = -333.031f; 
+calloutY = 1427.135f; 
+calloutZ = 12.50478f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47535); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47662); 
 fireX = -384.5017f; 
@@ -113,9 +113,9 @@ fireZ = 0.241f;
 calloutHeading = 178.0424f; 
 break; 
 case 7:
-x = -410.4663f; 
-y = 1427.366f; 
-z = 12.57936f; 
+calloutX = -410.4663f; 
+calloutY = 1427.366f; 
+calloutZ = 12.57936f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47535); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47662); 
 fireX = -395.7062f; 
@@ -126,9 +126,9 @@ break;
 // Cases 8, 9 and 18 share the same fire spot to within about a unit and the same texts. Only the
 // spawn point and heading differ, so that site comes up about 3 times in 24.
 case 8:
-x = -135.9345f; 
-y = 1154.015f; 
-z = 14.77481f; 
+calloutX = -135.9345f; 
+calloutY = 1154.015f; 
+calloutZ = 14.77481f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47783); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47866); 
 fireX = -152.6485f; 
@@ -137,9 +137,9 @@ fireZ = -0.4852717f;
 calloutHeading = 252.8068f; 
 break; 
 case 9:
-x = -134.3271f; 
-y = 1153.916f; 
-z = 14.77135f; 
+calloutX = -134.3271f; 
+calloutY = 1153.916f; 
+calloutZ = 14.77135f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47783); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47866); 
 fireX = -143.138f; 
@@ -148,9 +148,9 @@ fireZ = 4.092592f;
 calloutHeading = 157.4699f; 
 break; 
 case 10:
-x = -35.39064f; 
-y = 634.0797f; 
-z = 14.66333f; 
+calloutX = -35.39064f; 
+calloutY = 634.0797f; 
+calloutZ = 14.66333f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47943); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48066); 
 fireX = -71.39466f; 
@@ -159,9 +159,9 @@ fireZ = 2.788669f;
 calloutHeading = 78.20816f; 
 break; 
 case 11:
-x = -35.60107f; 
-y = 635.2984f; 
-z = 14.66333f; 
+calloutX = -35.60107f; 
+calloutY = 635.2984f; 
+calloutZ = 14.66333f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48183); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48306); 
 fireX = -74.63933f; 
@@ -170,9 +170,9 @@ fireZ = -1.789994f;
 calloutHeading = 186.9789f; 
 break; 
 case 12:
-x = -80.3338f; 
-y = 645.6066f; 
-z = 14.66171f; 
+calloutX = -80.3338f; 
+calloutY = 645.6066f; 
+calloutZ = 14.66171f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47943); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48066); 
 fireX = -66.26278f; 
@@ -181,9 +181,9 @@ fireZ = 11.66228f;
 calloutHeading = 123.8535f; 
 break; 
 case 13:
-x = -79.37357f; 
-y = 646.0489f; 
-z = 14.66172f; 
+calloutX = -79.37357f; 
+calloutY = 646.0489f; 
+calloutZ = 14.66172f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47943); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48066); 
 fireX = -59.52084f; 
@@ -192,9 +192,9 @@ fireZ = -1.789994f;
 calloutHeading = 89.15681f; 
 break; 
 case 14:
-x = -377.11f; 
-y = 676.0095f; 
-z = 14.70736f; 
+calloutX = -377.11f; 
+calloutY = 676.0095f; 
+calloutZ = 14.70736f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48423); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48553); 
 fireX = -368.288f; 
@@ -203,9 +203,9 @@ fireZ = 5.952908f;
 calloutHeading = 263.3468f; 
 break; 
 case 15:
-x = -377.3035f; 
-y = 677.1685f; 
-z = 14.67556f; 
+calloutX = -377.3035f; 
+calloutY = 677.1685f; 
+calloutZ = 14.67556f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48423); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48553); 
 fireX = -366.5567f; 
@@ -214,9 +214,9 @@ fireZ = 2.799045f;
 calloutHeading = 215.3964f; 
 break; 
 case 16:
-x = -350.3119f; 
-y = 675.5009f; 
-z = 14.79387f; 
+calloutX = -350.3119f; 
+calloutY = 675.5009f; 
+calloutZ = 14.79387f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48423); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48553); 
 fireX = -359.7586f; 
@@ -225,9 +225,9 @@ fireZ = -1.779618f;
 calloutHeading = 9.610654f; 
 break; 
 case 17:
-x = -396.8546f; 
-y = 707.0363f; 
-z = 14.60071f; 
+calloutX = -396.8546f; 
+calloutY = 707.0363f; 
+calloutZ = 14.60071f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48676); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(48806); 
 fireX = -376.939f; 
@@ -236,9 +236,9 @@ fireZ = 8.95274f;
 calloutHeading = 18.51737f; 
 break; 
 case 18:
-x = -135.2533f; 
-y = 1153.875f; 
-z = 14.77355f; 
+calloutX = -135.2533f; 
+calloutY = 1153.875f; 
+calloutZ = 14.77355f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(47783); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47866); 
 fireX = -135.9142f; 
@@ -247,9 +247,9 @@ fireZ = 4.093393f;
 calloutHeading = 88.72056f; 
 break; 
 case 19:
-x = -482.1828f; 
-y = 1333.592f; 
-z = 17.48222f; 
+calloutX = -482.1828f; 
+calloutY = 1333.592f; 
+calloutZ = 17.48222f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48929); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(49059); 
 fireX = -500.9062f; 
@@ -260,18 +260,18 @@ break;
 case 20:
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48929); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(49059); 
-x = -483.153f; 
-y = 1351.813f; 
-z = 17.48098f; 
+calloutX = -483.153f; 
+calloutY = 1351.813f; 
+calloutZ = 17.48098f; 
 fireX = -511.3867f; 
 fireY = 1336.143f; 
 fireZ = 8.728651f; 
 calloutHeading = 2.810302f; 
 break;
 case 21:
-x = -484.0742f; 
-y = 1352.024f; 
-z = 17.47835f; 
+calloutX = -484.0742f; 
+calloutY = 1352.024f; 
+calloutZ = 17.47835f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(48929); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(49059); 
 fireX = -518.384f; 
@@ -280,9 +280,9 @@ fireZ = -12.04467f;
 calloutHeading = 345.3679f; 
 break; 
 case 22:
-x = -84.61646f; 
-y = 1426.791f; 
-z = 20.42059f; 
+calloutX = -84.61646f; 
+calloutY = 1426.791f; 
+calloutZ = 20.42059f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(46948) + модель + StringTable.Instance.Get(49180); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(49310); 
 fireX = -115.6671f; 
@@ -291,9 +291,9 @@ fireZ = 6.224468f;
 calloutHeading = 160.0281f; 
 break; 
 case 23:
-x = -66.7199f; 
-y = 1411.753f; 
-z = 20.42059f; 
+calloutX = -66.7199f; 
+calloutY = 1411.753f; 
+calloutZ = 20.42059f; 
 // This case uses entries 49429 and 49524 in the message, where the rest of this table uses 46948
 // with a per-site closing entry.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(49429) + модель + StringTable.Instance.Get(49524); 
@@ -313,9 +313,9 @@ int rnd3 = rnd;
 switch (rnd3)
 {
                 case 0:
-x = -251.6171f; 
-y = -171.7771f; 
-z = 14.45102f; 
+calloutX = -251.6171f; 
+calloutY = -171.7771f; 
+calloutZ = 14.45102f; 
 // In this district the joining entry is 41908 rather than 46948. The opening entry 40653 and the
 // effect entry 42090 stay the same in all three tables.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(49738); 
@@ -326,9 +326,9 @@ fireZ = 10.09127f;
 calloutHeading = 68.61436f; 
 break;
 case 1:
-x = -253.9218f; 
-y = -171.5706f; 
-z = 14.44343f; 
+calloutX = -253.9218f; 
+calloutY = -171.5706f; 
+calloutZ = 14.44343f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(49738); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(49849); 
 fireX = -278.4245f; 
@@ -337,9 +337,9 @@ fireZ = 2.696506f;
 calloutHeading = 15.63356f; 
 break;
 case 2:
-x = -381.2691f; 
-y = -370.065f; 
-z = 4.943197f; 
+calloutX = -381.2691f; 
+calloutY = -370.065f; 
+calloutZ = 4.943197f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(49954); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50075); 
 fireX = -361.4717f; 
@@ -348,9 +348,9 @@ fireZ = 0.9856529f;
 calloutHeading = 302.5212f; 
 break;
 case 3:
-x = -381.7895f; 
-y = -369.5475f; 
-z = 4.946863f; 
+calloutX = -381.7895f; 
+calloutY = -369.5475f; 
+calloutZ = 4.946863f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(49954); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50075); 
 fireX = -330.8213f; 
@@ -359,9 +359,9 @@ fireZ = -7.982989f;
 calloutHeading = 214.2717f; 
 break;
 case 4:
-x = -351.4584f; 
-y = -333.0794f; 
-z = 4.921041f; 
+calloutX = -351.4584f; 
+calloutY = -333.0794f; 
+calloutZ = 4.921041f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50190); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50320); 
 fireX = -339.9422f; 
@@ -370,9 +370,9 @@ fireZ = 0.9856062f;
 calloutHeading = 208.7253f; 
 break;
 case 5:
-x = -350.3484f; 
-y = -334.1017f; 
-z = 4.913152f; 
+calloutX = -350.3484f; 
+calloutY = -334.1017f; 
+calloutZ = 4.913152f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50190); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50320); 
 fireX = -326.7534f; 
@@ -381,9 +381,9 @@ fireZ = -0.4395921f;
 calloutHeading = 225.4486f; 
 break;
 case 6:
-x = -382.338f; 
-y = -369.5764f; 
-z = 4.952867f; 
+calloutX = -382.338f; 
+calloutY = -369.5764f; 
+calloutZ = 4.952867f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(49954); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50075); 
 fireX = -311.8338f; 
@@ -392,9 +392,9 @@ fireZ = -12.56057f;
 calloutHeading = 211.1404f; 
 break;
 case 7:
-x = -352.3858f; 
-y = -333.3406f; 
-z = 4.916412f; 
+calloutX = -352.3858f; 
+calloutY = -333.3406f; 
+calloutZ = 4.916412f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50190); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50320); 
 fireX = -339.9644f; 
@@ -403,9 +403,9 @@ fireZ = 0.9856291f;
 calloutHeading = 210.211f; 
 break;
 case 8:
-x = -115.3285f; 
-y = -501.1665f; 
-z = 14.75484f; 
+calloutX = -115.3285f; 
+calloutY = -501.1665f; 
+calloutZ = 14.75484f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50443); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50562); 
 fireX = -101.0993f; 
@@ -414,9 +414,9 @@ fireZ = 9.643036f;
 calloutHeading = 359.0125f; 
 break;
 case 9:
-x = -113.5548f; 
-y = -501.0941f; 
-z = 14.74952f; 
+calloutX = -113.5548f; 
+calloutY = -501.0941f; 
+calloutZ = 14.74952f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50443); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50562); 
 fireX = -97.8726f; 
@@ -425,9 +425,9 @@ fireZ = 4.07277f;
 calloutHeading = 275.6919f; 
 break;
 case 10:
-x = -120.6227f; 
-y = -479.5748f; 
-z = 14.75597f; 
+calloutX = -120.6227f; 
+calloutY = -479.5748f; 
+calloutZ = 14.75597f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50675); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50794); 
 fireX = -82.5799f; 
@@ -436,9 +436,9 @@ fireZ = 2.87748f;
 calloutHeading = 353.2073f; 
 break;
 case 11:
-x = -121.0591f; 
-y = -479.1163f; 
-z = 14.75198f; 
+calloutX = -121.0591f; 
+calloutY = -479.1163f; 
+calloutZ = 14.75198f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50675); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(50794); 
 fireX = -76.22757f; 
@@ -447,9 +447,9 @@ fireZ = -1.700675f;
 calloutHeading = 81.522f; 
 break;
 case 12:
-x = -144.643f; 
-y = -469.8186f; 
-z = 14.75267f; 
+calloutX = -144.643f; 
+calloutY = -469.8186f; 
+calloutZ = 14.75267f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50907); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51022); 
 fireX = -141.9118f; 
@@ -458,9 +458,9 @@ fireZ = 10.07967f;
 calloutHeading = 207.5852f; 
 break;
 case 13:
-x = -145.6531f; 
-y = -470.3293f; 
-z = 14.74537f; 
+calloutX = -145.6531f; 
+calloutY = -470.3293f; 
+calloutZ = 14.74537f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50907); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51022); 
 fireX = -129.0232f; 
@@ -469,9 +469,9 @@ fireZ = 10.07271f;
 calloutHeading = 260.6424f; 
 break;
 case 14:
-x = -143.7887f; 
-y = -469.8701f; 
-z = 14.74788f; 
+calloutX = -143.7887f; 
+calloutY = -469.8701f; 
+calloutZ = 14.74788f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(50907); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51022); 
 fireX = -70.76731f; 
@@ -480,9 +480,9 @@ fireZ = -1.700676f;
 calloutHeading = 103.593f; 
 break;
 case 15:
-x = 117.148f; 
-y = -318.2974f; 
-z = 14.76834f; 
+calloutX = 117.148f; 
+calloutY = -318.2974f; 
+calloutZ = 14.76834f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51131); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51250); 
 fireX = 98.61633f; 
@@ -491,9 +491,9 @@ fireZ = 1.287265f;
 calloutHeading = 0.5046256f; 
 break;
 case 16:
-x = 116.2017f; 
-y = -318.1132f; 
-z = 14.76734f; 
+calloutX = 116.2017f; 
+calloutY = -318.1132f; 
+calloutZ = 14.76734f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51131); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51250); 
 fireX = 98.38652f; 
@@ -502,9 +502,9 @@ fireZ = 11.76017f;
 calloutHeading = 2.265683f; 
 break;
 case 17:
-x = 116.6616f; 
-y = -302.8232f; 
-z = 14.76734f; 
+calloutX = 116.6616f; 
+calloutY = -302.8232f; 
+calloutZ = 14.76734f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51131); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51250); 
 fireX = 92.36002f; 
@@ -513,9 +513,9 @@ fireZ = 4.150363f;
 calloutHeading = 5.696668f; 
 break;
 case 18:
-x = 117.2067f; 
-y = -302.9281f; 
-z = 14.76734f; 
+calloutX = 117.2067f; 
+calloutY = -302.9281f; 
+calloutZ = 14.76734f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51131); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51250); 
 fireX = 89.85282f; 
@@ -524,9 +524,9 @@ fireZ = 1.286438f;
 calloutHeading = 51.40568f; 
 break;
 case 19:
-x = 67.77179f; 
-y = -727.4047f; 
-z = 4.949863f; 
+calloutX = 67.77179f; 
+calloutY = -727.4047f; 
+calloutZ = 4.949863f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51363); 
 // Cases 19 and 20 close the effect text with entry 15260. Their message endings differ, 51363 and
 // 51484.
@@ -537,9 +537,9 @@ fireZ = -12.61702f;
 calloutHeading = 305.3476f; 
 break;
 case 20:
-x = 68.27382f; 
-y = -727.2753f; 
-z = 4.963252f; 
+calloutX = 68.27382f; 
+calloutY = -727.2753f; 
+calloutZ = 4.963252f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(41908) + модель + StringTable.Instance.Get(51484); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(15260); 
 fireX = 103.8963f; 
@@ -558,9 +558,9 @@ int rnd3 = rnd;
 switch (rnd3)
 {
                 case 0:
-x = -461.6695f; 
-y = 532.1532f; 
-z = 9.832001f; 
+calloutX = -461.6695f; 
+calloutY = 532.1532f; 
+calloutZ = 9.832001f; 
 // In this table the joining entry is 51603, except in case 28.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51700); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51813); 
@@ -570,9 +570,9 @@ fireZ = 3.71349f;
 calloutHeading = 91.73039f; 
 break;
 case 1:
-x = -461.3085f; 
-y = 529.4664f; 
-z = 9.857603f; 
+calloutX = -461.3085f; 
+calloutY = 529.4664f; 
+calloutZ = 9.857603f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51700); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51813); 
 fireX = -480.949f; 
@@ -581,9 +581,9 @@ fireZ = 1.105205f;
 calloutHeading = 182.0457f; 
 break;
 case 2:
-x = -461.2236f; 
-y = 529.3508f; 
-z = 9.857569f; 
+calloutX = -461.2236f; 
+calloutY = 529.3508f; 
+calloutZ = 9.857569f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51700); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51813); 
 fireX = -467.2976f; 
@@ -592,9 +592,9 @@ fireZ = -3.089506f;
 calloutHeading = 272.4128f; 
 break;
 case 3:
-x = -508.2587f; 
-y = 530.1397f; 
-z = 6.676576f; 
+calloutX = -508.2587f; 
+calloutY = 530.1397f; 
+calloutZ = 6.676576f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51922); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52035); 
 fireX = -498.6421f; 
@@ -603,9 +603,9 @@ fireZ = 3.669269f;
 calloutHeading = 272.6498f; 
 break;
 case 4:
-x = -508.0589f; 
-y = 528.9824f; 
-z = 6.669194f; 
+calloutX = -508.0589f; 
+calloutY = 528.9824f; 
+calloutZ = 6.669194f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51922); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52035); 
 fireX = -482.0874f; 
@@ -614,9 +614,9 @@ fireZ = 1.105436f;
 calloutHeading = 273.0771f; 
 break;
 case 5:
-x = -508.1194f; 
-y = 528.8503f; 
-z = 6.669194f; 
+calloutX = -508.1194f; 
+calloutY = 528.8503f; 
+calloutZ = 6.669194f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51922); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52035); 
 fireX = -481.9525f; 
@@ -625,9 +625,9 @@ fireZ = -1.894752f;
 calloutHeading = 173.5776f; 
 break;
 case 6:
-x = -508.013f; 
-y = 528.7739f; 
-z = 6.669194f; 
+calloutX = -508.013f; 
+calloutY = 528.7739f; 
+calloutZ = 6.669194f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51922); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52035); 
 fireX = -490.596f; 
@@ -636,9 +636,9 @@ fireZ = -7.668167f;
 calloutHeading = 239.9521f; 
 break;
 case 7:
-x = -461.4379f; 
-y = 529.0428f; 
-z = 9.856694f; 
+calloutX = -461.4379f; 
+calloutY = 529.0428f; 
+calloutZ = 9.856694f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(51700); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(51813); 
 fireX = -468.951f; 
@@ -647,9 +647,9 @@ fireZ = -7.668169f;
 calloutHeading = 198.2309f; 
 break;
 case 8:
-x = -377.4988f; 
-y = 371.9841f; 
-z = 14.76153f; 
+calloutX = -377.4988f; 
+calloutY = 371.9841f; 
+calloutZ = 14.76153f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52144); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52269); 
 fireX = -372.7868f; 
@@ -658,9 +658,9 @@ fireZ = 4.123707f;
 calloutHeading = 170.9929f; 
 break;
 case 9:
-x = -377.3932f; 
-y = 370.3595f; 
-z = 14.75814f; 
+calloutX = -377.3932f; 
+calloutY = 370.3595f; 
+calloutZ = 14.75814f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52390); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52515); 
 fireX = -367.176f; 
@@ -669,9 +669,9 @@ fireZ = 2.928285f;
 calloutHeading = 222.2444f; 
 break;
 case 10:
-x = -377.5602f; 
-y = 370.6787f; 
-z = 14.76041f; 
+calloutX = -377.5602f; 
+calloutY = 370.6787f; 
+calloutZ = 14.76041f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52390); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52515); 
 fireX = -364.4043f; 
@@ -680,9 +680,9 @@ fireZ = -1.649711f;
 calloutHeading = 144.2162f; 
 break;
 case 11:
-x = -349.9548f; 
-y = 371.3291f; 
-z = 14.76099f; 
+calloutX = -349.9548f; 
+calloutY = 371.3291f; 
+calloutZ = 14.76099f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52390); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52515); 
 fireX = -368.9074f; 
@@ -691,9 +691,9 @@ fireZ = 4.123782f;
 calloutHeading = 92.43368f; 
 break;
 case 12:
-x = -350.2042f; 
-y = 369.7755f; 
-z = 14.76074f; 
+calloutX = -350.2042f; 
+calloutY = 369.7755f; 
+calloutZ = 14.76074f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52390); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52515); 
 fireX = -377.8685f; 
@@ -702,9 +702,9 @@ fireZ = 2.928832f;
 calloutHeading = 114.8186f; 
 break;
 case 13:
-x = -349.8555f; 
-y = 370.7087f; 
-z = 14.76177f; 
+calloutX = -349.8555f; 
+calloutY = 370.7087f; 
+calloutZ = 14.76177f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52390); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52515); 
 fireX = -379.1638f; 
@@ -713,10 +713,10 @@ fireZ = -1.649711f;
 calloutHeading = 279.7734f; 
 break;
 case 14:
-x = -90.29459f; 
-y = -30.28666f; 
-z = 4.09439f; 
-// In this case z is about 4.09 and w about 14.77. In the neighbouring cases both sit near 14.7, so
+calloutX = -90.29459f; 
+calloutY = -30.28666f; 
+calloutZ = 4.09439f; 
+// In this case calloutZ is about 4.09 and w about 14.77. In the neighbouring cases both sit near 14.7, so
 // the two heights here are not on the same level.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52636); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52749); 
@@ -726,9 +726,9 @@ fireZ = 14.76866f;
 calloutHeading = 276.9215f; 
 break;
 case 15:
-x = -115.1505f; 
-y = -23.57754f; 
-z = 14.76866f; 
+calloutX = -115.1505f; 
+calloutY = -23.57754f; 
+calloutZ = 14.76866f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52858); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52971); 
 fireX = -60.31999f; 
@@ -737,9 +737,9 @@ fireZ = 4.091579f;
 calloutHeading = 354.1949f; 
 break;
 case 16:
-x = -68.69846f; 
-y = -37.8642f; 
-z = 14.78947f; 
+calloutX = -68.69846f; 
+calloutY = -37.8642f; 
+calloutZ = 14.78947f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53080); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53205); 
 fireX = -60.61538f; 
@@ -748,9 +748,9 @@ fireZ = 4.090636f;
 calloutHeading = 347.3683f; 
 break;
 case 17:
-x = -68.4044f; 
-y = -37.30002f; 
-z = 14.79989f; 
+calloutX = -68.4044f; 
+calloutY = -37.30002f; 
+calloutZ = 14.79989f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53080); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53205); 
 fireX = -70.2618f; 
@@ -759,9 +759,9 @@ fireZ = -1.684769f;
 calloutHeading = 6.486597f; 
 break;
 case 18:
-x = -68.62349f; 
-y = -36.223f; 
-z = 14.81681f; 
+calloutX = -68.62349f; 
+calloutY = -36.223f; 
+calloutZ = 14.81681f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53080); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53205); 
 fireX = -49.29486f; 
@@ -770,9 +770,9 @@ fireZ = -1.68477f;
 calloutHeading = 43.39678f; 
 break;
 case 19:
-x = -35.53102f; 
-y = -19.1192f; 
-z = 14.76867f; 
+calloutX = -35.53102f; 
+calloutY = -19.1192f; 
+calloutZ = 14.76867f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53326); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53451); 
 fireX = -44.71369f; 
@@ -781,9 +781,9 @@ fireZ = 4.091081f;
 calloutHeading = 85.09226f; 
 break;
 case 20:
-x = -35.72258f; 
-y = -18.78468f; 
-z = 14.76867f; 
+calloutX = -35.72258f; 
+calloutY = -18.78468f; 
+calloutZ = 14.76867f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53326); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53451); 
 fireX = -27.22985f; 
@@ -792,9 +792,9 @@ fireZ = 2.898997f;
 calloutHeading = 74.89207f; 
 break;
 case 21:
-x = -35.60611f; 
-y = -19.85072f; 
-z = 14.76703f; 
+calloutX = -35.60611f; 
+calloutY = -19.85072f; 
+calloutZ = 14.76703f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53326); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53451); 
 fireX = -37.9513f; 
@@ -803,9 +803,9 @@ fireZ = 4.090666f;
 calloutHeading = 280.4113f; 
 break;
 case 22:
-x = -253.9269f; 
-y = -143.9757f; 
-z = 14.45154f; 
+calloutX = -253.9269f; 
+calloutY = -143.9757f; 
+calloutZ = 14.45154f; 
 // Cases 22 and 25 reuse closing entry 49738, which the i == 1 table also uses for its cases 0 and
 // 1. Their fire positions lie near those sites, but the effect text ends with 53572 instead of
 // 49849.
@@ -817,9 +817,9 @@ fireZ = 2.696506f;
 calloutHeading = 199.5677f; 
 break;
 case 23:
-x = -303.198f; 
-y = -144.1904f; 
-z = 14.57841f; 
+calloutX = -303.198f; 
+calloutY = -144.1904f; 
+calloutZ = 14.57841f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53679); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53794); 
 fireX = -260.679f; 
@@ -828,9 +828,9 @@ fireZ = -1.882158f;
 calloutHeading = 124.032f; 
 break;
 case 24:
-x = -302.8374f; 
-y = -144.3008f; 
-z = 14.5702f; 
+calloutX = -302.8374f; 
+calloutY = -144.3008f; 
+calloutZ = 14.5702f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53679); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53794); 
 fireX = -266.2197f; 
@@ -839,9 +839,9 @@ fireZ = -1.882157f;
 calloutHeading = 57.81323f; 
 break;
 case 25:
-x = -255.3853f; 
-y = -144.3413f; 
-z = 14.45079f; 
+calloutX = -255.3853f; 
+calloutY = -144.3413f; 
+calloutZ = 14.45079f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(49738); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(53572); 
 fireX = -280.7778f; 
@@ -850,9 +850,9 @@ fireZ = 2.696505f;
 calloutHeading = 92.23466f; 
 break;
 case 26:
-x = -551.9315f; 
-y = 9.183147f; 
-z = 4.667398f; 
+calloutX = -551.9315f; 
+calloutY = 9.183147f; 
+calloutZ = 4.667398f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53905); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(54032); 
 fireX = -518.2673f; 
@@ -861,9 +861,9 @@ fireZ = 1.079869f;
 calloutHeading = 209.717f; 
 break;
 case 27:
-x = -552.7902f; 
-y = 10.25726f; 
-z = 4.6674f; 
+calloutX = -552.7902f; 
+calloutY = 10.25726f; 
+calloutZ = 4.6674f; 
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(53905); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(54032); 
 fireX = -519.1884f; 
@@ -872,9 +872,9 @@ fireZ = -1.900079f;
 calloutHeading = 182.3879f; 
 break;
 case 28:
-x = -552.5545f; 
-y = 10.44466f; 
-z = 4.667398f; 
+calloutX = -552.5545f; 
+calloutY = 10.44466f; 
+calloutZ = 4.667398f; 
 // This case joins with 42430 and closes with 54155. Cases 26 and 27 use 51603 and 53905 at the
 // same spot, so this site can produce two different dispatch messages.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(42430) + модель + StringTable.Instance.Get(54155); 

@@ -164,9 +164,9 @@ namespace fire
                         this.calloutBlip =
                             Blip.AddBlip(
                                 new Vector3(
-                                    this.x,
-                                    this.y,
-                                    this.z));
+                                    this.calloutX,
+                                    this.calloutY,
+                                    this.calloutZ));
                         this.calloutBlip.Icon = BlipIcon.Misc_Objective;
                         this.calloutBlip.Color = (BlipColor)0;
                         this.calloutBlip.Name = "Something Happened Here";

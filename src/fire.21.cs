@@ -23,7 +23,7 @@ namespace fire
 			global::GTA.Vector3 position = base.Player.Character.Position;
 			// The second flag is set straight away on entry. Wait yields to the game, so without
 			// it a later tick would pass this check again and spawn a second person.
-			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !arrivedOnScene)
+			if (position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
 			{
 				// The scene blip is deleted here because a new blip is attached to the person
 				// further down, and that assignment overwrites this reference.
@@ -267,7 +267,7 @@ namespace fire
 						}
 						// The first blip marks the scene coordinates. It is replaced with a blip on
 						// the person once the player arrives.
-						calloutBlip = Blip.AddBlip(new global::GTA.Vector3(x, y, z));
+						calloutBlip = Blip.AddBlip(new global::GTA.Vector3(calloutX, calloutY, calloutZ));
 						calloutBlip.Icon = BlipIcon.Building_Garage;
 						calloutBlip.Color = BlipColor.White;
 						calloutBlip.Name = StringTable.Get(57905);
@@ -295,7 +295,7 @@ namespace fire
 		{
 			int i;
 			global::GTA.Vector3 position = base.Player.Character.Position;
-			if (position.DistanceTo(new global::GTA.Vector3(x, y, z)) < 15f && !arrivedOnScene)
+			if (position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
 			{
 				calloutBlip.Delete();
 				arrivedOnScene = true;

@@ -80,13 +80,13 @@ namespace fire
                     // Around(60f) moves the stored point by up to 60 units before it is snapped to the
                     // next street position. The same base point can therefore give a different street
                     // on each dispatch.
-                    calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(x, y, z).Around(60f));
+                    calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(calloutX, calloutY, calloutZ).Around(60f));
                     Wait(100);
                     // The snapped position is written back into the three stored floats.
                     // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
-                    x = calloutStreetPosition.X;
-                    y = calloutStreetPosition.Y;
-                    z = calloutStreetPosition.Z;
+                    calloutX = calloutStreetPosition.X;
+                    calloutY = calloutStreetPosition.Y;
+                    calloutZ = calloutStreetPosition.Z;
                     // Both texts are built from the unit text chosen above and the street name at the
                     // snapped point. The first text is extended later by RedispatchCallout.
                     calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
@@ -413,7 +413,7 @@ namespace fire
                         }
                         // The blip is built from the stored coordinates, which DispatchCallout set to
                         // the snapped street point. No new street lookup happens here.
-                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = (BlipIcon)3;
                         // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
                         // different name.

@@ -16,7 +16,7 @@ namespace fire
             var position = this.Player.Character.Position;
             // Arrival at the call location: this block runs only once per call, because the flag
             // set below stays true until the failure path clears it.
-            if (position.DistanceTo(new Vector3(x, y, z)) < 15)
+            if (position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
             {
                 if (!arrivedOnScene)
                 {
@@ -277,7 +277,7 @@ namespace fire
                         }
                         // The call-location blip is placed at the same coordinates that tick checks
                         // with its 15-unit arrival radius.
-                        calloutBlip = Blip.AddBlip(new Vector3(x, y, z));
+                        calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = BlipIcon.Building_Garage;
                         calloutBlip.Color = BlipColor.Red;
                         calloutBlip.Name = Strings.Get(58484);

@@ -19,7 +19,7 @@ namespace fire
 			if (!sceneFireStarted)
 			{
 				position = Player.Character.Position;
-				if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 50.0f)
+				if (position.DistanceTo(new GTA.Vector3(calloutX, calloutY, calloutZ)) < 50.0f)
 				{
 					// Set before igniting so the ignition runs only once per subscription, even
 					// while the player stays within 50 units on later ticks.
@@ -137,7 +137,7 @@ namespace fire
 			position = Player.Character.Position;
 			// The call flag keeps this block from repeating on the same tick sequence if the
 			// handler is not removed in time.
-			if (position.DistanceTo(new GTA.Vector3(x, y, z)) < 15.0f && !arrivedOnScene)
+			if (position.DistanceTo(new GTA.Vector3(calloutX, calloutY, calloutZ)) < 15.0f && !arrivedOnScene)
 			{
 				// The route marker is removed on arrival; the blip must still exist here, so this
 				// assumes it was created earlier and not deleted elsewhere.
@@ -331,7 +331,7 @@ namespace fire
 						}
 						// The blip, route and name mark the same target coordinates that the scene
 						// handler later tests against.
-						calloutBlip = GTA.Blip.AddBlip(new GTA.Vector3(x, y, z));
+						calloutBlip = GTA.Blip.AddBlip(new GTA.Vector3(calloutX, calloutY, calloutZ));
 						calloutBlip.Icon = BlipIcon.Misc_Objective;
 						calloutBlip.Color = GTA.BlipColor.Orange;
 						calloutBlip.Name = LangArray.lang(58926);
@@ -350,9 +350,9 @@ namespace fire
 			{
 				roomHandle,
 				LangArray.lang(15809),
-				x,
-				y,
-				z
+				calloutX,
+				calloutY,
+				calloutZ
 			});
 			// A 10 ms interval makes missionTick and the other tick handlers run nearly every
 			// frame. One copy of missionTick is kept.

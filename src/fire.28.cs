@@ -73,9 +73,9 @@ namespace fire
                 {
                     if(this.stationIndex == 0)
                     {
-                        this.x = 106.538f;
-                        this.y = 1142.18f;
-                        this.z = 14.3066f;
+                        this.calloutX = 106.538f;
+                        this.calloutY = 1142.18f;
+                        this.calloutZ = 14.3066f;
                         this.calloutHeading = 184.15f;
                         this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59129);
                         this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59328);
@@ -84,18 +84,18 @@ namespace fire
                     {
                         if(this.stationIndex == 1)
                         {
-                            this.x = -478.079f;
-                            this.y = -211.991f;
-                            this.z = 7.5021f;
+                            this.calloutX = -478.079f;
+                            this.calloutY = -211.991f;
+                            this.calloutZ = 7.5021f;
                             this.calloutHeading = 359.3f;
                             this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59468);
                             this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59648);
                         }
                         else if(this.stationIndex == 2)
                         {
-                            this.x = -434.243f;
-                            this.y = -23.2606f;
-                            this.z = 9.61618f;
+                            this.calloutX = -434.243f;
+                            this.calloutY = -23.2606f;
+                            this.calloutZ = 9.61618f;
                             this.calloutHeading = 359.17f;
                             this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59798);
                             this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59978);
@@ -156,7 +156,7 @@ namespace fire
 
                     // The blip marks the stored scene coordinates and turns on a route to them. The
                     // blip is deleted again on arrival in OnVehicleFireSceneTick.
-                    this.calloutBlip = GTA.Blip.AddBlip(new Vector3(this.x, this.y, this.z));
+                    this.calloutBlip = GTA.Blip.AddBlip(new Vector3(this.calloutX, this.calloutY, this.calloutZ));
                     this.calloutBlip.Icon = BlipIcon.Misc_Objective;
                     this.calloutBlip.Color = BlipColor.Red;
                     this.calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60128);
@@ -166,7 +166,7 @@ namespace fire
                     // only if the vehicle never appears.
                     this.calloutActive = true;
                     int attempt;
-                    this.calloutVehicle = World.CreateVehicle(new Vector3(this.x, this.y, this.z));
+                    this.calloutVehicle = World.CreateVehicle(new Vector3(this.calloutX, this.calloutY, this.calloutZ));
                     // Polls up to 600 times with a 5 ms wait, about 3 seconds at most plus frame time.
                     // The loop stops early as soon as the vehicle exists.
                     for (attempt = 0; attempt < 600; attempt++)
@@ -247,7 +247,7 @@ namespace fire
             {
                 Vector3 playerpos = Player.Character.Position;
                 // The distance is measured to the stored scene coordinates, not to the vehicle.
-                if(playerpos.DistanceTo(new Vector3(this.x, this.y, this.z)) < 30)
+                if(playerpos.DistanceTo(new Vector3(this.calloutX, this.calloutY, this.calloutZ)) < 30)
                 {
                     // The flag is set before the explosions, so they happen only once per call.
                     this.sceneFireStarted = true;
@@ -262,7 +262,7 @@ namespace fire
             }
             // Confirms arrival once, within 15 units of the scene. The flag stops the step from
             // repeating if another tick runs before the handler is removed.
-            if(Player.Character.Position.DistanceTo(new Vector3(this.x, this.y, this.z)) < 15 && this.arrivedOnScene == false)
+            if(Player.Character.Position.DistanceTo(new Vector3(this.calloutX, this.calloutY, this.calloutZ)) < 15 && this.arrivedOnScene == false)
             {
                 this.calloutBlip.Delete();
                 this.arrivedOnScene = true;
@@ -396,11 +396,11 @@ namespace fire
                         this.PickCalloutPoint(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151));
                         // Snaps the stored coordinates to a street position. The short wait follows
                         // before the result's components are copied back into the coordinate fields.
-                        this.calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(this.x, this.y, this.z));
+                        this.calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(this.calloutX, this.calloutY, this.calloutZ));
                         Wait(100);
-                        this.x = this.calloutStreetPosition.X;
-                        this.y = this.calloutStreetPosition.Y;
-                        this.z = this.calloutStreetPosition.Z;
+                        this.calloutX = this.calloutStreetPosition.X;
+                        this.calloutY = this.calloutStreetPosition.Y;
+                        this.calloutZ = this.calloutStreetPosition.Z;
                         // The street name of the snapped position is built into both texts.
                         this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60176) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
                         this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60352) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);

@@ -21,10 +21,10 @@ namespace fire
                 Vector3 loc = Player.Character.Position;
                 // The 26-unit spawn radius is wider than the 15-unit arrival radius below, so the
                 // object and fire normally exist before arrival is announced.
-                if (loc.DistanceTo(new Vector3(x, y, z)) < 26) {
+                if (loc.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 26) {
                     // The object is placed on the pavement nearest the ground-snapped point, so it
                     // can sit a little away from the stored coordinates.
-                    streetFireProp = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(x, y, z).ToGround()));
+                    streetFireProp = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(calloutX, calloutY, calloutZ).ToGround()));
                     // Polls for the spawn for at most 600 × 5 ms, about 3 s, blocking this script
                     // while it waits.
                     for (i = 0; i < 600; i++) {
@@ -74,7 +74,7 @@ namespace fire
 
             // The arrival check uses the fixed point, not the object, so it works even when the
             // object failed to spawn. The second flag makes it fire only once.
-            if (Player.Character.Position.DistanceTo(new Vector3(x, y, z)) < 15f && arrivedOnScene == false) {
+            if (Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15f && arrivedOnScene == false) {
 			   // The blip must have been created before this runs. Deleting it here removes the
 			   // route once the player has arrived.
 			   calloutBlip.Delete();
@@ -168,7 +168,7 @@ namespace fire
                     // call is fully set up.
                     if (calloutActive == false) {
 				        PickCalloutPoint(unitPhrase, breakdownDescriptionPrefix);
-                        Vector3 loc = new Vector3(x, y, z);
+                        Vector3 loc = new Vector3(calloutX, calloutY, calloutZ);
                         // The vehicle spawns at a random point within 100 units of the stored
                         // location. It is moved onto a street afterwards.
                         calloutVehicle = World.CreateVehicle(loc.Around(100f));

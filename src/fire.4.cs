@@ -304,7 +304,7 @@ namespace fire
                 if (calloutAssigned)
                 {
                     // Drives at speed 12 to the target.
-                    ambulanceDriver.Task.DriveTo(new Vector3(x, y, z), 12f, false, true);
+                    ambulanceDriver.Task.DriveTo(new Vector3(calloutX, calloutY, calloutZ), 12f, false, true);
                 }
                 else
                 {
@@ -340,7 +340,7 @@ namespace fire
                 {
                     if (calloutAssigned)
                     {
-                        if (calledAmbulance.Position.DistanceTo(new Vector3(x, y, z)) < 18f)
+                        if (calledAmbulance.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 18f)
                         {
                             // Unsubscribing first keeps later ticks from issuing the leave and
                             // go-to tasks again.
