@@ -45,56 +45,56 @@ namespace fire
                         {
                             if (unitType == 1)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                                unitPhrase = A.Texts.Get(54282);
                             }
                             else if (unitType == 2)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                                unitPhrase = A.Texts.Get(805);
                             }
                             else if (unitType == 5)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                                unitPhrase = A.Texts.Get(824);
                             }
                             else
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                                unitPhrase = A.Texts.Get(841);
                             }
                         }
                         else if (stationIndex == 1)
                         {
                             if (unitType == 1)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                                unitPhrase = A.Texts.Get(54282);
                             }
                             else if (unitType == 2)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                                unitPhrase = A.Texts.Get(881);
                             }
                             else if (unitType == 5)
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                                unitPhrase = A.Texts.Get(824);
                             }
                             else
                             {
-                                unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                                unitPhrase = A.Texts.Get(900);
                             }
                         }else if(unitType == 5)
                         {
 
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.Texts.Get(824);
 
                         }
                         else
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                            unitPhrase = A.Texts.Get(919);
                         }
 
-                        TTS_call.SpeakAsync(unitPhrase+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                        TTS_call.SpeakAsync(unitPhrase+A.Texts.Get(40551));
                         // Rate is assigned after SpeakAsync has already been called, so it may not
                         // apply to the sentence just queued.
                         TTS_call.Rate = -3;
 
-                        Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55333), 4000, 1);
+                        Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(55333), 4000, 1);
                         victimPed = World.CreatePed(new Vector3(fireX, fireY, fireZ));
 
                         // Polls up to 600 times with a 5 ms wait, roughly 3 seconds at minimum,
@@ -111,7 +111,7 @@ namespace fire
                         // again.
                         if(!Game.Exists(victimPed)){
 
-                            Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), 3000,1);
+                            Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(55392), 3000,1);
                             calloutAssigned = false;
                             sceneFireStarted = false;
                             calloutActive = false;
@@ -119,7 +119,7 @@ namespace fire
                             unitAvailable = true;
                             // The same location text is reused, followed by a different suffix
                             // string.
-                            TTS_call.SpeakAsync(unitPhrase+A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                            TTS_call.SpeakAsync(unitPhrase+A.Texts.Get(54967));
                             TTS_call.Rate = -2;
                             cd34e9453665926feca1de22f006c6684();
 
@@ -138,12 +138,12 @@ namespace fire
                             calloutBlip = Blip.AddBlip(victimPed);
                             calloutBlip.Icon = (BlipIcon)63;
                             calloutBlip.Color = (BlipColor)0;
-                            calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                            calloutBlip.Name = A.Texts.Get(55447);
                             calloutBlip.Friendly = true;
                             calloutBlip.RouteActive = true;
                             // A low health value keeps the ped in an injured state for the rescue.
                             victimPed.Health = 25;
-                            victimPed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5, (AnimationFlags)16);
+                            victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5, (AnimationFlags)16);
                             // AlwaysKeepTask and FreezePosition together keep the animation
                             // playing and the ped in place until release.
                             victimPed.Task.AlwaysKeepTask = true;

@@ -157,30 +157,30 @@ namespace fire
                 // is repeated in both key branches below, so all of them must change together.
                 if (stationIndex == 0)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(780) :
+                                                         (unitType == 2) ? A.Texts.Get(805) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(841);
                 }
                 else if (stationIndex == 1)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(858) :
+                                                         (unitType == 2) ? A.Texts.Get(881) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(900);
                 }
                 else
                 {
-                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(919);
                 }
                 // SpeakAsync queues the speech and returns at once, so the tick goes on while the
                 // message plays. Each spoken message is the selected text plus a fixed suffix. The
                 // suffix is different for the intro, accept and decline.
-                Prompt ttsPrompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537));
+                Prompt ttsPrompt = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58537));
                 TTS_call.Rate = -3;
                 // The native call gets the two strings, a 4000 value and a 1.
-                Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58600), 4000, 1);
+                Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(58600), 4000, 1);
                 // Unsubscribing ends this handler after the intro. No later tick can replay the
                 // tone or speech, and the fire block cannot be entered again.
                 Tick -= OnLargeBuildingFireSceneTick;
@@ -200,27 +200,27 @@ namespace fire
                 // to the two selector fields since then is picked up here.
                 if (stationIndex == 0)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(780) :
+                                                         (unitType == 2) ? A.Texts.Get(805) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(841);
                 }
                 else if (stationIndex == 1)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(858) :
+                                                         (unitType == 2) ? A.Texts.Get(881) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(900);
                 }
                 else
                 {
-                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(919);
                 }
                 // Queued or playing speech is cancelled first, so the reply does not wait behind
                 // or overlap the dispatch message still being read.
                 TTS_call.SpeakAsyncCancelAll();
-                Prompt promptA = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58709));
+                Prompt promptA = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58709));
                 // The rate is set to -2 here, while the intro set -3. The two key paths use -2.
                 TTS_call.Rate = -2;
                 // The accept path leaves the tick handlers subscribed and only calls this method.
@@ -231,27 +231,27 @@ namespace fire
             {
                 if (stationIndex == 0)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(780) :
+                                                         (unitType == 2) ? A.Texts.Get(805) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(841);
                 }
                 else if (stationIndex == 1)
                 {
-                    unitPhrase = (unitType == 1) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858) :
-                                                         (unitType == 2) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881) :
-                                                         (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                    unitPhrase = (unitType == 1) ? A.Texts.Get(858) :
+                                                         (unitType == 2) ? A.Texts.Get(881) :
+                                                         (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(900);
                 }
                 else
                 {
-                    unitPhrase = (unitType == 5) ? A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824) :
-                                                         A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = (unitType == 5) ? A.Texts.Get(824) :
+                                                         A.Texts.Get(919);
                 }
                 // This has the same cancel-then-speak order as the accept branch, so the decline
                 // message replaces whatever is still being spoken.
                 TTS_call.SpeakAsyncCancelAll();
-                TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55088));
+                TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(55088));
                 TTS_call.Rate = -2;
                 // Declining unsubscribes all five tick handlers before the final call. This ends
                 // the mission's per-tick work. Removing a handler that was already removed, such

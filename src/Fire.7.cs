@@ -12,26 +12,26 @@ namespace fire
     {
         private void OnPerFrameDrawingVehicleMenu(object sender, GraphicsEventArgs e)
         {
-            string carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(985);
+            string carModel = A.Texts.Get(985);
 
             if (stationVehicles[vehicleMenuIndex].Model == unit1VehicleModel)
             {
-                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7736);
+                carModel = A.Texts.Get(7736);
             }
             else if (stationVehicles[vehicleMenuIndex].Model == unit2VehicleModel)
             {
-                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7767);
+                carModel = A.Texts.Get(7767);
             }
             else if (stationVehicles[vehicleMenuIndex].Model == ladderTruckModel)
             {
-                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7796);
+                carModel = A.Texts.Get(7796);
             }
             else if (stationVehicles[vehicleMenuIndex].Model == unit4VehicleModel)
             {
-                carModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7825);
+                carModel = A.Texts.Get(7825);
             }
 
-            string righttext = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7854) + carModel + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7885);
+            string righttext = A.Texts.Get(7854) + carModel + A.Texts.Get(7885);
 
 
             e.Graphics.DrawRectangle(Game.Resolution.Width / 2f, Game.Resolution.Height / 1.05f, Game.Resolution.Width, 125, Color.FromArgb(100, 0, 0, 0));
@@ -40,24 +40,24 @@ namespace fire
 
         private void OnPerFrameDrawingStationMenu(object sender, GraphicsEventArgs e)
         {
-            string phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7890);
+            string phoneText = A.Texts.Get(7890);
             if (stationMenuIndex == 0)
             {
-                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7895);
+                phoneText = A.Texts.Get(7895);
                 e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit4VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 1)
             {
-                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8177);
+                phoneText = A.Texts.Get(8177);
                 e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(ladderTruckPicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 2)
             {
-                phoneText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8459);
+                phoneText = A.Texts.Get(8459);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
             }
 
@@ -73,7 +73,7 @@ namespace fire
         /// </summary>
         private void OnInteriorTickCode01(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8623);
+            string printString3DInThisNextFrame = A.Texts.Get(8623);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1313.15f, 1281.06f, 19.0f, 5.0f, 255, 255, 255 });
 
             Vector3 playerPosition = Player.Character.Position;
@@ -87,12 +87,12 @@ namespace fire
                 // About a one-second pause so the sound just started is heard before the spoken
                 // prompt begins.
                 Wait(1005);
-                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8654));
+                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(8654));
                 // The rate is set after SpeakAsync has queued the prompt; each SpeakAsync call in
                 // this file is followed by the same -3, so prompts after the first are spoken at
                 // -3.
                 TTS_call.Rate = -3;
-                string dispatcherServiceModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747);
+                string dispatcherServiceModel = A.Texts.Get(8747);
                 // The ped may not exist at once after creation, so the loop below polls for it.
                 cutscenePed = World.CreatePed(new Model(dispatcherServiceModel), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
 
@@ -120,10 +120,10 @@ namespace fire
                 // path.
                 if (Game.Exists(cutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
+                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
 
-                    System.Speech.Synthesis.Prompt prompt1_0 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8819));
+                    System.Speech.Synthesis.Prompt prompt1_0 = TTS_call.SpeakAsync(A.Texts.Get(8819));
                     TTS_call.Rate = -3;
 
                     calloutAssigned = false;
@@ -149,8 +149,8 @@ namespace fire
                 }
                 else
                 {
-                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8922), 4000, 1 });
+                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8922), 4000, 1 });
 
                     // Marks the dispatcher as needed for the mission so it is kept while the later
                     // stages use it.
@@ -173,7 +173,7 @@ namespace fire
         /// </summary>
         private void OnInteriorTickCode02(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1338.0f, 1274.08f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
             // Keeps the dispatcher in the player's room each tick; a ped in another room may not
@@ -188,20 +188,20 @@ namespace fire
                     Player.Character.Task.TurnTo(cutscenePed);
                     // A short wait lets the turn start before the animation replaces the task.
                     Wait(50);
-                    Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
+                    Player.Character.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9056)), A.Texts.Get(9083), 1.0f, AnimationFlags.Unknown05);
                     // Each Wait(3050) lets the animation before it play out before the next
                     // begins.
                     Wait(3050);
-                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9108)), A.Texts.Get(9139), 1.0f, AnimationFlags.Unknown05);
                     Wait(3050);
                     // Both peds are cleared at once so neither stays frozen in the looping pose;
                     // the 40 ms wait gives the clear time to apply before new animations start.
                     Player.Character.Task.ClearAllImmediately();
                     cutscenePed.Task.ClearAllImmediately();
                     Wait(40);
-                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9158), 1.0f);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9108)), A.Texts.Get(9158), 1.0f);
                     Wait(600);
-                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9185), 1.0f);
+                    cutscenePed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9108)), A.Texts.Get(9185), 1.0f);
                     Wait(200);
                     cutscenePed.Task.ClearAll();
                 }
@@ -210,8 +210,8 @@ namespace fire
                 // dispatcher existed, so a missing ped only skips the animations.
                 Interval = 10;
                 Tick += new EventHandler(OnInteriorTickCode03);
-                string displayTextWithLiteralStringForTime1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9214), 4000, 1 });
+                string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
+                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9214), 4000, 1 });
             }
         }
         #endregion
@@ -223,7 +223,7 @@ namespace fire
         /// </summary>
         private void OnInteriorTickCode03(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1361.05f, 1253.16f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
             Vector3 playerPosition = Player.Character.Position;
@@ -241,7 +241,7 @@ namespace fire
                 // The fade and HUD hide cover the teleports and spawns that follow.
                 Game.FadeScreenIn(450, true);
 
-                string hideHudMenuThisFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(2856);
+                string hideHudMenuThisFrame = A.Texts.Get(2856);
                 Function.Call(hideHudMenuThisFrame, new Parameter[] { true });
 
                 Wait(50);
@@ -254,7 +254,7 @@ namespace fire
 
                 Wait(50);
 
-                cutscenePed = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
+                cutscenePed = World.CreatePed(new Model(A.Texts.Get(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
 
                 int loopFor0 = 0;
                 while (true)
@@ -277,8 +277,8 @@ namespace fire
                 // A failed spawn here only shows a message; the cutscene goes on without this ped.
                 if (Game.Exists(cutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8766), 3000, 1 });
+                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace fire
 
                 // The second ped uses the same 600-step poll; on failure the scene goes on
                 // without it, and the Task calls later in this method skip it.
-                secondCutscenePed = World.CreatePed(new Model(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
+                secondCutscenePed = World.CreatePed(new Model(A.Texts.Get(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
 
                 int loopFor1 = 0;
                 while (true)
@@ -310,8 +310,8 @@ namespace fire
 
                 if (Game.Exists(secondCutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9300), 3000, 1 });
+                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9300), 3000, 1 });
                 }
                 else
                 {
@@ -319,7 +319,7 @@ namespace fire
                     secondCutscenePed.Heading = 140.0f;
                     secondCutscenePed.CurrentRoom = Player.Character.CurrentRoom;
 
-                    secondCutscenePed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9108)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9139), 1.0f, AnimationFlags.Unknown05);
+                    secondCutscenePed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9108)), A.Texts.Get(9139), 1.0f, AnimationFlags.Unknown05);
                 }
 
                 if (Game.Exists(ped_target))
@@ -334,7 +334,7 @@ namespace fire
                     Wait(5);
                     ped_target.Heading = 221.0f;
                     Wait(5);
-                    ped_target.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5.0f, AnimationFlags.Unknown05);
+                    ped_target.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5.0f, AnimationFlags.Unknown05);
                 }
 
                 // The player is detached before the teleport; an attached ped would not take the
@@ -347,7 +347,7 @@ namespace fire
                     Player.Character.Task.TurnTo(secondCutscenePed);
                 }
 
-                Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9056)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9083), 1.0f, AnimationFlags.Unknown05);
+                Player.Character.Task.PlayAnimation(new AnimationSet(A.Texts.Get(9056)), A.Texts.Get(9083), 1.0f, AnimationFlags.Unknown05);
                 Wait(250);
                 #endregion
 
@@ -360,7 +360,7 @@ namespace fire
                 cutsceneCamera.Activate();
                 Wait(2500);
 
-                string hideHudMenuThisFrame1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(2856);
+                string hideHudMenuThisFrame1 = A.Texts.Get(2856);
                 Function.Call(hideHudMenuThisFrame1, new Parameter[] { false });
 
                 // The cutscene runs about 10 more seconds with the HUD shown again before tasks
@@ -376,8 +376,8 @@ namespace fire
 
                 Interval = 10;
                 Tick += new EventHandler(OnInteriorTickCode04);
-                string displayTextWithLiteralStringForTime1 = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(9355), 4000, 1 });
+                string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
+                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9355), 4000, 1 });
             }
         }
         #endregion
@@ -389,7 +389,7 @@ namespace fire
         /// </summary>
         private void OnInteriorTickCode04(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(7461);
+            string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1327.07f, 1264.95f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
             Vector3 playerPosition = Player.Character.Position;
@@ -416,7 +416,7 @@ namespace fire
                     ped_target.Delete();
                 }
 
-                string phoneModel = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1834);
+                string phoneModel = A.Texts.Get(1834);
                 Vector3 position = Player.Character.Position;
                 float positionX = position.X;
                 position = Player.Character.Position;
@@ -446,15 +446,15 @@ namespace fire
 
                 if (Game.Exists(phone) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1861), 3000, 1 });
+                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
+                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(1861), 3000, 1 });
                 }
                 else
                 {
                     // Small hand offset of 0.03 and -0.02 so the prop sits in the palm; no
                     // rotation.
                     phone.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0.0f), new Vector3(0.0f, 0.0f, 0.0f));
-                    Player.Character.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1924)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1959), 1.0f);
+                    Player.Character.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1924)), A.Texts.Get(1959), 1.0f);
 
                     // Holds for 11 seconds while the call animation plays; the prop is checked
                     // again before removal because it may have gone away meanwhile.
@@ -468,7 +468,7 @@ namespace fire
 
                 // Runs whether or not the prop spawned, so the mission ends the same way either
                 // way.
-                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(8819));
+                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(8819));
                 TTS_call.Rate = -3;
 
                 // These four flag values match the ones set when the first dispatcher fails to

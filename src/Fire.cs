@@ -365,33 +365,33 @@ namespace fire
      /// <summary>
      /// Texts of the breakdown call (fire.29), through the string accessor like the ids elsewhere.
      /// </summary>
-     private static readonly string station0Unit1Phrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780);
+     private static readonly string station0Unit1Phrase = A.Texts.Get(780);
 
-     private static readonly string station0Unit2Phrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+     private static readonly string station0Unit2Phrase = A.Texts.Get(805);
 
-     private static readonly string paramedicUnitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+     private static readonly string paramedicUnitPhrase = A.Texts.Get(824);
 
-     private static readonly string station0OtherUnitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+     private static readonly string station0OtherUnitPhrase = A.Texts.Get(841);
 
-     private static readonly string station1Unit1Phrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858);
+     private static readonly string station1Unit1Phrase = A.Texts.Get(858);
 
-     private static readonly string station1Unit2Phrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+     private static readonly string station1Unit2Phrase = A.Texts.Get(881);
 
-     private static readonly string station1OtherUnitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+     private static readonly string station1OtherUnitPhrase = A.Texts.Get(900);
 
-     private static readonly string station2UnitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+     private static readonly string station2UnitPhrase = A.Texts.Get(919);
 
-     private static readonly string streetFireArrivalText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537);
+     private static readonly string streetFireArrivalText = A.Texts.Get(58537);
 
-     private static readonly string awayFromStationDispatchPrefix = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443);
+     private static readonly string awayFromStationDispatchPrefix = A.Texts.Get(54443);
 
-     private static readonly string nearStationParamedicDispatchPrefix = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676);
+     private static readonly string nearStationParamedicDispatchPrefix = A.Texts.Get(15676);
 
-     private static readonly string breakdownDescriptionBeforeStreet = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169);
+     private static readonly string breakdownDescriptionBeforeStreet = A.Texts.Get(58169);
 
-     private static readonly string breakdownDescriptionAfterStreet = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
+     private static readonly string breakdownDescriptionAfterStreet = A.Texts.Get(58232);
 
-     private static readonly string breakdownLocationBeforeStreet = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237);
+     private static readonly string breakdownLocationBeforeStreet = A.Texts.Get(58237);
 
      private static readonly string breakdownDescriptionPrefix = A._("c_1c256171e05a5429c1ee9cf8eb2c3c2e9671d28a8d0cca6f06a2312c2b2179a1e4d8a0a9a18bf1c92c8949");
 

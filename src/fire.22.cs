@@ -29,54 +29,54 @@ namespace fire
                 {
                     if (unitType == 1)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.Texts.Get(54282);
                     }
                     else if (unitType == 2)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        unitPhrase = A.Texts.Get(805);
                     }
                     else if (unitType == 5)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        unitPhrase = A.Texts.Get(841);
                     }
                 }
                 else if (stationIndex == 1)
                 {
                     if (unitType == 1)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.Texts.Get(54282);
                     }
                     else if (unitType == 2)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        unitPhrase = A.Texts.Get(881);
                     }
                     else if (unitType == 5)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        unitPhrase = A.Texts.Get(900);
                     }
                 }
                 else if (unitType == 5)
                 {
-                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    unitPhrase = A.Texts.Get(824);
                 }
                 else
                 {
-                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = A.Texts.Get(919);
                 }
                 // This call, and the street, texts, blip, drawing and announcement below, run only
                 // while the flag is false. The flag is set true further down, so later dispatches
                 // skip them until the flag is cleared, as the no-show path in CheckArrival does.
                 if (!calloutActive)
                 {
-                    PickCalloutPoint(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57972));
+                    PickCalloutPoint(unitPhrase, A.Texts.Get(57972));
                     // Around(60f) moves the stored point by up to 60 units before it is snapped to the
                     // next street position. The same base point can therefore give a different street
                     // on each dispatch.
@@ -89,14 +89,14 @@ namespace fire
                     calloutZ = calloutStreetPosition.Z;
                     // Both texts are built from the unit text chosen above and the street name at the
                     // snapped point. The first text is extended later by RedispatchCallout.
-                    calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57995) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                    locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55759) + unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);
+                    calloutDescription = A.Texts.Get(57995) + unitPhrase + A.Texts.Get(58169) + World.GetStreetName(calloutStreetPosition) + A.Texts.Get(58232);
+                    locationText = A.Texts.Get(55759) + unitPhrase + A.Texts.Get(58237) + World.GetStreetName(calloutStreetPosition);
                     // This blip marks the call location until arrival. CheckArrival deletes it when
                     // the player comes within 20 units.
                     calloutBlip = Blip.AddBlip(calloutStreetPosition);
                     calloutBlip.Icon = (BlipIcon)3;
                     calloutBlip.Color = (BlipColor)9;
-                    calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323);
+                    calloutBlip.Name = A.Texts.Get(54323);
                     calloutBlip.Friendly = true;
                     calloutBlip.RouteActive = true;
                     calloutActive = true;
@@ -116,7 +116,7 @@ namespace fire
                             // The pause is roughly the length of the tone, so the speech starts after
                             // it rather than over it.
                             Wait(1005);
-                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
+                            Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(15676) + locationText);
                             TTS_call.Rate = -3;
                         }
                         else
@@ -154,7 +154,7 @@ namespace fire
                         // the spoken prefix.
                         beepSound.Play();
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
+                        Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(54443) + locationText);
                         TTS_call.Rate = -3;
                     }
                 }
@@ -189,52 +189,52 @@ namespace fire
                 {
                     if (unitType == 1)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.Texts.Get(54282);
                     }
                     else if (unitType == 2)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        unitPhrase = A.Texts.Get(805);
                     }
                     else if (unitType == 5)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        unitPhrase = A.Texts.Get(841);
                     }
                 }
                 else if (stationIndex == 1)
                 {
                     if (unitType == 1)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                        unitPhrase = A.Texts.Get(54282);
                     }
                     else if (unitType == 2)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        unitPhrase = A.Texts.Get(881);
                     }
                     else if (unitType == 5)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        unitPhrase = A.Texts.Get(900);
                     }
                 }
                 else if (unitType == 5)
                 {
-                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    unitPhrase = A.Texts.Get(824);
                 }
                 else
                 {
-                    unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    unitPhrase = A.Texts.Get(919);
                 }
-                Prompt prompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40551));
+                Prompt prompt = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(40551));
                 TTS_call.Rate = -3;
-                Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
-                , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(57640), (Parameter)4000, (Parameter)1});
+                Function.Call(A.Texts.Get(167), new Parameter[4]{(Parameter)A.Texts.Get(240)
+                , (Parameter)A.Texts.Get(57640), (Parameter)4000, (Parameter)1});
                 // The ped is placed on the pavement nearest the call point rather than on the
                 // street point itself.
                 victimPed = World.CreatePed(World.GetNextPositionOnPavement(calloutStreetPosition));
@@ -253,8 +253,8 @@ namespace fire
                 // check again.
                 if (!Game.Exists(victimPed))
                 {
-                    Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), new Parameter[4]{(Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240)
-                    , (Parameter)A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55392), (Parameter)3000, (Parameter)1});
+                    Function.Call(A.Texts.Get(167), new Parameter[4]{(Parameter)A.Texts.Get(240)
+                    , (Parameter)A.Texts.Get(55392), (Parameter)3000, (Parameter)1});
                     // Clearing this flag makes the guard in DispatchCallout and RedispatchCallout
                     // fail until something sets it again.
                     calloutAssigned = false;
@@ -263,7 +263,7 @@ namespace fire
                     arrivedOnScene = false;
                     // This is the only flag set true on cancel. Code outside this method reads it.
                     unitAvailable = true;
-                    Prompt cancelPrompt = TTS_call.SpeakAsync(unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54967));
+                    Prompt cancelPrompt = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(54967));
                     TTS_call.Rate = -2;
                     // EndCallout detaches this tick handler, so the arrival does not run again
                     // while the player stays near the call point.
@@ -279,7 +279,7 @@ namespace fire
                     victimPed.Position = victimPed.Position.ToGround();
                     // Health is set to 25 so the ped starts out injured.
                     victimPed.Health = 25;
-                    victimPed.Task.PlayAnimation(new AnimationSet(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1588)), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(1603), 5f, (AnimationFlags)16);
+                    victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5f, (AnimationFlags)16);
                     // AlwaysKeepTask stops the ped from dropping the animation task when other
                     // events happen around it.
                     victimPed.Task.AlwaysKeepTask = true;
@@ -291,7 +291,7 @@ namespace fire
                     calloutBlip = Blip.AddBlip(victimPed);
                     calloutBlip.Icon = (BlipIcon)63;
                     calloutBlip.Color = (BlipColor)0;
-                    calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(55447);
+                    calloutBlip.Name = A.Texts.Get(55447);
                     calloutBlip.Friendly = true;
                     calloutBlip.RouteActive = true;
                 }
@@ -318,56 +318,56 @@ namespace fire
                     {
                         if (unitType == 1)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            unitPhrase = A.Texts.Get(54282);
                         }
                         else if (unitType == 2)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                            unitPhrase = A.Texts.Get(805);
                         }
                         else if (unitType == 5)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.Texts.Get(824);
                         }
                         else
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                            unitPhrase = A.Texts.Get(841);
                         }
                     }
                     else if (stationIndex == 1)
                     {
                         if (unitType == 1)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            unitPhrase = A.Texts.Get(54282);
                         }
                         else if (unitType == 2)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                            unitPhrase = A.Texts.Get(881);
                         }
                         else if (unitType == 5)
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            unitPhrase = A.Texts.Get(824);
                         }
                         else
                         {
-                            unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                            unitPhrase = A.Texts.Get(900);
                         }
                     }
                     else if (unitType == 5)
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                        unitPhrase = A.Texts.Get(919);
                     }
                     // This uses the same one-time flag as DispatchCallout, but calls a different
                     // method with a different second text. The text, announcement, blip and
                     // drawing below come only while the flag is false too.
                     if (!calloutActive)
                     {
-                        PickBuildingVictimLocation(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54323));
+                        PickBuildingVictimLocation(unitPhrase, A.Texts.Get(54323));
                         // The first call text is appended to, not replaced.
-                        calloutDescription += A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58270);
+                        calloutDescription += A.Texts.Get(58270);
                         // The radius test and the audio are the same as in DispatchCallout, so both
                         // announcements sound alike.
                         if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
@@ -376,7 +376,7 @@ namespace fire
                             {
                                 beepSound.Play();
                                 Wait(1005);
-                                Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) + locationText);
+                                Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(15676) + locationText);
                                 TTS_call.Rate = -3;
                             }
                             else
@@ -408,7 +408,7 @@ namespace fire
                         {
                             beepSound.Play();
                             Wait(1005);
-                            Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) + locationText);
+                            Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
                         // The blip is built from the stored coordinates, which DispatchCallout set to
@@ -418,7 +418,7 @@ namespace fire
                         // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
                         // different name.
                         calloutBlip.Color = (BlipColor)0;
-                        calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58393);
+                        calloutBlip.Name = A.Texts.Get(58393);
                         calloutBlip.Friendly = true;
                         calloutBlip.RouteActive = true;
                         calloutActive = true;

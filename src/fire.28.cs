@@ -22,47 +22,47 @@ namespace fire
                 {
                     if(this.unitType == 1)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780);
+                        this.unitPhrase = A.Texts.Get(780);
                     }
                     else if(this.unitType == 2)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        this.unitPhrase = A.Texts.Get(805);
                     }
                     else if(this.unitType == 5)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        this.unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        this.unitPhrase = A.Texts.Get(841);
                     }
                 }
                 else if(this.stationIndex == 1)
                 {
                     if(this.unitType == 1)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858);
+                        this.unitPhrase = A.Texts.Get(858);
                     }
                     else if(this.unitType == 2)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        this.unitPhrase = A.Texts.Get(881);
                     }
                     else if(this.unitType == 5)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        this.unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        this.unitPhrase = A.Texts.Get(900);
                     }
                 }
                 else if(this.unitType == 5)
                 {
-                    this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    this.unitPhrase = A.Texts.Get(824);
                 }
                 else
                 {
-                    this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    this.unitPhrase = A.Texts.Get(919);
                 }
 
                 // The scene coordinates, heading and announcement texts are assigned, and the call
@@ -77,8 +77,8 @@ namespace fire
                         this.calloutY = 1142.18f;
                         this.calloutZ = 14.3066f;
                         this.calloutHeading = 184.15f;
-                        this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59129);
-                        this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59328);
+                        this.calloutDescription = A.Texts.Get(58957) +  unitPhrase + A.Texts.Get(59129);
+                        this.locationText = A.Texts.Get(59299) +  unitPhrase + A.Texts.Get(59328);
                     }
                     else
                     {
@@ -88,8 +88,8 @@ namespace fire
                             this.calloutY = -211.991f;
                             this.calloutZ = 7.5021f;
                             this.calloutHeading = 359.3f;
-                            this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59468);
-                            this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59648);
+                            this.calloutDescription = A.Texts.Get(58957) +  unitPhrase + A.Texts.Get(59468);
+                            this.locationText = A.Texts.Get(59299) +  unitPhrase + A.Texts.Get(59648);
                         }
                         else if(this.stationIndex == 2)
                         {
@@ -97,8 +97,8 @@ namespace fire
                             this.calloutY = -23.2606f;
                             this.calloutZ = 9.61618f;
                             this.calloutHeading = 359.17f;
-                            this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58957) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59798);
-                            this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59299) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(59978);
+                            this.calloutDescription = A.Texts.Get(58957) +  unitPhrase + A.Texts.Get(59798);
+                            this.locationText = A.Texts.Get(59299) +  unitPhrase + A.Texts.Get(59978);
                         }
                     }
                     Vector3 playerpos = Player.Character.Position;
@@ -114,7 +114,7 @@ namespace fire
                             // Gives the tone about one second before speech starts. SpeakAsync returns
                             // at once, so the speech itself does not block the script.
                             Wait(1005);
-                            Prompt prompt1 = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.locationText);
+                            Prompt prompt1 = TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
                             TTS_call.Rate = -3;
 
                         }else{
@@ -150,7 +150,7 @@ namespace fire
                         // with a different phrase (54443).
                         this.beepSound.Play();
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  this.locationText);
+                        Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(54443) +  this.locationText);
                         TTS_call.Rate = -3;
                     }
 
@@ -159,7 +159,7 @@ namespace fire
                     this.calloutBlip = GTA.Blip.AddBlip(new Vector3(this.calloutX, this.calloutY, this.calloutZ));
                     this.calloutBlip.Icon = BlipIcon.Misc_Objective;
                     this.calloutBlip.Color = BlipColor.Red;
-                    this.calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60128);
+                    this.calloutBlip.Name = A.Texts.Get(60128);
                     this.calloutBlip.Friendly = true;
                     this.calloutBlip.RouteActive = true;
                     // Marks the call active before the vehicle is checked. It is cleared again below
@@ -186,7 +186,7 @@ namespace fire
                         // If the vehicle did not appear, a message shows for 3000 ms and the call is
                         // called off through stop, which clears its flags and removes its blip and
                         // key handler. No drawing or tick handler is set up for it.
-                        Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(40326), 3000, 1);
+                        Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(40326), 3000, 1);
                         this.EndFireCall();
                         return;
                     }
@@ -275,52 +275,52 @@ namespace fire
                 {
                     if(this.unitType == 1)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(780);
+                        this.unitPhrase = A.Texts.Get(780);
                     }
                     else if(this.unitType == 2)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                        this.unitPhrase = A.Texts.Get(805);
                     }
                     else if(this.unitType == 5)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        this.unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                        this.unitPhrase = A.Texts.Get(841);
                     }
                 }
                 else if(this.stationIndex == 1)
                 {
                     if(this.unitType == 1)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(858);
+                        this.unitPhrase = A.Texts.Get(858);
                     }
                     else if(this.unitType == 2)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                        this.unitPhrase = A.Texts.Get(881);
                     }
                     else if(this.unitType == 5)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        this.unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                        this.unitPhrase = A.Texts.Get(900);
                     }
                 }
                 else if(this.unitType == 5)
                 {
-                    this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                    this.unitPhrase = A.Texts.Get(824);
                 }
                 else
                 {
-                    this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                    this.unitPhrase = A.Texts.Get(919);
                 }
-                this.TTS_call.SpeakAsync(this.unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58537));
+                this.TTS_call.SpeakAsync(this.unitPhrase + A.Texts.Get(58537));
                 this.TTS_call.Rate = -3;
                 // The arrival message shows for 4000 ms.
-                Function.Call(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(167), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58600), 4000, 1);
+                Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(58600), 4000, 1);
                 // Detaching with a new delegate still removes the handler, because delegates
                 // compare equal when their target and method match.
                 this.Tick -= new System.EventHandler(this.OnVehicleFireSceneTick);
@@ -346,54 +346,54 @@ namespace fire
                         {
                             // Outer values 0 and 1 with inner value 1 use phrase 54282 here, not
                             // the phrases used by the vehicle call.
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            this.unitPhrase = A.Texts.Get(54282);
                         }
                         else if(this.unitType == 2)
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(805);
+                            this.unitPhrase = A.Texts.Get(805);
                         }
                         else if(this.unitType == 5)
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            this.unitPhrase = A.Texts.Get(824);
                         }
                         else
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(841);
+                            this.unitPhrase = A.Texts.Get(841);
                         }
                     }
                     else if(this.stationIndex == 1)
                     {
                         if(this.unitType == 1)
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54282);
+                            this.unitPhrase = A.Texts.Get(54282);
                         }
                         else if(this.unitType == 2)
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(881);
+                            this.unitPhrase = A.Texts.Get(881);
                         }
                         else if(this.unitType == 5)
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                            this.unitPhrase = A.Texts.Get(824);
                         }
                         else
                         {
-                            this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(900);
+                            this.unitPhrase = A.Texts.Get(900);
                         }
                     }
                     else if(this.unitType == 5)
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(824);
+                        this.unitPhrase = A.Texts.Get(824);
                     }
                     else
                     {
-                        this.unitPhrase = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(919);
+                        this.unitPhrase = A.Texts.Get(919);
                     }
                     if(this.calloutActive == false)
                     {
                         // Called only while no call is active, before the location is moved to the
                         // street. The street, blip, drawing, announcement and tick handler below
                         // are set up only then too.
-                        this.PickCalloutPoint(unitPhrase, A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151));
+                        this.PickCalloutPoint(unitPhrase, A.Texts.Get(60151));
                         // Snaps the stored coordinates to a street position. The short wait follows
                         // before the result's components are copied back into the coordinate fields.
                         this.calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(this.calloutX, this.calloutY, this.calloutZ));
@@ -402,12 +402,12 @@ namespace fire
                         this.calloutY = this.calloutStreetPosition.Y;
                         this.calloutZ = this.calloutStreetPosition.Z;
                         // The street name of the snapped position is built into both texts.
-                        this.calloutDescription = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60176) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58169) + World.GetStreetName(calloutStreetPosition) + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58232);
-                        this.locationText = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60352) +  unitPhrase + A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(58237) + World.GetStreetName(calloutStreetPosition);
+                        this.calloutDescription = A.Texts.Get(60176) +  unitPhrase + A.Texts.Get(58169) + World.GetStreetName(calloutStreetPosition) + A.Texts.Get(58232);
+                        this.locationText = A.Texts.Get(60352) +  unitPhrase + A.Texts.Get(58237) + World.GetStreetName(calloutStreetPosition);
                         this.calloutBlip = GTA.Blip.AddBlip(calloutStreetPosition);
                         this.calloutBlip.Icon = BlipIcon.Misc_Objective;
                         this.calloutBlip.Color = BlipColor.Red;
-                        this.calloutBlip.Name = A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(60151);
+                        this.calloutBlip.Name = A.Texts.Get(60151);
                         this.calloutBlip.Friendly = true;
                         this.calloutBlip.RouteActive = true;
                         // Marks the call active. In this variant nothing resets the flag.
@@ -423,7 +423,7 @@ namespace fire
                             {
                                 this.beepSound.Play();
                                 Wait(1005);
-                                Prompt YACHT = TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(15676) +  this.locationText);
+                                Prompt YACHT = TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
                                 TTS_call.Rate = -3;
 
                             }else{
@@ -455,7 +455,7 @@ namespace fire
                         {
                             this.beepSound.Play();
                             Wait(1005);
-                            Prompt firestation = this.TTS_call.SpeakAsync(A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(54443) +  locationText);
+                            Prompt firestation = this.TTS_call.SpeakAsync(A.Texts.Get(54443) +  locationText);
                             this.TTS_call.Rate = -3;
                         }
                         this.Interval = 10;

@@ -34,7 +34,7 @@ namespace fire
                     // If the spawn fails, the flag stays false, so the next tick within range
                     // tries again after the on-screen notice.
                     if (!streetFireProp.Exists()) {
-                        Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                        Function.Call("PRINT_BIG", new Parameter[] { A.Texts.Get(240), "NAS_MIS0", 3000, 1 });
                     } else {
                         World.AddExplosion(streetFireProp.Position, ExplosionType.Default, 10f);
                         streetFireProp.Collision = true;
@@ -117,7 +117,7 @@ namespace fire
 			  // The rate is assigned only after this prompt has been queued.
 			  TTS_call.Rate = (-3);
 
-               Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS1", 4000, 1 });
+               Function.Call("PRINT_BIG", new Parameter[] { A.Texts.Get(240), "NAS_MIS1", 4000, 1 });
                // Removing with a new delegate works because delegates compare equal by target and
                // method. After this, the handler no longer runs.
                Tick -= new System.EventHandler(OnStreetFireSceneTick);
@@ -180,7 +180,7 @@ namespace fire
                         // On a failed spawn, the state flags are reset so a new call can start. The
                         // method returns before any blip, drawing handler or tick is attached.
                         if (!Game.Exists(calloutVehicle)) {
-                            Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                            Function.Call("PRINT_BIG", new Parameter[] { A.Texts.Get(240), "NAS_MIS0", 3000, 1 });
                             calloutAssigned = false;
                             sceneFireStarted = false;
                             calloutActive = false;
@@ -213,7 +213,7 @@ namespace fire
                         // Same failure handling as for the vehicle. The vehicle already created is
                         // deleted, as nothing else would release it.
                         if (!Game.Exists(ped_target)) {
-                            Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS0", 3000, 1 });
+                            Function.Call("PRINT_BIG", new Parameter[] { A.Texts.Get(240), "NAS_MIS0", 3000, 1 });
                             calloutVehicle.Delete();
                             calloutAssigned = false;
                             sceneFireStarted = false;
@@ -337,7 +337,7 @@ namespace fire
 
 			          TTS_call.Rate = (-3);
 
-                       Function.Call("PRINT_BIG", new Parameter[] { A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(240), "NAS_MIS1", 4000, 1 });
+                       Function.Call("PRINT_BIG", new Parameter[] { A.Texts.Get(240), "NAS_MIS1", 4000, 1 });
                        // Unsubscribing here stops the per-tick distance checks once arrival has
                        // been reported.
                        Tick -= new System.EventHandler(OnVehicleArrivalTick);

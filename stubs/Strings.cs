@@ -18,11 +18,11 @@ namespace fire
     }
 
     /// <summary>
-    /// Reached as A.c484ed6af7d72d0ecfe972ed35b74b106.c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(id) and A._(name).
+    /// Reached as A.Texts.Get(id) and A._(name).
     /// </summary>
     public static class A
     {
-        public static readonly TextById c484ed6af7d72d0ecfe972ed35b74b106 = new TextById();
+        public static readonly TextById Texts = new TextById();
 
         public static string _(string name)
         {
@@ -32,7 +32,7 @@ namespace fire
 
     public class TextById
     {
-        public string c8b6d0b5a80e0ec2a60ac3a2956aaf1f0(int id)
+        public string Get(int id)
         {
             return HiddenText.Text(id);
         }
