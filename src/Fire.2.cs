@@ -57,9 +57,9 @@ namespace fire
 
         public Fire()
         {
-            // This settings file is opened into a local and never used again. All later reads go
+            // This settings file is opened and never used again. All later reads go
             // through base.Settings.
-            SettingsFile settingsFile = SettingsFile.Open(StringDecryptor.Decrypt(61607));
+            SettingsFile.Open(StringDecryptor.Decrypt(61607));
             // Load must run before any GetValue call below. Otherwise every read returns its
             // default.
             this.Settings.Load();
