@@ -656,7 +656,7 @@ namespace fire
                     // KeyUp is subscribed only while a held-key mode is active. Each exit path
                     // unsubscribes it again.
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
-                    Tick += new EventHandler(AntiRageFall);
+                    Tick += new EventHandler(OnLadderControlTick);
                     // The camera sits 7 units behind and 1.8 units above the vehicle and faces the
                     // way it points.
                     ladderControlCam.Position = closestVeh.GetOffsetPosition(new Vector3(0f, -7f, 1.8f));
@@ -686,7 +686,7 @@ namespace fire
                     Player.CanControlCharacter = true;
                     Player.Character.Task.ClearAllImmediately();
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
-                    Tick -= new EventHandler(InteractionSTVeh);
+                    Tick -= new EventHandler(OnFrontDoorsTick);
                     Vehicle veh = World.GetClosestVehicle(Player.Character.Position, 5f);
                     if (Game.Exists(veh))
                     {
@@ -717,8 +717,8 @@ namespace fire
                     Player.Character.FreezePosition = false;
                 }
             }
-            // While the ladder control camera is active, the four arrow keys set rotation flags that
-            // AntiRageFall reads on each tick.
+            // While the ladderControlCam camera is active, the four arrow keys set rotation flags that
+            // OnLadderControlTick reads on each tick.
             if (ladderControlActive)
             {
                 if (Keys.Left == e.Key)
@@ -747,12 +747,12 @@ namespace fire
                     ladderControlCam.Deactivate();
                     ladderControlActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
-                    Tick -= new EventHandler(AntiRageFall);
+                    Tick -= new EventHandler(OnLadderControlTick);
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
                 }
             }
-            // Arrow flags for the stretcher pull; StrangePull reads them each tick until Return.
+            // Arrow flags for the stretcher pull; OnStretcherPullTick reads them each tick until Return.
             if (stretcherPullActive)
             {
                 if (Keys.Left == e.Key)
@@ -775,7 +775,7 @@ namespace fire
                 {
                     stretcherPullActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
-                    Tick -= new EventHandler(StrangePull);
+                    Tick -= new EventHandler(OnStretcherPullTick);
                     Player.Character.FreezePosition = false;
                     Player.Character.Task.ClearAll();
                     if (Game.Exists(stretcher))
@@ -807,7 +807,7 @@ namespace fire
                 {
                     if (!Game.Exists(calledAmbulance))
                     {
-                        Idea_DNF_Command();
+                        CallAmbulance();
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.EMSCalled, 3000, 1);
                     }
                     else
@@ -1972,7 +1972,7 @@ namespace fire
                 {
                     doorCuttingActive = false;
                     KeyUp -= new GTA.KeyEventHandler(OnKeyUp);
-                    Tick -= new EventHandler(InteractionSTVeh);
+                    Tick -= new EventHandler(OnFrontDoorsTick);
                     Player.Character.Task.ClearAll();
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
@@ -1998,9 +1998,9 @@ namespace fire
                     }
                     Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.OxygenApplied, 4000, 1);
                     KeyUp += new GTA.KeyEventHandler(OnKeyUp);
-                    // InteractionSTVeh ticks about every 0.8 seconds while oxygen is applied.
+                    // OnFrontDoorsTick ticks about every 0.8 seconds while oxygen is applied.
                     Interval = 795;
-                    Tick += new EventHandler(InteractionSTVeh);
+                    Tick += new EventHandler(OnFrontDoorsTick);
                 }
             }
             if (stretcherInUse)
@@ -2093,7 +2093,7 @@ namespace fire
                         stretcherPullActive = true;
                         pullMovesPlayer = true;
                         KeyUp += new GTA.KeyEventHandler(OnKeyUp);
-                        Tick += new EventHandler(StrangePull);
+                        Tick += new EventHandler(OnStretcherPullTick);
                     }
                 }
             }

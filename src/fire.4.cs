@@ -88,7 +88,7 @@ namespace fire
         /// Tick handler for the front doors. It runs every tick and changes a door only while its
         /// flag is set.
         /// </summary>
-        private void InteractionSTVeh(object sender, EventArgs a)
+        private void OnFrontDoorsTick(object sender, EventArgs a)
         {
             Vehicle vehicle;
             // When the flag is set, the stored vehicle is used. Otherwise it uses whatever vehicle
@@ -121,7 +121,7 @@ namespace fire
         /// Tick handler for the ladder. It only acts on a vehicle of the given model within 11
         /// units of the player.
         /// </summary>
-        private void AntiRageFall(object sender, EventArgs a)
+        private void OnLadderControlTick(object sender, EventArgs a)
         {
             Vehicle vehicle = World.GetClosestVehicle(Player.Character.Position, 11f, new Model(ladderTruckModel));
             if (vehicle != null)
@@ -156,7 +156,7 @@ namespace fire
         /// Tick handler for turning or lifting a person. The flag pullMovesPlayer
         /// picks the player instead of the other ped.
         /// </summary>
-        private void StrangePull(object sender, EventArgs a)
+        private void OnStretcherPullTick(object sender, EventArgs a)
         {
             if (pullLeftKeyHeld)
             {
@@ -213,9 +213,9 @@ namespace fire
         }
         /// <summary>
         /// Spawns the engine and its two crew, sends them to the scene, then starts the tick chain
-        /// at Driving.
+        /// at OnAmbulanceDrivingTick.
         /// </summary>
-        private void Idea_DNF_Command()
+        private void CallAmbulance()
         {
             try
             {
@@ -313,7 +313,7 @@ namespace fire
                 // Each stage runs on a 10 ms tick. It removes its own handler before adding the
                 // next one, so only one stage polls at a time.
                 Interval = 10;
-                Tick += new EventHandler(Driving);
+                Tick += new EventHandler(OnAmbulanceDrivingTick);
             }
             catch (Exception ex)
             {
@@ -330,9 +330,9 @@ namespace fire
         }
         /// <summary>
         /// Waits until the engine is within 18 units of the target, then unloads the crew and sends
-        /// both to c1be197864db6293ed88a676b533b73b0.
+        /// both to ped_target.
         /// </summary>
-        private void Driving(object sender, EventArgs a)
+        private void OnAmbulanceDrivingTick(object sender, EventArgs a)
         {
             if (calledAmbulance.Exists())
             {
@@ -344,7 +344,7 @@ namespace fire
                         {
                             // Unsubscribing first keeps later ticks from issuing the leave and
                             // go-to tasks again.
-                            Tick -= new EventHandler(Driving);
+                            Tick -= new EventHandler(OnAmbulanceDrivingTick);
                             ambulanceDriver.Task.LeaveVehicle();
                             ambulancePassenger.Task.LeaveVehicle();
                             // Blocking permanent events keeps the crew on their scripted tasks
@@ -363,7 +363,7 @@ namespace fire
                     {
                         if (calledAmbulance.Position.DistanceTo(Player.Character.Position) < 18f)
                         {
-                            Tick -= new EventHandler(Driving);
+                            Tick -= new EventHandler(OnAmbulanceDrivingTick);
                             ambulanceDriver.Task.LeaveVehicle();
                             ambulancePassenger.Task.LeaveVehicle();
                             ambulanceDriver.BlockPermanentEvents = true;
@@ -379,17 +379,17 @@ namespace fire
         }
         /// <summary>
         /// Starts the next step once the driver is within 2.5 units of
-        /// c1be197864db6293ed88a676b533b73b0.
+        /// ped_target.
         /// </summary>
         private void OnMedicApproachTick(object sender, EventArgs a)
         {
             if (ambulanceDriver.Position.DistanceTo(ped_target.Position) < 2.5f)
             {
                 Tick -= new EventHandler(OnMedicApproachTick);
-                LowingWalk();
+                AttendPatient();
             }
         }
-        private void LowingWalk()
+        private void AttendPatient()
         {
             ambulanceDriver.Task.GoTo(ped_target, -0.3f, 0f);
             // These short waits give the game time to take the go-to before the turn, and the turn
@@ -402,13 +402,13 @@ namespace fire
             // first.
             ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(1255), 1f, AnimationFlags.Unknown05);
             Interval = 10;
-            Tick += new EventHandler(FaceToFace);
+            Tick += new EventHandler(OnPatientPickedUpTick);
         }
         /// <summary>
         /// Waits for whichever ped the mode flag selects to come within range: 2.5 units in one
         /// mode, 2.1 in the other.
         /// </summary>
-        private void FaceToFace(object sender, EventArgs a)
+        private void OnPatientPickedUpTick(object sender, EventArgs a)
         {
             if (stretcherInUse)
             {
@@ -417,7 +417,7 @@ namespace fire
                     if (stretcher.Position.DistanceTo(ped_target.Position) < 2.5f && !ambulanceHandoverDone)
                     {
                         ambulanceHandoverDone = true;
-                        Tick -= new EventHandler(FaceToFace);
+                        Tick -= new EventHandler(OnPatientPickedUpTick);
                         ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
                         // Gives the gesture animation 3.5 seconds to play before the crew walk
                         // back to the engine.
@@ -429,7 +429,7 @@ namespace fire
                         ambulancePassenger.Task.GoTo(calledAmbulance.Position);
                         ambulancePassenger.Task.AlwaysKeepTask = true;
                         Interval = 10;
-                        Tick += new EventHandler(RunToFire);
+                        Tick += new EventHandler(OnAmbulanceBoardingTick);
                     }
                 }
             }
@@ -442,7 +442,7 @@ namespace fire
                         if (FD_Ladder.Position.DistanceTo(ped_target.Position) < 2.1f && !ambulanceHandoverDone)
                         {
                             ambulanceHandoverDone = true;
-                            Tick -= new EventHandler(FaceToFace);
+                            Tick -= new EventHandler(OnPatientPickedUpTick);
                             ambulanceDriver.Task.PlayAnimation(new AnimationSet(StringTable.Get(1219)), StringTable.Get(6112), 2f);
                             Wait(3500);
                             ambulanceDriver.Task.GoTo(calledAmbulance.Position);
@@ -450,7 +450,7 @@ namespace fire
                             ambulancePassenger.Task.GoTo(calledAmbulance.Position);
                             ambulancePassenger.Task.AlwaysKeepTask = true;
                             Interval = 10;
-                            Tick += new EventHandler(RunToFire);
+                            Tick += new EventHandler(OnAmbulanceBoardingTick);
                         }
                     }
                 }
@@ -461,7 +461,7 @@ namespace fire
         /// Each crew member boards on their own once within 4 units. The isGettingIntoAVehicle
         /// check stops the enter task from being restarted every tick.
         /// </summary>
-        private void RunToFire(object sender, EventArgs a)
+        private void OnAmbulanceBoardingTick(object sender, EventArgs a)
         {
             if (ambulanceDriver.Position.DistanceTo(calledAmbulance.Position) < 4f)
             {
@@ -480,11 +480,11 @@ namespace fire
                     ambulancePassenger.Task.EnterVehicle(calledAmbulance, VehicleSeat.RightFront);
                 }
             }
-            // The engine leaves only once all three, including c1be197864db6293ed88a676b533b73b0,
+            // The engine leaves only once all three, including ped_target,
             // are inside this vehicle.
             if (ambulanceDriver.isInVehicle(calledAmbulance) && ambulancePassenger.isInVehicle(calledAmbulance) && ped_target.isInVehicle(calledAmbulance))
             {
-                Tick -= new EventHandler(RunToFire);
+                Tick -= new EventHandler(OnAmbulanceBoardingTick);
                 ambulanceDriver.Task.DriveTo(new Vector3(-430.397f, 1311.98f, 17.4243f), 18f, false);
                 calledAmbulance.SirenActive = true;
                 // Lets the engine drive off for 19 seconds before the entities are released. The
