@@ -62,7 +62,7 @@ namespace fire
                     // so the two are never drawn in the same frame.
                     PerFrameDrawing -= OnPerFrameDrawingSpawns;
                     onMission = true;
-                    PerFrameDrawing += Render7;
+                    PerFrameDrawing += OnPerFrameDrawingCredits;
                     if (!onShift)
                     {
                         // NotOnShift then runs every 10 ms until a duty type, station or paramedic
@@ -86,7 +86,7 @@ namespace fire
                     if (Game.Exists(stationVehicles[0])) stationVehicles[0].Delete();
                     if (Game.Exists(stationVehicles[1])) stationVehicles[1].Delete();
                     if (Game.Exists(stationVehicles[2])) stationVehicles[2].Delete();
-                    PerFrameDrawing -= Render7;
+                    PerFrameDrawing -= OnPerFrameDrawingCredits;
                     Tick -= new EventHandler(NotOnShift);
                     foreach (Blip blip in dutyBlips) if (Game.Exists(blip)) blip.Delete();
                 }
@@ -332,7 +332,7 @@ namespace fire
                         Wait(50);
                         Player.Character.Task.TurnTo(ped_target);
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.AssessingPatient, 4000, 1);
-                        PerFrameDrawing += OnPerFrameDrawingLadder;
+                        PerFrameDrawing += OnPerFrameDrawingAssessMenu;
                         // The enter clip plays first, and the looping clip is queued after it to
                         // hold the pose.
                         Player.Character.Task.PlayAnimation(new AnimationSet(Strings.AssessAnimSet), Strings.AssessAnimEnter, 2f);
@@ -562,12 +562,12 @@ namespace fire
                                         Laddy.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0f), new Vector3(0f, 0f, 0f));
                                         Player.Character.Task.PlayAnimation(new AnimationSet("arm_wrestling"), "pickup_box", 1f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                                         treatmentRunning = true;
-                                        PerFrameDrawing += OnPerFrameDrawingLadderAttach;
-                                        // LadderAttach then ticks every 1.2 seconds. The
+                                        PerFrameDrawing += OnPerFrameDrawingTreatmentPanel;
+                                        // OnTreatmentTick then ticks every 1.2 seconds. The
                                         // 14.5-second wait at 476 lets it run about 12 times
                                         // before it is removed.
                                         Interval = 1200;
-                                        Tick += LadderAttach;
+                                        Tick += OnTreatmentTick;
                                         Wait(14500);
                                         if (Game.Exists(Laddy))
                                         {
@@ -575,10 +575,10 @@ namespace fire
                                             Laddy.Delete();
                                         }
                                         Wait(50);
-                                        PerFrameDrawing -= OnPerFrameDrawingLadderAttach;
-                                        // LadderAttach is removed only after the prop is gone, so
+                                        PerFrameDrawing -= OnPerFrameDrawingTreatmentPanel;
+                                        // OnTreatmentTick is removed only after the prop is gone, so
                                         // the ladder tick never sees a deleted prop.
-                                        Tick -= LadderAttach;
+                                        Tick -= OnTreatmentTick;
                                         treatmentRunning = false;
                                     }
                                     Player.Character.Task.LeaveVehicle();
@@ -1022,25 +1022,25 @@ namespace fire
                     // option 2 cancels and frees the player.
                     if (assessMenuIndex == 0)
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadder;
+                        PerFrameDrawing -= OnPerFrameDrawingAssessMenu;
                         conditionViewOpen = true;
                         assessMenuOpen = false;
-                        PerFrameDrawing += OnPerFrameDrawingLadderHatch;
+                        PerFrameDrawing += OnPerFrameDrawingPatientPanel;
                     }
                     else if (assessMenuIndex == 1)
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadder;
+                        PerFrameDrawing -= OnPerFrameDrawingAssessMenu;
                         treatmentRunning = true;
                         assessMenuOpen = false;
-                        PerFrameDrawing += OnPerFrameDrawingLadderAttach;
+                        PerFrameDrawing += OnPerFrameDrawingTreatmentPanel;
                         // Treatment ticks every 2 seconds, slower than the 1.2 seconds used in the
                         // ladder sequence at 474.
                         Interval = 2000;
-                        Tick += LadderAttach;
+                        Tick += OnTreatmentTick;
                     }
                     else
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadder;
+                        PerFrameDrawing -= OnPerFrameDrawingAssessMenu;
                         assessMenuOpen = false;
                         patientCareBusy = false;
                         Player.Character.Task.ClearAllImmediately();
@@ -1127,17 +1127,17 @@ namespace fire
                     }
                     else if (e.Key == continueKey)
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadderHatch;
+                        PerFrameDrawing -= OnPerFrameDrawingPatientPanel;
                         treatmentRunning = true;
                         conditionViewOpen = false;
-                        PerFrameDrawing += OnPerFrameDrawingLadderAttach;
+                        PerFrameDrawing += OnPerFrameDrawingTreatmentPanel;
                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.TreatmentStarted, 4000, 1);
                         Interval = 2000;
-                        Tick += LadderAttach;
+                        Tick += OnTreatmentTick;
                     }
                     else if (e.Key == cancelKey)
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadderHatch;
+                        PerFrameDrawing -= OnPerFrameDrawingPatientPanel;
                         conditionViewOpen = false;
                         Player.Character.Task.ClearAllImmediately();
                         patientCareBusy = false;
@@ -1222,8 +1222,8 @@ namespace fire
                     }
                     else if (e.Key == cancelKey)
                     {
-                        PerFrameDrawing -= OnPerFrameDrawingLadderAttach;
-                        Tick -= LadderAttach;
+                        PerFrameDrawing -= OnPerFrameDrawingTreatmentPanel;
+                        Tick -= OnTreatmentTick;
                         treatmentRunning = false;
                         Player.Character.Task.ClearAllImmediately();
                         patientCareBusy = false;
@@ -1490,7 +1490,7 @@ namespace fire
                                 if (!equipmentMenuOpen)
                                 {
                                     equipmentMenuOpen = true;
-                                    PerFrameDrawing += OnPerFrameDrawingMRSMenu;
+                                    PerFrameDrawing += OnPerFrameDrawingEquipmentMenu;
                                     Function.Call(Strings.MenuNative, true);
                                     Player.Character.FreezePosition = true;
                                     Player.CanControlCharacter = false;
@@ -1498,7 +1498,7 @@ namespace fire
                                 else
                                 {
                                     equipmentMenuOpen = false;
-                                    PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
+                                    PerFrameDrawing -= OnPerFrameDrawingEquipmentMenu;
                                     Function.Call(Strings.MenuNative, false);
                                     Player.Character.FreezePosition = false;
                                     Player.CanControlCharacter = true;
@@ -1744,7 +1744,7 @@ namespace fire
                     Player.Character.FreezePosition = false;
                     Player.CanControlCharacter = true;
                     equipmentMenuOpen = false;
-                    PerFrameDrawing -= OnPerFrameDrawingMRSMenu;
+                    PerFrameDrawing -= OnPerFrameDrawingEquipmentMenu;
                     Function.Call(Strings.MenuNative, false);
                     if (equipmentMenuIndex == 0)
                     {

@@ -9,7 +9,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        private void OnPerFrameDrawingLadder(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingAssessMenu(object sender, GTA.GraphicsEventArgs e)
         {
             // The panel size scales with resolution, but its position and the label positions are
             // fixed pixels. The layout therefore lines up only near the resolution it was laid out
@@ -39,7 +39,7 @@ namespace fire
             e.Graphics.DrawText("Квест", 150, 223, Color.FromArgb(255, 255, 255, 255));
         }
 
-        private void OnPerFrameDrawingLadderAttach(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingTreatmentPanel(object sender, GTA.GraphicsEventArgs e)
         {
             e.Graphics.DrawSprite(patientPanelBackground, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             // The first two thresholds pick the colour block: below 35 red, below 70 orange,
@@ -97,10 +97,10 @@ namespace fire
         }
 
         /// <summary>
-        /// Same panel as Render1 with slightly different divisors for the text positions. Health
+        /// Same panel as OnPerFrameDrawingTreatmentPanel with slightly different divisors for the text positions. Health
         /// thresholds must be kept in step between the two.
         /// </summary>
-        private void OnPerFrameDrawingLadderHatch(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingPatientPanel(object sender, GTA.GraphicsEventArgs e)
         {
             e.Graphics.DrawSprite(patientPanelBackground, 225, 195, Game.Resolution.Width / 3.85F, Game.Resolution.Height / 3.6F, 0F);
             if (ped_target.Health < 35)
@@ -146,7 +146,7 @@ namespace fire
             e.Graphics.DrawLine(177, 235, patientReading, 235, 17, Color.Red);
             e.Graphics.DrawText(ped_target.Health + " HP", 270, 224, Color.DimGray);
         }
-        private void LadderAttach(object sender, EventArgs e)
+        private void OnTreatmentTick(object sender, EventArgs e)
         {
             // All three counters advance first and are clamped below. Any reordering must keep
             // each clamp after its increment.
@@ -172,7 +172,7 @@ namespace fire
                 World.ExtinguishFire(Player.Character.Position, 3F);
             }
         }
-        private void OnPerFrameDrawingMRSMenu(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingEquipmentMenu(object sender, GTA.GraphicsEventArgs e)
         {
             // The first slot uses "!= 0" rather than "== 0", so it shows its alternate image
             // whenever any slot is selected. Slots 1 to 6 each switch only for their own index.
@@ -235,7 +235,7 @@ namespace fire
         }
         private void OnPerFrameDrawingStretcherMenu(object sender, GTA.GraphicsEventArgs e)
         {
-            // As in Render3, the left image switches on any non-zero selection and the right one
+            // As in OnPerFrameDrawingEquipmentMenu, the left image switches on any non-zero selection and the right one
             // only on 1.
             e.Graphics.DrawSprite(stretcherMenuIndex != 0 ? stretcherPushPicture : stretcherPushPictureSelected, Game.Resolution.Width / 2F - 300, Game.Resolution.Height / 2F, 400, 300, 0F);
             e.Graphics.DrawSprite(stretcherMenuIndex == 1 ? stretcherPullPictureSelected : stretcherPullPicture, Game.Resolution.Width / 2F + 300, Game.Resolution.Height / 2F, 400, 300, 0F);
@@ -272,7 +272,7 @@ namespace fire
             // position.
             e.Graphics.DrawSprite(spawnOverlayPicture, Game.Resolution.Width / 2F, Game.Resolution.Height / 2F, Game.Resolution.Width, Game.Resolution.Height, 0F);
         }
-        private void Render7(object sender, GTA.GraphicsEventArgs e)
+        private void OnPerFrameDrawingCredits(object sender, GTA.GraphicsEventArgs e)
         {
             e.Graphics.DrawText("Presents by Jorven", Game.Resolution.Width / 1.33F, Game.Resolution.Height / 1.05F, Color.White);
         }
