@@ -65,10 +65,10 @@ namespace fire
                     PerFrameDrawing += OnPerFrameDrawingCredits;
                     if (!onShift)
                     {
-                        // NotOnShift then runs every 10 ms until a duty type, station or paramedic
+                        // OnDutyMarkersTick then runs every 10 ms until a duty type, station or paramedic
                         // choice removes it again.
                         Interval = 10;
-                        Tick += new EventHandler(NotOnShift);
+                        Tick += new EventHandler(OnDutyMarkersTick);
                     }
                 }
                 else
@@ -87,7 +87,7 @@ namespace fire
                     if (Game.Exists(stationVehicles[1])) stationVehicles[1].Delete();
                     if (Game.Exists(stationVehicles[2])) stationVehicles[2].Delete();
                     PerFrameDrawing -= OnPerFrameDrawingCredits;
-                    Tick -= new EventHandler(NotOnShift);
+                    Tick -= new EventHandler(OnDutyMarkersTick);
                     foreach (Blip blip in dutyBlips) if (Game.Exists(blip)) blip.Delete();
                 }
             }
@@ -122,7 +122,7 @@ namespace fire
                     calloutAssigned = false;
                     // Removing a newly built delegate still detaches the handler. Delegate
                     // equality compares target and method, not the instance.
-                    Tick -= new EventHandler(NotOnShift);
+                    Tick -= new EventHandler(OnDutyMarkersTick);
                 }
             }
             #endregion
@@ -825,10 +825,10 @@ namespace fire
                 if (onMission)
                 {
                     // The station and paramedic menus open only before a shift starts. Opening one
-                    // stops the NotOnShift tick.
+                    // stops the OnDutyMarkersTick tick.
                     if (!onShift)
                     {
-                        Tick -= new EventHandler(NotOnShift);
+                        Tick -= new EventHandler(OnDutyMarkersTick);
                         Game.FadeScreenIn(450, true);
                         Function.Call(Strings.HudNative, true);
                         Function.Call(Strings.RadarNative, 0);
@@ -853,7 +853,7 @@ namespace fire
                 {
                     if (!onShift)
                     {
-                        Tick -= new EventHandler(NotOnShift);
+                        Tick -= new EventHandler(OnDutyMarkersTick);
                         Game.FadeScreenIn(450, true);
                         Function.Call(Strings.HudNative, true);
                         Function.Call(Strings.RadarNative, 0);
@@ -897,7 +897,7 @@ namespace fire
                     Function.Call(Strings.RadarNative, 1);
                     PerFrameDrawing -= OnPerFrameDrawingStationMenu;
                     stationOrParamedicCaptionVisible = false;
-                    missionMods();
+                    OpenVehicleMenu();
                 }
             }
             else if (paramedicMenuCamera.isActive)
@@ -920,14 +920,14 @@ namespace fire
                     onShift = true;
                     paramedicMenuCamera.Deactivate();
                     Function.Call(Strings.RadarNative, 1);
-                    PerFrameDrawing -= finalCamera;
+                    PerFrameDrawing -= OnPerFrameDrawingParamedicMenu;
                     stationOrParamedicCaptionVisible = false;
                     Player.Character.Visible = true;
                     // Model 5 marks the paramedic unit. It locks unit changes at 118 and selects
                     // the oxygen path at 1167.
                     unitType = 5;
                     Wait(15);
-                    missionMods3();
+                    StartParamedicShift();
                 }
             }
             else if (vehicleMenuCamera.isActive)
@@ -936,13 +936,13 @@ namespace fire
                 {
                     vehicleMenuIndex--;
                     vehicleMenuIndex = vehicleMenuIndex < 0 ? 2 : vehicleMenuIndex;
-                    nextPosCamera1();
+                    UpdateVehicleMenu();
                 }
                 if (Keys.Right == e.Key)
                 {
                     vehicleMenuIndex++;
                     vehicleMenuIndex = vehicleMenuIndex > 2 ? 0 : vehicleMenuIndex;
-                    nextPosCamera1();
+                    UpdateVehicleMenu();
                 }
                 if (Keys.Return == e.Key)
                 {

@@ -13,7 +13,7 @@ namespace fire
      /// whether the player stands within one unit of one of them. Red spots lead to the car
      /// showcase and white spots to the character scene.
      /// </summary>
-     private void NotOnShift(object sender, EventArgs eventArgs)
+     private void OnDutyMarkersTick(object sender, EventArgs eventArgs)
      {
        String _param0 = "_CREATE_LIGHT";
        Function.Call(_param0, new Parameter[] {
@@ -52,11 +52,11 @@ namespace fire
            Game.FadeScreenIn(450, true);
            // The handler is removed before the scene is built, because the build calls Wait and a
            // later tick must not start a second scene.
-           Tick -= this.NotOnShift;
-           // The index 0, 1 or 2 chooses the case in spawnVehicles, so it must be set before
-           // missionMods runs.
+           Tick -= this.OnDutyMarkersTick;
+           // The index 0, 1 or 2 chooses the case in SpawnShowcaseVehicles, so it must be set before
+           // OpenVehicleMenu runs.
            this.stationIndex = 0;
-           this.missionMods();
+           this.OpenVehicleMenu();
            return;
        }
 
@@ -64,9 +64,9 @@ namespace fire
        if (broker.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.NotOnShift;
+           Tick -= this.OnDutyMarkersTick;
            this.stationIndex = 1;
-           this.missionMods();
+           this.OpenVehicleMenu();
            return;
        }
 
@@ -74,9 +74,9 @@ namespace fire
        if (dream.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.NotOnShift;
+           Tick -= this.OnDutyMarkersTick;
            this.stationIndex = 2;
-           this.missionMods();
+           this.OpenVehicleMenu();
            return;
        }
 
@@ -85,23 +85,23 @@ namespace fire
        if (logo.DistanceTo(new Vector3(-414.941f, 1319.78f, 17.1158f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.NotOnShift;
+           Tick -= this.OnDutyMarkersTick;
            this.stationIndex = 0;
            // Both indexes are set here. The second one picks the teleport and car branch in
-           // missionMods3, the camera spot in nextPosCamera2 and the caption in finalCamera, and
+           // StartParamedicShift, the camera spot in UpdateParamedicMenu and the caption in OnPerFrameDrawingParamedicMenu, and
            // it is used as an array index, so it must stay 0 to 2.
            this.paramedicMenuIndex = 0;
-           this.missionMods3();
+           this.StartParamedicShift();
            return;
        }
        Vector3 kiff = Player.Character.Position;
        if (kiff.DistanceTo(new Vector3(-188.587f, -570.077f, 4.93811f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.NotOnShift;
+           Tick -= this.OnDutyMarkersTick;
            this.stationIndex = 1;
            this.paramedicMenuIndex = 1;
-           this.missionMods3();
+           this.StartParamedicShift();
            return;
        }
        // Last spot: the six checks run in this order and each returns once it fires, so at most
@@ -110,10 +110,10 @@ namespace fire
        if (Player.Character.Position.DistanceTo(new Vector3(59.3688f, 181.742f, 14.7552f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
-           Tick -= this.NotOnShift;
+           Tick -= this.OnDutyMarkersTick;
            this.stationIndex = 2;
            this.paramedicMenuIndex = 2;
-           this.missionMods3();
+           this.StartParamedicShift();
        }
      }
 
@@ -122,13 +122,13 @@ namespace fire
      /// Car showcase: deletes the three showcase vehicles left from an earlier run, spawns the set
      /// for the chosen spot and points the first camera at them.
      /// </summary>
-     private void missionMods()
+     private void OpenVehicleMenu()
      {
        // Restart skipping is turned on for the time the script waits and deletes entities, and
        // turned off again before spawning starts.
        Function.Call("IGNORE_NEXT_RESTART", true);
        Wait(20);
-       // Each slot is checked on its own, because case 2 of spawnVehicles fills only slot 0 and
+       // Each slot is checked on its own, because case 2 of SpawnShowcaseVehicles fills only slot 0 and
        // slots 1 and 2 can still hold older vehicles.
        if (Game.Exists(this.stationVehicles[0]))
        {
@@ -147,14 +147,14 @@ namespace fire
        Player.Character.Visible = true;
        Function.Call("IGNORE_NEXT_RESTART", false);
 
-       // The vehicles must exist before nextPosCamera1 runs, because it reads a vehicle's offset
+       // The vehicles must exist before UpdateVehicleMenu runs, because it reads a vehicle's offset
        // position.
-       this.spawnVehicles();
+       this.SpawnShowcaseVehicles();
        if (!this.vehicleMenuCamera.isActive)
        {
          this.vehicleMenuCamera.Activate();
        }
-       this.nextPosCamera1();
+       this.UpdateVehicleMenu();
        Function.Call("DO_SCREEN_FADE_IN", 0);
      }
 
@@ -162,7 +162,7 @@ namespace fire
      /// Character scene: changes the player model, teleports to the chosen spot and spawns one
      /// vehicle of the model behind id 1332 there.
      /// </summary>
-     private void missionMods3()
+     private void StartParamedicShift()
      {
        Function.Call("IGNORE_NEXT_RESTART", true);
        Player.Model = new Model("s_m_y_dealer_01");
@@ -243,7 +243,7 @@ namespace fire
      /// Fills the showcase slots for the spot index: three vehicles for 0 and 1, but only slot 0
      /// for 2. Any other value creates nothing.
      /// </summary>
-     private void spawnVehicles()
+     private void SpawnShowcaseVehicles()
      {
 
        int missionRefference = this.stationIndex;
@@ -331,7 +331,7 @@ namespace fire
      /// Puts the camera 8 units along the vehicle's local Y axis and 1 unit up, facing the chosen
      /// vehicle. For spot 2 only slot 0 is filled, so the index is held at 0 there.
      /// </summary>
-     private void nextPosCamera1()
+     private void UpdateVehicleMenu()
      {
        if (this.stationIndex == 2)
        {
@@ -430,12 +430,12 @@ namespace fire
          this.paramedicMenuCamera.Activate();
        }
 
-       // This uses the same flag as nextPosCamera; Return in either menu removes the draw handler
+       // This uses the same flag as UpdateStationMenu; Return in either menu removes the draw handler
        // and clears the flag.
        if (!this.stationOrParamedicCaptionVisible)
        {
          this.stationOrParamedicCaptionVisible = true;
-         this.PerFrameDrawing += this.finalCamera;
+         this.PerFrameDrawing += this.OnPerFrameDrawingParamedicMenu;
        }
      }
 
@@ -444,7 +444,7 @@ namespace fire
      /// Runs every frame. It draws a semi-transparent black strip near the bottom of the screen and
      /// the caption for the chosen spot on top of it.
      /// </summary>
-     private void finalCamera(object sender, GraphicsEventArgs eventArgs)
+     private void OnPerFrameDrawingParamedicMenu(object sender, GraphicsEventArgs eventArgs)
      {
       String missiontextmsg = "";
       	if (this.paramedicMenuIndex == 0)
