@@ -170,22 +170,22 @@ namespace fire
        this.onShift = true;
        if (this.paramedicMenuIndex == 0)
        {
-         Vehicle _param1;
+         Vehicle paramedicAmbulance;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -414.941f, 1319.78f, 17.1158f, 60f);
          Player.TeleportTo(new Vector3(-414.941f, 1319.78f, 17.1158f).ToGround());
-         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-434.373f, 1322.44f, 17.191f));
-         int _i0;
+         paramedicAmbulance = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-434.373f, 1322.44f, 17.191f));
+         int i;
          // This waits up to 600 tries of 5 ms each, so about 3 seconds, for the vehicle to appear.
          // If it still does not exist after that, a notice is shown and the scene goes on anyway.
-         for (_i0 = 0; _i0 < 600; _i0++)
+         for (i = 0; i < 600; i++)
            {
-             if (Game.Exists(_param1))
+             if (Game.Exists(paramedicAmbulance))
              {
                break;
              }
              this.Wait(5);
            }
-         if (!(Game.Exists(_param1)))
+         if (!(Game.Exists(paramedicAmbulance)))
          {
            Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
          }
@@ -193,40 +193,40 @@ namespace fire
        }
        else if (this.paramedicMenuIndex == 1)
        {
-         Vehicle _param1;
+         Vehicle paramedicAmbulance;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", -188.587f, -570.077f, 4.93811f, 60f);
          Player.TeleportTo(new Vector3(-188.587f, -570.077f, 4.93811f).ToGround());
-         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-208.943f, -548.118f, 4.67131f));
-         int _i0;
-         for (_i0 = 0; _i0 < 600; _i0++)
+         paramedicAmbulance = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(-208.943f, -548.118f, 4.67131f));
+         int i;
+         for (i = 0; i < 600; i++)
            {
-             if (Game.Exists(_param1))
+             if (Game.Exists(paramedicAmbulance))
              {
                break;
              }
              this.Wait(5);
            }
-         if (!(Game.Exists(_param1)))
+         if (!(Game.Exists(paramedicAmbulance)))
            {
              Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
            }
        }
        else if (this.paramedicMenuIndex == 2)
        {
-         Vehicle _param1;
+         Vehicle paramedicAmbulance;
          Function.Call("NEW_LOAD_SCENE_START_SPHERE", 59.3688f, 181.742f, 14.7552f, 60f);
          Player.TeleportTo(new Vector3(59.3688f, 181.742f, 14.7552f).ToGround());
-         _param1 = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(55.2718f, 174.206f, 14.6356f));
-         int _i0;
-         for (_i0 = 0; _i0 < 600; _i0++)
+         paramedicAmbulance = World.CreateVehicle(new Model(StringTable.Get(1332)), new Vector3(55.2718f, 174.206f, 14.6356f));
+         int i;
+         for (i = 0; i < 600; i++)
            {
-             if (Game.Exists(_param1))
+             if (Game.Exists(paramedicAmbulance))
              {
                break;
              }
              this.Wait(5);
            }
-           if (!(Game.Exists(_param1)))
+           if (!(Game.Exists(paramedicAmbulance)))
            {
              Function.Call(StringTable.Get(167), StringTable.Get(240), StringTable.Get(5910), 3000, 1);
            }
@@ -355,33 +355,33 @@ namespace fire
      private void UpdateStationMenu()
      {
        Player.Character.Visible = false;
-       float camheading = (float)0f;
-       Vector3 outrocamarr = new Vector3(0f, 0f, 0f);
-       int camrandref = this.stationMenuIndex;
+       float cameraHeading = (float)0f;
+       Vector3 cameraPosition = new Vector3(0f, 0f, 0f);
+       int stationIndex = this.stationMenuIndex;
 
-       if (camrandref == 0)
+       if (stationIndex == 0)
          {
-           outrocamarr = new Vector3(-260.715f, 1548.32f, 24.5746f);
-           camheading = (float)131.46f;
+           cameraPosition = new Vector3(-260.715f, 1548.32f, 24.5746f);
+           cameraHeading = (float)131.46f;
            Player.TeleportTo(new Vector3(-260.715f, 1548.32f, 24.5746f));
          }
-       else if (camrandref == 1)
+       else if (stationIndex == 1)
          {
-           outrocamarr = new Vector3(303.842f, -350.488f, 8.94522f);
-           camheading = (float)116.9f;
+           cameraPosition = new Vector3(303.842f, -350.488f, 8.94522f);
+           cameraHeading = (float)116.9f;
            Player.TeleportTo(new Vector3(303.842f, -350.488f, 8.94522f));
          }
-       else if (camrandref == 2)
+       else if (stationIndex == 2)
          {
-           outrocamarr = new Vector3(-372.597f, 221.721f, 16.6007f);
-           camheading = (float)90.0f;
+           cameraPosition = new Vector3(-372.597f, 221.721f, 16.6007f);
+           cameraHeading = (float)90.0f;
            Player.TeleportTo(new Vector3(-372.597f, 221.721f, 16.6007f));
          }
-       this.stationMenuCamera.Position = outrocamarr;
-       this.stationMenuCamera.Heading = camheading;
+       this.stationMenuCamera.Position = cameraPosition;
+       this.stationMenuCamera.Heading = cameraHeading;
        // The camera is told to look at its own position, so in effect only the heading set above
        // decides where it faces.
-       this.stationMenuCamera.LookAt(outrocamarr);
+       this.stationMenuCamera.LookAt(cameraPosition);
 
        if (!this.stationMenuCamera.isActive)
        {
@@ -403,26 +403,26 @@ namespace fire
        this.paramedicCameraPositions[0] = new Vector3(-433.492f, 1336.22f, 19.5423f);
        this.paramedicCameraPositions[1] = new Vector3(-219.668f, -567.883f, 9f);
        this.paramedicCameraPositions[2] = new Vector3(44.6092f, 174.755f, 18f);
-       float camheading = (float)0f;
+       float cameraHeading = (float)0f;
 
        if (this.paramedicMenuIndex == 0)
          {
-           camheading = (float)190f;
+           cameraHeading = (float)190f;
            Player.TeleportTo(new Vector3(-433.492f, 1336.22f, 19.5423f));
          }
        else if (this.paramedicMenuIndex == 1)
          {
-           camheading = (float)300f;
+           cameraHeading = (float)300f;
            Player.TeleportTo(new Vector3(-219.668f, -567.883f, 7.18819f));
          }
        else if (this.paramedicMenuIndex == 2)
          {
-           camheading = (float)291.41f;
+           cameraHeading = (float)291.41f;
            Player.TeleportTo(new Vector3(44.6092f, 174.755f, 14.593f));
          }
 
        this.paramedicMenuCamera.Position = this.paramedicCameraPositions[this.paramedicMenuIndex];
-       this.paramedicMenuCamera.Heading = camheading;
+       this.paramedicMenuCamera.Heading = cameraHeading;
        this.paramedicMenuCamera.LookAt(this.paramedicCameraPositions[this.paramedicMenuIndex]);
 
        if (!this.paramedicMenuCamera.isActive)
@@ -446,25 +446,25 @@ namespace fire
      /// </summary>
      private void OnPerFrameDrawingParamedicMenu(object sender, GraphicsEventArgs eventArgs)
      {
-      String missiontextmsg = "";
+      String captionText = "";
       	if (this.paramedicMenuIndex == 0)
          {
-            missiontextmsg = "Esse Blista IIxEx\nHmm... Qual cor de blista é essa mesmo? Azul?\nDefinitivamente, sabemos que Tadeu é essencial para o grupo,\npara melhor mencionar Tadeu, deixo o vídeo do Trace Bot Fórmula 1\nRenato Alves.";
+            captionText = "Esse Blista IIxEx\nHmm... Qual cor de blista é essa mesmo? Azul?\nDefinitivamente, sabemos que Tadeu é essencial para o grupo,\npara melhor mencionar Tadeu, deixo o vídeo do Trace Bot Fórmula 1\nRenato Alves.";
          }
          else if (this.paramedicMenuIndex == 1)
          {
-            missiontextmsg = "Esse Clãzinho\nHoje em dia a comunidade de Roleplay não é mais a mesma,\na não ser que o clãzinho tenha mudado - também - por nome Low leveis que\npensam em dinheiro, trocam o FiveM por USA 2.33,\nfalam mais em Bankroll do pai do que roleplay na VIPcity, de fato,\nalgo bem ridículo, que não poderia jogar GTA em primeiro lugar.";
+            captionText = "Esse Clãzinho\nHoje em dia a comunidade de Roleplay não é mais a mesma,\na não ser que o clãzinho tenha mudado - também - por nome Low leveis que\npensam em dinheiro, trocam o FiveM por USA 2.33,\nfalam mais em Bankroll do pai do que roleplay na VIPcity, de fato,\nalgo bem ridículo, que não poderia jogar GTA em primeiro lugar.";
          }
          else if (this.paramedicMenuIndex == 2)
          {
-            missiontextmsg = "E esse carro aqui na rodoviária antiga?\nAlguém guardou um Infernus na Rodoviária Antiga de Napoli?\nPorquê? Dinheiro? Transando de Cavalinho?";
+            captionText = "E esse carro aqui na rodoviária antiga?\nAlguém guardou um Infernus na Rodoviária Antiga de Napoli?\nPorquê? Dinheiro? Transando de Cavalinho?";
          }
       // Example for a 1280x720 screen: the strip is centred at 640 and about 686, is 1280 wide and
       // 125 high, with alpha 170 of 255.
       eventArgs.Graphics.DrawRectangle(Game.Resolution.Width / 2f, Game.Resolution.Height / 1.05f, Game.Resolution.Width, 125, Color.FromArgb(170, 0, 0, 0));
       // Example for a 1280x720 screen: the text starts at about 557 and 655, which is a little
       // left of centre and inside the strip.
-      eventArgs.Graphics.DrawText(missiontextmsg, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
+      eventArgs.Graphics.DrawText(captionText, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
      }
    }
 }

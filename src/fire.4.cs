@@ -222,7 +222,7 @@ namespace fire
                 calledAmbulance = World.CreateVehicle(new Model(StringTable.Get(1332)), World.GetNextPositionOnStreet(Player.Character.Position.Around(65f)));
                 // Polls up to 600 times with a 5 ms wait, about 3 seconds in all, until the game
                 // reports the vehicle exists.
-                for (int num = 0; num < 600; num++)
+                for (int i = 0; i < 600; i++)
                 {
                     if (Game.Exists(calledAmbulance))
                     {
@@ -252,7 +252,7 @@ namespace fire
                 // The crew are created at the vehicle's position and then warped into their seats.
                 // Driver comes first and the right front seat second.
                 ambulanceDriver = World.CreatePed(new Model(StringTable.Get(5971)), calledAmbulance.Position);
-                for (int num2 = 0; num2 < 600; num2++)
+                for (int i = 0; i < 600; i++)
                 {
                     if (Game.Exists(ambulanceDriver))
                     {
@@ -276,7 +276,7 @@ namespace fire
                     ambulanceDriver.WarpIntoVehicle(calledAmbulance, VehicleSeat.Driver);
                 }
                 ambulancePassenger = World.CreatePed(new Model(StringTable.Get(5971)), calledAmbulance.Position);
-                for (int num3 = 0; num3 < 600; num3++)
+                for (int i = 0; i < 600; i++)
                 {
                     if (Game.Exists(ambulancePassenger))
                     {
