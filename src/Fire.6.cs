@@ -355,26 +355,26 @@ namespace fire
      private void UpdateStationMenu()
      {
        Player.Character.Visible = false;
-       float cameraHeading = (float)0f;
+       float cameraHeading = 0f;
        Vector3 cameraPosition = new Vector3(0f, 0f, 0f);
        int stationIndex = this.stationMenuIndex;
 
        if (stationIndex == 0)
          {
            cameraPosition = new Vector3(-260.715f, 1548.32f, 24.5746f);
-           cameraHeading = (float)131.46f;
+           cameraHeading = 131.46f;
            Player.TeleportTo(new Vector3(-260.715f, 1548.32f, 24.5746f));
          }
        else if (stationIndex == 1)
          {
            cameraPosition = new Vector3(303.842f, -350.488f, 8.94522f);
-           cameraHeading = (float)116.9f;
+           cameraHeading = 116.9f;
            Player.TeleportTo(new Vector3(303.842f, -350.488f, 8.94522f));
          }
        else if (stationIndex == 2)
          {
            cameraPosition = new Vector3(-372.597f, 221.721f, 16.6007f);
-           cameraHeading = (float)90.0f;
+           cameraHeading = 90.0f;
            Player.TeleportTo(new Vector3(-372.597f, 221.721f, 16.6007f));
          }
        this.stationMenuCamera.Position = cameraPosition;
@@ -403,21 +403,21 @@ namespace fire
        this.paramedicCameraPositions[0] = new Vector3(-433.492f, 1336.22f, 19.5423f);
        this.paramedicCameraPositions[1] = new Vector3(-219.668f, -567.883f, 9f);
        this.paramedicCameraPositions[2] = new Vector3(44.6092f, 174.755f, 18f);
-       float cameraHeading = (float)0f;
+       float cameraHeading = 0f;
 
        if (this.paramedicMenuIndex == 0)
          {
-           cameraHeading = (float)190f;
+           cameraHeading = 190f;
            Player.TeleportTo(new Vector3(-433.492f, 1336.22f, 19.5423f));
          }
        else if (this.paramedicMenuIndex == 1)
          {
-           cameraHeading = (float)300f;
+           cameraHeading = 300f;
            Player.TeleportTo(new Vector3(-219.668f, -567.883f, 7.18819f));
          }
        else if (this.paramedicMenuIndex == 2)
          {
-           cameraHeading = (float)291.41f;
+           cameraHeading = 291.41f;
            Player.TeleportTo(new Vector3(44.6092f, 174.755f, 14.593f));
          }
 
