@@ -15,39 +15,32 @@ namespace fire
      /// </summary>
      private void OnDutyMarkersTick(object sender, EventArgs eventArgs)
      {
-       String _param0 = "_CREATE_LIGHT";
-       Function.Call(_param0, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            -271.885f, 1542.18f, 19.4199f, -2, 0.8, 255, 0, 0, 0
        });
 
-       String _param1 = "_CREATE_LIGHT";
-       Function.Call(_param1, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            286.831f, -335.313f, 3.95749f, -2, 0.8, 255, 0, 0, 0
        });
 
-       String _param2 = "_CREATE_LIGHT";
-       Function.Call(_param2, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            -380.26f, 224.97f, 13.7691f, -2, 0.8, 255, 0, 0, 0
        });
 
-       String _param3 = "_CREATE_LIGHT";
-       Function.Call(_param3, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            -414.941f, 1319.78f, 16f, -2, 0.8, 255, 255, 255, 0
        });
 
-       String _param4 = "_CREATE_LIGHT";
-       Function.Call(_param4, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            -188.587f, -570.077f, 4f, -2, 0.8, 255, 255, 255, 0
        });
 
-       String _param5 = "_CREATE_LIGHT";
-       Function.Call(_param5, new Parameter[] {
+       Function.Call("_CREATE_LIGHT", new Parameter[] {
            59.3688f, 181.742f, 14f, -2, 0.8, 255, 255, 255, 0
        });
        // The trigger points use a height about one unit above each light (20.4199 against
        // 19.4199), so the light sits near the player's feet when the one-unit test passes.
-       Vector3 blpublic2 = Player.Character.Position;
-       if (blpublic2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 1.0f)
+       if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
            // The handler is removed before the scene is built, because the build calls Wait and a
@@ -60,8 +53,7 @@ namespace fire
            return;
        }
 
-       Vector3 broker = Player.Character.Position;
-       if (broker.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 1.0f)
+       if (Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.OnDutyMarkersTick;
@@ -70,8 +62,7 @@ namespace fire
            return;
        }
 
-       Vector3 dream = Player.Character.Position;
-       if (dream.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 1.0f)
+       if (Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.OnDutyMarkersTick;
@@ -81,8 +72,7 @@ namespace fire
        }
 
 
-       Vector3 logo = Player.Character.Position;
-       if (logo.DistanceTo(new Vector3(-414.941f, 1319.78f, 17.1158f)) < 1.0f)
+       if (Player.Character.Position.DistanceTo(new Vector3(-414.941f, 1319.78f, 17.1158f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.OnDutyMarkersTick;
@@ -94,8 +84,7 @@ namespace fire
            this.StartParamedicShift();
            return;
        }
-       Vector3 kiff = Player.Character.Position;
-       if (kiff.DistanceTo(new Vector3(-188.587f, -570.077f, 4.93811f)) < 1.0f)
+       if (Player.Character.Position.DistanceTo(new Vector3(-188.587f, -570.077f, 4.93811f)) < 1.0f)
        {
            Game.FadeScreenIn(450, true);
            Tick -= this.OnDutyMarkersTick;
@@ -246,9 +235,7 @@ namespace fire
      private void SpawnShowcaseVehicles()
      {
 
-       int missionRefference = this.stationIndex;
-
-       switch (missionRefference)
+       switch (this.stationIndex)
          {
            case 0:
 
