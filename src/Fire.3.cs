@@ -541,10 +541,9 @@ namespace fire
                                     Function.Call("SET_LIGHT_DIRECTION", ladderRescueLight, 0.16f, 0.3f, 0.55f);
                                     Function.Call("SET_LIGHT_INTENSITY", ladderRescueLight, 1);
                                     ladderRescueLight.Activate();
-                                    Model LadderBox = new Model("ex_prop_offroad_ladder_01");
                                     // The prop is spawned at the player's position and attached to
                                     // the right hand at 470.
-                                    GTA.Object ladderProp = World.CreateObject(LadderBox, new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
+                                    GTA.Object ladderProp = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
                                     for (int i = 0; i < 600; i++)
                                     {
                                         if (Game.Exists(ladderProp))
