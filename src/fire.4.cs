@@ -14,8 +14,7 @@ namespace fire
             // every tick while its key is down and stops on release.
             if (ladderControlActive)
             {
-                // 37, 38, 39 and 40 are the Left, Up, Right and Down arrow key codes.
-                if (37 == (int)e.Key)
+                if (Keys.Left == e.Key)
                 {
                     ladderLeftKeyHeld = false;
                     // Stops the sound that plays while the part moves, then plays the one-shot
@@ -23,21 +22,21 @@ namespace fire
                     ladderLoopSound.Stop();
                     ladderEndSound.Play();
                 }
-                if (39 == (int)e.Key)
+                if (Keys.Right == e.Key)
                 {
                     ladderRightKeyHeld = false;
                     ladderLoopSound.Stop();
                     ladderEndSound.Play();
                 }
 
-                if (38 == (int)e.Key)
+                if (Keys.Up == e.Key)
                 {
                     ladderUpKeyHeld = false;
                     ladderLoopSound.Stop();
                     ladderEndSound.Play();
                 }
 
-                if (40 == (int)e.Key)
+                if (Keys.Down == e.Key)
                 {
                     ladderDownKeyHeld = false;
                     ladderLoopSound.Stop();
@@ -48,19 +47,19 @@ namespace fire
             // These flags only stop turning or lifting. No sound is tied to this group.
             if (stretcherPullActive)
             {
-                if (37 == (int)e.Key)
+                if (Keys.Left == e.Key)
                 {
                     pullLeftKeyHeld = false;
                 }
-                if (39 == (int)e.Key)
+                if (Keys.Right == e.Key)
                 {
                     pullRightKeyHeld = false;
                 }
-                if (38 == (int)e.Key)
+                if (Keys.Up == e.Key)
                 {
                     pullUpKeyHeld = false;
                 }
-                if (40 == (int)e.Key)
+                if (Keys.Down == e.Key)
                 {
                     pullDownKeyHeld = false;
                 }
@@ -69,13 +68,13 @@ namespace fire
             // Close.
             if (doorCuttingActive)
             {
-                if (37 == (int)e.Key)
+                if (Keys.Left == e.Key)
                 {
                     leftFrontDoorKeyHeld = false;
                     jawsLoopSound.Stop();
                     jawsEndSound.Play();
                 }
-                if (39 == (int)e.Key)
+                if (Keys.Right == e.Key)
                 {
                     rightFrontDoorKeyHeld = false;
                     jawsLoopSound.Stop();
