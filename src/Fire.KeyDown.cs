@@ -543,22 +543,22 @@ namespace fire
                                     ladderRescueLight.Activate();
                                     // The prop is spawned at the player's position and attached to
                                     // the right hand at 470.
-                                    GTA.Object ladderProp = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
+                                    GTA.Object rescueLadder = World.CreateObject(new Model("ex_prop_offroad_ladder_01"), new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
                                     for (int i = 0; i < 600; i++)
                                     {
-                                        if (Game.Exists(ladderProp))
+                                        if (Game.Exists(rescueLadder))
                                         {
                                             break;
                                         }
                                         Wait(5);
                                     }
-                                    if (!Game.Exists(ladderProp))
+                                    if (!Game.Exists(rescueLadder))
                                     {
                                         Function.Call("PLAY_SOUND_FRONTEND", "NAV_UP_DOWN", Strings.LadderError, 3000, 1);
                                     }
                                     else
                                     {
-                                        ladderProp.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0f), new Vector3(0f, 0f, 0f));
+                                        rescueLadder.AttachToPed(Player.Character, Bone.RightHand, new Vector3(0.03f, -0.02f, 0f), new Vector3(0f, 0f, 0f));
                                         Player.Character.Task.PlayAnimation(new AnimationSet("arm_wrestling"), "pickup_box", 1f, AnimationFlags.Unknown11 | AnimationFlags.Unknown09 | AnimationFlags.Unknown05);
                                         treatmentRunning = true;
                                         PerFrameDrawing += OnPerFrameDrawingTreatmentPanel;
@@ -568,10 +568,10 @@ namespace fire
                                         Interval = 1200;
                                         Tick += OnTreatmentTick;
                                         Wait(14500);
-                                        if (Game.Exists(ladderProp))
+                                        if (Game.Exists(rescueLadder))
                                         {
-                                            ladderProp.Detach();
-                                            ladderProp.Delete();
+                                            rescueLadder.Detach();
+                                            rescueLadder.Delete();
                                         }
                                         Wait(50);
                                         PerFrameDrawing -= OnPerFrameDrawingTreatmentPanel;

@@ -344,21 +344,21 @@ namespace fire
        Player.Character.Visible = false;
        float cameraHeading = 0f;
        Vector3 cameraPosition = new Vector3(0f, 0f, 0f);
-       int stationIndex = this.stationMenuIndex;
+       int shownStation = this.stationMenuIndex;
 
-       if (stationIndex == 0)
+       if (shownStation == 0)
          {
            cameraPosition = new Vector3(-260.715f, 1548.32f, 24.5746f);
            cameraHeading = 131.46f;
            Player.TeleportTo(new Vector3(-260.715f, 1548.32f, 24.5746f));
          }
-       else if (stationIndex == 1)
+       else if (shownStation == 1)
          {
            cameraPosition = new Vector3(303.842f, -350.488f, 8.94522f);
            cameraHeading = 116.9f;
            Player.TeleportTo(new Vector3(303.842f, -350.488f, 8.94522f));
          }
-       else if (stationIndex == 2)
+       else if (shownStation == 2)
          {
            cameraPosition = new Vector3(-372.597f, 221.721f, 16.6007f);
            cameraHeading = 90.0f;
