@@ -716,7 +716,7 @@ namespace fire
                     Player.Character.FreezePosition = false;
                 }
             }
-            // While the ladderControlCam camera is active, the four arrow keys set rotation flags that
+            // While the ladder control camera is active, the four arrow keys set rotation flags that
             // OnLadderControlTick reads on each tick.
             if (ladderControlActive)
             {
