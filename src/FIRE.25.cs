@@ -9,7 +9,7 @@ namespace fire
     public partial class Fire : GTA.Script
     {
         /// <summary>
-        /// Undoes what OntickActor sets up: the drawing and key handlers, the two native calls on
+        /// Undoes what StartNamedUnitBuildingFireCall sets up: the drawing and key handlers, the two native calls on
         /// the stored handle and the marker. The call flags are cleared here so the next call
         /// starts fresh.
         /// </summary>
@@ -33,7 +33,7 @@ namespace fire
             // deleted when it still exists.
             if (Game.Exists(calloutBlip)) calloutBlip.Delete();
         }
-        void c2d54aef3fead22802b1880ca5459e0f1()
+        void StartNamedUnitBuildingFireCall()
         {
             if (onMission)
             {

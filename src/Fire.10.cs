@@ -17,7 +17,7 @@ namespace fire
         /// blip, then starts the per-frame drawing and tick loop. The fields hold their values
         /// across calls, so an incident persists until some other code clears the flag.
         /// </summary>
-        private void c1f41804c9786158cff11cc6f830eae02()
+        private void StartFixedSiteBuildingFireCall()
         {
             // Both flags must be set, or nothing happens: no handlers are added and no state
             // changes.

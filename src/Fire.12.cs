@@ -15,7 +15,7 @@ namespace fire
         /// speech, marks it on the map with a route, and spawns a burning vehicle there. The tick
         /// handler is attached in every case where both checks pass.
         /// </summary>
-        private void cc43fb0d2805d8fe8f00df950559abb20()
+        private void StartBurningVehicleCall()
         {
             if (onMission)
             {

@@ -66,7 +66,7 @@ namespace fire
                 else
                 {
                     // This two-key table (the first selector, then call type 1, 2, 5 or other) is
-                    // repeated word for word in onKeyDown, setup and CruiserTick. A change to one
+                    // repeated word for word in onKeyDown, StartReportingPersonCall and CruiserTick. A change to one
                     // copy must be made in all of them, or the spoken phrase will differ between
                     // announcing, aborting and arriving.
                     if (stationIndex == 0)
@@ -105,7 +105,7 @@ namespace fire
                     Prompt TTS =TTS_call.SpeakAsync(unitPhrase + " was not needed.");
                     TTS_call.Rate = -2;
                     // abort() also detaches onKeyDown, so a second press of either key does
-                    // nothing until setup attaches the handler again. The arrival ticks go first,
+                    // nothing until StartReportingPersonCall attaches the handler again. The arrival ticks go first,
                     // as on the activate path.
                     Tick -= new EventHandler(OnVehicleArrivalTick);
                     Tick -= new EventHandler(CruiserTick);
@@ -155,9 +155,9 @@ namespace fire
             }
         }
         #endregion abort
-        #region c481974d6bacc525134f3bb7e9a6ac639
+        #region StartReportingPersonCall
         /// <summary>
-        /// abort() shares its tear-down flags with the failure paths in setup;
+        /// abort() shares its tear-down flags with the failure paths in StartReportingPersonCall;
         /// unitAvailable = true is set on every exit path.
         /// </summary>
         private void abort()
@@ -176,9 +176,9 @@ namespace fire
             if (Game.Exists(ped_target))
                 ped_target.NoLongerNeeded();
         }
-        private void c481974d6bacc525134f3bb7e9a6ac639()
+        private void StartReportingPersonCall()
         {
-            // setup acts only when both flags are set. It attaches onKeyDown first, so the player
+            // StartReportingPersonCall acts only when both flags are set. It attaches onKeyDown first, so the player
             // can abort while the spawn loops below are still waiting; removing it first keeps one
             // copy when the call is drawn again.
             if (onMission)
@@ -364,7 +364,7 @@ namespace fire
                 }
             }
         }
-        #endregion c481974d6bacc525134f3bb7e9a6ac639
+        #endregion StartReportingPersonCall
         private void CruiserTick(object sender, EventArgs e)
         {
             // A 15-unit radius counts as arrival. The flag ensures the arrival block runs once

@@ -46,7 +46,7 @@ namespace fire
                         // Cases 1, 7, 8 and 9 call the same method, so it runs on 4 of the 9
                         // possible draws. The other five methods get 1 in 9 each.
                         case 1:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 2:
                             StartBuildingVictimCall();
@@ -64,13 +64,13 @@ namespace fire
                             StartNavigationPointCall();
                             break;
                         case 7:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 8:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 9:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                     }
                 }
@@ -90,7 +90,7 @@ namespace fire
                     switch (encounterPick)
                     {
                         case 1:
-                            cc43fb0d2805d8fe8f00df950559abb20();
+                            StartBurningVehicleCall();
                             break;
                         case 2:
                             StartBuildingVictimCall();
@@ -126,10 +126,10 @@ namespace fire
                             StartVehicleFireCall();
                             break;
                         case 13:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 14:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 15:
                             StartStreetFireCall();
@@ -138,10 +138,10 @@ namespace fire
                             StartStreetFireCall();
                             break;
                         case 17:
-                            c2d54aef3fead22802b1880ca5459e0f1();
+                            StartNamedUnitBuildingFireCall();
                             break;
                         case 18:
-                            c2d54aef3fead22802b1880ca5459e0f1();
+                            StartNamedUnitBuildingFireCall();
                             break;
                     }
                 }
@@ -160,7 +160,7 @@ namespace fire
                     switch (encounterPick)
                     {
                         case 1:
-                            cc43fb0d2805d8fe8f00df950559abb20();
+                            StartBurningVehicleCall();
                             break;
                         case 2:
                             StartLargeBuildingFireCall();
@@ -175,7 +175,7 @@ namespace fire
                             StartVehicleFireCall();
                             break;
                         case 6:
-                            c1f41804c9786158cff11cc6f830eae02();
+                            StartFixedSiteBuildingFireCall();
                             break;
                         case 7:
                             StartStreetFireCall();
@@ -198,7 +198,7 @@ namespace fire
                     switch (encounterPick)
                     {
                         case 1:
-                            c481974d6bacc525134f3bb7e9a6ac639();
+                            StartReportingPersonCall();
                             break;
                         case 2:
                             StartBreakdownCall();
