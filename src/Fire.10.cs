@@ -27,8 +27,8 @@ namespace fire
                 {
                     // This subscription sits outside the one-incident guard, so it runs on every
                     // call that passes both outer checks; removing it first keeps one copy.
-                    KeyDown -= new GTA.KeyEventHandler(keyup_handler);
-                    KeyDown += new GTA.KeyEventHandler(keyup_handler);
+                    KeyDown -= new GTA.KeyEventHandler(OnFixedSiteBuildingFireKeyDown);
+                    KeyDown += new GTA.KeyEventHandler(OnFixedSiteBuildingFireKeyDown);
 
                     // Start empty so the later concatenations still work if no location branch
                     // assigns them.
@@ -450,14 +450,14 @@ namespace fire
                     roomHandle = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
                     Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), (float)calloutX, (float)calloutY, (float)calloutZ });
 
-                    // A 10 ms interval makes TickHandler run close to every frame once it is
+                    // A 10 ms interval makes OnFixedSiteBuildingFireTick run close to every frame once it is
                     // subscribed.
                     base.Interval = 10;
                     // The tick handler is hooked last, after the coordinates and the native state
                     // above exist, so its first run sees a complete incident. As with the key
                     // handler, one copy is kept.
-                    base.Tick -= new EventHandler(OnTick);
-                    base.Tick += new EventHandler(OnTick);
+                    base.Tick -= new EventHandler(OnFixedSiteBuildingFireTick);
+                    base.Tick += new EventHandler(OnFixedSiteBuildingFireTick);
                 }
             }
         }

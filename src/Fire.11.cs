@@ -13,11 +13,11 @@ namespace fire
 
         // Here are all key events
 
-        private void keyup_handler(object sender, GTA.KeyEventArgs e)
+        private void OnFixedSiteBuildingFireKeyDown(object sender, GTA.KeyEventArgs e)
         {
 
             // This key repeats the call: it rebuilds the same text chosen on arrival and speaks it
-            // again, then ends the mission through statistic.
+            // again, then ends the mission through EndFixedSiteBuildingFireCall.
             if (firstCallKey == e.Key)
             {
 
@@ -75,7 +75,7 @@ namespace fire
                 }
 
                 // Which ending is added depends on whether the fire stage is active, the same flag
-                // that gates fire lighting in OnTick.
+                // that gates fire lighting in OnFixedSiteBuildingFireTick.
                 if (incidentHasFire == false)
                 {
                     Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_01"));
@@ -87,15 +87,15 @@ namespace fire
                 // The rate is changed only after SpeakAsync has queued the prompt.
                 TTS_call.Rate = -2;
 
-                // statistic removes the key handler, so once a key has been handled no later key
-                // press is seen until the handler is added again. OnTick is removed first, as the
+                // EndFixedSiteBuildingFireCall removes the key handler, so once a key has been handled no later key
+                // press is seen until the handler is added again. OnFixedSiteBuildingFireTick is removed first, as the
                 // cancel key does, so nothing more happens at the site.
-                this.Tick -= new EventHandler(this.OnTick);
-                statistic();
+                this.Tick -= new EventHandler(this.OnFixedSiteBuildingFireTick);
+                EndFixedSiteBuildingFireCall();
             }
 
 
-            // This key cancels the call: besides speaking, it stops OnTick so no fires are lit and
+            // This key cancels the call: besides speaking, it stops OnFixedSiteBuildingFireTick so no fires are lit and
             // no arrival step runs.
             if (secondCallKey == e.Key)
             {
@@ -155,16 +155,16 @@ namespace fire
                     TTS_call.SpeakAsync(text_fire + A._("$misn_OK_03"));
                     TTS_call.Rate = -2;
 
-                    // The tick handler is removed before statistic runs; the key handler and
-                    // overlay are removed inside statistic.
-                    this.Tick -= new EventHandler(this.OnTick);
-                    statistic();
+                    // The tick handler is removed before EndFixedSiteBuildingFireCall runs; the key handler and
+                    // overlay are removed inside EndFixedSiteBuildingFireCall.
+                    this.Tick -= new EventHandler(this.OnFixedSiteBuildingFireTick);
+                    EndFixedSiteBuildingFireCall();
                 
             }
         }
 
 
-        private void OnTick(object sender, EventArgs e)
+        private void OnFixedSiteBuildingFireTick(object sender, EventArgs e)
         {
             Vector3 player_pos;
 
@@ -283,9 +283,9 @@ namespace fire
             if (player_pos.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
             {
                 // The marker is deleted on every tick while the player is within 15 units, not
-                // just the first, and Game.Exists is not checked here as it is in statistic.
+                // just the first, and Game.Exists is not checked here as it is in EndFixedSiteBuildingFireCall.
                 calloutBlip.Delete();
-                // This flag makes the arrival sound and speech play only once; statistic sets it
+                // This flag makes the arrival sound and speech play only once; EndFixedSiteBuildingFireCall sets it
                 // back to false for the next call.
                 if (arrivedOnScene == false)
                 {
@@ -358,9 +358,9 @@ namespace fire
 
                     
                     Function.Call(A._("PLAY_SOUND_FRONTEND"), A._("$snd_01"), A._("$misn_ob_09"), 4000, 1);
-                    // Unsubscribing ends this handler's per-tick work; OnTick will not run again
+                    // Unsubscribing ends this handler's per-tick work; OnFixedSiteBuildingFireTick will not run again
                     // until it is subscribed anew.
-                    this.Tick -= new EventHandler(this.OnTick);
+                    this.Tick -= new EventHandler(this.OnFixedSiteBuildingFireTick);
                 }
             }
         }
@@ -369,22 +369,22 @@ namespace fire
         /// <summary>
         /// Ends the mission: removes the overlay and key handler, resets the state flags so a new
         /// call can start, and deletes the marker if it still exists. It does not unsubscribe
-        /// OnTick, so each caller that needs that does it itself.
+        /// OnFixedSiteBuildingFireTick, so each caller that needs that does it itself.
         /// </summary>
-        private void statistic()
+        private void EndFixedSiteBuildingFireCall()
         {
             // The same room handle is deleted twice in a row.
             Function.Call(A._("DELETE_ROOM"), roomHandle);
             Function.Call(A._("DELETE_ROOM"), roomHandle);
             PerFrameDrawing -= OnPerFrameDrawingCalloutInfo;
             calloutInfoVisible = false;
-            KeyDown -= keyup_handler;
+            KeyDown -= OnFixedSiteBuildingFireKeyDown;
             sceneFireStarted = false;
             calloutAssigned = false;
             calloutActive = false;
             arrivedOnScene = false;
             unitAvailable = true;
-            // The marker may already be gone after OnTick deleted it on arrival, so Game.Exists
+            // The marker may already be gone after OnFixedSiteBuildingFireTick deleted it on arrival, so Game.Exists
             // guards the second delete.
             if (Game.Exists(calloutBlip))
             {
@@ -396,7 +396,7 @@ namespace fire
 
 
         /// <summary>
-        /// Runs every frame while subscribed; statistic removes it, which is what clears the
+        /// Runs every frame while subscribed; EndFixedSiteBuildingFireCall removes it, which is what clears the
         /// overlay when the mission ends.
         /// </summary>
         private void OnPerFrameDrawingCalloutInfo(object sender, GraphicsEventArgs e)

@@ -27,8 +27,8 @@ namespace fire
                     // This handler is attached before the calloutActive check. Key handling is
                     // therefore wired up even when a callout is already running; removing it first
                     // keeps one copy, so a key press is handled once.
-                    KeyDown -= new GTA.KeyEventHandler(OnCalloutKeyDown);
-                    KeyDown += new GTA.KeyEventHandler(OnCalloutKeyDown);
+                    KeyDown -= new GTA.KeyEventHandler(OnBurningVehicleKeyDown);
+                    KeyDown += new GTA.KeyEventHandler(OnBurningVehicleKeyDown);
                     // text5 is the sentence spoken by speech synthesis. It stays empty unless one
                     // of the site cases below assigns it.
                     string text5 = "";
@@ -1821,8 +1821,8 @@ namespace fire
                     // both checks passed, even if a callout was already active; as with the key
                     // handler, one copy is kept.
                     Interval = 10;
-                    Tick -= new EventHandler(onTick);
-                    Tick += new EventHandler(onTick);
+                    Tick -= new EventHandler(OnBurningVehicleTick);
+                    Tick += new EventHandler(OnBurningVehicleTick);
                 }
             }
         }

@@ -38,7 +38,7 @@ namespace fire
 		/// Both keys speak the call text and then stop the call; only the closing phrase differs,
 		/// and afterwards EndBurningVehicleCall removes this handler so later presses do nothing.
 		/// </summary>
-		private void OnCalloutKeyDown(object sender, GTA.KeyEventArgs e)
+		private void OnBurningVehicleKeyDown(object sender, GTA.KeyEventArgs e)
 		{
 			if (this.firstCallKey == e.Key)
 			{
@@ -95,9 +95,9 @@ namespace fire
 				// Rate is set after SpeakAsync is queued, so the slower rate comes from the
 				// synthesizer's own state, not from this call.
 				this.TTS_call.Rate = -2;
-				// Unhooking onTick before EndBurningVehicleCall means declining or accepting ends the arrival
+				// Unhooking OnBurningVehicleTick before EndBurningVehicleCall means declining or accepting ends the arrival
 				// check, so the arrival message can no longer play for this call.
-				base.Tick -= new EventHandler(this.onTick);
+				base.Tick -= new EventHandler(this.OnBurningVehicleTick);
 				this.EndBurningVehicleCall();
 			}
 			if (this.secondCallKey == e.Key)
@@ -151,12 +151,12 @@ namespace fire
 				}
 				this.TTS_call.SpeakAsync(text + StringManipulator.StartupStuff(16190));
 				this.TTS_call.Rate = -2;
-				base.Tick -= new EventHandler(this.onTick);
+				base.Tick -= new EventHandler(this.OnBurningVehicleTick);
 				this.EndBurningVehicleCall();
 			}
 		}
 
-		private void onTick(object sender, EventArgs e)
+		private void OnBurningVehicleTick(object sender, EventArgs e)
 		{
 			// Arrival is reached within 12 units of the stored fire position; the blip is deleted
 			// on every tick spent inside that radius.
@@ -231,7 +231,7 @@ namespace fire
 					};
 					// The native call takes two text parameters followed by 4000 and 1.
 					Function.Call(nh, vec);
-					base.Tick -= new EventHandler(this.onTick);
+					base.Tick -= new EventHandler(this.OnBurningVehicleTick);
 				}
 			}
 		}
@@ -242,7 +242,7 @@ namespace fire
 			// and truck are checked with Game.Exists first because either may already be gone.
 			base.PerFrameDrawing -= new GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
 			this.calloutInfoVisible = false;
-			base.KeyDown -= new GTA.KeyEventHandler(this.OnCalloutKeyDown);
+			base.KeyDown -= new GTA.KeyEventHandler(this.OnBurningVehicleKeyDown);
 			this.calloutAssigned = false;
 			this.calloutActive = false;
 			this.arrivedOnScene = false;

@@ -66,7 +66,7 @@ namespace fire
                 else
                 {
                     // This two-key table (the first selector, then call type 1, 2, 5 or other) is
-                    // repeated word for word in onKeyDown, StartReportingPersonCall and CruiserTick. A change to one
+                    // repeated word for word in onKeyDown, StartReportingPersonCall and OnReportingPersonTick. A change to one
                     // copy must be made in all of them, or the spoken phrase will differ between
                     // announcing, aborting and arriving.
                     if (stationIndex == 0)
@@ -108,7 +108,7 @@ namespace fire
                     // nothing until StartReportingPersonCall attaches the handler again. The arrival ticks go first,
                     // as on the activate path.
                     Tick -= new EventHandler(OnVehicleArrivalTick);
-                    Tick -= new EventHandler(CruiserTick);
+                    Tick -= new EventHandler(OnReportingPersonTick);
                     abort();
                 }
             }
@@ -150,7 +150,7 @@ namespace fire
                 // Both tick handlers are removed before abort(), so no per-tick logic touches the
                 // entities that abort() deletes or releases.
                 Tick -= new EventHandler(OnVehicleArrivalTick);
-                Tick -= new EventHandler(CruiserTick);
+                Tick -= new EventHandler(OnReportingPersonTick);
                 abort();
             }
         }
@@ -216,7 +216,7 @@ namespace fire
                         else
                             unitPhrase = "for probable engine fire at ";
                     }
-                    // The notification, the spawns, the blip, the announcement and CruiserTick come
+                    // The notification, the spawns, the blip, the announcement and OnReportingPersonTick come
                     // only when this flag is false. The flag becomes true once the caller's blip is
                     // placed, so a repeat setup call does not show them again.
                     if (!calloutActive)
@@ -357,15 +357,15 @@ namespace fire
                             TTS_call.Rate = -3;
                         }
                         Interval = 10;
-                        // CruiserTick is attached last, after the ped and the blip exist, because it
+                        // OnReportingPersonTick is attached last, after the ped and the blip exist, because it
                         // reads the ped's position and deletes the blip.
-                        Tick += new EventHandler(CruiserTick);
+                        Tick += new EventHandler(OnReportingPersonTick);
                     }
                 }
             }
         }
         #endregion StartReportingPersonCall
-        private void CruiserTick(object sender, EventArgs e)
+        private void OnReportingPersonTick(object sender, EventArgs e)
         {
             // A 15-unit radius counts as arrival. The flag ensures the arrival block runs once
             // even if the handler fires again before it is detached.
@@ -411,7 +411,7 @@ namespace fire
                 Function.Call(Strings.Get(167), Strings.Get(240), "[34,118,242,17,28,107]", 4000, 1);
                 // The handler detaches itself after the one-time arrival, so the arrival sound and
                 // speech are not repeated on later ticks.
-                Tick -= new EventHandler(CruiserTick);
+                Tick -= new EventHandler(OnReportingPersonTick);
             }
         }
 
