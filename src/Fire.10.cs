@@ -32,10 +32,10 @@ namespace fire
 
                     // Start empty so the later concatenations still work if no location branch
                     // assigns them.
-                    string areaname = "";
-                    string sstreet = "";
+                    string announcementText = "";
+                    string unitLabel = "";
 
-                    // The street text depends on both the district and the second selector.
+                    // The unit label depends on both the district and the second selector.
                     // Selector value 5 maps to the same entry in every district, so a call with
                     // that value sounds the same wherever it happens. District 2 and any other
                     // district only use the fallback entry unless the selector is 5.
@@ -43,47 +43,47 @@ namespace fire
                     {
                         if (unitType == 1)
                         {
-                            sstreet = Strings.Get(780);
+                            unitLabel = Strings.Get(780);
                         }
                         else if (unitType == 2)
                         {
-                            sstreet = Strings.Get(805);
+                            unitLabel = Strings.Get(805);
                         }
                         else if (unitType == 5)
                         {
-                            sstreet = Strings.Get(9509);
+                            unitLabel = Strings.Get(9509);
                         }
                         else
                         {
-                            sstreet = Strings.Get(841);
+                            unitLabel = Strings.Get(841);
                         }
                     }
                     else if (stationIndex == 1)
                     {
                         if (unitType == 1)
                         {
-                            sstreet = Strings.Get(858);
+                            unitLabel = Strings.Get(858);
                         }
                         else if (unitType == 2)
                         {
-                            sstreet = Strings.Get(881);
+                            unitLabel = Strings.Get(881);
                         }
                         else if (unitType == 5)
                         {
-                            sstreet = Strings.Get(9509);
+                            unitLabel = Strings.Get(9509);
                         }
                         else
                         {
-                            sstreet = Strings.Get(900);
+                            unitLabel = Strings.Get(900);
                         }
                     }
                     else if (unitType == 5)
                     {
-                        sstreet = Strings.Get(9509);
+                        unitLabel = Strings.Get(9509);
                     }
                     else
                     {
-                        sstreet = Strings.Get(919);
+                        unitLabel = Strings.Get(919);
                     }
 
                     // Only one incident is set up at a time. While this flag is set, a repeat call
@@ -95,174 +95,174 @@ namespace fire
                         {
                             // Next(14) yields 0 to 13, so each of the fourteen locations is picked
                             // with a chance of 1 in 14.
-                            int stallion = randomSource.Next(14);
-                            if (stallion == 0)
+                            int siteChoice = randomSource.Next(14);
+                            if (siteChoice == 0)
                             {
                                 calloutX = -436.215f;
                                 calloutY = 1193.91f;
                                 calloutZ = 13.052f;
                                 calloutDescription = Strings.Get(9526)
-                                        + sstreet
+                                        + unitLabel
                                         + Strings.Get(9714);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(9939);
                             }
-                            else if (stallion == 1)
+                            else if (siteChoice == 1)
                             {
                                 calloutX = -334.5793f;
                                 calloutY = 1393.891f;
                                 calloutZ = 12.91819f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(10283);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(10445);
                             }
-                            else if (stallion == 2)
+                            else if (siteChoice == 2)
                             {
                                 calloutX = -423.6433f;
                                 calloutY = 1473.618f;
                                 calloutZ = 20.16426f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(10579);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(10731);
                             }
-                            else if (stallion == 3)
+                            else if (siteChoice == 3)
                             {
                                 calloutX = -281.053f;
                                 calloutY = 1354.422f;
                                 calloutZ = 25.63556f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(10852);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(11016);
                             }
-                            else if (stallion == 4)
+                            else if (siteChoice == 4)
                             {
                                 calloutX = 20.09381f;
                                 calloutY = 981.6256f;
                                 calloutZ = 15.64396f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(11152);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(11330);
                             }
-                            else if (stallion == 5)
+                            else if (siteChoice == 5)
                             {
                                 calloutX = 6.258862f;
                                 calloutY = 864.5046f;
                                 calloutZ = 13.18503f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(11478);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(11593);
                             }
-                            else if (stallion == 6)
+                            else if (siteChoice == 6)
                             {
                                 calloutX = 68.05548f;
                                 calloutY = 799.1118f;
                                 calloutZ = 15.16314f;
                                 calloutDescription = Strings.Get(11676)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(11876);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(12024);
                             }
-                            else if (stallion == 7)
+                            else if (siteChoice == 7)
                             {
                                 calloutX = 22.7133f;
                                 calloutY = 810.4003f;
                                 calloutZ = 14.71802f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(12139);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(12305);
                             }
-                            else if (stallion == 8)
+                            else if (siteChoice == 8)
                             {
                                 calloutX = -165.4155f;
                                 calloutY = 595.9675f;
                                 calloutZ = 14.71446f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(12443);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(12623);
                             }
-                            else if (stallion == 9)
+                            else if (siteChoice == 9)
                             {
                                 calloutX = -174.307f;
                                 calloutY = 288.1329f;
                                 calloutZ = 14.82508f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(12781);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(12969);
                             }
-                            else if (stallion == 10)
+                            else if (siteChoice == 10)
                             {
                                 calloutX = -435.3445f;
                                 calloutY = 453.5059f;
                                 calloutZ = 10.39997f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(13127);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(13269);
                             }
-                            else if (stallion == 11)
+                            else if (siteChoice == 11)
                             {
                                 calloutX = 101.3039f;
                                 calloutY = 845.1044f;
                                 calloutZ = 15.79323f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(13378);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(13524);
                             }
-                            else if (stallion == 12)
+                            else if (siteChoice == 12)
                             {
                                 calloutX = 113.2665f;
                                 calloutY = 641.0382f;
                                 calloutZ = 14.82164f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(13635);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(13779);
                             }
-                            else if (stallion == 13)
+                            else if (siteChoice == 13)
                             {
                                 calloutX = -389.4873f;
                                 calloutY = 244.1571f;
                                 calloutZ = 15.34682f;
                                 calloutDescription = Strings.Get(13890)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(14090);
 
-                                areaname = Strings.Get(9872)
-                                        + sstreet
+                                announcementText = Strings.Get(9872)
+                                        + unitLabel
                                         + Strings.Get(14244);
                             }
                         }
@@ -271,93 +271,93 @@ namespace fire
                             // Next(6) yields 0 to 5, one location each. Districts 1 and 2 share
                             // this pool. Any other district value leaves the coordinates and texts
                             // from the previous incident.
-                            int num = randomSource.Next(6);
-                            if (num == 0)
+                            int siteChoice = randomSource.Next(6);
+                            if (siteChoice == 0)
                             {
                                 calloutX = -435.5181f;
                                 calloutY = 453.737f;
                                 calloutZ = 10.39999f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(14363);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(14503);
                             }
-                            else if (num == 1)
+                            else if (siteChoice == 1)
                             {
                                 calloutX = -123.0201f;
                                 calloutY = 63.05987f;
                                 calloutZ = 14.80825f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(14612);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(14742);
                             }
-                            else if (num == 2)
+                            else if (siteChoice == 2)
                             {
                                 calloutX = -234.5613f;
                                 calloutY = 47.28554f;
                                 calloutZ = 15.6936f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(14841);
 
-                                areaname = Strings.Get(9872)
-                                        + sstreet
+                                announcementText = Strings.Get(9872)
+                                        + unitLabel
                                         + Strings.Get(14993);
                             }
-                            else if (num == 3)
+                            else if (siteChoice == 3)
                             {
                                 calloutX = 93.63678f;
                                 calloutY = -692.1331f;
                                 calloutZ = 14.77908f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(15114);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(15260);
                             }
-                            else if (num == 4)
+                            else if (siteChoice == 4)
                             {
                                 calloutX = -587.8139f;
                                 calloutY = 79.77171f;
                                 calloutZ = 5.222072f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(15375);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(15488);
                             }
-                            else if (num == 5)
+                            else if (siteChoice == 5)
                             {
                                 calloutX = -616.8261f;
                                 calloutY = 136.1083f;
                                 calloutZ = 4.816168f;
                                 calloutDescription = Strings.Get(10085)
-                                + sstreet
+                                + unitLabel
                                 + Strings.Get(15571);
 
-                                areaname = Strings.Get(9872) + sstreet
+                                announcementText = Strings.Get(9872) + unitLabel
                                         + Strings.Get(15488);
                             }
                         }
 
-                        Vector3 tickPos = base.Player.Character.Position;
+                        Vector3 playerPosition = base.Player.Character.Position;
 
                         // The player counts as at a station if within 45 units of any of these
                         // three points. Only then is the longer announcement played: a tone, then
                         // a selector-specific tone, then the short spoken text. Anywhere else, a
                         // single tone plays and then the prefixed text is spoken.
-                        bool anim_call = (tickPos.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f)
-                            || (tickPos.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f)
-                            || (tickPos.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f);
+                        bool atStation = (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f)
+                            || (playerPosition.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f)
+                            || (playerPosition.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f);
 
-                        if (anim_call)
+                        if (atStation)
                         {
                             // Selector 5 uses the same single-tone sequence as the
                             // away-from-station case, even when the player is at a station.
@@ -368,7 +368,7 @@ namespace fire
                                 // speech does not start over it. SpeakAsync returns at once, so
                                 // the rest of the setup runs while the text is still being spoken.
                                 Wait(1005);
-                                TTS_call.SpeakAsync(Strings.Get(15676) + areaname);
+                                TTS_call.SpeakAsync(Strings.Get(15676) + announcementText);
                                 TTS_call.Rate = -3;
                             }
                             else
@@ -397,7 +397,7 @@ namespace fire
                                 }
                                 // Pause so the selector tone can play before speech begins.
                                 Wait(1080);
-                                TTS_call.SpeakAsync(areaname);
+                                TTS_call.SpeakAsync(announcementText);
                                 TTS_call.Rate = -3;
                             }
                         }
@@ -406,8 +406,8 @@ namespace fire
                             beepSound.Play();
                             Wait(1005);
                             // Unlike the station branch, this spoken text gets the extra prefix
-                            // entry in front of the area name.
-                            TTS_call.SpeakAsync(Strings.Get(15676) + areaname);
+                            // entry in front of the announcement text.
+                            TTS_call.SpeakAsync(Strings.Get(15676) + announcementText);
                             TTS_call.Rate = -3;
                         }
 

@@ -21,25 +21,25 @@ namespace fire
             if (firstCallKey == e.Key)
             {
 
-                string text_ogg = "";
+                string unitLabel = "";
                 
                 if (stationIndex == 0)
                 {
                     if (unitType == 1)
                     {
-                        text_ogg = A._("$misn_OK_02_s");
+                        unitLabel = A._("$misn_OK_02_s");
                     }
                     else if (unitType == 2)
                     {
-                        text_ogg = A._("$misn_OK_02_f");
+                        unitLabel = A._("$misn_OK_02_f");
                     }
                     else if (unitType == 5)
                     {
-                        text_ogg = A._("$misn_OK_02_d");
+                        unitLabel = A._("$misn_OK_02_d");
                     }
                     else
                     {
-                        text_ogg = A._("$misn_OK_02_m");
+                        unitLabel = A._("$misn_OK_02_m");
 
                     }
                 }
@@ -47,30 +47,30 @@ namespace fire
                 {
                     if (unitType == 1)
                     {
-                        text_ogg = A._("$misn_OK_01_s");
+                        unitLabel = A._("$misn_OK_01_s");
                     }
                     else if (unitType == 2)
                     {
-                        text_ogg = A._("$misn_OK_01_f");
+                        unitLabel = A._("$misn_OK_01_f");
                     }
                     else if (unitType == 5)
                     {
-                        text_ogg = A._("$misn_OK_02_d");
+                        unitLabel = A._("$misn_OK_02_d");
                     }
                     else
                     {
-                        text_ogg = A._("$misn_OK_01_m");
+                        unitLabel = A._("$misn_OK_01_m");
 
                     }
                 }
                 else if (unitType == 5)
                 {
-                    text_ogg = A._("$misn_OK_02_d");
+                    unitLabel = A._("$misn_OK_02_d");
                 }
                 else
                 {
 
-                    text_ogg = A._("$misn_OK_02_n");
+                    unitLabel = A._("$misn_OK_02_n");
 
                 }
 
@@ -78,11 +78,11 @@ namespace fire
                 // that gates fire lighting in OnFixedSiteBuildingFireTick.
                 if (incidentHasFire == false)
                 {
-                    Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_01"));
+                    Prompt s = TTS_call.SpeakAsync(unitLabel + A._("$misn_OK_02_list_01"));
                 }
                 else
                 {
-                    Prompt s = TTS_call.SpeakAsync(text_ogg + A._("$misn_OK_02_list_02"));
+                    Prompt s = TTS_call.SpeakAsync(unitLabel + A._("$misn_OK_02_list_02"));
                 }
                 // The rate is changed only after SpeakAsync has queued the prompt.
                 TTS_call.Rate = -2;
@@ -100,25 +100,25 @@ namespace fire
             if (secondCallKey == e.Key)
             {
      
-                string text_fire = "";
+                string unitLabel = "";
 
                 if (stationIndex == 0)
                 {
                     if (unitType == 1)
                     {
-                        text_fire = A._("$misn_OK_02_s");
+                        unitLabel = A._("$misn_OK_02_s");
                     }
                     else if (unitType == 2)
                     {
-                        text_fire = A._("$misn_OK_02_f");
+                        unitLabel = A._("$misn_OK_02_f");
                     }
                     else if (unitType == 5)
                     {
-                        text_fire = A._("$misn_OK_02_d");
+                        unitLabel = A._("$misn_OK_02_d");
                     }
                     else
                     {
-                        text_fire = A._("$misn_OK_02_m");
+                        unitLabel = A._("$misn_OK_02_m");
 
                     }
                 }
@@ -126,33 +126,33 @@ namespace fire
                 {
                     if (unitType == 1)
                     {
-                        text_fire = A._("$misn_OK_01_s");
+                        unitLabel = A._("$misn_OK_01_s");
                     }
                     else if (unitType == 2)
                     {
-                        text_fire = A._("$misn_OK_01_f");
+                        unitLabel = A._("$misn_OK_01_f");
                     }
                     else if (unitType == 5)
                     {
-                        text_fire = A._("$misn_OK_02_d");
+                        unitLabel = A._("$misn_OK_02_d");
                     }
                     else
                     {
-                        text_fire = A._("$misn_OK_01_m");
+                        unitLabel = A._("$misn_OK_01_m");
 
                     }
                 }
                 else if (unitType == 5)
                 {
-                    text_fire = A._("$misn_OK_02_d");
+                    unitLabel = A._("$misn_OK_02_d");
                 }
                 else
                 {
 
-                    text_fire = A._("$misn_OK_02_n");
+                    unitLabel = A._("$misn_OK_02_n");
 
                 }
-                    TTS_call.SpeakAsync(text_fire + A._("$misn_OK_03"));
+                    TTS_call.SpeakAsync(unitLabel + A._("$misn_OK_03"));
                     TTS_call.Rate = -2;
 
                     // The tick handler is removed before EndFixedSiteBuildingFireCall runs; the key handler and
@@ -166,7 +166,7 @@ namespace fire
 
         private void OnFixedSiteBuildingFireTick(object sender, EventArgs e)
         {
-            Vector3 player_pos;
+            Vector3 playerPosition;
 
             if (incidentHasFire == true)
             {
@@ -175,12 +175,12 @@ namespace fire
 
                     // Checking for player reaching target select fire blip
 
-                    player_pos = Player.Character.Position;
+                    playerPosition = Player.Character.Position;
 
                     // Fires are lit only on the first tick that finds the player under 40 units
                     // from the target; setting the flag first keeps later ticks from lighting them
                     // again.
-                    if (player_pos.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 40)
+                    if (playerPosition.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 40)
                     {
                         sceneFireStarted = true;
                         // Every object in the world is checked, so this one pass costs time in
@@ -276,11 +276,11 @@ namespace fire
 
             // This check runs on every tick whatever the flag above says, so the arrival step does
             // not wait for the fires to be lit.
-            player_pos = Player.Character.Position;
+            playerPosition = Player.Character.Position;
 
             // The arrival radius of 15 is tighter than the 40 used to light fires, so the fires
             // are started before the player reaches this point.
-            if (player_pos.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
+            if (playerPosition.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
             {
                 // The marker is deleted on every tick while the player is within 15 units, not
                 // just the first, and Game.Exists is not checked here as it is in EndFixedSiteBuildingFireCall.
