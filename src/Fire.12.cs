@@ -29,12 +29,12 @@ namespace fire
                     // keeps one copy, so a key press is handled once.
                     KeyDown -= new GTA.KeyEventHandler(OnBurningVehicleKeyDown);
                     KeyDown += new GTA.KeyEventHandler(OnBurningVehicleKeyDown);
-                    // text5 is the sentence spoken by speech synthesis. It stays empty unless one
+                    // announcementText is the sentence spoken by speech synthesis. It stays empty unless one
                     // of the site cases below assigns it.
-                    string text5 = "";
-                    // text6 is a fragment chosen by radioStyle. It is inserted into both the
+                    string announcementText = "";
+                    // unitLabel is a fragment chosen by radioStyle. It is inserted into both the
                     // on-screen description and the spoken text for every site.
-                    string text6 = "";
+                    string unitLabel = "";
                     // Styles 1 and 2 have their own fragment for fire and accident callouts. Style
                     // 5 uses the same fragment for every callout type. Any other style falls back
                     // to the per-type default.
@@ -42,19 +42,19 @@ namespace fire
                     {
                         if (unitType == 1)
                         {
-                            text6 = Strings.Get(780);
+                            unitLabel = Strings.Get(780);
                         }
                         else if (unitType == 2)
                         {
-                            text6 = Strings.Get(805);
+                            unitLabel = Strings.Get(805);
                         }
                         else if (unitType == 5)
                         {
-                            text6 = Strings.Get(9509);
+                            unitLabel = Strings.Get(9509);
                         }
                         else
                         {
-                            text6 = Strings.Get(841);
+                            unitLabel = Strings.Get(841);
                         }
 
                     }
@@ -62,19 +62,19 @@ namespace fire
                     {
                         if (unitType == 1)
                         {
-                            text6 = Strings.Get(858);
+                            unitLabel = Strings.Get(858);
                         }
                         else if (unitType == 2)
                         {
-                            text6 = Strings.Get(881);
+                            unitLabel = Strings.Get(881);
                         }
                         else if (unitType == 5)
                         {
-                            text6 = Strings.Get(9509);
+                            unitLabel = Strings.Get(9509);
                         }
                         else
                         {
-                            text6 = Strings.Get(900);
+                            unitLabel = Strings.Get(900);
                         }
                     }
                     else
@@ -83,11 +83,11 @@ namespace fire
                         // 1 and 2 get the default fragment here.
                         if (unitType == 5)
                         {
-                            text6 = Strings.Get(9509);
+                            unitLabel = Strings.Get(9509);
                         }
                         else
                         {
-                            text6 = Strings.Get(919);
+                            unitLabel = Strings.Get(919);
                         }
                     }
                     // Site selection, the announcement, the blip and the vehicle happen only when
@@ -100,7 +100,7 @@ namespace fire
                         #region "Random Fires"
                         // If calloutType is not 0, 1 or 2, none of the three regions match.
                         // calloutX, calloutY, calloutZ, calloutHeading and calloutDescription then
-                        // keep whatever values they held before. text5 stays empty.
+                        // keep whatever values they held before. announcementText stays empty.
                         if (stationIndex == 0)
                         {
                             // Next(1, 50) returns 1 to 49, with the upper bound excluded. That
@@ -112,7 +112,7 @@ namespace fire
                             {
                                 // Each case sets the site position, the vehicle heading in
                                 // degrees, and two strings. Both strings follow the pattern prefix
-                                // + text6 + site-specific suffix. The on-screen description uses
+                                // + unitLabel + site-specific suffix. The on-screen description uses
                                 // one prefix and the spoken text uses another. A new site needs
                                 // all six assignments, or it inherits stale values from an earlier
                                 // callout.
@@ -122,8 +122,8 @@ namespace fire
                                         calloutY = 1211.695f;
                                         calloutZ = 5.68571f;
                                         calloutHeading = 88.96365f;
-                                        calloutDescription = Strings.Get(16520) + text6 + Strings.Get(16700);
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(16858);
+                                        calloutDescription = Strings.Get(16520) + unitLabel + Strings.Get(16700);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(16858);
                                         break;
                                     }
                                 case 2:
@@ -132,9 +132,9 @@ namespace fire
                                         calloutY = 1201.709f;
                                         calloutZ = 5.663806f;
                                         calloutHeading = 173.9209f;
-                                        calloutDescription = (Strings.Get(16520) + text6) +
+                                        calloutDescription = (Strings.Get(16520) + unitLabel) +
                                         Strings.Get(16977);
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(17100);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(17100);
                                         break;
                                     }
                                 case 3:
@@ -143,9 +143,9 @@ namespace fire
                                         calloutY = 1153.877f;
                                         calloutZ = 9.686693f;
                                         calloutHeading = 173.8581f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(17215));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(17336);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(17336);
                                         break;
                                     }
                                 case 4:
@@ -154,9 +154,9 @@ namespace fire
                                         calloutY = 1139.817f;
                                         calloutZ = 9.693656f;
                                         calloutHeading = 268.7586f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(17449));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(17534);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(17534);
                                         break;
                                     }
                                 case 5:
@@ -165,9 +165,9 @@ namespace fire
                                         calloutY = 1126.614f;
                                         calloutZ = 9.828388f;
                                         calloutHeading = 182.4117f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(17611));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(17730);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(17730);
                                         break;
                                     }
                                 case 6:
@@ -176,9 +176,9 @@ namespace fire
                                         calloutY = 1088.371f;
                                         calloutZ = 9.730211f;
                                         calloutHeading = 1.317873f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(17841));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(17971);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(17971);
                                         break;
                                     }
                                 case 7:
@@ -187,9 +187,9 @@ namespace fire
                                         calloutY = 1008.642f;
                                         calloutZ = 9.505724f;
                                         calloutHeading = 268.842f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18092));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18175);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18175);
                                         break;
                                     }
                                 case 8:
@@ -198,9 +198,9 @@ namespace fire
                                         calloutY = 763.1725f;
                                         calloutZ = 10.55024f;
                                         calloutHeading = 269.6733f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18250));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18343);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18343);
                                         break;
                                     }
                                 case 9:
@@ -209,9 +209,9 @@ namespace fire
                                         calloutY = 775.0298f;
                                         calloutZ = 9.716063f;
                                         calloutHeading = 183.7923f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18428));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18558);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18558);
                                         break;
                                     }
                                 case 10:
@@ -220,9 +220,9 @@ namespace fire
                                         calloutY = 787.8519f;
                                         calloutZ = 9.901192f;
                                         calloutHeading = 90.75832f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18679));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18770);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18770);
                                         break;
                                     }
                                 case 11:
@@ -231,9 +231,9 @@ namespace fire
                                         calloutY = 807.4177f;
                                         calloutZ = 9.683141f;
                                         calloutHeading = 2.184849f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18853));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18946);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18946);
                                         break;
                                     }
                                 case 12:
@@ -242,9 +242,9 @@ namespace fire
                                         calloutY = 893.3011f;
                                         calloutZ = 9.713743f;
                                         calloutHeading = 87.03805f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19031));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19118);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19118);
                                         break;
                                     }
                                 case 13:
@@ -253,9 +253,9 @@ namespace fire
                                         calloutY = 1119.496f;
                                         calloutZ = 10.77771f;
                                         calloutHeading = 86.50049f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19197));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19324);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19324);
                                         break;
                                     }
                                 case 14:
@@ -264,9 +264,9 @@ namespace fire
                                         calloutY = 1498.958f;
                                         calloutZ = 18.47248f;
                                         calloutHeading = 67.96215f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18250));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18343);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18343);
                                         break;
                                     }
                                 case 15:
@@ -275,9 +275,9 @@ namespace fire
                                         calloutY = 1537.662f;
                                         calloutZ = 18.48764f;
                                         calloutHeading = 336.1854f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19443));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19566);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19566);
                                         break;
                                     }
                                 case 16:
@@ -286,9 +286,9 @@ namespace fire
                                         calloutY = 1519.039f;
                                         calloutZ = 18.47109f;
                                         calloutHeading = 338.8343f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19681));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19774);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19774);
                                         break;
                                     }
                                 case 17:
@@ -297,9 +297,9 @@ namespace fire
                                         calloutY = 1557.916f;
                                         calloutZ = 18.5856f;
                                         calloutHeading = 267.353f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19443));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19566);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19566);
                                         break;
                                     }
                                 case 18:
@@ -308,9 +308,9 @@ namespace fire
                                         calloutY = 1609.894f;
                                         calloutZ = 20.03555f;
                                         calloutHeading = 301.398f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19859));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19952);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19952);
                                         break;
                                     }
                                 case 19:
@@ -319,9 +319,9 @@ namespace fire
                                         calloutY = 1544.569f;
                                         calloutZ = 19.76342f;
                                         calloutHeading = 164.1008f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20037));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19952);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19952);
                                         break;
                                     }
                                 case 20:
@@ -330,9 +330,9 @@ namespace fire
                                         calloutY = 1658.54f;
                                         calloutZ = 18.47003f;
                                         calloutHeading = 266.3332f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20128));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20213);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20213);
                                         break;
                                     }
                                 case 21:
@@ -341,9 +341,9 @@ namespace fire
                                         calloutY = 1635.176f;
                                         calloutZ = 18.46822f;
                                         calloutHeading = 176.8219f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20128));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20213);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20213);
                                         break;
                                     }
                                 case 22:
@@ -352,9 +352,9 @@ namespace fire
                                         calloutY = 1631.377f;
                                         calloutZ = 20.17118f;
                                         calloutHeading = 270.6067f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20292));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20383);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20383);
                                         break;
                                     }
                                 case 23:
@@ -363,9 +363,9 @@ namespace fire
                                         calloutY = 1608.885f;
                                         calloutZ = 20.17059f;
                                         calloutHeading = 186.4543f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20292));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20383);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20383);
                                         break;
                                     }
                                 case 24:
@@ -374,9 +374,9 @@ namespace fire
                                         calloutY = 1603.592f;
                                         calloutZ = 20.1755f;
                                         calloutHeading = 192.9425f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20292));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20383);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20383);
                                         break;
                                     }case 25:
                                     {
@@ -384,9 +384,9 @@ namespace fire
                                         calloutY = 1674.449f;
                                         calloutZ = 18.40371f;
                                         calloutHeading = 339.8828f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20466));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20577);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20577);
                                         break;
                                     }case 26:
                                     {
@@ -394,9 +394,9 @@ namespace fire
                                         calloutY = 1458.298f;
                                         calloutZ = 14.85342f;
                                         calloutHeading = 265.7704f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(19859));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(19952);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(19952);
                                         break;
                                     }case 27:
                                     {
@@ -404,9 +404,9 @@ namespace fire
                                         calloutY = 1360.686f;
                                         calloutZ = 15.6904f;
                                         calloutHeading = 272.1833f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20680));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(20807);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(20807);
                                         break;
                                     }case 28:
                                     {
@@ -414,9 +414,9 @@ namespace fire
                                         calloutY = 1241.184f;
                                         calloutZ = 22.75184f;
                                         calloutHeading = 179.387f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(20926));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21053);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21053);
                                         break;
                                     }case 29:
                                     {
@@ -424,9 +424,9 @@ namespace fire
                                         calloutY = 1213.428f;
                                         calloutZ = 22.65764f;
                                         calloutHeading = 89.1744f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(18250));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(18343);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(18343);
                                         break;
                                     }case 30:
                                     {
@@ -434,9 +434,9 @@ namespace fire
                                         calloutY = 1114.979f;
                                         calloutZ = 2.669864f;
                                         calloutHeading = 179.1577f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21172));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21297);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21297);
                                         break;
                                     }case 31:
                                     {
@@ -444,9 +444,9 @@ namespace fire
                                         calloutY = 1142.598f;
                                         calloutZ = 2.66972f;
                                         calloutHeading = 178.769f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21414));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21533);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21533);
                                         break;
                                     }case 32:
                                     {
@@ -454,9 +454,9 @@ namespace fire
                                         calloutY = 1142.464f;
                                         calloutZ = 2.669094f;
                                         calloutHeading = 357.0045f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21414));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21533);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21533);
                                         break;
                                     }
                                 case 33:
@@ -465,9 +465,9 @@ namespace fire
                                         calloutY = 1164.269f;
                                         calloutZ = 2.664413f;
                                         calloutHeading = 358.831f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21414));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21533);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21533);
                                         break;
                                     }
                                 case 34:
@@ -476,9 +476,9 @@ namespace fire
                                         calloutY = 1128.082f;
                                         calloutZ = 10.44124f;
                                         calloutHeading = 0.4249861f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21644));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(21765);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(21765);
                                         break;
                                     }
                                 case 35:
@@ -487,9 +487,9 @@ namespace fire
                                         calloutY = 968.946f;
                                         calloutZ = 14.29711f;
                                         calloutHeading = 91.43275f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21878));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22001);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22001);
                                         break;
                                     }
                                 case 36:
@@ -498,9 +498,9 @@ namespace fire
                                         calloutY = 902.2176f;
                                         calloutZ = 13.80617f;
                                         calloutHeading = 92.37182f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(21878));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22001);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22001);
                                         break;
                                     }
                                 case 37:
@@ -509,9 +509,9 @@ namespace fire
                                         calloutY = 867.398f;
                                         calloutZ = 12.93454f;
                                         calloutHeading = 87.30119f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22116));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22207);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22207);
                                         break;
                                     }
                                 case 38:
@@ -520,9 +520,9 @@ namespace fire
                                         calloutY = 772.8771f;
                                         calloutZ = 14.31628f;
                                         calloutHeading = 182.6014f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22116));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22207);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22207);
                                         break;
                                     }
                                 case 39:
@@ -531,9 +531,9 @@ namespace fire
                                         calloutY = 965.0702f;
                                         calloutZ = 14.31552f;
                                         calloutHeading = 268.7958f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22290));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22415);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22415);
                                         break;
                                     }
                                 case 40:
@@ -542,9 +542,9 @@ namespace fire
                                         calloutY = 979.6935f;
                                         calloutZ = 14.32447f;
                                         calloutHeading = 270.3438f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22532));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22649);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22649);
                                         break;
                                     }
                                 case 41:
@@ -553,9 +553,9 @@ namespace fire
                                         calloutY = 1051.085f;
                                         calloutZ = 14.38852f;
                                         calloutHeading = 177.1801f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22758));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22649);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22649);
                                         break;
                                     }
                                 case 42:
@@ -564,9 +564,9 @@ namespace fire
                                         calloutY = 1141.796f;
                                         calloutZ = 14.31177f;
                                         calloutHeading = 179.4281f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(22873));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(22990);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(22990);
                                         break;
                                     }
                                 case 43:
@@ -575,9 +575,9 @@ namespace fire
                                         calloutY = 1131.127f;
                                         calloutZ = 14.31281f;
                                         calloutHeading = 177.541f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23101));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(23218);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(23218);
                                         break;
                                     }
                                 case 44:
@@ -586,9 +586,9 @@ namespace fire
                                         calloutY = 1212.784f;
                                         calloutZ = 19.49729f;
                                         calloutHeading = 87.97637f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23327));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(23412);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(23412);
                                         break;
                                     }
                                 case 45:
@@ -597,9 +597,9 @@ namespace fire
                                         calloutY = 1197.011f;
                                         calloutZ = 14.22655f;
                                         calloutHeading = 92.75377f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23327));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(23412);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(23412);
                                         break;
                                     }
                                 case 46:
@@ -608,9 +608,9 @@ namespace fire
                                         calloutY = 1192.068f;
                                         calloutZ = 14.91562f;
                                         calloutHeading = 89.51795f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23489));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(23612);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(23612);
                                         break;
                                     }
                                 case 47:
@@ -619,9 +619,9 @@ namespace fire
                                         calloutY = 1361.266f;
                                         calloutZ = 20.06529f;
                                         calloutHeading = 0.727575f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23727));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(23848);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(23848);
                                         break;
                                     }
                                 case 48:
@@ -630,9 +630,9 @@ namespace fire
                                         calloutY = 1311.553f;
                                         calloutZ = 20.01204f;
                                         calloutHeading = 181.0761f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(23961));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(24070);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(24070);
                                         break;
                                     }
                                 case 49:
@@ -641,9 +641,9 @@ namespace fire
                                         calloutY = 1284.116f;
                                         calloutZ = 20.11271f;
                                         calloutHeading = 180.121f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(24171));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(24278);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(24278);
                                         break;
                                     }
                             }
@@ -667,9 +667,9 @@ namespace fire
                                         // Accident sites use the same description and spoken
                                         // prefixes as fire sites. Only the suffix tells them
                                         // apart.
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(24379));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(24509);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(24509);
                                         break;
                                     }
 
@@ -679,9 +679,9 @@ namespace fire
                                         calloutY = -213.4941f;
                                         calloutZ = 7.501777f;
                                         calloutHeading = 356.2427f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(24630));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(24760);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(24760);
                                         break;
                                     }
 
@@ -691,9 +691,9 @@ namespace fire
                                         calloutY = (-205.0645f);
                                         calloutZ = 7.512281f;
                                         calloutHeading = 357.5513f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(24873));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(25003);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(25003);
                                         break;
                                     }
 
@@ -703,9 +703,9 @@ namespace fire
                                         calloutY = (-197.5849f);
                                         calloutZ = 9.648861f;
                                         calloutHeading = 357.9305f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(25124));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(25249);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(25249);
                                         break;
                                     }
 
@@ -715,9 +715,9 @@ namespace fire
                                         calloutY = (-199.1634f);
                                         calloutZ = 14.27651f;
                                         calloutHeading = 178.2732f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(25366));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(25483);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(25483);
                                         break;
                                     }
 
@@ -727,9 +727,9 @@ namespace fire
                                         calloutY = (-266.2465f);
                                         calloutZ = 14.33332f;
                                         calloutHeading = 179.8596f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(25592));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(25711);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(25711);
                                         break;
                                     }
 
@@ -739,9 +739,9 @@ namespace fire
                                         calloutY = (-262.573f);
                                         calloutZ = 12.29628f;
                                         calloutHeading = 359.5046f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(25822));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(25945);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(25945);
                                         break;
                                     }
 
@@ -751,9 +751,9 @@ namespace fire
                                         calloutY = (-267.0347f);
                                         calloutZ = 13.45044f;
                                         calloutHeading = 179.347f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(26060));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(26183);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(26183);
                                         break;
                                     }
 
@@ -763,9 +763,9 @@ namespace fire
                                         calloutY = (-194.1004f);
                                         calloutZ = 14.27818f;
                                         calloutHeading = 176.455f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(26298));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(26421);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(26421);
                                         break;
                                     }
 
@@ -775,9 +775,9 @@ namespace fire
                                         calloutY = (-265.5417f);
                                         calloutZ = 14.59798f;
                                         calloutHeading = 184.6248f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(26536));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(26663);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(26663);
                                         break;
                                     }
 
@@ -787,9 +787,9 @@ namespace fire
                                         calloutY = (-270.1692f);
                                         calloutZ = 14.80853f;
                                         calloutHeading = 178.8123f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(26782));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(26901);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(26901);
                                         break;
                                     }
 
@@ -799,9 +799,9 @@ namespace fire
                                         calloutY = (-198.2587f);
                                         calloutZ = 14.49372f;
                                         calloutHeading = 181.5611f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27012));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(27127);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(27127);
                                         break;
                                     }
 
@@ -811,9 +811,9 @@ namespace fire
                                         calloutY = (-403.3301f);
                                         calloutZ = 14.55541f;
                                         calloutHeading = 234.2144f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27234));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(27353);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(27353);
                                         break;
                                     }
 
@@ -823,9 +823,9 @@ namespace fire
                                         calloutY = (-408.3049f);
                                         calloutZ = 14.55254f;
                                         calloutHeading = 89.01766f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27464));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(27589);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(27589);
                                         break;
                                     }
 
@@ -835,9 +835,9 @@ namespace fire
                                         calloutY = (-439.7622f);
                                         calloutZ = 14.3987f;
                                         calloutHeading = 181.9977f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27706));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(27829);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(27829);
                                         break;
                                     }
 
@@ -847,9 +847,9 @@ namespace fire
                                         calloutY = (-460.6811f);
                                         calloutZ = 14.37706f;
                                         calloutHeading = 179.7334f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27944));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28067);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28067);
                                         break;
                                     }
 
@@ -859,9 +859,9 @@ namespace fire
                                         calloutY = (-369.1306f);
                                         calloutZ = 14.4616f;
                                         calloutHeading = 178.7609f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(28182));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28287);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28287);
                                         break;
                                     }
 
@@ -871,9 +871,9 @@ namespace fire
                                         calloutY = (-345.7203f);
                                         calloutZ = 14.4672f;
                                         calloutHeading = 117.3015f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(28384));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28489);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28489);
                                         break;
                                     }
 
@@ -883,9 +883,9 @@ namespace fire
                                         calloutY = (-531.3224f);
                                         calloutZ = 14.34589f;
                                         calloutHeading = 156.0774f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(27944));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28067);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28067);
                                         break;
                                     }
 
@@ -895,9 +895,9 @@ namespace fire
                                         calloutY = (-590.0057f);
                                         calloutZ = 14.35723f;
                                         calloutHeading = 177.0595f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(28586));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28707);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28707);
                                         break;
                                     }
 
@@ -907,9 +907,9 @@ namespace fire
                                         calloutY = (-601.4113f);
                                         calloutZ = 14.45818f;
                                         calloutHeading = 268.55f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(28820));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(28945);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(28945);
                                         break;
                                     }
 
@@ -919,9 +919,9 @@ namespace fire
                                         calloutY = (-696.6974f);
                                         calloutZ = 10.95932f;
                                         calloutHeading = 180.0077f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(29062));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(29153);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(29153);
                                         break;
                                     }
 
@@ -931,9 +931,9 @@ namespace fire
                                         calloutY = (-572.1832f);
                                         calloutZ = 14.53024f;
                                         calloutHeading = 357.5114f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(29236));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(29355);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(29355);
                                         break;
                                     }
 
@@ -943,9 +943,9 @@ namespace fire
                                         calloutY = (-445.52f);
                                         calloutZ = 14.15152f;
                                         calloutHeading = 29.28791f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(29466));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(29585);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(29585);
                                         break;
                                     }
 
@@ -955,9 +955,9 @@ namespace fire
                                         calloutY = (-368.0583f);
                                         calloutZ = 14.33823f;
                                         calloutHeading = 269.2061f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(29696));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(29781);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(29781);
                                         break;
                                     }
 
@@ -967,9 +967,9 @@ namespace fire
                                         calloutY = (-739.9348f);
                                         calloutZ = 7.273072f;
                                         calloutHeading = 163.518f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(29858));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(29977);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(29977);
                                         break;
                                     }
 
@@ -979,9 +979,9 @@ namespace fire
                                         calloutY = (-783.2579f);
                                         calloutZ = 4.801487f;
                                         calloutHeading = 303.4258f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(30088));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(30211);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(30211);
                                         break;
                                     }
 
@@ -991,9 +991,9 @@ namespace fire
                                         calloutY = (-844.815f);
                                         calloutZ = 4.574548f;
                                         calloutHeading = 118.8369f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(30326));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(30449);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(30449);
                                         break;
                                     }
 
@@ -1003,9 +1003,9 @@ namespace fire
                                         calloutY = (-801.9427f);
                                         calloutZ = 4.481018f;
                                         calloutHeading = 299.6687f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(30564));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(30689);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(30689);
                                         break;
                                     }
 
@@ -1015,9 +1015,9 @@ namespace fire
                                         calloutY = (-671.2144f);
                                         calloutZ = 4.685916f;
                                         calloutHeading = 118.9014f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(30806));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(30925);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(30925);
                                         break;
                                     }
 
@@ -1027,9 +1027,9 @@ namespace fire
                                         calloutY = (-668.8278f);
                                         calloutZ = 4.566629f;
                                         calloutHeading = 177.6906f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(30806));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(30925);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(30925);
                                         break;
                                     }
 
@@ -1039,9 +1039,9 @@ namespace fire
                                         calloutY = (-760.2802f);
                                         calloutZ = 4.581699f;
                                         calloutHeading = 318.8418f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31036));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(31166);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(31166);
                                         break;
                                     }
 
@@ -1051,9 +1051,9 @@ namespace fire
                                         calloutY = (-689.4662f);
                                         calloutZ = 4.32393f;
                                         calloutHeading = 238.6213f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31287));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(31400);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(31400);
                                         break;
                                     }
 
@@ -1063,9 +1063,9 @@ namespace fire
                                         calloutY = (-670.7006f);
                                         calloutZ = 4.354568f;
                                         calloutHeading = 327.7845f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31287));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(31400);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(31400);
                                         break;
                                     }
                                 case 34:
@@ -1074,9 +1074,9 @@ namespace fire
                                         calloutY = (-280.1002f);
                                         calloutZ = 4.56671f;
                                         calloutHeading = 0.8436144f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31505));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(31628);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(31628);
                                         break;
                                     }
                                 case 35:
@@ -1085,9 +1085,9 @@ namespace fire
                                         calloutY = (-263.99f);
                                         calloutZ = 4.585056f;
                                         calloutHeading = 358.3604f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31743));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(31873);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(31873);
                                         break;
                                     }
                                 case 36:
@@ -1096,9 +1096,9 @@ namespace fire
                                         calloutY = (-530.8362f);
                                         calloutZ = 8.709073f;
                                         calloutHeading = 270.5878f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(31994));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(32113);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(32113);
                                         break;
                                     }
                                 case 37:
@@ -1107,9 +1107,9 @@ namespace fire
                                         calloutY = (-370.9149f);
                                         calloutZ = 4.767103f;
                                         calloutHeading = 87.46918f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(32224));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(32349);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(32349);
                                         break;
                                     }
                                 case 38:
@@ -1118,9 +1118,9 @@ namespace fire
                                         calloutY = (-362.274f);
                                         calloutZ = 4.919739f;
                                         calloutHeading = 268.6533f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(32466));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(32591);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(32591);
                                         break;
                                     }
                                 case 39:
@@ -1129,9 +1129,9 @@ namespace fire
                                         calloutY = (-380.2341f);
                                         calloutZ = 5.77531f;
                                         calloutHeading = 71.4947f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(32708));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(32835);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(32835);
                                         break;
                                     }
                                 case 40:
@@ -1140,9 +1140,9 @@ namespace fire
                                         calloutY = (-363.4318f);
                                         calloutZ = 14.45736f;
                                         calloutHeading = 92.2087f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(32954));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(33081);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(33081);
                                         break;
                                     }
                                 case 41:
@@ -1151,9 +1151,9 @@ namespace fire
                                         calloutY = (-413.5724f);
                                         calloutZ = 14.71126f;
                                         calloutHeading = 270.2438f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(33200));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(33317);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(33317);
                                         break;
                                     }
                                 case 42:
@@ -1162,9 +1162,9 @@ namespace fire
                                         calloutY = (-414.3286f);
                                         calloutZ = 27.61087f;
                                         calloutHeading = 268.6506f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(33426));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(33551);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(33551);
                                         break;
                                     }
                                 case 43:
@@ -1173,9 +1173,9 @@ namespace fire
                                         calloutY = (-417.4833f);
                                         calloutZ = 36.58955f;
                                         calloutHeading = 270.9558f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(33668));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(33755);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(33755);
                                         break;
                                     }
                                 case 44:
@@ -1184,9 +1184,9 @@ namespace fire
                                         calloutY = (-402.5702f);
                                         calloutZ = 14.51107f;
                                         calloutHeading = 87.12315f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(33834));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(33961);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(33961);
                                         break;
                                     }
                                 case 45:
@@ -1195,9 +1195,9 @@ namespace fire
                                         calloutY = (-451.3707f);
                                         calloutZ = 14.45343f;
                                         calloutHeading = 268.8666f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(34080));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(34207);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(34207);
                                         break;
                                     }
                                 case 46:
@@ -1206,9 +1206,9 @@ namespace fire
                                         calloutY = (-433.2499f);
                                         calloutZ = 4.835494f;
                                         calloutHeading = 285.1574f;
-                                        calloutDescription = ((Strings.Get(16520) + text6) +
+                                        calloutDescription = ((Strings.Get(16520) + unitLabel) +
                                         Strings.Get(34326));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(34453);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(34453);
                                         break;
                                     }
                             }
@@ -1232,9 +1232,9 @@ namespace fire
                                         // Robbery descriptions use their own prefix. The spoken
                                         // text still starts with the same prefix used for fires
                                         // and accidents.
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(34746));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(34878);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(34878);
                                         break;
                                     }
 
@@ -1244,9 +1244,9 @@ namespace fire
                                         calloutY = 226.7142f;
                                         calloutZ = 9.617352f;
                                         calloutHeading = 269.0287f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35001));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(35128);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(35128);
                                         break;
                                     }
 
@@ -1256,9 +1256,9 @@ namespace fire
                                         calloutY = 179.1921f;
                                         calloutZ = 9.61376f;
                                         calloutHeading = 179.5161f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35247));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(35368);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(35368);
                                         break;
                                     }
 
@@ -1268,9 +1268,9 @@ namespace fire
                                         calloutY = 74.6227f;
                                         calloutZ = 9.61499f;
                                         calloutHeading = 269.3755f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35481));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(35574);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(35574);
                                         break;
                                     }
 
@@ -1280,9 +1280,9 @@ namespace fire
                                         calloutY = (-24.39047f);
                                         calloutZ = 9.618217f;
                                         calloutHeading = 354.8541f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35659));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(35789);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(35789);
                                         break;
                                     }
 
@@ -1292,9 +1292,9 @@ namespace fire
                                         calloutY = (-13.21132f);
                                         calloutZ = 9.614172f;
                                         calloutHeading = 354.6072f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35659));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(35789);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(35789);
                                         break;
                                     }
 
@@ -1304,9 +1304,9 @@ namespace fire
                                         calloutY = (-5.892569f);
                                         calloutZ = 9.617301f;
                                         calloutHeading = 92.03641f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(35910));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36031);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36031);
                                         break;
                                     }
 
@@ -1316,9 +1316,9 @@ namespace fire
                                         calloutY = (-65.79139f);
                                         calloutZ = 12.00051f;
                                         calloutHeading = 2.223896f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36144));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(15488);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(15488);
                                         break;
                                     }
 
@@ -1328,9 +1328,9 @@ namespace fire
                                         calloutY = 57.29456f;
                                         calloutZ = 14.4567f;
                                         calloutHeading = 357.7057f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36235));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36322);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36322);
                                         break;
                                     }
 
@@ -1340,9 +1340,9 @@ namespace fire
                                         calloutY = 158.2802f;
                                         calloutZ = 14.51363f;
                                         calloutHeading = 86.26442f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36401));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36484);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36484);
                                         break;
                                     }
 
@@ -1352,9 +1352,9 @@ namespace fire
                                         calloutY = 341.5283f;
                                         calloutZ = 14.75253f;
                                         calloutHeading = 183.8194f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36559));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36646);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36646);
                                         break;
                                     }
 
@@ -1364,9 +1364,9 @@ namespace fire
                                         calloutY = 362.6935f;
                                         calloutZ = 14.78194f;
                                         calloutHeading = 358.703f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36559));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36646);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36646);
                                         break;
                                     }
 
@@ -1376,9 +1376,9 @@ namespace fire
                                         calloutY = 579.3557f;
                                         calloutZ = 14.3173f;
                                         calloutHeading = 269.7331f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36725));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(36850);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(36850);
                                         break;
                                     }
 
@@ -1388,9 +1388,9 @@ namespace fire
                                         calloutY = 204.1933f;
                                         calloutZ = 14.50633f;
                                         calloutHeading = 267.8911f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(36967));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37058);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37058);
                                         break;
                                     }
 
@@ -1400,9 +1400,9 @@ namespace fire
                                         calloutY = 521.3604f;
                                         calloutZ = 13.17882f;
                                         calloutHeading = 359.2695f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37141));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37273);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37273);
                                         break;
                                     }
 
@@ -1412,9 +1412,9 @@ namespace fire
                                         calloutY = 523.7184f;
                                         calloutZ = 14.37929f;
                                         calloutHeading = 178.773f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37396));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37513);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37513);
                                         break;
                                     }
 
@@ -1424,9 +1424,9 @@ namespace fire
                                         calloutY = 492.5897f;
                                         calloutZ = 14.35837f;
                                         calloutHeading = 177.4147f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37622));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37701);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37701);
                                         break;
                                     }
 
@@ -1436,9 +1436,9 @@ namespace fire
                                         calloutY = 455.1832f;
                                         calloutZ = 14.74422f;
                                         calloutHeading = 89.91187f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37772));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37861);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37861);
                                         break;
                                     }
 
@@ -1448,9 +1448,9 @@ namespace fire
                                         calloutY = 416.3292f;
                                         calloutZ = 14.38645f;
                                         calloutHeading = 181.1018f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37772));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(37861);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(37861);
                                         break;
                                     }
 
@@ -1460,9 +1460,9 @@ namespace fire
                                         calloutY = 344.8467f;
                                         calloutZ = 14.42438f;
                                         calloutHeading = 181.0259f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37942));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38065);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38065);
                                         break;
                                     }
 
@@ -1472,9 +1472,9 @@ namespace fire
                                         calloutY = 345.4291f;
                                         calloutZ = 14.44064f;
                                         calloutHeading = 180.2451f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(37942));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38065);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38065);
                                         break;
                                     }
 
@@ -1484,9 +1484,9 @@ namespace fire
                                         calloutY = 296.5551f;
                                         calloutZ = 14.52417f;
                                         calloutHeading = 178.723f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38180));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38269);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38269);
                                         break;
                                     }
 
@@ -1496,9 +1496,9 @@ namespace fire
                                         calloutY = 221.4408f;
                                         calloutZ = 14.42831f;
                                         calloutHeading = 179.5178f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38180));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38269);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38269);
                                         break;
                                     }
 
@@ -1508,9 +1508,9 @@ namespace fire
                                         calloutY = 184.8264f;
                                         calloutZ = 14.46615f;
                                         calloutHeading = 269.0068f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38350));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38433);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38433);
                                         break;
                                     }
 
@@ -1520,9 +1520,9 @@ namespace fire
                                         calloutY = 475.3679f;
                                         calloutZ = 14.45456f;
                                         calloutHeading = 196.0668f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38508));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38587);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38587);
                                         break;
                                     }
 
@@ -1532,9 +1532,9 @@ namespace fire
                                         calloutY = 458.9271f;
                                         calloutZ = 14.44616f;
                                         calloutHeading = 89.30218f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38658));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38771);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38771);
                                         break;
                                     }
 
@@ -1544,9 +1544,9 @@ namespace fire
                                         calloutY = 429.3393f;
                                         calloutZ = 14.46296f;
                                         calloutHeading = 194.3189f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38876));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39001);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39001);
                                         break;
                                     }
 
@@ -1556,9 +1556,9 @@ namespace fire
                                         calloutY = 385.5136f;
                                         calloutZ = 14.62114f;
                                         calloutHeading = 187.0742f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38658));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(38771);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(38771);
                                         break;
                                     }
 
@@ -1568,9 +1568,9 @@ namespace fire
                                         calloutY = 340.497f;
                                         calloutZ = 14.46744f;
                                         calloutHeading = 193.3297f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38876));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39001);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39001);
                                         break;
                                     }
 
@@ -1580,9 +1580,9 @@ namespace fire
                                         calloutY = 314.0879f;
                                         calloutZ = 14.62447f;
                                         calloutHeading = 191.0669f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(38876));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39001);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39001);
                                         break;
                                     }
 
@@ -1592,9 +1592,9 @@ namespace fire
                                         calloutY = 204.4634f;
                                         calloutZ = 14.6264f;
                                         calloutHeading = 177.5395f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(39118));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39243);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39243);
                                         break;
                                     }
 
@@ -1604,9 +1604,9 @@ namespace fire
                                         calloutY = 80.77576f;
                                         calloutZ = 14.39618f;
                                         calloutHeading = 177.8219f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(39360));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39461);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39461);
                                         break;
                                     }
 
@@ -1616,9 +1616,9 @@ namespace fire
                                         calloutY = 406.845f;
                                         calloutZ = 14.46379f;
                                         calloutHeading = 178.5738f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(39554));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39690);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39690);
                                         break;
                                     }
 
@@ -1628,9 +1628,9 @@ namespace fire
                                         calloutY = 310.4636f;
                                         calloutZ = 14.6377f;
                                         calloutHeading = 180.8175f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(39817));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39942);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39942);
                                         break;
                                     }
 
@@ -1640,9 +1640,9 @@ namespace fire
                                         calloutY = 286.0909f;
                                         calloutZ = 14.49001f;
                                         calloutHeading = 179.4697f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(39817));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(39942);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(39942);
                                         break;
                                     }
 
@@ -1652,9 +1652,9 @@ namespace fire
                                         calloutY = 197.5396f;
                                         calloutZ = 14.42198f;
                                         calloutHeading = 196.4916f;
-                                        calloutDescription = ((Strings.Get(34572) + text6) +
+                                        calloutDescription = ((Strings.Get(34572) + unitLabel) +
                                         Strings.Get(40059));
-                                        text5 = Strings.Get(16827) + text6 + Strings.Get(40178);
+                                        announcementText = Strings.Get(16827) + unitLabel + Strings.Get(40178);
                                         break;
                                     }
                             }
@@ -1662,12 +1662,12 @@ namespace fire
                         #endregion
                         // The player's position is read once the site has been chosen. It decides
                         // which announcement sequence plays.
-                        Vector3 position5 = Player.Character.Position;
+                        Vector3 playerPosition = Player.Character.Position;
                             // The player counts as near if within 45 units of any of these three
                             // fixed points. The single | is the non-short-circuit OR, so all three
                             // distances are always computed. The last two checks read
-                            // Player.Character.Position again instead of using position5.
-                            if (position5.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+                            // Player.Character.Position again instead of using playerPosition.
+                            if (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                             {
                                 // Near the fixed points, style 5 plays the same tone-then-speech
                                 // sequence as the far branch. Every other style plays an alert,
@@ -1682,7 +1682,7 @@ namespace fire
                                     // SpeakAsync queues the speech and returns immediately. The
                                     // code below therefore runs while the call is still being read
                                     // out.
-                                    TTS_call.SpeakAsync(Strings.Get(15676) + text5);
+                                    TTS_call.SpeakAsync(Strings.Get(15676) + announcementText);
                                     // Rate is assigned after the prompt has already been queued.
                                     TTS_call.Rate = -3;
                                 }
@@ -1717,7 +1717,7 @@ namespace fire
                                     Wait(1080);
                                     // The returned Prompt is kept in a local variable and not used
                                     // afterwards.
-                                    Prompt prompt = TTS_call.SpeakAsync(text5);
+                                    Prompt prompt = TTS_call.SpeakAsync(announcementText);
                                     TTS_call.Rate = -3;
                                 }
                             }
@@ -1727,7 +1727,7 @@ namespace fire
                                 // no matter what radioStyle is set to.
                                 beepSound.Play();
                                 Wait(1005);
-                                Prompt prompt2 = TTS_call.SpeakAsync(Strings.Get(15676) + text5);
+                                Prompt prompt2 = TTS_call.SpeakAsync(Strings.Get(15676) + announcementText);
                                 TTS_call.Rate = -3;
                             }
                             // The blip marks the site chosen above. RouteActive draws the route

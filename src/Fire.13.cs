@@ -42,56 +42,56 @@ namespace fire
 		{
 			if (this.firstCallKey == e.Key)
 			{
-				string text = "";
+				string unitLabel = "";
 				// The spoken prefix depends on fire (0, 1 or anything else) and sound_thread;
 				// sound_thread 5 gives the same phrase whichever fire value is set.
 				if (this.stationIndex == 0)
 				{
 					if (this.unitType == 1)
 					{
-						text = StringManipulator.StartupStuff(780);
+						unitLabel = StringManipulator.StartupStuff(780);
 					}
 					else if (this.unitType == 2)
 					{
-						text = StringManipulator.StartupStuff(805);
+						unitLabel = StringManipulator.StartupStuff(805);
 					}
 					else if (this.unitType == 5)
 					{
-						text = StringManipulator.StartupStuff(9509);
+						unitLabel = StringManipulator.StartupStuff(9509);
 					}
 					else
 					{
-						text = StringManipulator.StartupStuff(841);
+						unitLabel = StringManipulator.StartupStuff(841);
 					}
 				}
 				else if (this.stationIndex == 1)
 				{
 					if (this.unitType == 1)
 					{
-						text = StringManipulator.StartupStuff(858);
+						unitLabel = StringManipulator.StartupStuff(858);
 					}
 					else if (this.unitType == 2)
 					{
-						text = StringManipulator.StartupStuff(881);
+						unitLabel = StringManipulator.StartupStuff(881);
 					}
 					else if (this.unitType == 5)
 					{
-						text = StringManipulator.StartupStuff(9509);
+						unitLabel = StringManipulator.StartupStuff(9509);
 					}
 					else
 					{
-						text = StringManipulator.StartupStuff(900);
+						unitLabel = StringManipulator.StartupStuff(900);
 					}
 				}
 				else if (this.unitType == 5)
 				{
-					text = StringManipulator.StartupStuff(9509);
+					unitLabel = StringManipulator.StartupStuff(9509);
 				}
 				else
 				{
-					text = StringManipulator.StartupStuff(919);
+					unitLabel = StringManipulator.StartupStuff(919);
 				}
-				this.TTS_call.SpeakAsync(text + StringManipulator.StartupStuff(40383));
+				this.TTS_call.SpeakAsync(unitLabel + StringManipulator.StartupStuff(40383));
 				// Rate is set after SpeakAsync is queued, so the slower rate comes from the
 				// synthesizer's own state, not from this call.
 				this.TTS_call.Rate = -2;
@@ -102,54 +102,54 @@ namespace fire
 			}
 			if (this.secondCallKey == e.Key)
 			{
-				string text = "";
+				string unitLabel = "";
 				if (this.stationIndex == 0)
 				{
 					if (this.unitType == 1)
 					{
-						text = StringManipulator.StartupStuff(780);
+						unitLabel = StringManipulator.StartupStuff(780);
 					}
 					else if (this.unitType == 2)
 					{
-						text = StringManipulator.StartupStuff(805);
+						unitLabel = StringManipulator.StartupStuff(805);
 					}
 					else if (this.unitType == 5)
 					{
-						text = StringManipulator.StartupStuff(9509);
+						unitLabel = StringManipulator.StartupStuff(9509);
 					}
 					else
 					{
-						text = StringManipulator.StartupStuff(841);
+						unitLabel = StringManipulator.StartupStuff(841);
 					}
 				}
 				else if (this.stationIndex == 1)
 				{
 					if (this.unitType == 1)
 					{
-						text = StringManipulator.StartupStuff(858);
+						unitLabel = StringManipulator.StartupStuff(858);
 					}
 					else if (this.unitType == 2)
 					{
-						text = StringManipulator.StartupStuff(881);
+						unitLabel = StringManipulator.StartupStuff(881);
 					}
 					else if (this.unitType == 5)
 					{
-						text = StringManipulator.StartupStuff(9509);
+						unitLabel = StringManipulator.StartupStuff(9509);
 					}
 					else
 					{
-						text = StringManipulator.StartupStuff(900);
+						unitLabel = StringManipulator.StartupStuff(900);
 					}
 				}
 				else if (this.unitType == 5)
 				{
-					text = StringManipulator.StartupStuff(9509);
+					unitLabel = StringManipulator.StartupStuff(9509);
 				}
 				else
 				{
-					text = StringManipulator.StartupStuff(919);
+					unitLabel = StringManipulator.StartupStuff(919);
 				}
-				this.TTS_call.SpeakAsync(text + StringManipulator.StartupStuff(16190));
+				this.TTS_call.SpeakAsync(unitLabel + StringManipulator.StartupStuff(16190));
 				this.TTS_call.Rate = -2;
 				base.Tick -= new EventHandler(this.OnBurningVehicleTick);
 				this.EndBurningVehicleCall();
@@ -172,57 +172,57 @@ namespace fire
 					// The pause of about one second lets the alert sound start before speech
 					// begins.
 					base.Wait(1005);
-					string text = "";
+					string unitLabel = "";
 					if (this.stationIndex == 0)
 					{
 						if (this.unitType == 1)
 						{
-							text = StringManipulator.StartupStuff(780);
+							unitLabel = StringManipulator.StartupStuff(780);
 						}
 						else if (this.unitType == 2)
 						{
-							text = StringManipulator.StartupStuff(805);
+							unitLabel = StringManipulator.StartupStuff(805);
 						}
 						else if (this.unitType == 5)
 						{
-							text = StringManipulator.StartupStuff(9509);
+							unitLabel = StringManipulator.StartupStuff(9509);
 						}
 						else
 						{
-							text = StringManipulator.StartupStuff(841);
+							unitLabel = StringManipulator.StartupStuff(841);
 						}
 					}
 					else if (this.stationIndex == 1)
 					{
 						if (this.unitType == 1)
 						{
-							text = StringManipulator.StartupStuff(858);
+							unitLabel = StringManipulator.StartupStuff(858);
 						}
 						else if (this.unitType == 2)
 						{
-							text = StringManipulator.StartupStuff(881);
+							unitLabel = StringManipulator.StartupStuff(881);
 						}
 						else if (this.unitType == 5)
 						{
-							text = StringManipulator.StartupStuff(9509);
+							unitLabel = StringManipulator.StartupStuff(9509);
 						}
 						else
 						{
-							text = StringManipulator.StartupStuff(900);
+							unitLabel = StringManipulator.StartupStuff(900);
 						}
 					}
 					else if (this.unitType == 5)
 					{
-						text = StringManipulator.StartupStuff(9509);
+						unitLabel = StringManipulator.StartupStuff(9509);
 					}
 					else
 					{
-						text = StringManipulator.StartupStuff(919);
+						unitLabel = StringManipulator.StartupStuff(919);
 					}
-					Prompt prompt = this.TTS_call.SpeakAsync(text + StringManipulator.StartupStuff(40551));
+					Prompt prompt = this.TTS_call.SpeakAsync(unitLabel + StringManipulator.StartupStuff(40551));
 					this.TTS_call.Rate = -3;
-					var nh = StringManipulator.StartupStuff(167);
-					var vec = new Parameter[]
+					var nativeName = StringManipulator.StartupStuff(167);
+					var nativeArguments = new Parameter[]
 					{
 						(Parameter)StringManipulator.StartupStuff(240),
 						(Parameter)StringManipulator.StartupStuff(40614),
@@ -230,7 +230,7 @@ namespace fire
 						(Parameter)1
 					};
 					// The native call takes two text parameters followed by 4000 and 1.
-					Function.Call(nh, vec);
+					Function.Call(nativeName, nativeArguments);
 					base.Tick -= new EventHandler(this.OnBurningVehicleTick);
 				}
 			}
