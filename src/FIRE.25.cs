@@ -98,13 +98,13 @@ namespace fire
                     if (!calloutActive)
                     {
                         ChooseFireLocation(unitPhrase, "Ziel");
-                        var vect75 = Player.Character.Position;
+                        var playerPosition = Player.Character.Position;
                         // These are three fixed points, each with a 45-unit radius. Inside any of them
                         // the station-specific tone sequence plays; elsewhere the shorter sequence
                         // plays.
-                        if (vect75.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
-                            || vect75.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
-                            || vect75.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+                        if (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
+                            || playerPosition.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
+                            || playerPosition.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
 
                             if (unitType == 5)
