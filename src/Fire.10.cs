@@ -431,9 +431,7 @@ namespace fire
 
                         // Next(5, 100) yields 5 to 99, which is 95 values. The 45 values from 5 to
                         // 49 set the flag, about a 47% chance rather than an even split.
-                        Random rand = new Random();
-                        int x_flashers = rand.Next(5, 100);
-                        if (x_flashers < 50)
+                        if (new Random().Next(5, 100) < 50)
                         {
                             incidentHasFire = true;
                         }
@@ -448,7 +446,7 @@ namespace fire
                     // This runs on every call that passes the two outer checks, not only when a
                     // new incident is created.
                     roomHandle = Function.Call<int>(Strings.Get(5084), new Parameter[0]);
-                    Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), (float)calloutX, (float)calloutY, (float)calloutZ });
+                    Function.Call(Strings.Get(15760), new Parameter[] { roomHandle, Strings.Get(15809), calloutX, calloutY, calloutZ });
 
                     // A 10 ms interval makes OnFixedSiteBuildingFireTick run close to every frame once it is
                     // subscribed.
