@@ -189,9 +189,7 @@ namespace fire
                         foreach (GTA.Object obj in World.GetAllObjects())
                         {
                             
-                            Vector3 object_position = obj.Position;
-
-                            if (object_position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) <= 30f)
+                            if (obj.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) <= 30f)
                             {
                                 obj.isOnFire = true;
                                 // Only the handle from the last object in range is kept, because

@@ -106,9 +106,7 @@ namespace fire
                             // Next(1, 50) returns 1 to 49, with the upper bound excluded. That
                             // range maps one-to-one onto cases 1 to 49 below, so this switch never
                             // falls through with no match.
-                            int choice =
-                            randomSource.Next(1, 50);
-                            switch (choice)
+                            switch (randomSource.Next(1, 50))
                             {
                                 // Each case sets the site position, the vehicle heading in
                                 // degrees, and two strings. Both strings follow the pattern prefix
@@ -654,9 +652,7 @@ namespace fire
                         {
                             // Next(47) returns 0 to 46, which matches cases 0 to 46 of this switch
                             // exactly. Adding a case means raising this bound by one.
-                            int choice =
-                            randomSource.Next(47);
-                            switch (choice)
+                            switch (randomSource.Next(47))
                             {
                                 case 0:
                                     {
@@ -1219,9 +1215,7 @@ namespace fire
                         {
                             // Next(36) returns 0 to 35, which matches cases 0 to 35 of this
                             // switch. Adding a case means raising this bound by one.
-                            int choice =
-                            randomSource.Next(36);
-                            switch (choice)
+                            switch (randomSource.Next(36))
                             {
                                 case 0:
                                     {
