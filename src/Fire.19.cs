@@ -16,7 +16,7 @@ namespace fire
         /// scene point it runs the arrival sequence a single time, then keeps the spawned ped's
         /// room in step with the player's.
         /// </summary>
-        private void c39b8a066ac47ca293c89757d443edbfe(object sender, EventArgs e)
+        private void OnInjuredPersonTick(object sender, EventArgs e)
 
         {
             int counter;
@@ -121,7 +121,7 @@ namespace fire
                             // string.
                             TTS_call.SpeakAsync(unitPhrase+A.Texts.Get(54967));
                             TTS_call.Rate = -2;
-                            cd34e9453665926feca1de22f006c6684();
+                            EndCallout();
 
 
                         }else{
@@ -169,17 +169,17 @@ namespace fire
         /// entity is checked with Game.Exists first, so this can run even if the spawn failed or
         /// the entities are already gone.
         /// </summary>
-        private void cd34e9453665926feca1de22f006c6684()
+        private void EndCallout()
         {
             PerFrameDrawing -= new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
             calloutInfoVisible = false;
             // Removing a handler that is not attached does nothing, so it is harmless to call this
             // more than once.
-            Tick -= new EventHandler(c39b8a066ac47ca293c89757d443edbfe);
-            Tick -= new EventHandler(ce7204854fd4a519f49d1573500ac0606);
-            Tick -= new EventHandler(c5f12136f533a49544971e532a0a892c1);
-            Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
-            Tick -= new EventHandler(c4cf565645783409e7b561b2737e8f4bd);
+            Tick -= new EventHandler(OnInjuredPersonTick);
+            Tick -= new EventHandler(OnRedispatchedVictimTick);
+            Tick -= new EventHandler(OnVictimInBuildingTick);
+            Tick -= new EventHandler(OnStreetPatientTick);
+            Tick -= new EventHandler(OnNavigationPointTick);
             KeyDown -= new GTA.KeyEventHandler(OnCallKeyDown);
             calloutAssigned = false;
             sceneFireStarted = false;

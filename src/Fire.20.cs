@@ -832,12 +832,12 @@ namespace fire
 					calloutInfoVisible = true;
 				}
 				// Interval and the tick handler are set on every call that passes the enable
-				// check, even when a point was already set; one NavigationTick subscription is
+				// check, even when a point was already set; one OnNavigationPointTick subscription is
 				// kept.
 				Interval = 10;
-				// A 10 ms interval makes NavigationTick run close to every frame.
-				Tick -= c4cf565645783409e7b561b2737e8f4bd;
-				Tick += c4cf565645783409e7b561b2737e8f4bd;
+				// A 10 ms interval makes OnNavigationPointTick run close to every frame.
+				Tick -= OnNavigationPointTick;
+				Tick += OnNavigationPointTick;
 			}
 		}
     }

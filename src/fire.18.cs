@@ -187,8 +187,8 @@ namespace fire
                     // The tick handler is attached with += here, and the accept and drop paths
                     // detach it; as with the key handler, one copy is kept. Interval 10 is the
                     // tick period the script is switched to for the duration of the call.
-                    this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
-                    this.Tick += this.c39b8a066ac47ca293c89757d443edbfe;
+                    this.Tick -= this.OnInjuredPersonTick;
+                    this.Tick += this.OnInjuredPersonTick;
                 }
             }
         }
@@ -208,11 +208,11 @@ namespace fire
                     this.calloutInfoVisible = false;
 
                     this.sceneFireStarted = false;
-                    this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
-                    this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
-                    this.Tick -= this.c5f12136f533a49544971e532a0a892c1;
-                    this.Tick -= this.c4fd77dcac66dee8e1d452ce6736b297b;
-                    this.Tick -= this.c4cf565645783409e7b561b2737e8f4bd;
+                    this.Tick -= this.OnInjuredPersonTick;
+                    this.Tick -= this.OnRedispatchedVictimTick;
+                    this.Tick -= this.OnVictimInBuildingTick;
+                    this.Tick -= this.OnStreetPatientTick;
+                    this.Tick -= this.OnNavigationPointTick;
                     // The key handler removes itself here, so after a police accept the other keys
                     // in this method no longer respond.
                     this.KeyDown -= this.OnCallKeyDown;
@@ -329,7 +329,7 @@ namespace fire
                     this.TTS_call.Rate = -2;
                     // A non-police accept repeats the description and then calls a follow-up
                     // method. The call stays assigned, and no handler is removed.
-                    this.cd34e9453665926feca1de22f006c6684();
+                    this.EndCallout();
                 }
             }
             
@@ -389,7 +389,7 @@ namespace fire
                 this.TTS_call.SpeakAsyncCancelAll();
                 this.TTS_call.SpeakAsync(this.unitPhrase + ". You are still assigned to this call.");
                 this.TTS_call.Rate = -2;
-                this.cd34e9453665926feca1de22f006c6684();
+                this.EndCallout();
             }
 
             // F5 is fixed rather than configurable. It drops the call from any state, including
@@ -454,11 +454,11 @@ namespace fire
                 this.PerFrameDrawing -= this.OnPerFrameDrawingCalloutInfo;
                 this.calloutInfoVisible = false;
 
-                this.Tick -= this.c39b8a066ac47ca293c89757d443edbfe;
-                this.Tick -= this.ce7204854fd4a519f49d1573500ac0606;
-                this.Tick -= this.c5f12136f533a49544971e532a0a892c1;
-                this.Tick -= this.c4fd77dcac66dee8e1d452ce6736b297b;
-                this.Tick -= this.c4cf565645783409e7b561b2737e8f4bd;
+                this.Tick -= this.OnInjuredPersonTick;
+                this.Tick -= this.OnRedispatchedVictimTick;
+                this.Tick -= this.OnVictimInBuildingTick;
+                this.Tick -= this.OnStreetPatientTick;
+                this.Tick -= this.OnNavigationPointTick;
                 this.KeyDown -= this.OnCallKeyDown;
 
                 // Clearing these flags resets the call so that StartCall can announce a new one.

@@ -13,10 +13,10 @@ namespace fire
 	{
 		/// <summary>
 		/// Runs the arrival sequence once the player comes within 15 units of the scene point. It
-		/// is the same sequence OnCalloutTick runs, except that the call sign stays in a local here
+		/// is the same sequence OnVictimInBuildingTick runs, except that the call sign stays in a local here
 		/// instead of the shared field.
 		/// </summary>
-		private void c4cf565645783409e7b561b2737e8f4bd(object sender, EventArgs e)
+		private void OnNavigationPointTick(object sender, EventArgs e)
 		{
 			string callSign;
 			int i;
@@ -283,15 +283,15 @@ namespace fire
 			// The interval and the tick hook sit outside both flag checks, so the tick handler is
 			// always attached when this method runs, one copy.
 			base.Interval = 10;
-			base.Tick -= c5f12136f533a49544971e532a0a892c1;
-			base.Tick += c5f12136f533a49544971e532a0a892c1;
+			base.Tick -= OnVictimInBuildingTick;
+			base.Tick += OnVictimInBuildingTick;
 		}
 
 		/// <summary>
 		/// Runs every 10 ms. It repeats the arrival sequence and then keeps the person's room in
 		/// sync with the player's.
 		/// </summary>
-		private void c5f12136f533a49544971e532a0a892c1(object sender, EventArgs e)
+		private void OnVictimInBuildingTick(object sender, EventArgs e)
 		{
 			int i;
 			global::GTA.Vector3 position = base.Player.Character.Position;

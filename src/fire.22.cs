@@ -73,7 +73,7 @@ namespace fire
                 }
                 // This call, and the street, texts, blip, drawing and announcement below, run only
                 // while the flag is false. The flag is set true further down, so later dispatches
-                // skip them until the flag is cleared, as the no-show path in CheckArrival does.
+                // skip them until the flag is cleared, as the no-show path in OnStreetPatientTick does.
                 if (!calloutActive)
                 {
                     PickCalloutPoint(unitPhrase, A.Texts.Get(57972));
@@ -91,7 +91,7 @@ namespace fire
                     // snapped point. The first text is extended later by RedispatchCallout.
                     calloutDescription = A.Texts.Get(57995) + unitPhrase + A.Texts.Get(58169) + World.GetStreetName(calloutStreetPosition) + A.Texts.Get(58232);
                     locationText = A.Texts.Get(55759) + unitPhrase + A.Texts.Get(58237) + World.GetStreetName(calloutStreetPosition);
-                    // This blip marks the call location until arrival. CheckArrival deletes it when
+                    // This blip marks the call location until arrival. OnStreetPatientTick deletes it when
                     // the player comes within 20 units.
                     calloutBlip = Blip.AddBlip(calloutStreetPosition);
                     calloutBlip.Icon = (BlipIcon)3;
@@ -159,17 +159,17 @@ namespace fire
                     }
                 }
             }
-            // A 10 ms interval makes CheckArrival run about every 10 ms once it is attached.
+            // A 10 ms interval makes OnStreetPatientTick run about every 10 ms once it is attached.
             base.Interval = 10;
-            base.Tick -= new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
-            base.Tick += new EventHandler(c4fd77dcac66dee8e1d452ce6736b297b);
+            base.Tick -= new EventHandler(OnStreetPatientTick);
+            base.Tick += new EventHandler(OnStreetPatientTick);
         }
         /// <summary>
         /// Runs on each tick. On the first tick with the player within 20 units of the call point,
         /// it announces arrival and tries to spawn the patient. If no ped appears, it cancels the
         /// call.
         /// </summary>
-        private void c4fd77dcac66dee8e1d452ce6736b297b(object sender, EventArgs e)
+        private void OnStreetPatientTick(object sender, EventArgs e)
         {
             int i;
             // The flag makes this a one-shot. It is set before any Wait inside the block, so ticks
@@ -267,7 +267,7 @@ namespace fire
                     TTS_call.Rate = -2;
                     // EndCallout detaches this tick handler, so the arrival does not run again
                     // while the player stays near the call point.
-                    cd34e9453665926feca1de22f006c6684();
+                    EndCallout();
                 }
                 else
                 {
@@ -428,10 +428,10 @@ namespace fire
                 }
             }
             base.Interval = 10;
-            // This attaches a handler other than CheckArrival. The 20-unit arrival check is not
+            // This attaches a handler other than OnStreetPatientTick. The 20-unit arrival check is not
             // hooked up by this method.
-            base.Tick -= new EventHandler(ce7204854fd4a519f49d1573500ac0606);
-            base.Tick += new EventHandler(ce7204854fd4a519f49d1573500ac0606);
+            base.Tick -= new EventHandler(OnRedispatchedVictimTick);
+            base.Tick += new EventHandler(OnRedispatchedVictimTick);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace fire
 {
     public partial class Fire : Script
     {
-        void ce7204854fd4a519f49d1573500ac0606(object sender, EventArgs e)
+        void OnRedispatchedVictimTick(object sender, EventArgs e)
         {
             int index;
             var position = this.Player.Character.Position;
@@ -116,7 +116,7 @@ namespace fire
                         unitAvailable = true;
                         var failPrompt = TTS_call.SpeakAsync(unitPhrase + Strings.Get(54967));
                         TTS_call.Rate = -2;
-                        cd34e9453665926feca1de22f006c6684();
+                        EndCallout();
                         return;
                     }
 
