@@ -19,53 +19,53 @@ namespace fire
 				// so it is removed first.
 				KeyDown -= OnCallKeyDown;
 				KeyDown += OnCallKeyDown;
-				string s = "";
-				string m = "";
-				// m is the phrase spliced into both the map text and the spoken text. It depends
+				string spokenLocation = "";
+				string landmarkPhrase = "";
+				// landmarkPhrase is the phrase spliced into both the map text and the spoken text. It depends
 				// on radarMapMode and language together. Mode 0 and mode 1 differ only in the
 				// fallback wording, and any other mode handles only language 5 separately.
 				if (stationIndex == 0)
 				{
 					if (unitType == 1)
 					{
-						m = "vinewood boulevard";
+						landmarkPhrase = "vinewood boulevard";
 					}
 					else if (unitType == 2) {
-						m = "la zeta";
+						landmarkPhrase = "la zeta";
 					}
 					else if (unitType == 5) {
-						m = "цнр";
+						landmarkPhrase = "цнр";
 					}
 					else {
-						m = "любых знаков";
+						landmarkPhrase = "любых знаков";
 					}
 				}
 				else if (stationIndex == 1)
 				{
 					if (unitType == 1)
 					{
-						m = "vinewood boulevard";
+						landmarkPhrase = "vinewood boulevard";
 					}
 					else if (unitType == 2)
 					{
-						m = "la zeta";
+						landmarkPhrase = "la zeta";
 					}
 					else if (unitType == 5)
 					{
-						m = "цнр";
+						landmarkPhrase = "цнр";
 					}
 					else
 					{
-						m = "знаков дорожного движения";
+						landmarkPhrase = "знаков дорожного движения";
 					}
 				}
 				else if (unitType == 5)
 				{
-					m = "цнр";
+					landmarkPhrase = "цнр";
 				}
 				else
 				{
-					m = "любых знаков";
+					landmarkPhrase = "любых знаков";
 				}
 				// The point is chosen, announced and marked only once, until navigationPointSet is
 				// cleared elsewhere. Later calls skip to the tick setup at the end.
@@ -90,8 +90,8 @@ namespace fire
 								calloutX = -444.81f;
 								calloutY = 1440.193f;
 								calloutZ = 15.78104f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -428.5388f;
 								fireY = 1434.312f;
 								fireZ = 36.89872f;
@@ -101,8 +101,8 @@ namespace fire
 								calloutX = -444.81f;
 								calloutY = 1440.193f;
 								calloutZ = 15.78104f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -432.359f;
 								fireY = 1435.718f;
 								fireZ = 36.89927f;
@@ -112,8 +112,8 @@ namespace fire
 								calloutX = -444.81f;
 								calloutY = 1440.193f;
 								calloutZ = 15.78104f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -437.2046f;
 								fireY = 1434.805f;
 								fireZ = 36.89891f;
@@ -123,8 +123,8 @@ namespace fire
 								calloutX = -444.81f;
 								calloutY = 1440.193f;
 								calloutZ = 15.78104f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -437.1288f;
 								fireY = 1437.224f;
 								fireZ = 36.89998f;
@@ -138,8 +138,8 @@ namespace fire
 								calloutX = -424.6128f;
 								calloutY = 1411.558f;
 								calloutZ = 14.33559f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -426.1957f;
 								fireY = 1390.84f;
 								fireZ = 37.26328f;
@@ -149,8 +149,8 @@ namespace fire
 								calloutX = -424.6128f;
 								calloutY = 1411.558f;
 								calloutZ = 14.33559f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -431.6189f;
 								fireY = 1387.101f;
 								fireZ = 37.26394f;
@@ -160,8 +160,8 @@ namespace fire
 								calloutX = -424.6128f;
 								calloutY = 1411.558f;
 								calloutZ = 14.33559f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -437.1839f;
 								fireY = 1400.792f;
 								fireZ = 37.26372f;
@@ -171,8 +171,8 @@ namespace fire
 								calloutX = -424.6128f;
 								calloutY = 1411.558f;
 								calloutZ = 14.33559f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -431.001f;
 								fireY = 1402.739f;
 								fireZ = 37.26458f;
@@ -182,8 +182,8 @@ namespace fire
 								calloutX = -424.6128f;
 								calloutY = 1411.558f;
 								calloutZ = 14.33559f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -423.1201f;
 								fireY = 1403.058f;
 								fireZ = 37.26512f;
@@ -193,8 +193,8 @@ namespace fire
 								calloutX = -326.7838f;
 								calloutY = 1182.791f;
 								calloutZ = 14.77219f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " через мост!";
 								fireX = -324.4659f;
 								fireY = 1190.484f;
 								fireZ = 36.75621f;
@@ -204,8 +204,8 @@ namespace fire
 								calloutX = -326.7838f;
 								calloutY = 1182.791f;
 								calloutZ = 14.77219f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " через мост!";
 								fireX = -328.6252f;
 								fireY = 1190.334f;
 								fireZ = 36.75478f;
@@ -215,8 +215,8 @@ namespace fire
 								calloutX = -326.7838f;
 								calloutY = 1182.791f;
 								calloutZ = 14.77219f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " через мост!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " через мост!";
 								fireX = -323.3185f;
 								fireY = 1203.74f;
 								fireZ = 36.75287f;
@@ -226,8 +226,8 @@ namespace fire
 								calloutX = -313.1956f;
 								calloutY = 1427.852f;
 								calloutZ = 15.45823f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
 								fireX = -310.6494f;
 								fireY = 1435.447f;
 								fireZ = 37.07811f;
@@ -237,8 +237,8 @@ namespace fire
 								calloutX = -313.1956f;
 								calloutY = 1427.852f;
 								calloutZ = 15.45823f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
 								fireX = -310.1034f;
 								fireY = 1437.601f;
 								fireZ = 37.0779f;
@@ -248,8 +248,8 @@ namespace fire
 								calloutX = -313.1956f;
 								calloutY = 1427.852f;
 								calloutZ = 15.45823f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
 								fireX = -309.6788f;
 								fireY = 1442.48f;
 								fireZ = 37.0774f;
@@ -259,8 +259,8 @@ namespace fire
 								calloutX = -313.1956f;
 								calloutY = 1427.852f;
 								calloutZ = 15.45823f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
 								fireX = -302.3674f;
 								fireY = 1435.738f;
 								fireZ = 38.65244f;
@@ -270,8 +270,8 @@ namespace fire
 								calloutX = -313.1956f;
 								calloutY = 1427.852f;
 								calloutZ = 15.45823f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше прямо!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше прямо!";
 								fireX = -303.2243f;
 								fireY = 1444.956f;
 								fireZ = 38.65359f;
@@ -281,8 +281,8 @@ namespace fire
 								calloutX = -196.7149f;
 								calloutY = 1409.422f;
 								calloutZ = 20.43459f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -202.6299f;
 								fireY = 1394.928f;
 								fireZ = 38.02897f;
@@ -292,8 +292,8 @@ namespace fire
 								calloutX = -196.7149f;
 								calloutY = 1409.422f;
 								calloutZ = 20.43459f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -201.2803f;
 								fireY = 1400.277f;
 								fireZ = 38.02534f;
@@ -303,8 +303,8 @@ namespace fire
 								calloutX = -196.7149f;
 								calloutY = 1409.422f;
 								calloutZ = 20.43459f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -191.2962f;
 								fireY = 1403.882f;
 								fireZ = 38.02765f;
@@ -314,8 +314,8 @@ namespace fire
 								calloutX = -196.7149f;
 								calloutY = 1409.422f;
 								calloutZ = 20.43459f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " слева!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " дальше!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " дальше!";
 								fireX = -190.6281f;
 								fireY = 1399.389f;
 								fireZ = 38.02763f;
@@ -325,8 +325,8 @@ namespace fire
 								calloutX = -159.007f;
 								calloutY = 1374.736f;
 								calloutZ = 20.43457f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа через мост!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " слева назад!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа через мост!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева назад!";
 								fireX = -167.3163f;
 								fireY = 1376.835f;
 								fireZ = 41.63381f;
@@ -336,8 +336,8 @@ namespace fire
 								calloutX = -159.007f;
 								calloutY = 1374.736f;
 								calloutZ = 20.43457f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " справа через мост!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " слева назад!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа через мост!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " слева назад!";
 								fireX = -169.4728f;
 								fireY = 1384.573f;
 								fireZ = 41.63492f;
@@ -347,8 +347,8 @@ namespace fire
 								calloutX = -143.1461f;
 								calloutY = 1383.271f;
 								calloutZ = 20.43457f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо через мост!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " справа назад!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо через мост!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа назад!";
 								fireX = -123.197f;
 								fireY = 1378.431f;
 								fireZ = 41.60818f;
@@ -358,8 +358,8 @@ namespace fire
 								calloutX = -143.1461f;
 								calloutY = 1383.271f;
 								calloutZ = 20.43457f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо через мост!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " справа назад!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо через мост!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " справа назад!";
 								fireX = -132.4774f;
 								fireY = 1379.135f;
 								fireZ = 41.60734f;
@@ -369,8 +369,8 @@ namespace fire
 								calloutX = -115.8375f;
 								calloutY = 1349.408f;
 								calloutZ = 20.41991f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " налево!";
 								fireX = -111.8232f;
 								fireY = 1364.539f;
 								fireZ = 41.60561f;
@@ -380,8 +380,8 @@ namespace fire
 								calloutX = -115.8375f;
 								calloutY = 1349.408f;
 								calloutZ = 20.41991f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " налево!";
 								fireX = -111.3373f;
 								fireY = 1358.022f;
 								fireZ = 41.60538f;
@@ -391,8 +391,8 @@ namespace fire
 								calloutX = -115.8375f;
 								calloutY = 1349.408f;
 								calloutZ = 20.41991f;
-								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + m + " прямо прямо!";
-								s = "возле знака 1.0. Ули, знак пробегите. " + m + " налево!";
+								calloutDescription = "точка в канале 1.0. Ули, знак пробегите. " + landmarkPhrase + " прямо прямо!";
+								spokenLocation = "возле знака 1.0. Ули, знак пробегите. " + landmarkPhrase + " налево!";
 								fireX = -104.2558f;
 								fireY = 1356.795f;
 								fireZ = 41.60425f;
@@ -402,8 +402,8 @@ namespace fire
 								calloutX = -359.5116f;
 								calloutY = 18.16685f;
 								calloutZ = 14.22037f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " назад налево!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад не прямо!";
 								fireX = -356.9028f;
 								fireY = 3.796266f;
 								fireZ = 60.8913f;
@@ -413,8 +413,8 @@ namespace fire
 								calloutX = -359.5116f;
 								calloutY = 18.16685f;
 								calloutZ = 14.22037f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " назад налево!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад не прямо!";
 								fireX = -354.7939f;
 								fireY = 7.096277f;
 								fireZ = 60.8913f;
@@ -424,8 +424,8 @@ namespace fire
 								calloutX = -359.5116f;
 								calloutY = 18.16685f;
 								calloutZ = 14.22037f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " назад налево!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад не прямо!";
 								fireX = -348.1801f;
 								fireY = 17.00498f;
 								fireZ = 60.8913f;
@@ -435,8 +435,8 @@ namespace fire
 								calloutX = -359.5116f;
 								calloutY = 18.16685f;
 								calloutZ = 14.22037f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " назад налево!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад не прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " назад налево!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад не прямо!";
 								fireX = -370.4332f;
 								fireY = -18.07376f;
 								fireZ = 60.65279f;
@@ -446,8 +446,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.35882f;
 								fireY = 114.8942f;
 								fireZ = 12.20385f;
@@ -457,8 +457,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.23183f;
 								fireY = 109.9395f;
 								fireZ = 11.87427f;
@@ -468,8 +468,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.15124f;
 								fireY = 106.3521f;
 								fireZ = 11.9546f;
@@ -479,8 +479,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.24795f;
 								fireY = 99.5873f;
 								fireZ = 12.1003f;
@@ -490,8 +490,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.22238f;
 								fireY = 89.79849f;
 								fireZ = 12.33599f;
@@ -501,8 +501,8 @@ namespace fire
 								calloutX = -46.86188f;
 								calloutY = 128.4458f;
 								calloutZ = 14.22146f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " слева!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо трио!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " слева!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо трио!";
 								fireX = -57.52049f;
 								fireY = 84.43986f;
 								fireZ = 12.60597f;
@@ -512,8 +512,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -42.95578f;
 								fireY = 88.56985f;
 								fireZ = 60.97714f;
@@ -523,8 +523,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -41.82619f;
 								fireY = 83.96516f;
 								fireZ = 60.97713f;
@@ -534,8 +534,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -40.57178f;
 								fireY = 78.68512f;
 								fireZ = 60.9771f;
@@ -545,8 +545,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -38.50174f;
 								fireY = 69.08191f;
 								fireZ = 60.97713f;
@@ -556,8 +556,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -45.53395f;
 								fireY = 100.6671f;
 								fireZ = 60.73862f;
@@ -567,8 +567,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -46.99599f;
 								fireY = 106.6024f;
 								fireZ = 60.73862f;
@@ -578,8 +578,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -48.33759f;
 								fireY = 112.2808f;
 								fireZ = 60.73863f;
@@ -589,8 +589,8 @@ namespace fire
 								calloutX = -42.95578f;
 								calloutY = 88.56985f;
 								calloutZ = 60.97714f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " прямо!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " прямо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " прямо!";
 								fireX = -50.32136f;
 								fireY = 120.4279f;
 								fireZ = 60.73861f;
@@ -600,8 +600,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 78.18566f;
 								fireY = 588.5701f;
 								fireZ = 60.90482f;
@@ -611,8 +611,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 83.13573f;
 								fireY = 588.403f;
 								fireZ = 60.90481f;
@@ -622,8 +622,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 88.55869f;
 								fireY = 588.4788f;
 								fireZ = 60.90481f;
@@ -633,8 +633,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 98.46664f;
 								fireY = 588.5055f;
 								fireZ = 60.90482f;
@@ -644,8 +644,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 60.78725f;
 								fireY = 588.688f;
 								fireZ = 60.66628f;
@@ -655,8 +655,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 49.65665f;
 								fireY = 588.6706f;
 								fireZ = 60.66631f;
@@ -666,8 +666,8 @@ namespace fire
 								calloutX = 44.54369f;
 								calloutY = 606.4151f;
 								calloutZ = 13.96342f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " назад направо!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " назад направо!";
 								fireX = 43.16299f;
 								fireY = 588.853f;
 								fireZ = 60.66632f;
@@ -677,8 +677,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 69.97485f;
 								fireY = -876.2385f;
 								fireZ = 51.24683f;
@@ -688,8 +688,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 69.23402f;
 								fireY = -882.2758f;
 								fireZ = 51.24683f;
@@ -699,8 +699,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 67.72231f;
 								fireY = -895.8371f;
 								fireZ = 51.24683f;
@@ -710,8 +710,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 111.7524f;
 								fireY = -908.8709f;
 								fireZ = 53.46872f;
@@ -721,8 +721,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 111.3286f;
 								fireY = -903.2766f;
 								fireZ = 54.00924f;
@@ -732,8 +732,8 @@ namespace fire
 								calloutX = 67.64849f;
 								calloutY = -843.1655f;
 								calloutZ = 4.374829f;
-								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + m + " дальше назад!";
-								s = "возле высокогружья. Ули, знак пробегите. " + m + " дальше на выезд!";
+								calloutDescription = "точка на высокогруже. Ули, знак пробегите. " + landmarkPhrase + " дальше назад!";
+								spokenLocation = "возле высокогружья. Ули, знак пробегите. " + landmarkPhrase + " дальше на выезд!";
 								fireX = 106.6951f;
 								fireY = -895.0616f;
 								fireZ = 54.00926f;
@@ -762,9 +762,9 @@ namespace fire
 							// Wait blocks this script for about one second, so the tone can play
 							// before speech begins. SpeakAsync itself returns immediately.
 							base.Wait(1005);
-							// The prefix is joined to s with no separator, so s is spoken directly
+							// The prefix is joined to spokenLocation with no separator, so spokenLocation is spoken directly
 							// after the fixed phrase.
-							Prompt neverstop = TTS_call.SpeakAsync("Сообщение об успешной навигации" + s);
+							Prompt neverstop = TTS_call.SpeakAsync("Сообщение об успешной навигации" + spokenLocation);
 							// Rate is set after the SpeakAsync call. The prompt already queued may
 							// not use this value, but later prompts on TTS_call will.
 							TTS_call.Rate = -3;
@@ -799,9 +799,9 @@ namespace fire
 							// line. SoundPlayer.Play returns at once, so without this wait the two
 							// would overlap.
 							base.Wait(1080);
-							// Only s is spoken here, with no fixed prefix, unlike the other two
+							// Only spokenLocation is spoken here, with no fixed prefix, unlike the other two
 							// branches.
-							TTS_call.SpeakAsync(s);
+							TTS_call.SpeakAsync(spokenLocation);
 							TTS_call.Rate = -3;
 						}
 					}
@@ -811,7 +811,7 @@ namespace fire
 						// uses the same one-second tone lead-in as the language 5 branch.
 						beepSound.Play();
 						base.Wait(1005);
-						Prompt neverstop2 = TTS_call.SpeakAsync("Новая позиция нав." + s);
+						Prompt neverstop2 = TTS_call.SpeakAsync("Новая позиция нав." + spokenLocation);
 						TTS_call.Rate = -3;
 					}
 					// The blip goes on the target coordinates, not the spawn coordinates. The
