@@ -21,9 +21,7 @@ namespace fire
         {
             int counter;
 
-            Vector3 playerPosition = Player.Character.Position;
-
-            if (playerPosition.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
+            if (Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
                 {
 
                     // This flag is set true before the first Wait so later ticks skip the arrival

@@ -87,12 +87,11 @@ namespace fire
                         // anything is spoken.
                         PickFireLocation(this.unitPhrase, "You are located in ");
                         this.calloutDescription += "There is a 911 call from ";
-                        Vector3 pos = this.Player.Character.Position;
 
                         // Uses the non-short-circuit | operator, so all three distance checks run
                         // every time. Any one within 45 units switches to the alternative intro
                         // cues instead of the plain 911 announcement.
-                        if (pos.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f
+                        if (this.Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f
                             | this.Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) <
                             45.0f
                             | this.Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) <
@@ -235,9 +234,8 @@ namespace fire
                     // player. Ties go to the second point.
                     Vector3 music_coords = new Vector3(-1304.94f, 1260.04f, 22.2502f);
                     Vector3 lists_coords = new Vector3(1187.7f, 191.096f, 29f);
-                    Vector3 pos = this.Player.Character.Position;
 
-                    if (pos.DistanceTo(music_coords) < this.Player.Character.Position.DistanceTo(lists_coords))
+                    if (this.Player.Character.Position.DistanceTo(music_coords) < this.Player.Character.Position.DistanceTo(lists_coords))
                     {
                         this.followUpDestinationBlip =
                             Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
