@@ -71,17 +71,13 @@ namespace fire
 				// cleared elsewhere. Later calls skip to the tick setup at the end.
 				if (!calloutActive)
 				{
-					// rand and radarmap always hold the same value. The switch reads radarmap.
-					int rand, radarmap;
 					// The one table of points serves every radarMapMode; its points lie in the north,
 					// the centre and the south of the map.
 					{
 						// Next(59) returns 0 through 58 inclusive. Each case maps that index to
 						// one fixed target point, with a map description, a spoken line and a
 						// spawn position and heading.
-						rand = randomSource.Next(59);
-						radarmap = rand;
-						switch (radarmap)
+						switch (randomSource.Next(59))
 						{
 							// Cases 0 to 3 share one target and differ only in spawn position and
 							// heading. Picking the same target with a different approach keeps
@@ -746,10 +742,9 @@ namespace fire
 					// Three fixed spots pick the announcement style. The player counts as near one
 					// of them within 45 units. Otherwise the shorter radio announcement further
 					// down is used.
-					Vector3 loc = base.Player.Character.Position;
 					// The non-short-circuit | means all three distances are computed every time,
 					// even when the first one already matches. The result is the same as with ||.
-					if (loc.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
+					if (base.Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f
 						| base.Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
 						| base.Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
 					{
