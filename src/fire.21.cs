@@ -20,10 +20,9 @@ namespace fire
 		{
 			string callSign;
 			int i;
-			global::GTA.Vector3 position = base.Player.Character.Position;
 			// The second flag is set straight away on entry. Wait yields to the game, so without
 			// it a later tick would pass this check again and spawn a second person.
-			if (position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
+			if (base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
 			{
 				// The scene blip is deleted here because a new blip is attached to the person
 				// further down, and that assignment overwrites this reference.
@@ -219,10 +218,9 @@ namespace fire
 						PickBuildingVictimLocation(unitPhrase, StringTable.Get(54323));
 						// Appends to the field rather than replacing it.
 						calloutDescription += StringTable.Get(57804);
-						global::GTA.Vector3 position = base.Player.Character.Position;
 						// Near any of these three fixed points, a different audio sequence plays than
 						// for all other positions.
-						if (position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
+						if (base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45f || base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
 						{
 							if (unitType == 5)
 							{
@@ -294,8 +292,7 @@ namespace fire
 		private void OnVictimInBuildingTick(object sender, EventArgs e)
 		{
 			int i;
-			global::GTA.Vector3 position = base.Player.Character.Position;
-			if (position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
+			if (base.Player.Character.Position.DistanceTo(new global::GTA.Vector3(calloutX, calloutY, calloutZ)) < 15f && !arrivedOnScene)
 			{
 				calloutBlip.Delete();
 				arrivedOnScene = true;
@@ -408,10 +405,9 @@ namespace fire
 			// This check runs on every tick, whether or not the arrival block has run.
 			if (global::GTA.Game.Exists(victimPed))
 			{
-				float distanceToVictim = base.Player.Character.Position.DistanceTo(victimPed.Position);
 				// Within 6.5 units, the person is given the player's current room, so both are
 				// treated as being in the same interior.
-				if (distanceToVictim < 6.5f)
+				if (base.Player.Character.Position.DistanceTo(victimPed.Position) < 6.5f)
 				{
 					victimPed.CurrentRoom = global::GTA.Game.LocalPlayer.Character.CurrentRoom;
 				}

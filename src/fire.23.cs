@@ -13,10 +13,9 @@ namespace fire
         void OnRedispatchedVictimTick(object sender, EventArgs e)
         {
             int index;
-            var position = this.Player.Character.Position;
             // Arrival at the call location: this block runs only once per call, because the flag
             // set below stays true until the failure path clears it.
-            if (position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
+            if (this.Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 15)
             {
                 if (!arrivedOnScene)
                 {
@@ -86,8 +85,7 @@ namespace fire
                     // applies to later prompts, not necessarily to this one.
                     var arrivalPrompt = TTS_call.SpeakAsync(unitPhrase + Strings.Get(40551));
                     TTS_call.Rate = -3;
-                    string function = Strings.Get(167);
-                    Function.Call(function, Strings.Get(240), Strings.Get(57640), 4000, 1);
+                    Function.Call(Strings.Get(167), Strings.Get(240), Strings.Get(57640), 4000, 1);
                     // The ped is placed on the ground at the stored victim coordinates.
                     victimPed = World.CreatePed(new Vector3(fireX, fireY, fireZ).ToGround());
                     // This polls up to 600 times with a 5 ms wait each, so it waits at least about
@@ -105,8 +103,7 @@ namespace fire
                     // tick handler, and the method returns before any blip is attached.
                     if (!Game.Exists(victimPed))
                     {
-                        string errorFunction = Strings.Get(167);
-                        Function.Call(errorFunction, Strings.Get(240), Strings.Get(55392), 3000, 1);
+                        Function.Call(Strings.Get(167), Strings.Get(240), Strings.Get(55392), 3000, 1);
                         calloutAssigned = false;
                         sceneFireStarted = false;
                         calloutActive = false;
@@ -225,11 +222,10 @@ namespace fire
                     {
                         ChooseFireLocation(unitPhrase, Strings.Get(58484));
 
-                        var playerPosition = Player.Character.Position;
                         // Being within 45 units of any of these three fixed points selects a different
                         // announcement path from the generic radio prompt. The non-short-circuit |
                         // evaluates all three distance checks.
-                        if (playerPosition.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45)
+                        if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45 | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45)
                         {
                             // Inner value 5 always uses the short tone followed by a spoken prompt,
                             // even near these points.
