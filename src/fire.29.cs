@@ -18,10 +18,9 @@ namespace fire
         {
             if (sceneFireStarted == false) {
                 int i;
-                Vector3 loc = Player.Character.Position;
                 // The 26-unit spawn radius is wider than the 15-unit arrival radius below, so the
                 // object and fire normally exist before arrival is announced.
-                if (loc.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 26) {
+                if (Player.Character.Position.DistanceTo(new Vector3(calloutX, calloutY, calloutZ)) < 26) {
                     // The object is placed on the pavement nearest the ground-snapped point, so it
                     // can sit a little away from the stored coordinates.
                     streetFireProp = World.CreateObject(new Model(2703142519), World.GetNextPositionOnPavement(new Vector3(calloutX, calloutY, calloutZ).ToGround()));
@@ -168,10 +167,9 @@ namespace fire
                     // call is fully set up.
                     if (calloutActive == false) {
 				        PickCalloutPoint(unitPhrase, breakdownDescriptionPrefix);
-                        Vector3 loc = new Vector3(calloutX, calloutY, calloutZ);
                         // The vehicle spawns at a random point within 100 units of the stored
                         // location. It is moved onto a street afterwards.
-                        calloutVehicle = World.CreateVehicle(loc.Around(100f));
+                        calloutVehicle = World.CreateVehicle(new Vector3(calloutX, calloutY, calloutZ).Around(100f));
                         int i;
                         for (i = 0; i < 600; i++) {
                             if (Game.Exists(calloutVehicle)) { break; }
@@ -241,10 +239,9 @@ namespace fire
                         // removes it.
                         PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
                         calloutInfoVisible = true;
-                        Vector3 loc2 = Player.Character.Position;
                         // Three fixed points, each checked with a 45-unit radius. The
                         // non-short-circuit | computes all three distances even after one matches.
-                        if (loc2.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f) {
+                        if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f | Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f) {
                             // When the second field is 5, the short sound and 1005 ms wait are used.
                             // Other values play a longer sound, wait 2020 ms, then play one of four
                             // clips, with 1080 ms before speech.
@@ -294,8 +291,7 @@ namespace fire
         /// </summary>
         private void OnVehicleArrivalTick(System.Object sender, System.EventArgs e)
         {
-            Vector3 loc = Player.Character.Position;
-			if (loc.DistanceTo(this.calloutVehicle.Position) < 15f) {
+			if (Player.Character.Position.DistanceTo(this.calloutVehicle.Position) < 15f) {
 				    // This flag is shared with the fire handler and makes the announcement happen
 				    // only once. The distance check still runs every tick until unsubscribed.
 				    if (arrivedOnScene == false) {
