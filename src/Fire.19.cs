@@ -135,13 +135,13 @@ namespace fire
                             // is the one EndCallout deletes.
                             calloutBlip = Blip.AddBlip(victimPed);
                             calloutBlip.Icon = (BlipIcon)63;
-                            calloutBlip.Color = (BlipColor)0;
+                            calloutBlip.Color = BlipColor.White;
                             calloutBlip.Name = A.Texts.Get(55447);
                             calloutBlip.Friendly = true;
                             calloutBlip.RouteActive = true;
                             // A low health value keeps the ped in an injured state for the rescue.
                             victimPed.Health = 25;
-                            victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5, (AnimationFlags)16);
+                            victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5, AnimationFlags.Unknown05);
                             // AlwaysKeepTask and FreezePosition together keep the animation
                             // playing and the ped in place until release.
                             victimPed.Task.AlwaysKeepTask = true;

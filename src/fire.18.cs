@@ -167,7 +167,7 @@ namespace fire
                                     this.calloutY,
                                     this.calloutZ));
                         this.calloutBlip.Icon = BlipIcon.Misc_Objective;
-                        this.calloutBlip.Color = (BlipColor)0;
+                        this.calloutBlip.Color = BlipColor.White;
                         this.calloutBlip.Name = "Something Happened Here";
                         this.calloutBlip.Friendly = true;
                         this.calloutBlip.RouteActive = true;
@@ -240,7 +240,7 @@ namespace fire
                         this.followUpDestinationBlip =
                             Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
                         this.followUpDestinationBlip.Icon = (BlipIcon)62;
-                        this.followUpDestinationBlip.Color = (BlipColor)0;
+                        this.followUpDestinationBlip.Color = BlipColor.White;
                         this.followUpDestinationBlip.Name = "TEST ZONE";
                         this.followUpDestinationBlip.Friendly = true;
                         this.followUpDestinationBlip.RouteActive = true;
@@ -261,7 +261,7 @@ namespace fire
                         this.followUpDestinationBlip =
                             Blip.AddBlip(new Vector3(1187.7f, 191.096f, 29f));
                         this.followUpDestinationBlip.Icon = (BlipIcon)62;
-                        this.followUpDestinationBlip.Color = (BlipColor)0;
+                        this.followUpDestinationBlip.Color = BlipColor.White;
                         this.followUpDestinationBlip.Name = "TEST ZONE";
                         this.followUpDestinationBlip.Friendly = true;
                         this.followUpDestinationBlip.RouteActive = true;
