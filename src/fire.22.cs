@@ -279,7 +279,7 @@ namespace fire
                     victimPed.Position = victimPed.Position.ToGround();
                     // Health is set to 25 so the ped starts out injured.
                     victimPed.Health = 25;
-                    victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5f, (AnimationFlags)16);
+                    victimPed.Task.PlayAnimation(new AnimationSet(A.Texts.Get(1588)), A.Texts.Get(1603), 5f, AnimationFlags.Unknown05);
                     // AlwaysKeepTask stops the ped from dropping the animation task when other
                     // events happen around it.
                     victimPed.Task.AlwaysKeepTask = true;
@@ -290,7 +290,7 @@ namespace fire
                     // From here on, the routed blip follows the ped instead of a fixed point.
                     calloutBlip = Blip.AddBlip(victimPed);
                     calloutBlip.Icon = (BlipIcon)63;
-                    calloutBlip.Color = (BlipColor)0;
+                    calloutBlip.Color = BlipColor.White;
                     calloutBlip.Name = A.Texts.Get(55447);
                     calloutBlip.Friendly = true;
                     calloutBlip.RouteActive = true;
@@ -417,7 +417,7 @@ namespace fire
                         calloutBlip.Icon = (BlipIcon)3;
                         // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
                         // different name.
-                        calloutBlip.Color = (BlipColor)0;
+                        calloutBlip.Color = BlipColor.White;
                         calloutBlip.Name = A.Texts.Get(58393);
                         calloutBlip.Friendly = true;
                         calloutBlip.RouteActive = true;
