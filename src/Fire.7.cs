@@ -160,7 +160,7 @@ namespace fire
                     // Interval 10 makes the next stage's proximity check run often enough to catch
                     // the 0.4 unit radius.
                     Interval = 10;
-                    Tick += new EventHandler(OnInteriorTickCode02);
+                    Tick += new EventHandler(OnStationWalkThroughMeetingTick);
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace fire
         /// Second stage: the player must stand within 0.4 units of the desk spot in front of the
         /// dispatcher; that tight radius lines the two peds up for the paired animations.
         /// </summary>
-        private void OnInteriorTickCode02(object sender, EventArgs e)
+        private void OnStationWalkThroughMeetingTick(object sender, EventArgs e)
         {
             string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1338.0f, 1274.08f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
@@ -182,7 +182,7 @@ namespace fire
             Vector3 playerPosition = Player.Character.Position;
             if (playerPosition.DistanceTo(new Vector3(-1338.0f, 1274.08f, 23.3752f)) < 0.4f)
             {
-                Tick -= new EventHandler(OnInteriorTickCode02);
+                Tick -= new EventHandler(OnStationWalkThroughMeetingTick);
                 if (Game.Exists(cutscenePed))
                 {
                     Player.Character.Task.TurnTo(cutscenePed);
@@ -209,7 +209,7 @@ namespace fire
                 // The next stage is attached after the animation block whether or not the
                 // dispatcher existed, so a missing ped only skips the animations.
                 Interval = 10;
-                Tick += new EventHandler(OnInteriorTickCode03);
+                Tick += new EventHandler(OnStationWalkThroughCutsceneTick);
                 string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
                 Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9214), 4000, 1 });
             }
@@ -221,7 +221,7 @@ namespace fire
         /// Third stage: at the back-room marker, rebuilds the scene with freshly spawned peds, runs
         /// the cutscene camera for about 12.5 seconds, then moves on to the phone stage.
         /// </summary>
-        private void OnInteriorTickCode03(object sender, EventArgs e)
+        private void OnStationWalkThroughCutsceneTick(object sender, EventArgs e)
         {
             string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1361.05f, 1253.16f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
@@ -237,7 +237,7 @@ namespace fire
                     cutscenePed.Delete();
                 }
 
-                Tick -= new EventHandler(OnInteriorTickCode03);
+                Tick -= new EventHandler(OnStationWalkThroughCutsceneTick);
                 // The fade and HUD hide cover the teleports and spawns that follow.
                 Game.FadeScreenIn(450, true);
 
@@ -375,7 +375,7 @@ namespace fire
                 cutsceneCamera.Deactivate();
 
                 Interval = 10;
-                Tick += new EventHandler(OnInteriorTickCode04);
+                Tick += new EventHandler(OnStationWalkThroughPhoneCallTick);
                 string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
                 Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9355), 4000, 1 });
             }
@@ -387,7 +387,7 @@ namespace fire
         /// Last stage: at the final marker, removes all three helper peds, plays the phone call
         /// with a hand-held prop, then resets the mission flags.
         /// </summary>
-        private void OnInteriorTickCode04(object sender, EventArgs e)
+        private void OnStationWalkThroughPhoneCallTick(object sender, EventArgs e)
         {
             string printString3DInThisNextFrame = A.Texts.Get(7461);
             Function.Call(printString3DInThisNextFrame, new Parameter[] { -1327.07f, 1264.95f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
@@ -395,7 +395,7 @@ namespace fire
             Vector3 playerPosition = Player.Character.Position;
             if (playerPosition.DistanceTo(new Vector3(-1327.07f, 1264.95f, 23.3752f)) < 0.4f)
             {
-                Tick -= new EventHandler(OnInteriorTickCode04);
+                Tick -= new EventHandler(OnStationWalkThroughPhoneCallTick);
                 // The helper peds are removed here because the scene no longer needs them; each is
                 // checked first since any spawn may have failed.
                 if (Game.Exists(cutscenePed))
