@@ -34,7 +34,7 @@ namespace fire
                     Wait(5);
                 }
                 // On a failed spawn the mission stops here. The flags are reset to the same values
-                // as at the end of Event_Tick4, so OnDispatchTimerTick can start random calls again.
+                // as at the end of OnGarageWalkThroughPhoneCallTick, so OnDispatchTimerTick can start random calls again.
                 if (!Game.Exists(cutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
@@ -62,14 +62,14 @@ namespace fire
                     cutscenePed.isRequiredForMission = true;
                     cutscenePed.Heading = 355.0f;
                     Interval = 10;
-                    // Event_Tick2 is subscribed only when the spawn succeeded, because it uses
+                    // OnGarageWalkThroughMeetingTick is subscribed only when the spawn succeeded, because it uses
                     // ped_helper without checking it first.
-                    this.Tick += new System.EventHandler(this.Event_Tick2);
+                    this.Tick += new System.EventHandler(this.OnGarageWalkThroughMeetingTick);
                 }
             }
         }
 
-        private void Event_Tick2(object sender, EventArgs e)
+        private void OnGarageWalkThroughMeetingTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1215.45f, 186.544f, 32.0f, -2, 0.8, 255, 0, 0, 0);
             // This runs every tick so the helper keeps the player's current room and stays visible
@@ -82,7 +82,7 @@ namespace fire
                 // Unsubscribing comes before the Waits, for the same reason as in OnGarageWalkThroughArrivalTick. If
                 // ped_helper is gone here, no later step is subscribed and the chain ends with the
                 // flags reset, so random calls are rolled again.
-                this.Tick -= new System.EventHandler(this.Event_Tick2);
+                this.Tick -= new System.EventHandler(this.OnGarageWalkThroughMeetingTick);
                 if (Game.Exists(cutscenePed))
                 {
                     Player.Character.Task.TurnTo(cutscenePed);
@@ -103,12 +103,12 @@ namespace fire
                     cutscenePed.Task.ClearAll();
                 
                     Interval = 10;
-                    this.Tick += new System.EventHandler(this.Event_Tick3);
+                    this.Tick += new System.EventHandler(this.OnGarageWalkThroughCutsceneTick);
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_STEP_2", 4000, 1);
                 }
                 else
                 {
-                    // The chain ends here, so the flags are reset as at the end of Event_Tick4.
+                    // The chain ends here, so the flags are reset as at the end of OnGarageWalkThroughPhoneCallTick.
                     calloutAssigned = false;
                     calloutActive = false;
                     arrivedOnScene = false;
@@ -117,7 +117,7 @@ namespace fire
             }
         }
 
-        private void Event_Tick3(object sender, EventArgs e)
+        private void OnGarageWalkThroughCutsceneTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1246.49f, 187.742f, 32.0f, -2, 0.8, 255, 0, 0, 0);
             GTA.Vector3 Player_pos = Player.Character.Position;
@@ -129,7 +129,7 @@ namespace fire
                     // below.
                     cutscenePed.NoLongerNeeded(); cutscenePed.Delete();
                 }
-                this.Tick -= new System.EventHandler(this.Event_Tick3);
+                this.Tick -= new System.EventHandler(this.OnGarageWalkThroughCutsceneTick);
                 Game.FadeScreenIn(450, true);
                 Function.Call("_SET_HUD_COMPONENT_VISIBLE", true);
                 Wait(50);
@@ -214,21 +214,21 @@ namespace fire
                 Function.Call("_SET_HUD_COMPONENT_VISIBLE", true);
 
                 Interval = 10;
-                this.Tick += new System.EventHandler(this.Event_Tick4);
+                this.Tick += new System.EventHandler(this.OnGarageWalkThroughPhoneCallTick);
                 Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_STEP_3", 4000, 1);
             }
 
                 
         }
 
-        private void Event_Tick4(object sender, EventArgs e)
+        private void OnGarageWalkThroughPhoneCallTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1212.86f, 200.482f, 32.0f, -2, 0.8, 255, 0, 0, 0);
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1212.86f, 200.482f, 33.5f)) < 0.8f)
             {
                 // Leaving this spot ends the chain. All three mission peds are deleted before the
                 // phone scene.
-                this.Tick -= new System.EventHandler(this.Event_Tick4); 
+                this.Tick -= new System.EventHandler(this.OnGarageWalkThroughPhoneCallTick); 
                 if (Game.Exists(cutscenePed))
                 {
                     cutscenePed.NoLongerNeeded(); cutscenePed.Delete();
