@@ -31,38 +31,38 @@ namespace fire
                 carModel = A.Texts.Get(7825);
             }
 
-            string righttext = A.Texts.Get(7854) + carModel + A.Texts.Get(7885);
+            string vehicleMenuCaption = A.Texts.Get(7854) + carModel + A.Texts.Get(7885);
 
 
             e.Graphics.DrawRectangle(Game.Resolution.Width / 2f, Game.Resolution.Height / 1.05f, Game.Resolution.Width, 125, Color.FromArgb(100, 0, 0, 0));
-            e.Graphics.DrawText(righttext, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
+            e.Graphics.DrawText(vehicleMenuCaption, Game.Resolution.Width / 2.3f, Game.Resolution.Height / 1.1f, Color.White);
         }
 
         private void OnPerFrameDrawingStationMenu(object sender, GraphicsEventArgs e)
         {
-            string phoneText = A.Texts.Get(7890);
+            string stationMenuCaption = A.Texts.Get(7890);
             if (stationMenuIndex == 0)
             {
-                phoneText = A.Texts.Get(7895);
+                stationMenuCaption = A.Texts.Get(7895);
                 e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit4VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 1)
             {
-                phoneText = A.Texts.Get(8177);
+                stationMenuCaption = A.Texts.Get(8177);
                 e.Graphics.DrawSprite(unit1VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 2.1f, 335, 150, 0.0f);
                 e.Graphics.DrawSprite(ladderTruckPicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 1.43f, 335, 150, 0.0f);
             }
             else if (stationMenuIndex == 2)
             {
-                phoneText = A.Texts.Get(8459);
+                stationMenuCaption = A.Texts.Get(8459);
                 e.Graphics.DrawSprite(unit2VehiclePicture, Game.Resolution.Width / 7.7f, Game.Resolution.Height / 3.9f, 335, 150, 0.0f);
             }
 
             e.Graphics.DrawRectangle(0.0f, Game.Resolution.Height / 2.01f, Game.Resolution.Width / 2f, Game.Resolution.Height, Color.FromArgb(100, 0, 0, 0));
-            e.Graphics.DrawText(phoneText, 20, Game.Resolution.Height / 9f, Color.White);
+            e.Graphics.DrawText(stationMenuCaption, 20, Game.Resolution.Height / 9f, Color.White);
         }
 
         #region Code 01
@@ -98,7 +98,7 @@ namespace fire
 
                 // Polls at most 600 times with Wait(5), roughly 3 seconds plus per-tick overhead,
                 // then gives up so a failed spawn cannot hang the script.
-                int loopFor0 = 0;
+                int pedSpawnPolls = 0;
                 while (true)
                 {
                     if (Game.Exists(cutscenePed))
@@ -106,13 +106,13 @@ namespace fire
                         break;
                     }
 
-                    if (loopFor0 == 600)
+                    if (pedSpawnPolls == 600)
                     {
                         break;
                     }
 
                     Wait(5);
-                    loopFor0 = loopFor0 + 1;
+                    pedSpawnPolls = pedSpawnPolls + 1;
                 }
 
                 // Spawn failed: show a message, speak a prompt and reset the four mission flags;
@@ -256,7 +256,7 @@ namespace fire
 
                 cutscenePed = World.CreatePed(new Model(A.Texts.Get(8747)), new Vector3(-1358.72f, 1255.16f, 23.3751f).ToGround());
 
-                int loopFor0 = 0;
+                int pedSpawnPolls = 0;
                 while (true)
                 {
                     if (Game.Exists(cutscenePed))
@@ -264,13 +264,13 @@ namespace fire
                         break;
                     }
 
-                    if (loopFor0 == 600)
+                    if (pedSpawnPolls == 600)
                     {
                         break;
                     }
 
                     Wait(5);
-                    loopFor0 = loopFor0 + 1;
+                    pedSpawnPolls = pedSpawnPolls + 1;
                 }
 
                 #region Animations
@@ -291,7 +291,7 @@ namespace fire
                 // without it, and the Task calls later in this method skip it.
                 secondCutscenePed = World.CreatePed(new Model(A.Texts.Get(9273)), new Vector3(-1360.64f, 1256.21f, 23.3751f).ToGround());
 
-                int loopFor1 = 0;
+                int secondPedSpawnPolls = 0;
                 while (true)
                 {
                     if (Game.Exists(secondCutscenePed))
@@ -299,13 +299,13 @@ namespace fire
                         break;
                     }
 
-                    if (loopFor1 == 600)
+                    if (secondPedSpawnPolls == 600)
                     {
                         break;
                     }
 
                     Wait(5);
-                    loopFor1 = loopFor1 + 1;
+                    secondPedSpawnPolls = secondPedSpawnPolls + 1;
                 }
 
                 if (Game.Exists(secondCutscenePed) == false)
@@ -425,7 +425,7 @@ namespace fire
                 GTA.Object phone = World.CreateObject(new Model(phoneModel), new Vector3(positionX, position.Y, Player.Character.Position.Z));
 
 
-                int loopFor0 = 0;
+                int phoneSpawnPolls = 0;
                 while (true)
                 {
                     if (Game.Exists(phone))
@@ -433,14 +433,14 @@ namespace fire
                         break;
                     }
 
-                    if (loopFor0 == 600)
+                    if (phoneSpawnPolls == 600)
                     {
                         break;
                     }
 
 
                     Wait(5);
-                    loopFor0 = loopFor0 + 1;
+                    phoneSpawnPolls = phoneSpawnPolls + 1;
                 }
 
 
