@@ -73,11 +73,9 @@ namespace fire
         /// </summary>
         private void OnInteriorTickCode01(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.Texts.Get(8623);
-            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1313.15f, 1281.06f, 19.0f, 5.0f, 255, 255, 255 });
+            Function.Call(A.Texts.Get(8623), new Parameter[] { -1313.15f, 1281.06f, 19.0f, 5.0f, 255, 255, 255 });
 
-            Vector3 playerPosition = Player.Character.Position;
-            if (playerPosition.DistanceTo(new Vector3(-1313.15f, 1281.06f, 22.2507f)) < 4)
+            if (Player.Character.Position.DistanceTo(new Vector3(-1313.15f, 1281.06f, 22.2507f)) < 4)
             {
                 // Unsubscribe before any Wait call; the Wait calls below span many ticks, and
                 // leaving the handler attached would let the trigger fire again.
@@ -87,14 +85,13 @@ namespace fire
                 // About a one-second pause so the sound just started is heard before the spoken
                 // prompt begins.
                 Wait(1005);
-                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(8654));
+                TTS_call.SpeakAsync(A.Texts.Get(8654));
                 // The rate is set after SpeakAsync has queued the prompt; each SpeakAsync call in
                 // this file is followed by the same -3, so prompts after the first are spoken at
                 // -3.
                 TTS_call.Rate = -3;
-                string dispatcherServiceModel = A.Texts.Get(8747);
                 // The ped may not exist at once after creation, so the loop below polls for it.
-                cutscenePed = World.CreatePed(new Model(dispatcherServiceModel), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
+                cutscenePed = World.CreatePed(new Model(A.Texts.Get(8747)), new Vector3(-1339.19f, 1275.69f, 23.3752f).ToGround());
 
                 // Polls at most 600 times with Wait(5), roughly 3 seconds plus per-tick overhead,
                 // then gives up so a failed spawn cannot hang the script.
@@ -120,10 +117,9 @@ namespace fire
                 // path.
                 if (Game.Exists(cutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
+                    Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
 
-                    System.Speech.Synthesis.Prompt prompt1_0 = TTS_call.SpeakAsync(A.Texts.Get(8819));
+                    TTS_call.SpeakAsync(A.Texts.Get(8819));
                     TTS_call.Rate = -3;
 
                     calloutAssigned = false;
@@ -149,8 +145,7 @@ namespace fire
                 }
                 else
                 {
-                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8922), 4000, 1 });
+                    Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(8922), 4000, 1 });
 
                     // Marks the dispatcher as needed for the mission so it is kept while the later
                     // stages use it.
@@ -173,14 +168,12 @@ namespace fire
         /// </summary>
         private void OnStationWalkThroughMeetingTick(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.Texts.Get(7461);
-            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1338.0f, 1274.08f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+            Function.Call(A.Texts.Get(7461), new Parameter[] { -1338.0f, 1274.08f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
             // Keeps the dispatcher in the player's room each tick; a ped in another room may not
             // be drawn inside the interior.
             cutscenePed.CurrentRoom = Player.Character.CurrentRoom;
-            Vector3 playerPosition = Player.Character.Position;
-            if (playerPosition.DistanceTo(new Vector3(-1338.0f, 1274.08f, 23.3752f)) < 0.4f)
+            if (Player.Character.Position.DistanceTo(new Vector3(-1338.0f, 1274.08f, 23.3752f)) < 0.4f)
             {
                 Tick -= new EventHandler(OnStationWalkThroughMeetingTick);
                 if (Game.Exists(cutscenePed))
@@ -210,8 +203,7 @@ namespace fire
                 // dispatcher existed, so a missing ped only skips the animations.
                 Interval = 10;
                 Tick += new EventHandler(OnStationWalkThroughCutsceneTick);
-                string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
-                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9214), 4000, 1 });
+                Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(9214), 4000, 1 });
             }
         }
         #endregion
@@ -223,11 +215,9 @@ namespace fire
         /// </summary>
         private void OnStationWalkThroughCutsceneTick(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.Texts.Get(7461);
-            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1361.05f, 1253.16f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+            Function.Call(A.Texts.Get(7461), new Parameter[] { -1361.05f, 1253.16f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
-            Vector3 playerPosition = Player.Character.Position;
-            if (playerPosition.DistanceTo(new Vector3(-1361.05f, 1253.16f, 23.3751f)) < 1)
+            if (Player.Character.Position.DistanceTo(new Vector3(-1361.05f, 1253.16f, 23.3751f)) < 1)
             {
                 // The earlier dispatcher is removed because a new one is created at the cutscene
                 // position below.
@@ -241,8 +231,7 @@ namespace fire
                 // The fade and HUD hide cover the teleports and spawns that follow.
                 Game.FadeScreenIn(450, true);
 
-                string hideHudMenuThisFrame = A.Texts.Get(2856);
-                Function.Call(hideHudMenuThisFrame, new Parameter[] { true });
+                Function.Call(A.Texts.Get(2856), new Parameter[] { true });
 
                 Wait(50);
                 if (Game.Exists(stretcher))
@@ -277,8 +266,7 @@ namespace fire
                 // A failed spawn here only shows a message; the cutscene goes on without this ped.
                 if (Game.Exists(cutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
+                    Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(8766), 3000, 1 });
                 }
                 else
                 {
@@ -310,8 +298,7 @@ namespace fire
 
                 if (Game.Exists(secondCutscenePed) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9300), 3000, 1 });
+                    Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(9300), 3000, 1 });
                 }
                 else
                 {
@@ -360,8 +347,7 @@ namespace fire
                 cutsceneCamera.Activate();
                 Wait(2500);
 
-                string hideHudMenuThisFrame1 = A.Texts.Get(2856);
-                Function.Call(hideHudMenuThisFrame1, new Parameter[] { false });
+                Function.Call(A.Texts.Get(2856), new Parameter[] { false });
 
                 // The cutscene runs about 10 more seconds with the HUD shown again before tasks
                 // are cleared and the camera is turned off.
@@ -376,8 +362,7 @@ namespace fire
 
                 Interval = 10;
                 Tick += new EventHandler(OnStationWalkThroughPhoneCallTick);
-                string displayTextWithLiteralStringForTime1 = A.Texts.Get(167);
-                Function.Call(displayTextWithLiteralStringForTime1, new Parameter[] { A.Texts.Get(240), A.Texts.Get(9355), 4000, 1 });
+                Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(9355), 4000, 1 });
             }
         }
         #endregion
@@ -389,11 +374,9 @@ namespace fire
         /// </summary>
         private void OnStationWalkThroughPhoneCallTick(object sender, EventArgs e)
         {
-            string printString3DInThisNextFrame = A.Texts.Get(7461);
-            Function.Call(printString3DInThisNextFrame, new Parameter[] { -1327.07f, 1264.95f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
+            Function.Call(A.Texts.Get(7461), new Parameter[] { -1327.07f, 1264.95f, 22.0f, -2, 0.8, 255, 0, 0, 0 });
 
-            Vector3 playerPosition = Player.Character.Position;
-            if (playerPosition.DistanceTo(new Vector3(-1327.07f, 1264.95f, 23.3752f)) < 0.4f)
+            if (Player.Character.Position.DistanceTo(new Vector3(-1327.07f, 1264.95f, 23.3752f)) < 0.4f)
             {
                 Tick -= new EventHandler(OnStationWalkThroughPhoneCallTick);
                 // The helper peds are removed here because the scene no longer needs them; each is
@@ -416,13 +399,9 @@ namespace fire
                     ped_target.Delete();
                 }
 
-                string phoneModel = A.Texts.Get(1834);
-                Vector3 position = Player.Character.Position;
-                float positionX = position.X;
-                position = Player.Character.Position;
                 // The prop is created at the player's current position and attached to the right
                 // hand below.
-                GTA.Object phone = World.CreateObject(new Model(phoneModel), new Vector3(positionX, position.Y, Player.Character.Position.Z));
+                GTA.Object phone = World.CreateObject(new Model(A.Texts.Get(1834)), new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
 
 
                 int phoneSpawnPolls = 0;
@@ -446,8 +425,7 @@ namespace fire
 
                 if (Game.Exists(phone) == false)
                 {
-                    string displayTextWithLiteralStringForTime = A.Texts.Get(167);
-                    Function.Call(displayTextWithLiteralStringForTime, new Parameter[] { A.Texts.Get(240), A.Texts.Get(1861), 3000, 1 });
+                    Function.Call(A.Texts.Get(167), new Parameter[] { A.Texts.Get(240), A.Texts.Get(1861), 3000, 1 });
                 }
                 else
                 {
@@ -468,7 +446,7 @@ namespace fire
 
                 // Runs whether or not the prop spawned, so the mission ends the same way either
                 // way.
-                System.Speech.Synthesis.Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(8819));
+                TTS_call.SpeakAsync(A.Texts.Get(8819));
                 TTS_call.Rate = -3;
 
                 // These four flag values match the ones set when the first dispatcher fails to
