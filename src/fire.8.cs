@@ -12,8 +12,7 @@ namespace fire
         private void OnGarageWalkThroughArrivalTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1187.7f, 191.096f, 29f, 7f, 255, 255, 255);
-            GTA.Vector3 Player_pos = Player.Character.Position;
-            if (Player_pos.DistanceTo(new GTA.Vector3(1187.7f, 191.096f, 31.0f)) < 4.0f)
+            if (Player.Character.Position.DistanceTo(new GTA.Vector3(1187.7f, 191.096f, 31.0f)) < 4.0f)
             {
                 // The handler unsubscribes itself before the first Wait so that it cannot run
                 // again during the pauses below and repeat the arrival sequence.
@@ -22,7 +21,7 @@ namespace fire
                 beepSound.Play();
                 Wait(1005);
                 
-                Prompt promptik = TTS_call.SpeakAsync("Привет, если кто - то меня слышит, срочно приезжай!");
+                TTS_call.SpeakAsync("Привет, если кто - то меня слышит, срочно приезжай!");
                 TTS_call.Rate = -3;
 
                 cutscenePed = World.CreatePed(new Model("Car3Guy1"), (new Vector3(1215.04f, 184.585f, 33.5534f)).ToGround());
@@ -38,7 +37,7 @@ namespace fire
                 if (!Game.Exists(cutscenePed))
                 {
                     Function.Call("PRINT_HELP_FOREVER_WITH_NUMBER", "CPO_009", "MSG_SPAWN_FAILED", 3000, 1);
-                    Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
+                    TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                     TTS_call.Rate = -3;
                     calloutAssigned = false;
                     calloutActive = false;
@@ -120,8 +119,7 @@ namespace fire
         private void OnGarageWalkThroughCutsceneTick(object sender, EventArgs e)
         {
             Function.Call("SET_EXTRA_CROORD_TEST_LOCATION", 1246.49f, 187.742f, 32.0f, -2, 0.8, 255, 0, 0, 0);
-            GTA.Vector3 Player_pos = Player.Character.Position;
-            if (Player_pos.DistanceTo(new GTA.Vector3(1246.49f, 187.742f, 33.5f)) < 1.1f)
+            if (Player.Character.Position.DistanceTo(new GTA.Vector3(1246.49f, 187.742f, 33.5f)) < 1.1f)
             {
                 if (Game.Exists(cutscenePed))
                 {
@@ -242,10 +240,9 @@ namespace fire
                     ped_target.NoLongerNeeded(); ped_target.Delete();
                 }
 
-                Model Model_aggro = new Model("Cellphone");
                 // The phone is created at the player's position and then attached to the right
                 // hand with a small offset.
-                GTA.Object phone = World.CreateObject(Model_aggro, new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
+                GTA.Object phone = World.CreateObject(new Model("Cellphone"), new Vector3(Player.Character.Position.X, Player.Character.Position.Y, Player.Character.Position.Z));
                 for (int i = 0; i < 600; i++)
                 {
                     if (Game.Exists(phone)) break;
@@ -269,7 +266,7 @@ namespace fire
                         phone.Delete();
                     }
                 }
-                Prompt promptik2 = TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
+                TTS_call.SpeakAsync("Какого хера, почему меня никто не слышит?");
                 TTS_call.Rate = -3;
                 // These flag values let OnDispatchTimerTick roll for random calls again.
                 calloutAssigned = false;
@@ -288,8 +285,7 @@ namespace fire
                     // Next(20) returns 0–19, so values 0–5 pass: a 6 in 20 (30%) chance per tick.
                     // The roll only happens while flag_goto and flag_go are set and
                     // flag_animationOnce is false.
-                    int rnd = randomSource.Next(20);
-                    if (rnd < 6)
+                    if (randomSource.Next(20) < 6)
                     {
                         PickRandomEncounter();
                     }
