@@ -363,7 +363,7 @@ namespace fire
      private GTA.Object oxyg;
 
      /// <summary>
-     /// Texts of the breakdown call (fire.29), through the string accessor like the ids elsewhere.
+     /// Texts of the breakdown call (Fire.StreetFireSceneAndBreakdown), through the string accessor like the ids elsewhere.
      /// </summary>
      private static readonly string station0Unit1Phrase = A.Texts.Get(780);
 

@@ -9,7 +9,7 @@ using Xunit;
 namespace tests
 {
     /// <summary>
-    /// The medical and person calls (fire.18/Fire.19, fire.21/fire.22/fire.23, Fire.20) as the dispatcher starts them,
+    /// The medical and person calls (Fire.InjuredPersonCall/Fire.InjuredPersonScene, Fire.VictimInBuildingCall/Fire.StreetPatientCall/Fire.VictimSceneAndBuildingFireStart, Fire.NavigationPointCall) as the dispatcher starts them,
     /// and the walk-throughs (Fire.StationWalkThrough, Fire.GarageWalkThrough) the paramedic's accept key starts.
     /// </summary>
     public class MedicalCallTests : ScriptTest
