@@ -254,7 +254,7 @@ namespace fire
                         this.Interval = 10;
                         // Each destination attaches a different tick handler to drive its own
                         // stage.
-                        this.Tick += this.OnInteriorTickCode01;
+                        this.Tick += this.OnStationWalkThroughArrivalTick;
                     }
                     else
                     {

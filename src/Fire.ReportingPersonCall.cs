@@ -47,7 +47,7 @@ namespace fire
                     // Interval 10 makes the script tick about every 10 ms, so ReturnTick notices
                     // arrival quickly.
                     Interval = 10;
-                    Tick += new EventHandler(OnInteriorTickCode01);
+                    Tick += new EventHandler(OnStationWalkThroughArrivalTick);
                     // The radio sound plays first and Wait(1005) lets it finish, so the speech
                     // does not talk over it.
                     beepSound.Play();

@@ -71,7 +71,7 @@ namespace fire
         /// player is within 4 units, unsubscribes itself before running a blocking sequence, so the
         /// sequence never starts twice.
         /// </summary>
-        private void OnInteriorTickCode01(object sender, EventArgs e)
+        private void OnStationWalkThroughArrivalTick(object sender, EventArgs e)
         {
             Function.Call(A.Texts.Get(8623), new Parameter[] { -1313.15f, 1281.06f, 19.0f, 5.0f, 255, 255, 255 });
 
@@ -79,7 +79,7 @@ namespace fire
             {
                 // Unsubscribe before any Wait call; the Wait calls below span many ticks, and
                 // leaving the handler attached would let the trigger fire again.
-                Tick -= new EventHandler(OnInteriorTickCode01);
+                Tick -= new EventHandler(OnStationWalkThroughArrivalTick);
                 followUpDestinationBlip.Delete();
                 beepSound.Play();
                 // About a one-second pause so the sound just started is heard before the spoken
