@@ -257,7 +257,7 @@ namespace fire
                 // the mission's per-tick work. Removing a handler that was already removed, such
                 // as the intro handler, is a no-op for C# events.
                 Tick -= OnLargeBuildingFireSceneTick;
-                Tick -= kremson;
+                Tick -= OnBuildingFireSceneTick;
                 Tick -= OnFireSceneTick;
                 Tick -= OnVehicleFireSceneTick;
                 Tick -= OnStreetFireSceneTick;

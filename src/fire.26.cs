@@ -13,7 +13,7 @@ namespace fire
 		/// Tick handler for the scene: ignites the site once the player is within 50 units of the
 		/// target, then plays the arrival call once within 15 units and unsubscribes itself.
 		/// </summary>
-		private void kremson(object sender, EventArgs e)
+		private void OnBuildingFireSceneTick(object sender, EventArgs e)
 		{
 			Vector3 position;
 			if (!sceneFireStarted)
@@ -210,7 +210,7 @@ namespace fire
 				});
 				// Unsubscribing ends all further checks; the scene logic has to be subscribed
 				// again for a new call.
-				this.Tick -= new System.EventHandler(this.kremson);
+				this.Tick -= new System.EventHandler(this.OnBuildingFireSceneTick);
 			}
 		}
 		
@@ -357,8 +357,8 @@ namespace fire
 			// A 10 ms interval makes missionTick and the other tick handlers run nearly every
 			// frame. One copy of missionTick is kept.
 			Interval = 10;
-			Tick -= new System.EventHandler(this.kremson);
-			Tick += new System.EventHandler(this.kremson);
+			Tick -= new System.EventHandler(this.OnBuildingFireSceneTick);
+			Tick += new System.EventHandler(this.OnBuildingFireSceneTick);
 		}
 	}
 }
