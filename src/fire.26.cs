@@ -285,11 +285,11 @@ namespace fire
 						Vector3 position = Player.Character.Position;
 						// Within 45 units of any of these three points, the radio sequence with the
 						// extra sounds is used instead of the plain prefix speech.
-						bool flag = position.DistanceTo(new GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f;
+						bool nearFirstStation = position.DistanceTo(new GTA.Vector3(-271.885f, 1542.18f, 20.4199f)) < 45.0f;
 						position = Player.Character.Position;
-						bool flag1 = flag || position.DistanceTo(new GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45.0f;
+						bool nearFirstTwoStations = nearFirstStation || position.DistanceTo(new GTA.Vector3(286.831f, -335.313f, 4.95749f)) < 45.0f;
 						position = Player.Character.Position;
-						if (!(flag1 || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
+						if (!(nearFirstTwoStations || position.DistanceTo(new GTA.Vector3(-380.26f, 224.97f, 14.7691f)) < 45.0f))
 						{
 							beepSound.Play();
 							Wait(1005);
