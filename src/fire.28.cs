@@ -114,7 +114,7 @@ namespace fire
                             // Gives the tone about one second before speech starts. SpeakAsync returns
                             // at once, so the speech itself does not block the script.
                             Wait(1005);
-                            Prompt prompt1 = TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
+                            TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
                             TTS_call.Rate = -3;
 
                         }else{
@@ -150,7 +150,7 @@ namespace fire
                         // with a different phrase (54443).
                         this.beepSound.Play();
                         Wait(1005);
-                        Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(54443) +  this.locationText);
+                        TTS_call.SpeakAsync(A.Texts.Get(54443) +  this.locationText);
                         TTS_call.Rate = -3;
                     }
 
@@ -200,29 +200,29 @@ namespace fire
                         // uses the grounded position.
                         this.calloutVehicle.PlaceOnGroundProperly();
                         this.calloutVehicle.isOnFire = true;
-                        ScriptedFire ScriptedFire1 = World.StartFire(this.calloutVehicle.Position);
+                        World.StartFire(this.calloutVehicle.Position);
                         // Places many fires within 0.01 to 1.0 units of the vehicle so that the flames
                         // cover the car. The offset fires at 191 to 193 follow the vehicle's own
                         // orientation.
                         World.StartFire(this.calloutVehicle.Position.Around(0.01f), 20, 25);
-                        ScriptedFire ScriptedFire2 = World.StartFire(this.calloutVehicle.Position.Around(0.02f), 20, 25);
-                        ScriptedFire ScriptedFire3 = World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
-                        ScriptedFire ScriptedFire4 = World.StartFire(this.calloutVehicle.Position.Around(0.08f), 20, 25);
-                        ScriptedFire ScriptedFire5 = World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
-                        ScriptedFire ScriptedFire6 = World.StartFire(this.calloutVehicle.Position.Around(0.04f), 20, 25);
-                        ScriptedFire ScriptedFire7 = World.StartFire(this.calloutVehicle.Position.Around(0.05f), 20, 25);
-                        ScriptedFire ScriptedFire8 = World.StartFire(this.calloutVehicle.Position.Around(0.06f), 20, 25);
-                        ScriptedFire ScriptedFire9 = World.StartFire(this.calloutVehicle.Position.Around(0.07f), 20, 25);
-                        ScriptedFire ScriptedFire10 = World.StartFire(this.calloutVehicle.Position.Around(0.1f), 20, 25);
-                        ScriptedFire ScriptedFire11 = World.StartFire(this.calloutVehicle.Position.Around(0.2f), 20, 25);
-                        ScriptedFire ScriptedFire12 = World.StartFire(this.calloutVehicle.Position.Around(0.25f), 20, 25);
-                        ScriptedFire ScriptedFire13 = World.StartFire(this.calloutVehicle.Position.Around(0.5f), 20, 25);
-                        ScriptedFire ScriptedFire14 = World.StartFire(this.calloutVehicle.Position.Around(0.6f), 20, 25);
-                        ScriptedFire ScriptedFire15 = World.StartFire(this.calloutVehicle.Position.Around(1.0f), 20, 25);
-                        ScriptedFire ScriptedFire16 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.5f, 0.2f)), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.02f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.08f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.03f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.04f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.05f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.06f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.07f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.1f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.2f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.25f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.5f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(0.6f), 20, 25);
+                        World.StartFire(this.calloutVehicle.Position.Around(1.0f), 20, 25);
+                        World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.5f, 0.2f)), 20, 25);
                         // The last two fires use 35, 35 instead of 20, 25.
-                        ScriptedFire ScriptedFire17 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.3f, 0.3f)), 35, 35);
-                        ScriptedFire ScriptedFire18 = World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.1f, 0.2f)), 35, 35);
+                        World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.3f, 0.3f)), 35, 35);
+                        World.StartFire(this.calloutVehicle.GetOffsetPosition(new Vector3(0.0f, 0.1f, 0.2f)), 35, 35);
                     }
 
                     this.PerFrameDrawing += new GTA.GraphicsEventHandler(this.OnPerFrameDrawingCalloutInfo);
@@ -423,7 +423,7 @@ namespace fire
                             {
                                 this.beepSound.Play();
                                 Wait(1005);
-                                Prompt YACHT = TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
+                                TTS_call.SpeakAsync(A.Texts.Get(15676) +  this.locationText);
                                 TTS_call.Rate = -3;
 
                             }else{
@@ -446,7 +446,7 @@ namespace fire
                                     this.rescueDispatchSound.Play();
                                 }
                                 Wait(1080);
-                                Prompt Prometheus = this.TTS_call.SpeakAsync(this.locationText);
+                                this.TTS_call.SpeakAsync(this.locationText);
                                 this.TTS_call.Rate = -3;
 
                             }
@@ -455,7 +455,7 @@ namespace fire
                         {
                             this.beepSound.Play();
                             Wait(1005);
-                            Prompt firestation = this.TTS_call.SpeakAsync(A.Texts.Get(54443) +  locationText);
+                            this.TTS_call.SpeakAsync(A.Texts.Get(54443) +  locationText);
                             this.TTS_call.Rate = -3;
                         }
                         this.Interval = 10;
