@@ -40,100 +40,100 @@ namespace fire
                         // cluster on the object. The two numbers are passed to StartFire
                         // unchanged. Most fires use 20 for the first value, and the first and last
                         // use 35.
-                        ScriptedFire objectFire1 = World.StartFire(pos1.Around(10.5f), 20, 40);
+                        World.StartFire(pos1.Around(10.5f), 20, 40);
                         Vector3 pos2 = obj.Position;
-                        ScriptedFire objectFire2 = World.StartFire(pos2.Around(5f), 35, 50);
+                        World.StartFire(pos2.Around(5f), 35, 50);
                         Vector3 pos3 = obj.Position;
-                        ScriptedFire objectFire3 = World.StartFire(pos3.Around(4.5f), 20, 50);
+                        World.StartFire(pos3.Around(4.5f), 20, 50);
                         Vector3 pos4 = obj.Position;
-                        ScriptedFire objectFire4 = World.StartFire(pos4.Around(4f), 20, 50);
+                        World.StartFire(pos4.Around(4f), 20, 50);
                         Vector3 pos5 = obj.Position;
                         World.StartFire(pos5.Around(3.5f), 20, 50);
                         Vector3 pos6 = obj.Position;
                         World.StartFire(pos6.Around(3f), 20, 40);
                         Vector3 pos7 = obj.Position;
-                        ScriptedFire objectFire7 = World.StartFire(pos7.Around(2.5f), 20, 40);
+                        World.StartFire(pos7.Around(2.5f), 20, 40);
                         Vector3 pos8 = obj.Position;
-                        ScriptedFire objectFire8 = World.StartFire(pos8.Around(2f), 20, 40);
+                        World.StartFire(pos8.Around(2f), 20, 40);
                         Vector3 pos9 = obj.Position;
-                        ScriptedFire objectFire9 = World.StartFire(pos9.Around(1.5f), 20, 40);
+                        World.StartFire(pos9.Around(1.5f), 20, 40);
                         Vector3 pos10 = obj.Position;
-                        ScriptedFire objectFire10 = World.StartFire(pos10.Around(1.3f), 20, 40);
+                        World.StartFire(pos10.Around(1.3f), 20, 40);
                         Vector3 pos11 = obj.Position;
                         World.StartFire(pos11.Around(1f), 20, 40);
                         Vector3 pos12 = obj.Position;
                         World.StartFire(pos12.Around(0.8f), 20, 40);
                         Vector3 pos13 = obj.Position;
-                        ScriptedFire objectFire13 = World.StartFire(pos13.Around(0.7f), 20, 40);
+                        World.StartFire(pos13.Around(0.7f), 20, 40);
                         Vector3 pos14 = obj.Position;
-                        ScriptedFire objectFire14 = World.StartFire(pos14.Around(0.5f), 20, 40);
+                        World.StartFire(pos14.Around(0.5f), 20, 40);
                         Vector3 pos15 = obj.Position;
-                        ScriptedFire objectFire15 = World.StartFire(pos15.Around(0.3f), 20, 40);
+                        World.StartFire(pos15.Around(0.3f), 20, 40);
                         Vector3 pos16 = obj.Position;
-                        ScriptedFire objectFire16 = World.StartFire(pos16.Around(0.2f), 20, 40);
+                        World.StartFire(pos16.Around(0.2f), 20, 40);
                         Vector3 pos17 = obj.Position;
                         World.StartFire(pos17.Around(0.15f), 20, 40);
                         Vector3 pos18 = obj.Position;
-                        ScriptedFire objectFire18 = World.StartFire(pos18.Around(0.1f), 35, 40);
+                        World.StartFire(pos18.Around(0.1f), 35, 40);
                     }
                 }
                 // Start additional fires around the center
-                ScriptedFire centerFire1 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(5f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(5f), 35, 40);
                 // The centre fires always run after the object loop, even when no object was in
                 // range. They use radii from 5 down to 0.05 and the same 35, 40 pair. That makes a
                 // dense blaze at the centre point whatever objects are present.
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(4f), 35, 40);
-                ScriptedFire centerFire2 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.9f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.9f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.8f), 35, 40);
-                ScriptedFire centerFire3 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.7f), 35, 40);
-                ScriptedFire centerFire4 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.6f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.7f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.6f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.5f), 35, 40);
-                ScriptedFire centerFire5 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.4f), 35, 40);
-                ScriptedFire centerFire6 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.3f), 35, 40);
-                ScriptedFire centerFire7 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.1f), 35, 40);
-                ScriptedFire centerFire8 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.4f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.3f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3.1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(3f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.9f), 35, 40);
-                ScriptedFire centerFire9 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.8f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.8f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.7f), 35, 40);
-                ScriptedFire centerFire10 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.6f), 35, 40);
-                ScriptedFire centerFire11 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.5f), 35, 40);
-                ScriptedFire centerFire12 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.4f), 35, 40);
-                ScriptedFire centerFire13 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.3f), 35, 40);
-                ScriptedFire centerFire14 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.2f), 35, 40);
-                ScriptedFire centerFire15 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.1f), 35, 40);
-                ScriptedFire centerFire16 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.6f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.5f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.4f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.3f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.2f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2.1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(2f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.9f), 35, 40);
-                ScriptedFire centerFire17 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.8f), 35, 40);
-                ScriptedFire centerFire18 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.7f), 35, 40);
-                ScriptedFire centerFire19 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.6f), 35, 40);
-                ScriptedFire centerFire20 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.5f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.8f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.7f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.6f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.5f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.4f), 35, 40);
-                ScriptedFire centerFire21 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.3f), 35, 40);
-                ScriptedFire centerFire22 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.2f), 35, 40);
-                ScriptedFire centerFire23 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.1f), 35, 40);
-                ScriptedFire centerFire24 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1f), 35, 40);
-                ScriptedFire centerFire25 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.9f), 35, 40);
-                ScriptedFire centerFire26 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.85f), 35, 40);
-                ScriptedFire centerFire27 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.8f), 35, 40);
-                ScriptedFire centerFire28 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.75f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.3f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.2f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1.1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.9f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.85f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.8f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.75f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.7f), 35, 40);
-                ScriptedFire centerFire29 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.65f), 35, 40);
-                ScriptedFire centerFire30 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.6f), 35, 40);
-                ScriptedFire centerFire31 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.55f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.65f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.6f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.55f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.5f), 35, 40);
-                ScriptedFire centerFire32 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.45f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.45f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.43f), 35, 40);
-                ScriptedFire centerFire33 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.4f), 35, 40);
-                ScriptedFire centerFire34 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.38f), 35, 40);
-                ScriptedFire centerFire35 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.35f), 35, 40);
-                ScriptedFire centerFire36 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.33f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.4f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.38f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.35f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.33f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.3f), 35, 40);
-                ScriptedFire centerFire37 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.25f), 35, 40);
-                ScriptedFire centerFire38 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.22f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.25f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.22f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.2f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.15f), 35, 40);
-                ScriptedFire centerFire39 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.13f), 35, 40);
-                ScriptedFire centerFire40 = World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.1f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.13f), 35, 40);
+                World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.1f), 35, 40);
                 World.StartFire(new Vector3(fireX, fireY, fireZ).Around(0.05f), 35, 40);
             }
             // Handle intro event
@@ -177,7 +177,7 @@ namespace fire
                 // SpeakAsync queues the speech and returns at once, so the tick goes on while the
                 // message plays. Each spoken message is the selected text plus a fixed suffix. The
                 // suffix is different for the intro, accept and decline.
-                Prompt ttsPrompt = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58537));
+                TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58537));
                 TTS_call.Rate = -3;
                 // The native call gets the two strings, a 4000 value and a 1.
                 Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(58600), 4000, 1);
@@ -220,7 +220,7 @@ namespace fire
                 // Queued or playing speech is cancelled first, so the reply does not wait behind
                 // or overlap the dispatch message still being read.
                 TTS_call.SpeakAsyncCancelAll();
-                Prompt promptA = TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58709));
+                TTS_call.SpeakAsync(unitPhrase + A.Texts.Get(58709));
                 // The rate is set to -2 here, while the intro set -3. The two key paths use -2.
                 TTS_call.Rate = -2;
                 // The accept path leaves the tick handlers subscribed and only calls this method.
