@@ -20,8 +20,7 @@ namespace fire
 {
 // Next(24) returns 0 to 23, so each of cases 0 to 23 below is equally likely, at about 1 in 24.
 int rnd = randomSource.Next(24); 
-int rnd3 = rnd; 
-switch (rnd3)
+switch (rnd)
 {
                 // Every case sets all of calloutX, calloutY, calloutZ, message, partikl, X, Y, w and color. A new case
                 // that leaves one out keeps the value from an earlier call.
@@ -309,8 +308,7 @@ else if (stationIndex == 1)
 {
 // Next(21) returns 0 to 20, matching cases 0 to 20 below, so each has a chance of 1 in 21.
 int rnd = randomSource.Next(21); 
-int rnd3 = rnd; 
-switch (rnd3)
+switch (rnd)
 {
                 case 0:
 calloutX = -251.6171f; 
@@ -554,8 +552,7 @@ else
 // Next(29) returns 0 to 28, matching cases 0 to 28 of this table one for one, so each has a chance
 // of 1 in 29.
 int rnd = randomSource.Next(29); 
-int rnd3 = rnd; 
-switch (rnd3)
+switch (rnd)
 {
                 case 0:
 calloutX = -461.6695f; 
