@@ -19,9 +19,6 @@ namespace fire
             // with it. Otherwise some cases are never picked, or a value with no case leaves the
             // fields as they were.
             int i = randomSource.Next(62);
-            // pick is only assigned in the truck and car branches. The building branch uses i
-            // directly.
-            int pick;
             // Mode 0 is the building scenario. Many fire spots are used several times with
             // different responder positions, so each spot is weighted by how many cases it has.
             if (stationIndex == 0)
@@ -762,8 +759,7 @@ namespace fire
                 // Next(1, 3) has an exclusive upper bound, so it returns only 1 or 2. These are
                 // exactly the two case labels. Widening the range without adding cases would leave
                 // the fields unchanged for the new values.
-                pick = randomSource.Next(1, 3);
-                i = pick;
+                i = randomSource.Next(1, 3);
                 switch (i)
                 {
                     case 1:
@@ -797,8 +793,7 @@ namespace fire
             {
                 // As in mode 1, the two case labels 1 and 2 must match Next(1, 3), which returns
                 // only 1 or 2.
-                pick = randomSource.Next(1, 3);
-                i = pick;
+                i = randomSource.Next(1, 3);
                 switch (i)
                 {
                     case 1:
