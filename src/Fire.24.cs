@@ -24,57 +24,38 @@ namespace fire
                 // Find objects near the center and set on fire
                 foreach (GTA.Object obj in World.GetAllObjects())
                 {
-                    Vector3 objPos = obj.Position;
                     // Objects are chosen by distance from the fire centre, not from the player's
                     // trigger point. Only objects at 20 units or less from that centre are
                     // ignited. An empty object list just leaves the centre fires below.
-                    if (objPos.DistanceTo(new Vector3(fireX, fireY, fireZ)) <= 20f)
+                    if (obj.Position.DistanceTo(new Vector3(fireX, fireY, fireZ)) <= 20f)
                     {
                         // The object is flagged as burning, and then 18 scripted fires are stacked
                         // on its current position. Each fire reads the position again, so every
                         // offset is taken from where the object is at that moment.
                         obj.isOnFire = true;
-                        Vector3 pos1 = obj.Position;
                         // Around(r) gives a point offset by radius r. The radii shrink from 10.5
                         // down to 0.1, so the outer fires scatter widely and the inner ones
                         // cluster on the object. The two numbers are passed to StartFire
                         // unchanged. Most fires use 20 for the first value, and the first and last
                         // use 35.
-                        World.StartFire(pos1.Around(10.5f), 20, 40);
-                        Vector3 pos2 = obj.Position;
-                        World.StartFire(pos2.Around(5f), 35, 50);
-                        Vector3 pos3 = obj.Position;
-                        World.StartFire(pos3.Around(4.5f), 20, 50);
-                        Vector3 pos4 = obj.Position;
-                        World.StartFire(pos4.Around(4f), 20, 50);
-                        Vector3 pos5 = obj.Position;
-                        World.StartFire(pos5.Around(3.5f), 20, 50);
-                        Vector3 pos6 = obj.Position;
-                        World.StartFire(pos6.Around(3f), 20, 40);
-                        Vector3 pos7 = obj.Position;
-                        World.StartFire(pos7.Around(2.5f), 20, 40);
-                        Vector3 pos8 = obj.Position;
-                        World.StartFire(pos8.Around(2f), 20, 40);
-                        Vector3 pos9 = obj.Position;
-                        World.StartFire(pos9.Around(1.5f), 20, 40);
-                        Vector3 pos10 = obj.Position;
-                        World.StartFire(pos10.Around(1.3f), 20, 40);
-                        Vector3 pos11 = obj.Position;
-                        World.StartFire(pos11.Around(1f), 20, 40);
-                        Vector3 pos12 = obj.Position;
-                        World.StartFire(pos12.Around(0.8f), 20, 40);
-                        Vector3 pos13 = obj.Position;
-                        World.StartFire(pos13.Around(0.7f), 20, 40);
-                        Vector3 pos14 = obj.Position;
-                        World.StartFire(pos14.Around(0.5f), 20, 40);
-                        Vector3 pos15 = obj.Position;
-                        World.StartFire(pos15.Around(0.3f), 20, 40);
-                        Vector3 pos16 = obj.Position;
-                        World.StartFire(pos16.Around(0.2f), 20, 40);
-                        Vector3 pos17 = obj.Position;
-                        World.StartFire(pos17.Around(0.15f), 20, 40);
-                        Vector3 pos18 = obj.Position;
-                        World.StartFire(pos18.Around(0.1f), 35, 40);
+                        World.StartFire(obj.Position.Around(10.5f), 20, 40);
+                        World.StartFire(obj.Position.Around(5f), 35, 50);
+                        World.StartFire(obj.Position.Around(4.5f), 20, 50);
+                        World.StartFire(obj.Position.Around(4f), 20, 50);
+                        World.StartFire(obj.Position.Around(3.5f), 20, 50);
+                        World.StartFire(obj.Position.Around(3f), 20, 40);
+                        World.StartFire(obj.Position.Around(2.5f), 20, 40);
+                        World.StartFire(obj.Position.Around(2f), 20, 40);
+                        World.StartFire(obj.Position.Around(1.5f), 20, 40);
+                        World.StartFire(obj.Position.Around(1.3f), 20, 40);
+                        World.StartFire(obj.Position.Around(1f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.8f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.7f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.5f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.3f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.2f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.15f), 20, 40);
+                        World.StartFire(obj.Position.Around(0.1f), 35, 40);
                     }
                 }
                 // Start additional fires around the center
