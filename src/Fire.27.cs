@@ -28,10 +28,9 @@ namespace fire
                     // are set alight.
                     foreach (GTA.Object o in World.GetAllObjects())
                     {
-                        Vector3 position = o.Position;
                         // The negated "greater than 15" test means an object exactly 15 units away
                         // is still included.
-                        if (!(position.DistanceTo(new Vector3(fireX, fireY, fireZ)) > 15f))
+                        if (!(o.Position.DistanceTo(new Vector3(fireX, fireY, fireZ)) > 15f))
                         {
                             // Each qualifying object is lit directly, then ringed with 18 fires.
                             // Their radii shrink from 10.5 down to 0.1, so both the wider area and

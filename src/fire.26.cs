@@ -28,8 +28,7 @@ namespace fire
 					// object count; only objects within 15 units of the fire point are lit.
 					foreach (GTA.Object obj in World.GetAllObjects())
 					{
-						Vector3 position1 = obj.Position;
-						if (position1.DistanceTo(new GTA.Vector3(fireX, fireY, fireZ)) <= 15.0f)
+						if (obj.Position.DistanceTo(new GTA.Vector3(fireX, fireY, fireZ)) <= 15.0f)
 						{
 							obj.isOnFire = true;
 							Vector3 objPosition = obj.Position;
