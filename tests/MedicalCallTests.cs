@@ -44,7 +44,7 @@ namespace tests
         public void InjuredPersonCallRunsToItsVictimAndF5DropsIt()
         {
             Paramedic();
-            Roll(1, 0); // pool case 1: Fire.InjuredPersonCall start; Fire.15 site 0
+            Roll(1, 0); // pool case 1: fire.18 start; Fire.FireIncidentSites site 0
             Key(Keys.C);
             Assert.True(Saw("added at (-422.1, 1492.2, 18.2)") && Saw("name \"Something Happened Here\"") && Saw("route on"));
             Host.Frame();
