@@ -44,7 +44,7 @@ namespace tests
         public void InjuredPersonCallRunsToItsVictimAndF5DropsIt()
         {
             Paramedic();
-            Roll(1, 0); // pool case 1: fire.18 start; Fire.FireIncidentSites site 0
+            Roll(1, 0); // pool case 1: Fire.InjuredPersonCall start; Fire.FireIncidentSites site 0
             Key(Keys.C);
             Assert.True(Saw("added at (-422.1, 1492.2, 18.2)") && Saw("name \"Something Happened Here\"") && Saw("route on"));
             Host.Frame();
@@ -99,7 +99,7 @@ namespace tests
         public void VictimInBuildingCallsReachTheirVictimAndF6EndsThem()
         {
             Paramedic();
-            Roll(2, 0); // fire.21 start; Fire.VictimInBuildingSites site 0
+            Roll(2, 0); // Fire.VictimInBuildingCall start; Fire.VictimInBuildingSites site 0
             Key(Keys.C);
             Assert.True(Saw("added at (-343.7, 1432.5, 12.3)") && Saw("name \"#57905\"") && Saw("route on"));
             Host.Frame();
@@ -122,7 +122,7 @@ namespace tests
             Host.Goto(-343.694f, 1432.541f, 12.27693f);
             Tick(); // back at the ended call's site: nothing of it comes again
             Assert.False(Saw("#57640", mark));
-            Roll(4, 1); // fire.22 redispatch start; Fire.VictimInBuildingSites site 1
+            Roll(4, 1); // Fire.StreetPatientCall redispatch start; Fire.VictimInBuildingSites site 1
             Key(Keys.C);
             Assert.True(Saw("added at (-344.2, 1434.4, 12.3)", mark) && Saw("name \"#58393\"", mark));
             DrawnAgain(4, 4);
@@ -147,7 +147,7 @@ namespace tests
             Tick();
             Key(Keys.Return); // station 0, unit 1
             int mark = Mark;
-            Roll(4, 0); // unit 1 pool case 4: fire.22 dispatch; Fire.StreetIncidentPoints point 0
+            Roll(4, 0); // unit 1 pool case 4: Fire.StreetPatientCall dispatch; Fire.StreetIncidentPoints point 0
             Key(Keys.C);
             Assert.True(Saw("name \"#54323\"", mark) && Saw("route on", mark) && Saw("#58237street", mark));
             float[] at = BlipAt(mark);
@@ -198,7 +198,7 @@ namespace tests
         public void VictimInBuildingCallInTheSecondDistrictReachesItsLastSite()
         {
             Paramedic(1);
-            RollTop(2); // fire.21 start; Fire.VictimInBuildingSites district 1, last site (20)
+            RollTop(2); // Fire.VictimInBuildingCall start; Fire.VictimInBuildingSites district 1, last site (20)
             Key(Keys.C);
             Assert.True(Saw("added at (68.3, -727.3, 5)") && Saw("#15260"));
         }
