@@ -239,7 +239,7 @@ namespace fire
                 // as the intro handler, is a no-op for C# events.
                 Tick -= OnLargeBuildingFireSceneTick;
                 Tick -= OnBuildingFireSceneTick;
-                Tick -= OnFireSceneTick;
+                Tick -= OnNamedUnitBuildingFireSceneTick;
                 Tick -= OnVehicleFireSceneTick;
                 Tick -= OnStreetFireSceneTick;
                 // This is the same final call as on accept, but it comes only after every tick

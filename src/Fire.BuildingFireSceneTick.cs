@@ -12,7 +12,7 @@ namespace fire
         /// once within 15 units. The handler detaches itself at the end, so it does no more work
         /// after arrival.
         /// </summary>
-        private void OnFireSceneTick(object sender, EventArgs e)
+        private void OnNamedUnitBuildingFireSceneTick(object sender, EventArgs e)
         {
             // This flag makes the ignition block run only once. It is set before any fire starts,
             // so an exception partway through is not retried on a later tick.
@@ -269,7 +269,7 @@ namespace fire
                 Function.Call(functionName, arguments);
                 // Detaching the handler ends the scenario, so the arrival sequence never repeats.
                 // By this point ignition has already happened, so nothing else is lost.
-                base.Tick -= new EventHandler(OnFireSceneTick);
+                base.Tick -= new EventHandler(OnNamedUnitBuildingFireSceneTick);
             }
         }
     }

@@ -49,16 +49,16 @@ namespace fire
                             StartFixedSiteBuildingFireCall();
                             break;
                         case 2:
-                            StartBuildingVictimCall();
+                            StartInjuredPersonCall();
                             break;
                         case 3:
-                            StartIndoorVictimCall();
+                            StartVictimInBuildingCall();
                             break;
                         case 4:
-                            StartStreetVictimCall();
+                            StartStreetPatientCall();
                             break;
                         case 5:
-                            StartAlternateIndoorVictimCall();
+                            StartRedispatchedVictimCall();
                             break;
                         case 6:
                             StartNavigationPointCall();
@@ -93,13 +93,13 @@ namespace fire
                             StartBurningVehicleCall();
                             break;
                         case 2:
-                            StartBuildingVictimCall();
+                            StartInjuredPersonCall();
                             break;
                         case 3:
-                            StartIndoorVictimCall();
+                            StartVictimInBuildingCall();
                             break;
                         case 4:
-                            StartStreetVictimCall();
+                            StartStreetPatientCall();
                             break;
                         case 5:
                             StartLargeBuildingFireCall();
@@ -108,7 +108,7 @@ namespace fire
                             StartBuildingFireCall();
                             break;
                         case 7:
-                            StartAlternateIndoorVictimCall();
+                            StartRedispatchedVictimCall();
                             break;
                         case 8:
                             StartNavigationPointCall();
@@ -236,16 +236,16 @@ namespace fire
                     switch (encounterPick)
                     {
                         case 1:
-                            StartBuildingVictimCall();
+                            StartInjuredPersonCall();
                             break;
                         case 2:
-                            StartIndoorVictimCall();
+                            StartVictimInBuildingCall();
                             break;
                         case 3:
-                            StartStreetVictimCall();
+                            StartStreetPatientCall();
                             break;
                         case 4:
-                            StartAlternateIndoorVictimCall();
+                            StartRedispatchedVictimCall();
                             break;
                         case 5:
                             StartNavigationPointCall();

@@ -14,7 +14,7 @@ namespace fire
 
     public partial class Fire : Script
     {
-        private void StartBuildingVictimCall()
+        private void StartInjuredPersonCall()
         {
             if (this.onMission)
             {

@@ -175,8 +175,8 @@ namespace fire
             // A 10 ms interval makes the script poll roughly every frame. Removing the tick
             // handler first keeps one copy, as with the key handler above.
             Interval = 10;
-            Tick -= OnFireSceneTick;
-            Tick += OnFireSceneTick;
+            Tick -= OnNamedUnitBuildingFireSceneTick;
+            Tick += OnNamedUnitBuildingFireSceneTick;
         }
     }
 }

@@ -13,7 +13,7 @@ namespace fire
         /// with a routed blip, and plays radio audio followed by speech. The Tick hookup at the end
         /// runs whether or not the guard passes.
         /// </summary>
-        private void StartStreetVictimCall()
+        private void StartStreetPatientCall()
         {
             // Both flags must be set for a callout to go out. If either is false, only the tick
             // interval and the arrival handler are set up.
@@ -303,7 +303,7 @@ namespace fire
         /// handler than DispatchCallout uses. Drawn again during its call, it only renews its key
         /// and tick handlers.
         /// </summary>
-        private void StartAlternateIndoorVictimCall()
+        private void StartRedispatchedVictimCall()
         {
             // This checks the same two flags as DispatchCallout, nested instead of combined with
             // &&. When either is false, only the interval and handler at the end run.

@@ -156,7 +156,7 @@ namespace fire
 		/// handlers. Calling it again during the call keeps one copy of its key and tick handlers
 		/// and announces nothing more.
 		/// </summary>
-		private void StartIndoorVictimCall()
+		private void StartVictimInBuildingCall()
 		{
 			if (onMission)
 			{
