@@ -65,7 +65,7 @@ namespace fire
                 }
             }
             // Only Left and Right matter in this mode. They map to the two front doors moved in
-            // Close.
+            // OnFrontDoorsTick.
             if (doorCuttingActive)
             {
                 if (Keys.Left == e.Key)

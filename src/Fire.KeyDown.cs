@@ -80,7 +80,7 @@ namespace fire
                     onShift = false;
                     cad_mode = false;
                     calloutActive = false;
-                    // The three station vehicles in veh_FD are removed, and with them what the
+                    // The three station vehicles in stationVehicles are removed, and with them what the
                     // start added: the mission overlay, the off-shift tick and the six blips, so a
                     // new start adds each of them once.
                     if (Game.Exists(stationVehicles[0])) stationVehicles[0].Delete();
@@ -643,7 +643,7 @@ namespace fire
             }
             if (e.Key == ladderControlKey && onMission)
             {
-                // The ladder control camera works only near a vehicle of vehModel3 within 11 units.
+                // The ladder control camera works only near a vehicle of ladderTruckModel within 11 units.
                 Vehicle closestVeh = World.GetClosestVehicle(Player.Character.Position, 11f);
                 if (Game.Exists(closestVeh) && closestVeh.Model == ladderTruckModel)
                 {
@@ -798,7 +798,7 @@ namespace fire
                     }
                 }
             }
-            // An ambulance is called only for an existing target, and only once while ambulance_g
+            // An ambulance is called only for an existing target, and only once while calledAmbulance
             // exists.
             if (e.Key == callEmsKey && onMission)
             {
@@ -945,7 +945,7 @@ namespace fire
                 }
                 if (Keys.Return == e.Key)
                 {
-                    // The chosen vehicle's model decides the unit number and outfit. vehModel1
+                    // The chosen vehicle's model decides the unit number and outfit. unit1VehicleModel
                     // gives the paramedic model without the jacket template.
                     if (stationVehicles[vehicleMenuIndex].Model == unit1VehicleModel)
                     {
