@@ -11,7 +11,7 @@ namespace fire
     {
         /// <summary>
         /// Starts a callout only when the player is on duty and callouts are enabled. If no callout
-        /// is running, it picks a random site for calloutType, announces it by radio tones and
+        /// is running, it picks a random site for stationIndex, announces it by radio tones and
         /// speech, marks it on the map with a route, and spawns a burning vehicle there. The tick
         /// handler is attached in every case where both checks pass.
         /// </summary>
@@ -32,7 +32,7 @@ namespace fire
                     // announcementText is the sentence spoken by speech synthesis. It stays empty unless one
                     // of the site cases below assigns it.
                     string announcementText = "";
-                    // unitLabel is a fragment chosen by radioStyle. It is inserted into both the
+                    // unitLabel is a fragment chosen by unitType. It is inserted into both the
                     // on-screen description and the spoken text for every site.
                     string unitLabel = "";
                     // Styles 1 and 2 have their own fragment for fire and accident callouts. Style
@@ -79,7 +79,7 @@ namespace fire
                     }
                     else
                     {
-                        // For calloutType values other than 0 and 1, only style 5 differs. Styles
+                        // For stationIndex values other than 0 and 1, only style 5 differs. Styles
                         // 1 and 2 get the default fragment here.
                         if (unitType == 5)
                         {
@@ -98,7 +98,7 @@ namespace fire
 
 
                         #region "Random Fires"
-                        // If calloutType is not 0, 1 or 2, none of the three regions match.
+                        // If stationIndex is not 0, 1 or 2, none of the three regions match.
                         // calloutX, calloutY, calloutZ, calloutHeading and calloutDescription then
                         // keep whatever values they held before. announcementText stays empty.
                         if (stationIndex == 0)
@@ -1718,7 +1718,7 @@ namespace fire
                             else
                             {
                                 // Away from the three points, the tone-and-prefix sequence plays
-                                // no matter what radioStyle is set to.
+                                // no matter what unitType is set to.
                                 beepSound.Play();
                                 Wait(1005);
                                 Prompt prompt2 = TTS_call.SpeakAsync(Strings.Get(15676) + announcementText);

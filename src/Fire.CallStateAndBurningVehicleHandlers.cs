@@ -43,8 +43,8 @@ namespace fire
 			if (this.firstCallKey == e.Key)
 			{
 				string unitLabel = "";
-				// The spoken prefix depends on fire (0, 1 or anything else) and sound_thread;
-				// sound_thread 5 gives the same phrase whichever fire value is set.
+				// The spoken prefix depends on stationIndex (0, 1 or anything else) and unitType;
+				// unitType 5 gives the same phrase whichever stationIndex value is set.
 				if (this.stationIndex == 0)
 				{
 					if (this.unitType == 1)
@@ -163,7 +163,7 @@ namespace fire
 			if (base.Player.Character.Position.DistanceTo(new Vector3(this.calloutX, this.calloutY, this.calloutZ)) < 12f)
 			{
 				this.calloutBlip.Delete();
-				// bMissionComplete makes the alert, the wait and the spoken message run only once,
+				// arrivedOnScene makes the alert, the wait and the spoken message run only once,
 				// even if a tick arrives before the handler is removed.
 				if (this.arrivedOnScene != true)
 				{

@@ -94,7 +94,7 @@ namespace fire
 
                     // This flag is set true further down once the marker is placed, so the
                     // location, announcement, marker and drawing run only on the first pass of a
-                    // call until stop clears the flag.
+                    // call until EndFireCall clears the flag.
                     if (!calloutActive)
                     {
                         ChooseFireLocation(unitPhrase, "Ziel");
@@ -154,7 +154,7 @@ namespace fire
                         }
 
                         // The marker is placed at the stored call coordinates, and the route to it is
-                        // switched on. stop deletes it through this same field.
+                        // switched on. EndFireCall deletes it through this same field.
                         calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = (BlipIcon)3;
                         calloutBlip.Color = (BlipColor)9;
@@ -168,7 +168,7 @@ namespace fire
                 }
             }
             // This runs on every tick, outside both flag checks. The handle is kept in a field so
-            // that stop can pass the same value to its two native calls.
+            // that EndFireCall can pass the same value to its two native calls.
             roomHandle = Function.Call<int>(Strings.Get(5084));
             Function.Call(Strings.Get(15760), roomHandle, Strings.Get(15809), calloutX, calloutY, calloutZ);
 

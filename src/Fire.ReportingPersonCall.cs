@@ -37,14 +37,14 @@ namespace fire
                     if (Game.Exists(calloutBlip))
                         calloutBlip.Delete();
                     // A new blip is created with its route switched on, so the player gets a GPS
-                    // route to this fixed point while ReturnTick runs.
+                    // route to this fixed point while OnStationWalkThroughArrivalTick runs.
                     followUpDestinationBlip = Blip.AddBlip(new Vector3(-1304.94f, 1260.04f, 22.2502f));
                     followUpDestinationBlip.Icon = BlipIcon.Building_Hospital;
                     followUpDestinationBlip.Color = BlipColor.White;
                     followUpDestinationBlip.Name = "Fly back to a fireport";
                     followUpDestinationBlip.Friendly = true;
                     followUpDestinationBlip.RouteActive = true;
-                    // Interval 10 makes the script tick about every 10 ms, so ReturnTick notices
+                    // Interval 10 makes the script tick about every 10 ms, so OnStationWalkThroughArrivalTick notices
                     // arrival quickly.
                     Interval = 10;
                     Tick += new EventHandler(OnStationWalkThroughArrivalTick);
