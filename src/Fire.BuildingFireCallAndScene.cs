@@ -134,7 +134,7 @@ namespace fire
 			// arrival check uses the tighter 15-unit radius, so it can only pass once the ignition
 			// check (50 units) has passed too.
 			position = Player.Character.Position;
-			// The call flag keeps this block from repeating on the same tick sequence if the
+			// The arrivedOnScene flag keeps this block from repeating on the same tick sequence if the
 			// handler is not removed in time.
 			if (position.DistanceTo(new GTA.Vector3(calloutX, calloutY, calloutZ)) < 15.0f && !arrivedOnScene)
 			{
@@ -145,8 +145,8 @@ namespace fire
 				beepSound.Play();
 				// Pause of about one second lets the radio sound start before the speech begins.
 				Wait(1005);
-				// The same sex/fpr selection as in LFtick; fpr 5 yields the same text for every
-				// sex value, and any sex other than 0 or 1 has only the fpr 5 case and a default.
+				// The same stationIndex/unitType selection as in StartBuildingFireCall; unitType 5 yields the same text for every
+				// stationIndex value, and any stationIndex other than 0 or 1 has only the unitType 5 case and a default.
 				if (stationIndex == 0)
 				{
 					if (unitType == 1)
@@ -215,7 +215,7 @@ namespace fire
 		
 		/// <summary>
 		/// Announces an active call: picks the spoken text, plays the radio sequence, puts a routed
-		/// orange blip on the target and then hands over to missionTick.
+		/// orange blip on the target and then hands over to OnBuildingFireSceneTick.
 		/// </summary>
 		private void StartBuildingFireCall()
 		{
@@ -223,7 +223,7 @@ namespace fire
 			{
 				if (calloutAssigned)
 				{
-					// Adds the key handler on every run where ped_onet holds; removing it first
+					// Adds the key handler on every run where calloutAssigned holds; removing it first
 					// keeps one copy.
 					KeyDown -= OnFireCallKeyDown;
 					KeyDown += OnFireCallKeyDown;
@@ -276,7 +276,7 @@ namespace fire
 							unitPhrase = LangArray.lang(919);
 						}
 					}
-					// The call text, announcement and blip come only the first time; talk is set
+					// The call text, announcement and blip come only the first time; calloutActive is set
 					// true below.
 					if (!calloutActive)
 					{
@@ -353,8 +353,8 @@ namespace fire
 				calloutY,
 				calloutZ
 			});
-			// A 10 ms interval makes missionTick and the other tick handlers run nearly every
-			// frame. One copy of missionTick is kept.
+			// A 10 ms interval makes OnBuildingFireSceneTick and the other tick handlers run nearly every
+			// frame. One copy of OnBuildingFireSceneTick is kept.
 			Interval = 10;
 			Tick -= new System.EventHandler(this.OnBuildingFireSceneTick);
 			Tick += new System.EventHandler(this.OnBuildingFireSceneTick);

@@ -10,13 +10,13 @@ namespace fire
 	{
 		/// <summary>
 		/// Fills the mission fields from one preset scene picked at random for the current
-		/// fireArea. targetX/Y/Z is where the responder is sent, fireX/Y/Z and fireHeading are
-		/// where the fire is placed and which way it faces, and dispatchText and locationText are
+		/// stationIndex. calloutX/Y/Z is where the responder is sent, fireX/Y/Z and calloutHeading are
+		/// where the fire is placed and which way it faces, and calloutDescription and locationText are
 		/// built from place and zone. Nothing is returned; the result lives only in these fields.
 		/// </summary>
 		private void ChooseFireLocation(string place, string zone)
 		{
-			// Only 0 and 1 get their own lists. Any other fireArea value, including negative ones
+			// Only 0 and 1 get their own lists. Any other stationIndex value, including negative ones
 			// or values above 1, falls through to the final else list.
 			if (stationIndex == 0)
 			{
@@ -307,7 +307,7 @@ namespace fire
 			}
 			else if (stationIndex == 1)
 			{
-				// The list for fireArea 1 has 30 cases, 0 to 29, and the bound must match them as
+				// The list for stationIndex 1 has 30 cases, 0 to 29, and the bound must match them as
 				// above. This area uses 41908 and 42090 as the middle pieces, not the 40712 and
 				// 40932 used by the other two lists.
 				switch (randomSource.Next(30))
@@ -764,12 +764,12 @@ namespace fire
 			}
 			else
 			{
-				// This list serves every fireArea other than 0 and 1 and has 35 cases, 0 to 34.
-				// Cases 22 to 34 repeat cases 0 to 12 of the fireArea 1 list, so 13 of 35 draws,
+				// This list serves every stationIndex other than 0 and 1 and has 35 cases, 0 to 34.
+				// Cases 22 to 34 repeat cases 0 to 12 of the stationIndex 1 list, so 13 of 35 draws,
 				// about 37%, land on spots that area also uses.
 				switch (randomSource.Next(35))
 				{
-					// Cases 0 to 3 share the first spot of this list, 4 in 35 draws. Like fireArea
+					// Cases 0 to 3 share the first spot of this list, 4 in 35 draws. Like stationIndex
 					// 0, it uses 40712 and 40932 as the middle pieces.
 					case 0:
 						{
@@ -1087,7 +1087,7 @@ namespace fire
 							calloutHeading = 116.8633f;
 							break;
 						}
-					// From here to case 34, every case copies fireArea 1 cases 0 to 12 field for
+					// From here to case 34, every case copies stationIndex 1 cases 0 to 12 field for
 					// field, including the 41908 and 42090 pieces. A change to either copy has to
 					// be made in both places for the shared spots to match.
 					case 22:
@@ -1146,7 +1146,7 @@ namespace fire
 							calloutHeading = 86.85601f;
 							break;
 						}
-					// Cases 26 to 34 copy the second fireArea 1 spot. These nine cases make it the
+					// Cases 26 to 34 copy the second stationIndex 1 spot. These nine cases make it the
 					// most likely spot in this list, 9 of 35 draws, about 26%.
 					case 26:
 						{
@@ -1265,7 +1265,7 @@ namespace fire
 							calloutX = -567.2837f;
 							calloutY = 79.1853f;
 							calloutZ = 4.366143f;
-							// This case keeps the 42097 dispatch suffix of its fireArea 1 twin
+							// This case keeps the 42097 dispatch suffix of its stationIndex 1 twin
 							// (case 12) so that both copies produce the same text.
 							string[] parts = new string[5]{ StringTable.Instance.Get(40653), zone, StringTable.Instance.Get(41908), place, StringTable.Instance.Get(42097) };
 							this.calloutDescription = String.Concat(parts);

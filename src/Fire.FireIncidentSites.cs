@@ -7,7 +7,7 @@ namespace fire
     {
         /// <summary>
         /// Picks one fire incident for the current mode and writes its fields: calloutX/calloutY/calloutZ for the fire,
-        /// fireHash and fire for the effect names, and x1/y1/z1 plus fireDir for where the
+        /// calloutDescription and locationText for the effect names, and fireX/fireY/fireZ plus calloutHeading for where the
         /// responder is placed and which way they face. Every case sets all eight fields, so no
         /// value from an earlier pick survives. Both effect names are built from prefix and name,
         /// so the same spot yields different names for different arguments.
@@ -23,9 +23,9 @@ namespace fire
             // different responder positions, so each spot is weighted by how many cases it has.
             if (stationIndex == 0)
             {
-                // Cases are grouped by fire position. Within a group, calloutX/calloutY/calloutZ, fireHash and fire are
+                // Cases are grouped by fire position. Within a group, calloutX/calloutY/calloutZ, calloutDescription and locationText are
                 // identical, and only the responder position and heading differ. For example,
-                // cases 1 to 4 keep the fire at (-448.781, 1441.001, 15.08594) and step z1 through
+                // cases 1 to 4 keep the fire at (-448.781, 1441.001, 15.08594) and step fireZ through
                 // about 20.09, 24.09, 28.09 and 32.09.
                 switch (i)
                 {
@@ -62,7 +62,7 @@ namespace fire
                         calloutZ = 15.08594f;
                         calloutDescription = "SG_Part_Fire" + prefix + "Fire_P" + name + "179";
                         locationText = prefix + locationTextInfix + name + "_16";
-                        // Same fire as case 1. The responder is moved to the next height step (z1
+                        // Same fire as case 1. The responder is moved to the next height step (fireZ
                         // about 24.09), a rise of roughly 4 units per step.
                         fireX = -429.5027f;
                         fireY = 1438.122f;
@@ -92,7 +92,7 @@ namespace fire
                         calloutHeading = 94.88944f;
                         break;
                     // Cases 5 to 9 share one fire spot at suffix "177". The headings differ
-                    // widely, from 179.6 to 337.7, even though x1 and y1 barely move.
+                    // widely, from 179.6 to 337.7, even though fireX and fireY barely move.
                     case 5:
                         calloutX = -424.4239f;
                         calloutY = 1414.422f;
@@ -150,7 +150,7 @@ namespace fire
                         fireZ = 32.46167f;
                         calloutHeading = 326.0553f;
                         break;
-                    // Cases 10 to 13 share fire spot "178". The responder z1 climbs from about
+                    // Cases 10 to 13 share fire spot "178". The responder fireZ climbs from about
                     // 28.07 to 40.07 in steps of 4.
                     case 10:
                         calloutX = -313.8033f;
@@ -278,7 +278,7 @@ namespace fire
                         fireY = 1362.645f;
                         fireZ = 32.30102f;
                         // This heading (349.8) points roughly opposite to cases 18 and 19 (about
-                        // 170 to 176) at almost the same x1/y1.
+                        // 170 to 176) at almost the same fireX/fireY.
                         calloutHeading = 349.8059f;
                         break;
                     // Cases 21 to 24 share fire spot "182". The responder is about 15 units north
@@ -327,7 +327,7 @@ namespace fire
                         fireZ = 32.27278f;
                         calloutHeading = 166.7444f;
                         break;
-                    // Cases 25 to 28 share fire spot "183". In case 28, z1 rises by about 4.8
+                    // Cases 25 to 28 share fire spot "183". In case 28, fireZ rises by about 4.8
                     // instead of 4, and the heading is 83.8 rather than near 0.
                     case 25:
                         calloutX = -196.4346f;
@@ -524,7 +524,7 @@ namespace fire
                         fireZ = 20.44275f;
                         calloutHeading = 75.19234f;
                         break;
-                    // From here the responder z1 is about 26.03, one level above case 41. Cases 49
+                    // From here the responder fireZ is about 26.03, one level above case 41. Cases 49
                     // to 56 move up again to about 30.38.
                     case 42:
                         calloutX = -146.192f;
@@ -548,7 +548,7 @@ namespace fire
                         fireZ = 26.02756f;
                         calloutHeading = 272.4349f;
                         break;
-                    // The responder positions in this group range over x1 from about -116 to -57,
+                    // The responder positions in this group range over fireX from about -116 to -57,
                     // so they can be up to about 89 units from the fire in x.
                     case 44:
                         calloutX = -146.192f;
@@ -605,7 +605,7 @@ namespace fire
                         fireZ = 26.02672f;
                         calloutHeading = 270.0533f;
                         break;
-                    // This is the upper level of the cases 41 to 56 group, with z1 about 30.38.
+                    // This is the upper level of the cases 41 to 56 group, with fireZ about 30.38.
                     case 49:
                         calloutX = -146.192f;
                         calloutY = 1307.124f;
@@ -694,7 +694,7 @@ namespace fire
                         fireZ = 30.38064f;
                         calloutHeading = 84.05864f;
                         break;
-                    // Cases 57 to 61 share fire spot "186". The responder z1 goes from about 15.95
+                    // Cases 57 to 61 share fire spot "186". The responder fireZ goes from about 15.95
                     // up to 31.95 in steps of 4.
                     case 57:
                         calloutX = -326.707f;

@@ -7,15 +7,15 @@ namespace fire
     public partial class Fire : GTA.Script
     {
         /// <summary>
-        /// Moves the incident spot to one of ten fixed points inside the area chosen by random,
-        /// writing the point into the fields calloutX, calloutY and calloutZ. If random is anything other than 0, 1 or
+        /// Moves the incident spot to one of ten fixed points inside the area chosen by stationIndex,
+        /// writing the point into the fields calloutX, calloutY and calloutZ. If stationIndex is anything other than 0, 1 or
         /// 2, none of the blocks run and calloutX, calloutY and calloutZ keep whatever values they held before the call.
         /// </summary>
         void PickCalloutPoint(string playerspoke, string playertospeaking)
         {
                 // The three area checks are separate ifs, not an else chain. This is harmless
-                // because nothing inside them changes random, so at most one block runs per call.
-                // The areas are tested in the order 0, 2, 1, but each block only reads random, so
+                // because nothing inside them changes stationIndex, so at most one block runs per call.
+                // The areas are tested in the order 0, 2, 1, but each block only reads stationIndex, so
                 // the order has no effect on the result.
                 if (stationIndex == 0) // airport
                 {
@@ -80,7 +80,7 @@ namespace fire
                             break;
                     }
                 }
-                // This uses the same shared random_object as the other areas. Each area rolls its
+                // This uses the same shared randomSource as the other areas. Each area rolls its
                 // own index, so the point picked here does not depend on which point another area
                 // would have picked.
                 if (stationIndex == 2) // heliport

@@ -11,7 +11,7 @@ namespace fire
         private void StartVehicleFireCall()
         {
             // Runs only when both flags are set. Each branch below picks the unit phrase from two
-            // selectors: the outer one is cd4ffc..., the inner one is cc2466.... Selector value 5
+            // selectors: the outer one is stationIndex, the inner one is unitType. Selector value 5
             // always maps to the same phrase (824), whatever the outer value is.
             if(this.onMission && this.calloutAssigned)
             {
@@ -184,7 +184,7 @@ namespace fire
                     if(!Game.Exists(this.calloutVehicle))
                     {
                         // If the vehicle did not appear, a message shows for 3000 ms and the call is
-                        // called off through stop, which clears its flags and removes its blip and
+                        // called off through EndFireCall, which clears its flags and removes its blip and
                         // key handler. No drawing or tick handler is set up for it.
                         Function.Call(A.Texts.Get(167), A.Texts.Get(240), A.Texts.Get(40326), 3000, 1);
                         this.EndFireCall();

@@ -7,14 +7,14 @@ namespace fire
     public partial class Fire : GTA.Script 
     { 
         /// <summary>
-        /// Picks one fire site for the district selected by i and fills the shared fields from it:
-        /// calloutX, calloutY, calloutZ for the fire, X, Y, w for the vehicle spawn point, color for the heading, plus
-        /// the message and partikl texts. Nothing is returned; callers read those fields after this
+        /// Picks one fire site for the district selected by stationIndex and fills the shared fields from it:
+        /// calloutX, calloutY, calloutZ for the fire, fireX, fireY, fireZ for the vehicle spawn point, calloutHeading for the heading, plus
+        /// the calloutDescription and locationText texts. Nothing is returned; callers read those fields after this
         /// call.
         /// </summary>
         void PickBuildingVictimLocation(string модель, string количество) 
         { 
-            // Only i == 0 and i == 1 get their own tables; every other value of i, including
+            // Only stationIndex == 0 and stationIndex == 1 get their own tables; every other value of stationIndex, including
             // negative ones, falls through to the last table.
             if (stationIndex == 0)
 {
@@ -22,7 +22,7 @@ namespace fire
 int rnd = randomSource.Next(24); 
 switch (rnd)
 {
-                // Every case sets all of calloutX, calloutY, calloutZ, message, partikl, X, Y, w and color. A new case
+                // Every case sets all of calloutX, calloutY, calloutZ, calloutDescription, locationText, fireX, fireY, fireZ and calloutHeading. A new case
                 // that leaves one out keeps the value from an earlier call.
                 case 0:
 calloutX = -343.694f; 
@@ -38,7 +38,7 @@ locationText = количество + StringTable.Instance.Get(42090) + моде
 fireX = -346.9279f; 
 fireY = 1451.611f; 
 fireZ = 21.28218f; 
-// color holds the heading, in degrees. Every value in these tables lies between 0 and 360.
+// calloutHeading holds the heading, in degrees. Every value in these tables lies between 0 and 360.
 calloutHeading = 84.59747f; 
 break;
 case 1:
@@ -76,7 +76,7 @@ calloutHeading = 210.4916f;
 break; 
 case 4:
 // Unlike the other cases in this table, this message includes only the count and one closing
-// entry, not the model. partikl still includes the model.
+// entry, not the model. locationText still includes the model.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(47293); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(47172); 
 // Here the texts are built before the coordinates are set. The order does not matter, because
@@ -713,7 +713,7 @@ case 14:
 calloutX = -90.29459f; 
 calloutY = -30.28666f; 
 calloutZ = 4.09439f; 
-// In this case calloutZ is about 4.09 and w about 14.77. In the neighbouring cases both sit near 14.7, so
+// In this case calloutZ is about 4.09 and fireZ about 14.77. In the neighbouring cases both sit near 14.7, so
 // the two heights here are not on the same level.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(52636); 
 locationText = количество + StringTable.Instance.Get(42090) + модель + StringTable.Instance.Get(52749); 
@@ -803,7 +803,7 @@ case 22:
 calloutX = -253.9269f; 
 calloutY = -143.9757f; 
 calloutZ = 14.45154f; 
-// Cases 22 and 25 reuse closing entry 49738, which the i == 1 table also uses for its cases 0 and
+// Cases 22 and 25 reuse closing entry 49738, which the stationIndex == 1 table also uses for its cases 0 and
 // 1. Their fire positions lie near those sites, but the effect text ends with 53572 instead of
 // 49849.
 calloutDescription = StringTable.Instance.Get(40653) + количество + StringTable.Instance.Get(51603) + модель + StringTable.Instance.Get(49738); 
