@@ -21,7 +21,7 @@ namespace fire
                 if (this.calloutAssigned)
                 {
                     // The key handler is attached on every pass through this branch. Each exit
-                    // path detaches it once with -=, so it is removed first: a second StartCall
+                    // path detaches it once with -=, so it is removed first: a second StartInjuredPersonCall
                     // while the call is active keeps one subscription.
                     this.KeyDown -= this.OnCallKeyDown;
                     this.KeyDown += this.OnCallKeyDown;
@@ -80,7 +80,7 @@ namespace fire
                     }
 
                     // This flag is set below once the marker exists, so the intro, sounds and
-                    // marker are created only once per call even if StartCall runs again.
+                    // marker are created only once per call even if StartInjuredPersonCall runs again.
                     if (!this.calloutActive)
                     {
                         // The prefix is handed over together with the location lead-in before
@@ -172,7 +172,7 @@ namespace fire
                         this.calloutBlip.Friendly = true;
                         this.calloutBlip.RouteActive = true;
 
-                        // Set after the marker is created so that a later StartCall skips the
+                        // Set after the marker is created so that a later StartInjuredPersonCall skips the
                         // announcement block. Dropping the call with F5 is what clears it again.
                         this.calloutActive = true;
                         // The per-frame drawing handler and its flag are paired. Every path that
@@ -459,7 +459,7 @@ namespace fire
                 this.Tick -= this.OnNavigationPointTick;
                 this.KeyDown -= this.OnCallKeyDown;
 
-                // Clearing these flags resets the call so that StartCall can announce a new one.
+                // Clearing these flags resets the call so that StartInjuredPersonCall can announce a new one.
                 // Setting the last flag true marks the call as abandoned for code that checks it.
                 this.calloutAssigned = false;
                 this.sceneFireStarted = false;

@@ -22,8 +22,8 @@ namespace fire
 				string spokenLocation = "";
 				string landmarkPhrase = "";
 				// landmarkPhrase is the phrase spliced into both the map text and the spoken text. It depends
-				// on radarMapMode and language together. Mode 0 and mode 1 differ only in the
-				// fallback wording, and any other mode handles only language 5 separately.
+				// on stationIndex and unitType together. Mode 0 and mode 1 differ only in the
+				// fallback wording, and any other mode handles only unitType 5 separately.
 				if (stationIndex == 0)
 				{
 					if (unitType == 1)
@@ -67,11 +67,11 @@ namespace fire
 				{
 					landmarkPhrase = "любых знаков";
 				}
-				// The point is chosen, announced and marked only once, until navigationPointSet is
+				// The point is chosen, announced and marked only once, until calloutActive is
 				// cleared elsewhere. Later calls skip to the tick setup at the end.
 				if (!calloutActive)
 				{
-					// The one table of points serves every radarMapMode; its points lie in the north,
+					// The one table of points serves every stationIndex; its points lie in the north,
 					// the centre and the south of the map.
 					{
 						// Next(59) returns 0 through 58 inclusive. Each case maps that index to
@@ -748,7 +748,7 @@ namespace fire
 						| base.Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f
 						| base.Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
 					{
-						// Language 5 near a fixed spot uses the radio tone and a synthesized
+						// unitType 5 near a fixed spot uses the radio tone and a synthesized
 						// prefix. All other languages play the alarm, then a recorded voice clip,
 						// then the synthesized line.
 						if (unitType == 5)
@@ -773,7 +773,7 @@ namespace fire
 
 							// Languages 1, 2 and 3 each have their own recorded clip. Every other
 							// value, including 5 if it ever reached this branch, falls back to
-							// voiceSoundDefault.
+							// rescueDispatchSound.
 							if (unitType == 1)
 							{
 								batDispatchSound.Play();
@@ -803,7 +803,7 @@ namespace fire
 					else
 					{
 						// This is the default announcement away from the three fixed spots. It
-						// uses the same one-second tone lead-in as the language 5 branch.
+						// uses the same one-second tone lead-in as the unitType 5 branch.
 						beepSound.Play();
 						base.Wait(1005);
 						Prompt neverstop2 = TTS_call.SpeakAsync("Новая позиция нав." + spokenLocation);
@@ -822,7 +822,7 @@ namespace fire
 					// announcing again or adding another blip.
 					calloutActive = true;
 					// The draw subscription sits inside the one-time block, so it is added once
-					// per point set. drawingActive mirrors that state for other code.
+					// per point set. calloutInfoVisible mirrors that state for other code.
 					PerFrameDrawing += OnPerFrameDrawingCalloutInfo;
 					calloutInfoVisible = true;
 				}

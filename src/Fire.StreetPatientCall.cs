@@ -83,12 +83,12 @@ namespace fire
                     calloutStreetPosition = World.GetNextPositionOnStreet(new Vector3(calloutX, calloutY, calloutZ).Around(60f));
                     Wait(100);
                     // The snapped position is written back into the three stored floats.
-                    // RedispatchCallout rebuilds its blip from these, so it marks this same spot.
+                    // StartRedispatchedVictimCall rebuilds its blip from these, so it marks this same spot.
                     calloutX = calloutStreetPosition.X;
                     calloutY = calloutStreetPosition.Y;
                     calloutZ = calloutStreetPosition.Z;
                     // Both texts are built from the unit text chosen above and the street name at the
-                    // snapped point. The first text is extended later by RedispatchCallout.
+                    // snapped point. The first text is extended later by StartRedispatchedVictimCall.
                     calloutDescription = A.Texts.Get(57995) + unitPhrase + A.Texts.Get(58169) + World.GetStreetName(calloutStreetPosition) + A.Texts.Get(58232);
                     locationText = A.Texts.Get(55759) + unitPhrase + A.Texts.Get(58237) + World.GetStreetName(calloutStreetPosition);
                     // This blip marks the call location until arrival. OnStreetPatientTick deletes it when
@@ -101,7 +101,7 @@ namespace fire
                     calloutBlip.RouteActive = true;
                     calloutActive = true;
                     // The drawing handler is attached here and the flag beside it is set.
-                    // RedispatchCallout does the same, each once per call.
+                    // StartRedispatchedVictimCall does the same, each once per call.
                     base.PerFrameDrawing += new GraphicsEventHandler(OnPerFrameDrawingCalloutInfo);
                     calloutInfoVisible = true;
                     // Being within 45 units of any of these three fixed points selects the full radio
@@ -182,7 +182,7 @@ namespace fire
                 arrivedOnScene = true;
                 beepSound.Play();
                 Wait(1005);
-                // The unit text is chosen again with the same rules as in DispatchCallout. The
+                // The unit text is chosen again with the same rules as in StartStreetPatientCall. The
                 // spoken line therefore matches the current field values even if they changed
                 // after dispatch.
                 if (stationIndex == 0)
@@ -255,7 +255,7 @@ namespace fire
                 {
                     Function.Call(A.Texts.Get(167), new Parameter[4]{(Parameter)A.Texts.Get(240)
                     , (Parameter)A.Texts.Get(55392), (Parameter)3000, (Parameter)1});
-                    // Clearing this flag makes the guard in DispatchCallout and RedispatchCallout
+                    // Clearing this flag makes the guard in StartStreetPatientCall and StartRedispatchedVictimCall
                     // fail until something sets it again.
                     calloutAssigned = false;
                     sceneFireStarted = false;
@@ -300,12 +300,12 @@ namespace fire
         /// <summary>
         /// Announces the call. It rebuilds the unit text, extends the first call text and plays the
         /// audio. It then places a blip on the stored coordinates and hooks a different tick
-        /// handler than DispatchCallout uses. Drawn again during its call, it only renews its key
+        /// handler than StartStreetPatientCall uses. Drawn again during its call, it only renews its key
         /// and tick handlers.
         /// </summary>
         private void StartRedispatchedVictimCall()
         {
-            // This checks the same two flags as DispatchCallout, nested instead of combined with
+            // This checks the same two flags as StartStreetPatientCall, nested instead of combined with
             // &&. When either is false, only the interval and handler at the end run.
             if (onMission)
             {
@@ -360,7 +360,7 @@ namespace fire
                     {
                         unitPhrase = A.Texts.Get(919);
                     }
-                    // This uses the same one-time flag as DispatchCallout, but calls a different
+                    // This uses the same one-time flag as StartStreetPatientCall, but calls a different
                     // method with a different second text. The text, announcement, blip and
                     // drawing below come only while the flag is false too.
                     if (!calloutActive)
@@ -368,7 +368,7 @@ namespace fire
                         PickBuildingVictimLocation(unitPhrase, A.Texts.Get(54323));
                         // The first call text is appended to, not replaced.
                         calloutDescription += A.Texts.Get(58270);
-                        // The radius test and the audio are the same as in DispatchCallout, so both
+                        // The radius test and the audio are the same as in StartStreetPatientCall, so both
                         // announcements sound alike.
                         if (Player.Character.Position.DistanceTo(new Vector3(-271.885f, 1542.18f, 20.4199f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(286.831f, -335.313f, 4.95749f)) < 45f || Player.Character.Position.DistanceTo(new Vector3(-380.26f, 224.97f, 14.7691f)) < 45f)
                         {
@@ -411,11 +411,11 @@ namespace fire
                             Prompt prompt = TTS_call.SpeakAsync(A.Texts.Get(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
-                        // The blip is built from the stored coordinates, which DispatchCallout set to
+                        // The blip is built from the stored coordinates, which StartStreetPatientCall set to
                         // the snapped street point. No new street lookup happens here.
                         calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = (BlipIcon)3;
-                        // Unlike the blip set in DispatchCallout, this one uses colour 0 and a
+                        // Unlike the blip set in StartStreetPatientCall, this one uses colour 0 and a
                         // different name.
                         calloutBlip.Color = BlipColor.White;
                         calloutBlip.Name = A.Texts.Get(58393);

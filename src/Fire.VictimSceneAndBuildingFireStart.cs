@@ -217,7 +217,7 @@ namespace fire
                     }
                     // The callout box, announcement and blip come only once per call. The flag is
                     // set true after the blip is created and cleared again by the failure reset in
-                    // tick.
+                    // OnRedispatchedVictimTick.
                     if (!calloutActive)
                     {
                         ChooseFireLocation(unitPhrase, Strings.Get(58484));
@@ -271,7 +271,7 @@ namespace fire
                             var radioPrompt = TTS_call.SpeakAsync(Strings.Get(54443) + locationText);
                             TTS_call.Rate = -3;
                         }
-                        // The call-location blip is placed at the same coordinates that tick checks
+                        // The call-location blip is placed at the same coordinates that OnRedispatchedVictimTick checks
                         // with its 15-unit arrival radius.
                         calloutBlip = Blip.AddBlip(new Vector3(calloutX, calloutY, calloutZ));
                         calloutBlip.Icon = BlipIcon.Building_Garage;
