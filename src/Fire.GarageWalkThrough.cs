@@ -62,7 +62,7 @@ namespace fire
                     cutscenePed.Heading = 355.0f;
                     Interval = 10;
                     // OnGarageWalkThroughMeetingTick is subscribed only when the spawn succeeded, because it uses
-                    // ped_helper without checking it first.
+                    // cutscenePed without checking it first.
                     this.Tick += new System.EventHandler(this.OnGarageWalkThroughMeetingTick);
                 }
             }
@@ -79,7 +79,7 @@ namespace fire
             if (Player.Character.Position.DistanceTo(new GTA.Vector3(1215.45f, 186.544f, 33.5f)) < 0.8f) 
             {
                 // Unsubscribing comes before the Waits, for the same reason as in OnGarageWalkThroughArrivalTick. If
-                // ped_helper is gone here, no later step is subscribed and the chain ends with the
+                // cutscenePed is gone here, no later step is subscribed and the chain ends with the
                 // flags reset, so random calls are rolled again.
                 this.Tick -= new System.EventHandler(this.OnGarageWalkThroughMeetingTick);
                 if (Game.Exists(cutscenePed))
@@ -205,7 +205,7 @@ namespace fire
                 Wait(10000);
                 Player.Character.Task.ClearAllImmediately();
                 Wait(50);
-                // ped_rocki is checked here as the other peds in this method are, since its spawn
+                // secondCutscenePed is checked here as the other peds in this method are, since its spawn
                 // may have failed; the HUD comes back once the camera is off.
                 if (Game.Exists(secondCutscenePed)) secondCutscenePed.Task.ClearAllImmediately();
                 cutsceneCamera.Deactivate();
@@ -283,8 +283,8 @@ namespace fire
                 if (unitAvailable && (calloutAssigned == false))
                 {
                     // Next(20) returns 0–19, so values 0–5 pass: a 6 in 20 (30%) chance per tick.
-                    // The roll only happens while flag_goto and flag_go are set and
-                    // flag_animationOnce is false.
+                    // The roll only happens while onMission and unitAvailable are set and
+                    // calloutAssigned is false.
                     if (randomSource.Next(20) < 6)
                     {
                         PickRandomEncounter();
